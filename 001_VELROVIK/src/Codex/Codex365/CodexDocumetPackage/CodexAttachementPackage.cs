@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Cryptography.CodexSafeModule;
+
+namespace Codex.Codex365.CodexDocumetPackage
+{
+    public class CodexAttachementPackage : CodexDocumentPackage
+    {
+        public CodexAttachementPackage() : base()
+        {
+            _TemporaryDir = Environment.GetEnvironmentVariable("TEMP");
+            _TemporaryDir = _TemporaryDir + "\\CI" + DateTime.Now.Ticks.ToString();
+            if (!Directory.Exists(_TemporaryDir))
+            {
+                Directory.CreateDirectory(_TemporaryDir);
+            }
+        }
+
+        public int CreateAttachementPackage(string SourceZipFile, string CodexAttachemetsPackageFile, CDPApplication application)
+        {
+            if (!File.Exists(SourceZipFile))
+                throw new FileNotFoundException("Attachemets Source not found " + Path.GetFileName(SourceZipFile));
+           
+
+            //Encrypt package
+            CDPKeys cdpkeys = new CDPKeys();
+            CodexCDPEncryption ce = new CodexCDPEncryption();
+            string encz = Path.ChangeExtension(SourceZipFile, ".encpcat");
+            if (File.Exists(encz)) File.Delete(encz);
+            byte offset = 9;
+            int res = ce.IDEAEncryptRaw(SourceZipFile, encz, cdpkeys.GetCDPKey((int)application, (int)CDPContentType.Attachemets), ref offset);
+            FileInfo encinfo = new FileInfo(encz);
+
+            if (res != 0)
+                throw new Exception("Codex Encryption Exception");
+            //Create Header
+            CodexDocumentPackageHeder header = new CodexDocumentPackageHeder();
+            header.Offset = offset;
+            header.CDPDate = DateTime.Now.Ticks;
+            header.EncryptedPackageSize = encinfo.Length;
+            header.HeaderControlSum = header.ControlSum();
+            header.App = (int)application;
+            header.Content = (int)CDPContentType.Attachemets;
+            //Write header
+            string headerfile = Path.ChangeExtension(SourceZipFile, ".cdph");
+            using (Stream Source = File.Open(headerfile, FileMode.Create))
+            {
+                using (BinaryWriter bw = new BinaryWriter(Source))
+                {
+                    header.Write(bw);
+                }
+                Source.Close();
+            }
+            //Write Output
+            string[] SourceFiles = new string[] { headerfile, encz };
+            string pkg = Path.ChangeExtension(SourceZipFile, ".cdcat");
+            using (Stream target = File.Create(pkg))
+            {
+                foreach (string SourceFile1 in SourceFiles)
+                {
+                    using (Stream source = File.OpenRead(SourceFile1))
+                    {
+                        source.CopyTo(target);
+                    }
+                }
+
+            }
+
+            //finalize
+            if (File.Exists(headerfile)) File.Delete(headerfile);
+            if (File.Exists(encz)) File.Delete(encz);
+            File.Copy(pkg, CodexAttachemetsPackageFile, true);
+
+            return 0;
+        }
+
+        public void ExtractAttachements(string CodexAttachemetsPackageFile, string ExtractedCodexAttachemetsFile)
+        {
+            if (!File.Exists(CodexAttachemetsPackageFile))
+                throw new FileNotFoundException("Attachements Source not found " + Path.GetFileName(CodexAttachemetsPackageFile));
+            if (!this.VerifyifCDP(CodexAttachemetsPackageFile))
+                throw new Exception("Not a Codex Document Package " + Path.GetFileName(CodexAttachemetsPackageFile));
+
+            CodexDocumentPackageHeder header = this.GetHeader(CodexAttachemetsPackageFile);
+
+            string encz = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(CodexAttachemetsPackageFile), "enc"));
+            this.ExtractEncryptedBody(CodexAttachemetsPackageFile, encz);
+
+            FileInfo encinfo = new FileInfo(encz);
+            if (encinfo.Length != header.EncryptedPackageSize)
+                throw new Exception("Broken File Codex Document Package " + Path.GetFileName(CodexAttachemetsPackageFile));
+
+
+            CodexCDPEncryption ce = new CodexCDPEncryption();
+            CDPKeys cdPKeys = new CDPKeys();
+            ce.IDEADecryptRaw(encz, ExtractedCodexAttachemetsFile, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
+            CodexFile.DeleteIfExists(encz);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Which program's CUF an update targets, numbered from 1.
+ */
+using Codex365;
+
+namespace VELROVIK.Codex.Codex365.Updater.Live.Update
+{
+    public enum UpdateCUFType
+    {
+        CUF_Codex = 1,
+        CUF_CGL = 2,
+        CUF_ICG = 3
+    }
+}

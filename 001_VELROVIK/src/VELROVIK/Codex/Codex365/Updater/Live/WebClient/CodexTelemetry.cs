@@ -1,0 +1,9 @@
+/*
+ * Declares an internal class with no members, fields or behaviour.
+ */
+namespace VELROVIK.Codex.Codex365.Updater.Live.WebClient
+{
+    class CodexTelemetry
+    {
+    }
+}

@@ -1,0 +1,118 @@
+/*
+ * Builds a shape whose outline has a quarter arc from the top-left corner, a straight right edge
+ * and a second quarter arc along the bottom, with one adjust value setting the arcs' vertical
+ * radius. The constructor clears the handles and seeds the default. Each CreatePaths call then
+ * recomputes the geometry from the current size, creates the single handle or moves it, and emits
+ * a closed filled path and an open outline path.
+ */
+using NorvoZo.Drawing;
+
+#pragma warning disable 1591
+
+namespace ShapeGeometry
+{
+    /// <summary>
+    /// Class ArcBlockShape2
+    /// </summary>
+    internal class ArcBlockShape2 : ShapeObjectSVG
+	{
+		/// <summary>
+		/// Upper limit for the adjust value, chosen so the radius can reach at most half the
+		/// height: with h = 600 and ss = 400, maxAdjust = 50000*600/400 = 75000, and
+		/// 400*75000/100000 = 300, which is h/2.
+		/// </summary>
+		private double maxAdjust;
+		private double adjustValue;
+		private double arcRadiusY;
+		private double arcBottomY;
+		private double cosineX;
+		private double sineY;
+		private double offsetX;
+		private double insetY;
+		private double lowerY;
+
+		public ArcBlockShape2(Shape shape)
+		{
+			// Constructor
+			m_shShape = shape;
+
+			// delete all adjustable handles
+			shape.Geometry.AdjustHandles.Clear();
+
+			// set adjustable handle defaults
+			this.adj = (double)SVGHelper.FmlaLiteralValue(8333);
+			
+			// Called after the default is set, so adj keeps 8333 only when this call leaves it
+			// unchanged.
+			SetLoadedAvLstValues(shape);
+		}
+
+        internal override void CreatePaths()
+		{
+			// base path variables
+			CreateBaseVariables(this.m_shShape);
+
+
+			// object variable creation
+			maxAdjust = SVGHelper.FmlaMultiplyDivide(50000, h, ss);
+			// A stored adj above the height-based limit still yields a radius of at most h/2.
+			adjustValue = SVGHelper.FmlaPinTo(0, adj, maxAdjust);
+			arcRadiusY = SVGHelper.FmlaMultiplyDivide(ss, adjustValue, 100000);
+			// y where the straight right edge ends and the lower arc begins, arcRadiusY above the
+			// bottom.
+			arcBottomY = SVGHelper.FmlaAddSubtract(b, 0, arcRadiusY);
+			cosineX = SVGHelper.FmlaCosine(w, 2700000);
+			sineY = SVGHelper.FmlaSine(arcRadiusY, 2700000);
+			offsetX = SVGHelper.FmlaAddSubtract(l, cosineX, 0);
+			insetY = SVGHelper.FmlaAddSubtract(arcRadiusY, 0, sineY);
+			lowerY = SVGHelper.FmlaAddSubtract(b, sineY, arcRadiusY);
+
+			// create default adjustment handles
+			if (m_shShape.Geometry.AdjustHandles.Count == 0)
+			{
+				AdjustObject adjob;
+
+				// The handle starts at the unpinned adj when the shape was loaded with an adj
+				// entry, and otherwise at the default; only the geometry uses the pinned
+				// adjustValue.
+				double d = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj")) ? adj : 8333;
+
+				// The handle sits at x = r and y = arcRadiusY, both divided by 12700, and its
+				// upper limit is the maxAdjust computed on this pass.
+				adjob = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(r / 12700, arcRadiusY / 12700, false), "Adj", 0, maxAdjust, d, Shape, false);
+				adjob.DefaultValue = 8333;
+				m_shShape.Geometry.AdjustHandles.AddHandle(adjob);
+			}
+			else
+			{
+				// Later passes make no new handle and only move the anchor of handle 0, the only
+				// handle this shape creates.
+				m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700, arcRadiusY / 12700, false);
+			}
+			
+			// Cleared after use, so the loaded values are read only during this pass.
+			m_shShape.Geometry.LoadedAdjustValues = null;
+
+
+			// object creation
+			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
+			// Filled path: the same segments as the outline path below, but closed so the fill
+			// area joins the end of the lower arc back to (l, t).
+			App.Geometry.PathPoint point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
+			point = SVGHelper.ArcTo(w, arcRadiusY, _3cd4, cd4, point, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, arcBottomY, true, m_pthCurrentPath);
+			point = SVGHelper.ArcTo(w, arcRadiusY, 0, cd4, point, true, m_pthCurrentPath);
+			SVGHelper.Close(m_pthCurrentPath);
+			SVGHelper.PathEnd(m_pthCurrentPath);
+
+
+			// line path
+			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
+			point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
+			point = SVGHelper.ArcTo(w, arcRadiusY, _3cd4, cd4, point, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, arcBottomY, true, m_pthCurrentPath);
+			point = SVGHelper.ArcTo(w, arcRadiusY, 0, cd4, point, true, m_pthCurrentPath);
+			SVGHelper.PathEnd(m_pthCurrentPath);
+		}
+	}
+}

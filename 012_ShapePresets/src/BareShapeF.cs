@@ -1,0 +1,36 @@
+using System.Drawing.Drawing2D;
+using System.Collections;
+using NorvoZo;
+using NorvoZo.Drawing;
+
+
+namespace ShapePresets
+{
+	///<summary>
+	///Internal object for the <see cref="NorvoZo.Drawing.Shape"/> object.
+	///</summary>
+	internal class BareShapeF : ShapeObjectGDI
+	{
+		double			    guide1;
+		double			    guide2;
+		double			    guide3;
+		double			    guide4;
+		double			    guide5;
+		double			    guide6;
+
+		///<summary>
+		///Public constructor for the <see cref="NorvoZo.Drawing.Shape"/> object.
+		///</summary>
+		///<param name="shShape">
+		///Instance of the underlying <see cref="NorvoZo.Drawing.Shape"/> object.
+		///</param>		
+		public BareShapeF(
+			Shape shShape)
+		{			
+			// No handle values are set or loaded here; only the formulas are cleared.
+			m_shShape = shShape;
+			
+			((CollectionBase)m_shShape.Formulas.Items).Clear();
+		}
+	}    
+}

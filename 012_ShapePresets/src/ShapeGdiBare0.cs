@@ -1,0 +1,18 @@
+using System.Drawing.Drawing2D;
+
+namespace ShapePresets
+{
+	/// <summary>
+	/// Takes the given shape and clears its guide list; it has no fields and no adjustment
+	/// defaults.
+	/// </summary>
+	internal class ShapeGdiBare0 : NorvoZo.Drawing.ShapeObjectGDI
+	{
+		// Methods
+		public ShapeGdiBare0(NorvoZo.Drawing.Shape e)
+		{
+			this.m_shShape = e;
+			m_shShape.ᜀ().ᜀ().Clear();
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using System.Drawing.Drawing2D;
+using NorvoZo.Drawing;
+
+namespace ShapePresets
+{
+	/// <summary>
+	/// Takes the given shape and clears its guide list; it declares one guide field and sets no
+	/// adjustment defaults.
+	/// </summary>
+	internal class ShapeGdiBare1Delta : NorvoZo.Drawing.ShapeObjectGDI
+	{
+		// Fields
+		private double guide1;
+		
+		
+		// Methods
+		public ShapeGdiBare1Delta(NorvoZo.Drawing.Shape e)
+		{
+			this.m_shShape = e;
+			m_shShape.ᜀ().ᜀ().Clear();
+		}
+	}
+}

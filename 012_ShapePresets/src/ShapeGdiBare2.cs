@@ -1,0 +1,22 @@
+using System.Drawing.Drawing2D;
+
+namespace ShapePresets
+{
+	/// <summary>
+	/// Takes the given shape and clears its guide list; it declares two guide fields but sets no
+	/// adjustment defaults.
+	/// </summary>
+	internal class ShapeGdiBare2 : NorvoZo.Drawing.ShapeObjectGDI
+	{
+		// Fields
+		private double guide1, guide2;
+
+		
+		// Methods
+		public ShapeGdiBare2(NorvoZo.Drawing.Shape e)
+		{
+			this.m_shShape = e;
+			m_shShape.ᜀ().ᜀ().Clear();
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using NorvoZo.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace ShapePresets
+{
+	/// <summary>
+	/// Takes the given shape and clears its guide list; it declares six guide fields and sets no
+	/// adjustment defaults.
+	/// </summary>
+	internal class ShapeGdiBare6Alt : NorvoZo.Drawing.ShapeObjectGDI
+	{
+		// Fields
+		private double guide1, guide2, guide3, guide4, guide5, guide6;
+
+
+		// Methods
+		public ShapeGdiBare6Alt(NorvoZo.Drawing.Shape e)
+		{
+			this.m_shShape = e;
+			m_shShape.ᜀ().ᜀ().Clear();
+		}
+	}
+}

@@ -1,0 +1,92 @@
+using System.Drawing.Drawing2D;
+using System.Collections;
+using NorvoZo;
+using NorvoZo.Drawing;
+
+
+namespace ShapePresets
+{
+	///<summary>
+	///Internal object for the <see cref="NorvoZo.Drawing.Shape"/> object.
+	///</summary>
+	internal class ThreeAdjustShapeG : ShapeObjectGDI
+	{
+		double			    guide1;
+		double			    guide2;
+		double			    guide3;
+		double			    guide4;
+		double			    guide5;
+		double			    guide6;
+		double			    guide7;
+		double			    guide8;
+		double			    guide9;
+		double			    guide10;
+		double			    guide11;
+		double			    guide12;
+		double			    guide13;
+		double			    guide14;
+		double			    guide15;
+		double			    guide16;
+		double			    guide17;
+		double			    guide18;
+		double			    guide19;
+		double			    guide20;
+		double			    guide21;
+		double			    guide22;
+		double			    guide23;
+		double			    guide24;
+		double			    guide25;
+		double			    guide26;
+		double			    guide27;
+		double			    guide28;
+		double			    guide29;
+		double			    guide30;
+		double			    guide31;
+		double			    guide32;
+		double			    guide33;
+		double			    guide34;
+		double			    guide35;
+		double			    guide36;
+		double			    guide37;
+		double			    guide38;
+		double			    guide39;
+		double			    guide40;
+		double			    guide41;
+		double			    guide42;
+		double			    guide43;
+		double			    guide44;
+		double			    guide45;
+		double			    guide46;
+		double			    guide47;
+		double			    guide48;
+		double			    guide49;
+		double			    guide50;
+		double			    guide51;
+		double			    guide52;
+
+		///<summary>
+		///Public constructor for the <see cref="NorvoZo.Drawing.Shape"/> object.
+		///</summary>
+		///<param name="shShape">
+		///Instance of the underlying <see cref="NorvoZo.Drawing.Shape"/> object.
+		///</param>		
+		public ThreeAdjustShapeG(
+			Shape shShape)
+		{			
+			// The shape is bound and its formulas are emptied before the defaults are set.
+			m_shShape = shShape;
+			
+			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			// The defaults are 25000, 50000 and 12500, matching the other preset that uses this
+			// pattern.
+			adj1 = Helper.FmlaLiteralValue(25000);
+			adj2 = Helper.FmlaLiteralValue(50000);
+			adj3 = Helper.FmlaLiteralValue(12500);
+
+			// Keep this after the three assignments. If it ran earlier, the defaults would
+			// overwrite the loaded values.
+			SetLoadedAvLstValues(m_shShape);
+						
+		}
+	}
+}

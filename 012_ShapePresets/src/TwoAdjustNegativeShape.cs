@@ -1,0 +1,84 @@
+using System.Drawing.Drawing2D;
+using System.Collections;
+using NorvoZo;
+using NorvoZo.Drawing;
+
+
+namespace ShapePresets
+{
+	///<summary>
+	///Internal object for the <see cref="NorvoZo.Drawing.Shape"/> object.
+	///</summary>
+	internal class TwoAdjustNegativeShape : ShapeObjectGDI
+	{
+		double			    guide1;
+		double			    guide2;
+		double			    guide3;
+		double			    guide4;
+		double			    guide5;
+		double			    guide6;
+		double			    guide7;
+		double			    guide8;
+		double			    guide9;
+		double			    guide10;
+		double			    guide11;
+		double			    guide12;
+		double			    guide13;
+		double			    guide14;
+		double			    guide15;
+		double			    guide16;
+		double			    guide17;
+		double			    guide18;
+		double			    guide19;
+		double			    guide20;
+		double			    guide21;
+		double			    guide22;
+		double			    guide23;
+		double			    guide24;
+		double			    guide25;
+		double			    guide26;
+		double			    guide27;
+		double			    guide28;
+		double			    guide29;
+		double			    guide30;
+		double			    guide31;
+		double			    guide32;
+		double			    guide33;
+		double			    guide34;
+		double			    guide35;
+		double			    guide36;
+		double			    guide37;
+		double			    guide38;
+		double			    guide39;
+		double			    guide40;
+		double			    guide41;
+		double			    guide42;
+		double			    guide43;
+
+		///<summary>
+		///Public constructor for the <see cref="NorvoZo.Drawing.Shape"/> object.
+		///</summary>
+		///<param name="shShape">
+		///Instance of the underlying <see cref="NorvoZo.Drawing.Shape"/> object.
+		///</param>		
+		public TwoAdjustNegativeShape(
+			Shape shShape)
+		{			
+			// Formulas are cleared first so no earlier formula survives into this preset.
+			m_shShape = shShape;
+			
+			((CollectionBase)m_shShape.Formulas.Items).Clear();
+		
+			// The first default is negative, so code that reads these handles must not assume a
+			// value of zero or more. The second is 62500, three times the magnitude of the first
+			// (20833 × 3 = 62499, within rounding).
+			adj1 = Helper.FmlaLiteralValue(-20833);
+			adj2 = Helper.FmlaLiteralValue(62500);
+
+			// Applied after the defaults so the document's values take precedence; handles it
+			// omits keep -20833 and 62500.
+			SetLoadedAvLstValues(m_shShape);
+
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System.Drawing.Drawing2D;
+using System.Collections;
+using NorvoZo;
+using NorvoZo.Drawing;
+
+namespace ShapePresets
+{
+	///<summary>
+	///Internal object for the <see cref="NorvoZo.Drawing.Shape"/> object.
+	///</summary>
+	internal class TwoAdjustShapeA2 : ShapeObjectGDI
+	{
+		double			    guide1;
+		double			    guide2;
+		double			    guide3;
+		double			    guide4;
+		double			    guide5;
+		double			    guide6;
+		double			    guide7;
+		double			    guide8;
+		double			    guide9;
+		double			    guide10;
+
+		///<summary>
+		///Public constructor for the <see cref="NorvoZo.Drawing.Shape"/> object.
+		///</summary>
+		///<param name="shShape">
+		///Instance of the underlying <see cref="NorvoZo.Drawing.Shape"/> object.
+		///</param>		
+		public TwoAdjustShapeA2(
+			Shape shShape)
+		{			
+			// The shape is bound and its formulas emptied before the defaults are set.
+			m_shShape = shShape;
+			
+			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			// Both handles default to 50000.
+			adj1 = Helper.FmlaLiteralValue(50000);
+			adj2 = Helper.FmlaLiteralValue(50000);
+
+			// Placed last so the loaded handle values override both defaults; a handle that is
+			// absent keeps 50000.
+			SetLoadedAvLstValues(m_shShape);
+
+		}
+	}
+}
