@@ -40,7 +40,9 @@ namespace VELROVIK.Codex.CodexListBox
             this.Controls.Add(this.listBox1);
             this.Name = "CodexListBoxV2";
             this.Size = new System.Drawing.Size(477, 310);
+#if !MONO
             this.DpiChangedBeforeParent += new System.EventHandler(this.CodexListBoxV2_DpiChangedBeforeParent);
+#endif
             this.ResumeLayout(false);
         }
 

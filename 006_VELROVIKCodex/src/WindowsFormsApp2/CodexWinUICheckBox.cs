@@ -78,6 +78,7 @@ namespace WindowsFormsApp2
                                LogicalToDeviceUnits(5) + _CheckBoxBoxMargin);
         }
 
+#if !MONO
         protected override void OnDpiChangedBeforeParent(EventArgs e)
         {
             base.OnDpiChangedBeforeParent(e);
@@ -86,6 +87,7 @@ namespace WindowsFormsApp2
             DefineScale();
             Invalidate();
         }
+#endif
 
         private void RenderCheckBox(Graphics e, bool Checked)
         {

@@ -9,16 +9,6 @@ using VELROVIK.Codex.Codex365Controls;
 
 namespace VELROVIK.Codex.Codex365Controls
 {
-    /// <summary>
-    /// Plain int constants rather than an enum; GetAppIcon compares its app argument against them.
-    /// </summary>
-    class CodexApplicationEnum
-    {
-        public const int APP_CODEX = 2;
-        public const int APP_CGL = 1;
-        public const int APP_ICG = 0;
-
-    }
 
     internal class Codex365FavoriteListBoxIconsHelper
     {

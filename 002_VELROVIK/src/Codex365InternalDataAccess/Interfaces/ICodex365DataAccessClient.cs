@@ -79,8 +79,8 @@ namespace Codex365InternalDataAccess.Interfaces
         Task<Codex365UpdateHistoryDocumentModel> GetCodexUpdateHistoryDocumentAsync(int Id);
         Task<Codex365UpdateHistoryDocumentModel> GetCGLUpdateHistoryDocumentAsync(int Id);
         Task<Codex365UpdateHistoryDocumentModel> GetICGUpdateHistoryDocumentAsync(int Id);
-        Task<List<Codex365.Models.Codex365LinkSearchResult>> FindLinkResult(Codex365.Models.Codex365LinkQueryModel model);
-        Task<List<Codex365.Models.Codex365LinkExtendedSearchResult>> FindLinkExtendedResult(Codex365.Models.Codex365LinkQueryModel model);
+        Task<List<Calnero.Models.Codex365LinkSearchResult>> FindLinkResult(Calnero.Models.Codex365LinkQueryModel model);
+        Task<List<Calnero.Models.Codex365LinkExtendedSearchResult>> FindLinkExtendedResult(Calnero.Models.Codex365LinkQueryModel model);
 
         #region === Internal Update Main documents  ===
         Task<int> NewDocumentInUpdate(String application, Codex365UpdateMainDocumentModel model);

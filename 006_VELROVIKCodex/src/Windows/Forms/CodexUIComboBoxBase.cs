@@ -92,12 +92,14 @@ namespace VELROVIK.Codex.Windows.Forms
         /// Recomputes the margin and frame width from the constants for the new DPI, replacing any
         /// value set earlier through ItemMarginVertical.
         /// </summary>
+#if !MONO
         protected override void OnDpiChangedBeforeParent(EventArgs e)
         {
             base.OnDpiChangedBeforeParent(e);
             _MarginVertical = LogicalToDeviceUnits(CONST_MarginVertical);
             _BorderWith = LogicalToDeviceUnits(1);
         }
+#endif
 
         protected override void WndProc(ref Message m)
         {

@@ -1,7 +1,6 @@
 /*
  * Reads the running assembly's version number as text when AboutCaller is called.
  */
-using VELROVIK.Codex.Codex365.AppState.UI;
 
 namespace VELROVIK.Codex.Codex365
 {

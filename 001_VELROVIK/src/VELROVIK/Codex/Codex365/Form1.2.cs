@@ -9,65 +9,23 @@
  * document or an error. Shared state lives in AppStateManagement.app.state, chiefly ActiveProgram,
  * InternalMode and the single-document settings, and most methods branch on it.
  */
-using CommonControl365;
-using Codex.Microsoft.WindowsAPI.Shell;
-using Codex365v8;
-using Codex365v8.Common.Log;
-using Codex365WinFormUI;
 using CodexInternalDataAccess;
-using CodexInternalDataAccess.CommonInterface;
 using CodexInternalDataAccess.Notification;
-using CodexLinkListBox365;
-using CodexLinkListBoxTL;
-using CodexRemoteDataAccessProvider;
-using DataAccessLibrary.Interface;
 using VELROVIK.Codex.Codex365;
-using VELROVIK.Codex.Codex365.AdressNavigation;
 using VELROVIK.Codex.Codex365.AppStateManagement;
-using VELROVIK.Codex.Codex365.AppStateManagement.Software;
-using VELROVIK.Codex.Codex365.CodexAbout;
-using VELROVIK.Codex.Codex365.CodexApplication;
-using VELROVIK.Codex.Codex365.CodexApplication.Clients;
-using VELROVIK.Codex.Codex365.CodexApplication.CodexTelemetry;
-using VELROVIK.Codex.Codex365.CodexApplication.DataLocal;
-using VELROVIK.Codex.Codex365.CodexApplication.Document;
-using VELROVIK.Codex.Codex365.CodexApplication.Document.Image;
-using VELROVIK.Codex.Codex365.CodexApplication.Errors;
-using VELROVIK.Codex.Codex365.CodexApplication.Helpers;
-using VELROVIK.Codex.Codex365.CodexApplication.Session;
-using VELROVIK.Codex.Codex365.CodexApplication.Telemetry;
-using VELROVIK.Codex.Codex365.CodexApplication.Telemetry.Events;
-using VELROVIK.Codex.Codex365.CodexApplication.Telemetry.TelemetryHTMLGenerator;
 using VELROVIK.Codex.Codex365.CodexFindPages;
 using VELROVIK.Codex.Codex365.CodexHelpers;
-using VELROVIK.Codex.Codex365.CodexHistory;
-using VELROVIK.Codex.Codex365.CodexLinkListBox;
-using VELROVIK.Codex.Codex365.CodexLinkListBoxClick;
 using VELROVIK.Codex.Codex365.CodexPages;
 using VELROVIK.Codex.Codex365.CodexPages.CodexAbout;
-using VELROVIK.Codex.Codex365.CodexPages.CodexAccount;
-using VELROVIK.Codex.Codex365.CodexPages.CodexAttachments;
-using VELROVIK.Codex.Codex365.CodexPages.CodexImageViewPage;
-using VELROVIK.Codex.Codex365.CodexSearchPageManager;
 using VELROVIK.Codex.Codex365.CodexTelemetry;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.Configurations;
 using VELROVIK.Codex.Codex365.Document;
 using VELROVIK.Codex.Codex365.DocumentViewer;
-using VELROVIK.Codex.Codex365.Helpers;
-using VELROVIK.Codex.Codex365.Internal.AppPackageServices;
 using VELROVIK.Codex.Codex365.Pages;
-using VELROVIK.Codex.Codex365.ParentListControl;
 using VELROVIK.Codex.Codex365.Properties;
 using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
-using VELROVIKDocument.Document.ImageBasedDocument;
-using VELROVIKDocument.Document.XmlBasedDocument;
-using VELROVIKPrivate.CodexApplication.Document.DataLocal;
-using MDToText;
-using RemoteDataAccessHandler;
-using RemoteDataAccessHelpers;
-using SearchResultControl;
 using Serilog;
 using System;
 using System.ComponentModel;
@@ -76,7 +34,6 @@ using System.Net.Http;
 using System.Text.Json;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using YouTubeVideoLink;
 
 namespace VELROVIK.Codex.Codex365
 {

@@ -14,7 +14,6 @@ using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Codex365.CodexTelemetry;
 using VELROVIK.Codex.Codex365.Configurations.Serials;
 using VELROVIK.Codex.Codex365.DocumentViewer;
-using VELROVIK.Codex.Codex365.Runtime.Policies;
 using VELROVIK.Codex.Codex365.Telemetry;
 using VELROVIK.Windows.Forms;
 using System;

@@ -12,18 +12,10 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using VELROVIK.Windows.Forms;
-using Codex.Net;
-using CodexInternalDataAccess.Inbox;
 using System.Timers;
-using CodexInternalDataAccess.Documents;
-using CodexInternalDataAccess.Config;
-using CodexInternalDataAccess.UserPreference;
-using Codex.Microsoft.WindowsAPI.Shell;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using Codex;
 using VELROVIK.Codex.Codex365.AppStateManagement;
-using VELROVIK.Codex.Codex365.LoginNamespace;
-using VELROVIK.Codex.Codex365.Onboarding;
 using VELROVIK.Codex.Windows.Forms;
 
 namespace VELROVIK.Codex.Codex365

@@ -10,16 +10,10 @@
 using Codex.Codex365.Caller;
 using Codex365DataAccessClient.Models;
 using VELROVIK.Codex.Codex365.AppStateManagement;
-using VELROVIK.Codex.Codex365.CodexCodex365;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.DocumentNavigation;
-using VELROVIK.Codex.Codex365.UI;
-using VELROVIK.Codex.Codex365.WindowsApp.CodeCodex365;
-using VELROVIK.Codex.Codex365.WindowsApp.Helpers;
-using VELROVIK.Codex.Codex365.WindowsApp.Properties;
 using VELROVIK.Codex.Cryptography.CodexSafeModule;
-using VELROVIK.Codex.DataAccessInterface.Interface;
 using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
 using System;
@@ -27,42 +21,15 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using UI15;
 
 namespace VELROVIK.Codex.Codex365
 {
     public partial class Form1 : Form
     {
 
-        /// <summary>
-        /// One document view per collection; the *LoadAndDisplay* methods fill these with the
-        /// current RTF file, links, history and attachments.
-        /// </summary>
-        private Form_Document F_CGL_DOC;
-        private Form_Document F_ICG_DOC;
-        private Form_Document F_Codex_DOC;
 
-        /// <summary>
-        /// Document lists per collection; on the initial page SaveFromDatabase takes the id of the
-        /// list's active row from these.
-        /// </summary>
-        private CodexDocumentListV2 F_Codex_List;
-        private CodexDocumentListV2 F_CGL_List;
-        private CodexDocumentListV2 F_ICG_List;
 
-        /// <summary>
-        /// One address bar shared by all three collections; each display method overwrites its
-        /// content for the collection it shows.
-        /// </summary>
-        private VELROVIK.Codex.Windows.Forms.CodexAddressBar codexAddressBar1;
 
-        /// <summary>
-        /// Per-collection navigation state; NavigationPosition decides whether a save takes its id
-        /// from the list or from the document being viewed.
-        /// </summary>
-        public AppNavigation AppCGLNav;
-        public AppNavigation AppCodexNav;
-        public AppNavigation AppICGNav;
 
         /// <summary>
         /// Fetches a Codex history record by its history id, decrypts its CodexCDS bytes with the

@@ -1,7 +1,6 @@
 using VELROVIK.Codex.Codex365.Caller;
 using VELROVIK.Codex.Codex365.CodexFindPages;
 using VELROVIK.Codex.Codex365.CodexHelpers;
-using VELROVIK.Codex.Codex365.PageCreation;
 using VELROVIK.Codex.Codex365.NotificationManager;
 using VELROVIK.Windows.Forms;
 using System;
@@ -12,21 +11,15 @@ using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.KeyBoard;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using VELROVIK.Codex.Codex365.UserInterfaceManagement;
 using VELROVIK.Codex.Codex365.DocumentNavigation;
 using Codex365Domain;
 using Codex365Domain.Attributes;
 using Codex.Codex365.Caller;
-using VELROVIK.Codex.Codex365.Handler;
 using VELROVIK.Codex.Windows.Forms;
-using Codex.Windows.Forms;
 using VELROVIK.Codex.Codex365.CodexPages.CodexHistory;
 using VELROVIK.Codex.Codex365.CodexPages.CodexFavorites;
 using VELROVIK.Codex.Codex365.Favorites;
-using Codex.Codex365.Collectinos.HistoryDB;
-using VELROVIK.Codex.WindowsAPI.Shell;
 using VELROVIK.Codex.Codex365.DocumentViewer;
-using VELROVIK.Codex.Codex365.Common;
 using Codex365Domain.Comparation;
 
 namespace VELROVIK.Codex.Codex365

@@ -9,7 +9,6 @@
  * export method finds a free file name by trying numbered suffixes before it saves.
  */
 #nullable disable
-using Codex365;
 using Codex365.LinkRepository;
 using VELROVIK.Codex.Codex365.Configurations;
 using VELROVIK.Windows.Forms;
@@ -26,7 +25,6 @@ using NorvoZo;
 using NorvoZo.Windows.Forms;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
-using VELROVIK.Codex.Codex365CommandManagement;
 using StandardLibrary.CodexWord;
 using VELROVIK.Codex.Codex365.DocumentViewer;
 using VELROVIK.Codex.Codex365Controls;

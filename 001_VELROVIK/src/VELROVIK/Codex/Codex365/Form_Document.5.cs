@@ -10,110 +10,23 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
-using VELROVIK.Codex.Codex365.ExceptionSystem;
-using System.Net.Http.Json;
 using System.Text.Json;
 using System.ComponentModel.Design;
 using Microsoft.Win32;
 using System.Media;
-using VELROVIK.Codex.Codex365.ViewHistory;
 using VELROVIK.Codex.Codex365.DocumentViewer;
-using WinFormsWPF.Forms;
-using VELROVIK.Codex.Windows.Forms.TimeFormat;
 
 namespace VELROVIK.Codex.Codex365 {
     public partial class Form_Document : Form, IDocumentViewer {
-		/// <summary>
-		/// This menu has no items. It is attached to both the history list and linkListBox1.
-		/// </summary>
-		private ContextMenuStrip contextMenuStrip3;
-		private ContextMenuStrip ZoomContextMenu;
-		private ToolStripMenuItem MenuItemDefaultZoom;
-		private ToolStripMenuItem MenuItemDiffernetZoom;
-		private ContextMenuStrip DocumentcontextMenuStrip1;
-		private ToolStripMenuItem CopyMenuItem;
-		private ToolStripSeparator toolStripSeparator1;
-		private ToolStripMenuItem MenuItemSmartCopy;
-		private ToolStripMenuItem BackMenuItem;
-		private ToolStripMenuItem ForwardMenuItem;
-		private ToolStripMenuItem HomeMenuItem;
-		private ToolStripMenuItem SellectAllMenuItem;
-		private ToolStripSeparator toolStripSeparator2;
-		private ToolStripMenuItem PrintMenuItem;
-		private ToolStripMenuItem SaveMenuItem;
-		private ToolStripSeparator toolStripSeparator3;
-		private ToolStripMenuItem AddToFavoriteMenuItem;
-		private ContextMenuStrip contextMenuOnLinks;
-		private ToolStripMenuItem MenuItemOpenLinkHere;
-		private ToolStripMenuItem MenuItemOpenLinkInNewWindows;
-		/// <summary>
-		/// Holds the PDF export item and three save-from-database items. The PDF and DOCX save
-		/// items start disabled and hidden.
-		/// </summary>
-		private ContextMenuStrip SaveDocumentContextMenu;
-		private ToolStripMenuItem MenuItem_ExporttoPDF;
-		/// <summary>
-		/// The second item nests the command that moves the document for deletion.
-		/// </summary>
-		private ContextMenuStrip contextMenuStripForSaveAndDelete;
-		private ToolStripMenuItem toolStripMenuItem7;
-		private ToolStripMenuItem toolStripMenuItem8;
-		private ContextMenuStrip contextMenuAttachments;
-		private ToolStripMenuItem SaveSingleAttachementMenuItem;
-		private ToolStripMenuItem SaveAllAttachementMenuItem;
-		/// <summary>
-		/// The left panel, 941 px wide, holds the toolbars and the document with search. The right
-		/// panel holds the link and history panels.
-		/// </summary>
-		private SplitContainer CodexSplitterPanel;
 
 		#region
 
 		public VELROVIK.Codex.DocumentBLL.ReviewDocumentService _DocumentView;
-		/// <summary>
-		/// The left 221 px pane is the search-in-text panel. The right pane holds the document and
-		/// its attachments.
-		/// </summary>
-		protected SplitContainer DocumentWithSearchSplitContainer;
-		/// <summary>
-		/// Split horizontally, with the read-only obtezo, header and status bar above the
-		/// attachments list.
-		/// </summary>
-		protected SplitContainer InnerDocumentSplitContainer;
-		protected VELROVIK.Codex.Codex365Controls.Codex365AttachmentListBox codex365AttachmentListBox1;
-		protected SplitContainer DocumentLinkSplitContainer;
-		protected Panel CodexLinkTab;
-		protected Panel CodexLinkTab_CaptionPanel;
-		protected Panel TabHistoryAndArchive;
 
-		protected TableLayoutPanel tableLayoutPanel3;
-		protected VELROVIK.Codex.Windows.Forms.CodexUIButton codexBackToCurrent;
-		protected VELROVIK.Codex.Windows.Forms.CodexUIButton CompareButton2;
-		protected TableLayoutPanel InnerDocumentTabPanel;
-		protected Panel panel1;
-		protected Label label8;
-		protected Label label6;
-		protected Label label7;
-		private Button SearchUp;
-		private Label SearchResultLabel;
-		private Button SearchDown;
-		private VELROVIK.Codex.Windows.Forms.CodexUIButton SearchCloseButton;
 		#endregion
-		protected Label DocumentLabelOnStatusBar;
 
-		protected VELROVIK.Codex.Windows.Forms.CodexUIButton NotificationButton;
 
-		private ToolStripMenuItem MenuItem_SaveFromDBRTF;
-		private ToolStripMenuItem MenuItem_SaveFromDBPDF;
-		private ToolStripMenuItem MenuItem_SaveFromDBISO;
 
-		/// <summary>
-		/// Offers printing of the whole document or of the selected fragment.
-		/// </summary>
-		private ContextMenuStrip PrintcontextMenu;
-		private ToolStripMenuItem MenuItemPrintDocument;
-		private ToolStripMenuItem MenuItemPrintSellection;
-		protected System.ComponentModel.IContainer components;
 
 		/// <summary>
 		/// Layout is suspended on every container before children are added and resumed at the end,
@@ -1900,7 +1813,9 @@ namespace VELROVIK.Codex.Codex365 {
             ShowInTaskbar = false;
             Text = "Codex";
             Load += Form_Codex_Document_Load;
+#if !MONO
             DpiChangedAfterParent += Form_Document_DpiChangedAfterParent;
+#endif
             Resize += Form_Document_Resize;
             contextMenuOnLinks.ResumeLayout(false);
             DocumentcontextMenuStrip1.ResumeLayout(false);

@@ -2,19 +2,9 @@
  * Declares types nested in the document viewer form: a search result that holds the text on each
  * side of a match together with its position and length, and a list of application kinds.
  */
-using VELROVIK.Codex.Codex365.AppState;
 using VELROVIK.Codex.Codex365.AppStateManager;
 using VELROVIK.Codex.Codex365.AppStateManager.ViewModels;
-using VELROVIK.Codex.Codex365.CodexAPIClient.Interface;
-using VELROVIK.Codex.Codex365.CustomDialog;
 using VELROVIK.Codex.Codex365.DocumentViewer;
-using VELROVIK.Codex.Codex365.Forms;
-using VELROVIK.Codex.Codex365.Helpers;
-using VELROVIK.Codex.Codex365.ProjectViewer;
-using VELROVIK.Codex.Codex365.tl365;
-using VELROVIK.Codex.Codex365.tl365.Properties;
-using VELROVIK.DevTool;
-using ListBoxEditorForm365;
 
 namespace VELROVIK.Codex.Codex365
 {

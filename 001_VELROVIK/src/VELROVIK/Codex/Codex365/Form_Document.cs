@@ -15,17 +15,12 @@ using System.Linq;
 using System.Text.Json;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
-using Codex365;
 using VELROVIK.Codex;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.Configurations;
 using VELROVIK.Codex.Codex365.DocumentViewer;
 using VELROVIK.Codex.Codex365.Favorites;
-using VELROVIK.Codex.Codex365.HistoryLog;
-using VELROVIK.Codex.Codex365.Menu;
 using VELROVIK.Codex.Codex365.Properties;
-using VELROVIK.Codex.Codex365.Serilog;
-using VELROVIK.ILTCloudAPI.Http.Helper;
 using NorvoZo;
 
 

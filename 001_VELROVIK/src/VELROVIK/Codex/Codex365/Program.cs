@@ -4,32 +4,9 @@
  * loader replaces the whole list and does not merge into it. ToJson writes the current list out as
  * indented JSON, so a list built from a zip can be saved and later reloaded by either JSON path.
  */
-using Codex63Finance;
-using VELROVIK.Codex.Codex365.AppState;
-using VELROVIK.Codex.Codex365.AppState.UI;
 using VELROVIK.Codex.Codex365.AppStateManager;
-using VELROVIK.Codex.Codex365.AppStateManager.Initialization;
-using VELROVIK.Codex.Codex365.AppStateManager.Interface;
 using VELROVIK.Codex.Codex365.AppStateManager.ViewModels;
-using VELROVIK.Codex.Codex365.CodexAPIClient;
-using VELROVIK.Codex.Codex365.CodexAPIClient.Interface;
-using VELROVIK.Codex.Codex365.CustomDialog;
 using VELROVIK.Codex.Codex365.DocumentViewer;
-using VELROVIK.Codex.Codex365.Helpers;
-using VELROVIK.Codex.Codex365.Localization;
-using VELROVIK.Codex.Codex365.ProjectMemo.VELROVIK.Codex.Codex365.ProjectMemo;
-using VELROVIK.Codex.Codex365.ProjectViewer;
-using VELROVIK.Codex.Codex365.ProjectViewer.BudgetModel;
-using VELROVIK.Codex.Codex365.ProjectViewer.MainPanel;
-using VELROVIK.Codex.Codex365.ProjectViewer.ProjectTreeView;
-using VELROVIK.Codex.Codex365.ProjectViewer.TimerLogScreen;
-using VELROVIK.Codex.Codex365.ProjectViewer.WeekProjectTemplate;
-using VELROVIK.Codex.Codex365.tl365;
-using VELROVIK.Codex.Codex365.tl365.Properties;
-using VELROVIK.DevTool;
-using LicenseManager365;
-using ListBoxEditorForm365;
-using MetaDataManager365;
 using Serilog;
 
 namespace VELROVIK.Codex.Codex365

@@ -7,7 +7,7 @@ using System.Data.SqlTypes;
 
 namespace Calnero.DataAccess.Models
 {
-    public class CalneroUpdateHistoryDocumentModel
+    public class Codex365UpdateHistoryDocumentModel
     {
         public int  RecordSubset                           { get; set; }
         public int  Id                                     { get; set; }
@@ -86,9 +86,9 @@ namespace Calnero.DataAccess.Models
 
         public string HistoryPointer                       { get; set; }
 
-        public byte[] CalneroLinks                        { get; set; }
-        public int    CalneroLinks_Size                   { get; set; }
-        public byte[] CalneroLinks_Hash                   { get; set; }
+        public byte[] Codex365Links                        { get; set; }
+        public int    Codex365Links_Size                   { get; set; }
+        public byte[] Codex365Links_Hash                   { get; set; }
 
         public byte[] CodexXMLDocument                     { get; set; }
         public int CodexXMLDocument_Size                   { get; set; }
@@ -150,7 +150,7 @@ namespace Calnero.DataAccess.Models
                 public string                   UpdateTag                               { get; set; }
 
 
-            public CalneroUpdateHistoryDocumentModel(CalneroUpdateHistoryDocumentModel document)                                               // copy constructor
+            public Codex365UpdateHistoryDocumentModel(Codex365UpdateHistoryDocumentModel document)                                               // copy constructor
             {
                                                                                                                 Data_Id                         = document.Data_Id;
                                                                                                                 RowCreationDate                 = document.RowCreationDate;
@@ -216,9 +216,9 @@ namespace Calnero.DataAccess.Models
                                                                                                                 PDFDocument                                  = (document.PDFDocument != null)               ? (byte[]) document.PDFDocument.Clone()               : null;
                                                                                                                 PDFDocument_Size                             = document.PDFDocument_Size;
                                                                                                                 PDFDocument_Hash                             = (document.PDFDocument_Hash != null)           ? (byte[]) document.PDFDocument_Hash.Clone()           : null;
-                                                                                                                CalneroLinks                                = (document.CalneroLinks != null)             ? (byte[]) document.CalneroLinks.Clone()               : null;
-                                                                                                                CalneroLinks_Size                           = document.CalneroLinks_Size;
-                                                                                                                CalneroLinks_Hash                           = (document.CalneroLinks_Hash != null)         ? (byte[]) document.CalneroLinks_Hash.Clone()          : null;
+                                                                                                                Codex365Links                                = (document.Codex365Links != null)             ? (byte[]) document.Codex365Links.Clone()               : null;
+                                                                                                                Codex365Links_Size                           = document.Codex365Links_Size;
+                                                                                                                Codex365Links_Hash                           = (document.Codex365Links_Hash != null)         ? (byte[]) document.Codex365Links_Hash.Clone()          : null;
                                                                                                                 CodexXMLDocument                             = (document.CodexXMLDocument != null)           ? (byte[]) document.CodexXMLDocument.Clone()            : null;
                                                                                                                 CodexXMLDocument_Size                        = document.CodexXMLDocument_Size;
                                                                                                                 CodexXMLDocument_Hash                        = (document.CodexXMLDocument_Hash != null)      ? (byte[]) document.CodexXMLDocument_Hash.Clone()       : null;
@@ -261,7 +261,7 @@ namespace Calnero.DataAccess.Models
                                                                                                                 R4Compability_IsHistory                      = document.R4Compability_IsHistory;
                                                                                                                 HistoryNoSQLAttribute                        = document.HistoryNoSQLAttribute;
             }
-            public CalneroUpdateHistoryDocumentModel(CalneroUpdateMainDocumentModel document)                                               // copy constructor
+            public Codex365UpdateHistoryDocumentModel(Codex365UpdateMainDocumentModel document)                                               // copy constructor
             {
                                                                                                                 Data_Id                         = document.Data_Id;
                                                                                                                 RowCreationDate                 = document.RowCreationDate;
@@ -327,9 +327,9 @@ namespace Calnero.DataAccess.Models
                                                                                                                 PDFDocument                                  = (document.PDFDocument != null)               ? (byte[]) document.PDFDocument.Clone()               : null;
                                                                                                                 PDFDocument_Size                             = document.PDFDocument_Size;
                                                                                                                 PDFDocument_Hash                             = (document.PDFDocument_Hash != null)           ? (byte[]) document.PDFDocument_Hash.Clone()           : null;
-                                                                                                                CalneroLinks                                = (document.CalneroLinks != null)             ? (byte[]) document.CalneroLinks.Clone()               : null;
-                                                                                                                CalneroLinks_Size                           = document.CalneroLinks_Size;
-                                                                                                                CalneroLinks_Hash                           = (document.CalneroLinks_Hash != null)         ? (byte[]) document.CalneroLinks_Hash.Clone()          : null;
+                                                                                                                Codex365Links                                = (document.Codex365Links != null)             ? (byte[]) document.Codex365Links.Clone()               : null;
+                                                                                                                Codex365Links_Size                           = document.Codex365Links_Size;
+                                                                                                                Codex365Links_Hash                           = (document.Codex365Links_Hash != null)         ? (byte[]) document.Codex365Links_Hash.Clone()          : null;
                                                                                                                 CodexXMLDocument                             = (document.CodexXMLDocument != null)           ? (byte[]) document.CodexXMLDocument.Clone()            : null;
                                                                                                                 CodexXMLDocument_Size                        = document.CodexXMLDocument_Size;
                                                                                                                 CodexXMLDocument_Hash                        = (document.CodexXMLDocument_Hash != null)      ? (byte[]) document.CodexXMLDocument_Hash.Clone()       : null;
@@ -350,7 +350,7 @@ namespace Calnero.DataAccess.Models
 
                                                                                                                 Internals                                    = document.Internals;
             }
-            public CalneroUpdateHistoryDocumentModel()
+            public Codex365UpdateHistoryDocumentModel()
             {
             }
     }

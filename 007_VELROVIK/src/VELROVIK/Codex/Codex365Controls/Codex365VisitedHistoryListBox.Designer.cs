@@ -52,7 +52,9 @@ namespace VELROVIK.Codex.Codex365Controls
             this.listBox1.SelectedIndexChanged += new EventHandler(this.listBox1_SelectedIndexChanged);
             this.listBox1.DoubleClick += new EventHandler(this.listBox1_DoubleClick);
             this.listBox1.KeyUp += new KeyEventHandler(this.listBox1_KeyUp);
+#if !MONO
             this.listBox1.DpiChangedBeforeParent += new EventHandler(this.listBox1_DpiChangedBeforeParent);
+#endif
        
 
 

@@ -8,19 +8,6 @@ using System.Drawing;
 namespace VELROVIK.Codex.Codex365Controls
 {
 
-    /// <summary>
-    /// Integer ids compared against a row's application_id; only 0, 1 and 2 map to distinct icons.
-    /// </summary>
-    class CodexApplicationEnum
-    {
-
-        public const int APP_CODEX = 2;
-        public const int APP_CGL = 1;
-        public const int APP_ICG = 0;
-
-
-
-    }
     
     class Codex365VisitedHistoryListBoxIconsHelper
     {

@@ -8,7 +8,6 @@
  */
 using CodexInternalDataAccess.Notification;
 using VELROVIK.Codex.Codex365.Notifications;
-using VELROVIK.Codex.Codex365.UI;
 using NotificationManager.Properties;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@
  * from the main database. It swaps in seven new attribute lists built from that data.
  */
 using Codex365Domain.Attributes;
-using Codex365Domain.Service_Message;
 using VELROVIK.Codex.Codex365.AppStateManagement.ViewModels;
 using VELROVIK.Codex.Codex365.CommonDialogs;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;

@@ -4,8 +4,6 @@
  * numbers, connection and mode flags, single-document settings and a cached local UTC offset.
  */
 using VELROVIK.Codex.Codex365.Configurations;
-using VELROVIK.Codex.Codex365.Controllers;
-using VELROVIK.Codex.Codex365.CGL.PL.CodexPages.Search;
 
 
 namespace VELROVIK.Codex.Codex365.AppStateManagement

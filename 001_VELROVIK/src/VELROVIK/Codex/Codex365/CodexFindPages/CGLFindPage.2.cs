@@ -9,16 +9,9 @@
  */
 using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.Configurations.Serials;
-using VELROVIK.Codex.Codex365.Configurations.SimpleControls;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
-using VELROVIK.Codex.Codex365.DataServiceLayer.Repository;
 using VELROVIK.Codex.Codex365.DocumentQuery;
-using VELROVIK.Codex.Codex365.DocumentSearchParameters;
-using VELROVIK.Codex.Codex365.Sylesheets;
 using VELROVIK.Codex.Windows.Forms;
-using VELROVIK.CodexDataAccess.DataManagement.CodexDataAccessInterface.DataAccessInterface.DataAccessObject;
-using VELROVIK.CodexR4.Strings;
-using VELROVIK.CodexToolsLibrary.ConversionToStringTools;
 using VELROVIK.Windows.Forms;
 using System.Diagnostics;
 using System.Security.Cryptography.X509Certificates;

@@ -16,7 +16,6 @@ using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.Properties;
 using VELROVIK.Codex.Windows.Forms;
-using VELROVIK.UI.Tools.Common;
 using VELROVIK.Windows.Forms;
 
 namespace VELROVIK.Codex.Codex365.CodexFindPages

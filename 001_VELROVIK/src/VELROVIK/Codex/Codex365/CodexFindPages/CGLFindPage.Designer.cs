@@ -1567,7 +1567,9 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             Load+=CGLFindPage_Load;
             ResizeBegin+=CGLFindPage_ResizeBegin;
             ResizeEnd+=CGLFindPage_ResizeEnd;
+#if !MONO
             DpiChangedAfterParent+=CGLFindPage_DpiChangedAfterParent;
+#endif
             Resize+=CGLFindPage_Resize;
             CGL_Top_Panel.ResumeLayout(false);
             CGL_Top_Panel.PerformLayout();

@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
-using VELROVIK.UI.Tools.Common;
 using VELROVIK.Windows.Forms;
 
 namespace VELROVIK.Codex.Codex365.CodexFindPages

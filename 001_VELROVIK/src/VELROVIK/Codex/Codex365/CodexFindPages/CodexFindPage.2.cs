@@ -13,10 +13,8 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DalroZa.DataTransferObjects;
 using VELROVIK.Codex.Codex365.CommonDialogs;
 using VELROVIK.Codex.Codex365.AppStateManagement;
-using Codex365DataAccessClient.Controller.RequestsControllers;
 using Codex365DataAccessClient;
 using VELROVIK.Windows.Forms;
 using VELROVIK.Codex.Windows.Forms;
@@ -24,10 +22,7 @@ using System.Net.Http.Headers;
 using static System.Windows.Forms.LinkLabel;
 using static VELROVIK.Codex.Codex365.CodexFindPages.CodexFindPageLib.IFindPage;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
-using VELROVIK.Codex.Codex365.CommonkContextMenu;
 using VELROVIK.Codex.Codex365.KeyBoard;
-using CodexLinkListBoxTLib.Controllers;
-using CodexLinkListBoxTLib;
 
 
 namespace VELROVIK.Codex.Codex365.CodexFindPages

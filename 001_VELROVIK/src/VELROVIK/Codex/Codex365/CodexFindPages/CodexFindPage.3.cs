@@ -8,21 +8,11 @@
  * handlers toggle title-only or full-text mode, filter keystrokes, keep the panel centred, and
  * refresh database-update and licence warnings.
  */
-using VELROVIK.CodexR4.Strings;
 using VELROVIK.Codex.Codex365.AppStateManagement;
-using VELROVIK.Codex.Codex365.Codex;
-using VELROVIK.Codex.Codex365.CodexHistory;
-using VELROVIK.Codex.Codex365.CodexRouting;
 using VELROVIK.Codex.Codex365.Configurations.Serials;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentQuery;
-using VELROVIK.Codex.Codex365.i18nResource;
-using VELROVIK.Codex.Codex365.Interfaces;
 using VELROVIK.Codex.Codex365.KeyBoard;
-using VELROVIK.Codex.Codex365.OfflineBNDB;
-using VELROVIK.Codex.Codex365.Params;
-using VELROVIK.Codex.Codex365.Params.Common;
-using VELROVIK.Codex.Codex365.ServiceFactory;
 using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
 using System;

@@ -9,7 +9,6 @@
  */
 using Codex.Codex365.ActivationCaller;
 using Codex.Internal.CodeGeneration.Base;
-using Codex.Microsoft.WindowsAPI.Shell;
 using Calnero.KeyRepository.Base;
 using Calnero.KeyRepository.Book.CodexSSL;
 using VELROVIK.Codex.Cryptography;

@@ -8,11 +8,8 @@
  * SaveRTFProcess decrypt and unzip a stored body into a file.
  */
 using Codex.Codex365.Caller;
-using Codex365.CommonDS;
-using Codex365.DBConstants;
 using Codex365DataAccessClient.Models;
 using Codex365Domain.Attributes;
-using DB.Links;
 using global::Codex365.LinkRepository;
 using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.ClientDocument;

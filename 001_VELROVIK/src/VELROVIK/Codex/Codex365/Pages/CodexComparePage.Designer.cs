@@ -1075,7 +1075,9 @@ namespace VELROVIK.Codex.Codex365.Pages
             this.Load += new System.EventHandler(this.CodexComparePage_Load);
             this.ResizeBegin += new System.EventHandler(this.CodexFindPage_ResizeBegin);
             this.ResizeEnd += new System.EventHandler(this.CodexFindPage_ResizeEnd);
+#if !MONO
             this.DpiChangedAfterParent += new System.EventHandler(this.CodexComparePage_DpiChangedAfterParent);
+#endif
             this.Resize += new System.EventHandler(this.CodexFindPage_Resize);
             this.Codex_Top_Panel.ResumeLayout(false);
             this.Codex_Top_Panel.PerformLayout();

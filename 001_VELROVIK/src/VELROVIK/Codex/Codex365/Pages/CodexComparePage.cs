@@ -19,10 +19,8 @@ using System.Windows.Forms;
 using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Windows.Forms;
-using VELROVIK.Codex.Codex365.CodexTools;
 using VELROVIK.Windows.Forms;
 using VELROVIK.Codex.Codex365.Configurations;
-using VELROVIK.Codex.Codex365.Managment;
 using VELROVIK.Codex.Codex365.IDocComparation;
 using static System.Windows.Forms.ListView;
 

@@ -100,9 +100,9 @@ namespace VELROVIK.Codex.Codex365.AppStateManager.ViewModels
 
             Extensions.Add("ppt", 3);
             Extensions.Add("pptx", 3);
-            // TryAdd does not replace the entry made above, so csv keeps 2 and this line leaves
+            // The ContainsKey test does not replace the entry made above, so csv keeps 2 and this line leaves
             // the table unchanged.
-            Extensions.TryAdd("csv", 3);
+            if (!Extensions.ContainsKey("csv")) Extensions.Add("csv", 3);
             Extensions.Add("odp", 3);
 
             Extensions.Add("psd", 4);

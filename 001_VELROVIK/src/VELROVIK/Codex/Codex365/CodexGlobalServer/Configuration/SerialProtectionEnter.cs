@@ -5,7 +5,6 @@
  * entries and stores the trimmed PIN only when they pass. The FormClosing handler cancels every
  * close while PIN is still empty, so the OK handler is the only way out.
  */
-using VELROVIK.Codex.DataAccess;
 using VELROVIK.Windows.Forms;
 using System;
 using System.Windows.Forms;
@@ -37,32 +36,32 @@ namespace VELROVIK.Codex.Codex365.CodexGlobalServer.Configuration
         /// </summary>
         private System.Windows.Forms.Padding CodexDPIPadding(int left, int top, int right, int bottom)
         {
-            return new Padding(base.LogicalToDeviceUnits(left), base.LogicalToDeviceUnits(top), base.LogicalToDeviceUnits(right), base.LogicalToDeviceUnits(bottom));
+            return new Padding(this.LogicalToDeviceUnits(left), this.LogicalToDeviceUnits(top), this.LogicalToDeviceUnits(right), this.LogicalToDeviceUnits(bottom));
         }
 
         private System.Windows.Forms.Padding CodexDPIPadding(System.Windows.Forms.Padding padding)
         {
-            return new Padding(base.LogicalToDeviceUnits(padding.Left), base.LogicalToDeviceUnits(padding.Top), base.LogicalToDeviceUnits(padding.Right), base.LogicalToDeviceUnits(padding.Bottom));
+            return new Padding(this.LogicalToDeviceUnits(padding.Left), this.LogicalToDeviceUnits(padding.Top), this.LogicalToDeviceUnits(padding.Right), this.LogicalToDeviceUnits(padding.Bottom));
         }
 
         private System.Drawing.Size CodexDPISize(int width, int height)
         {
-            return new System.Drawing.Size(base.LogicalToDeviceUnits(width), base.LogicalToDeviceUnits(height));
+            return new System.Drawing.Size(this.LogicalToDeviceUnits(width), this.LogicalToDeviceUnits(height));
         }
 
         private System.Drawing.Size CodexDPISize(System.Drawing.Size size)
         {
-            return new System.Drawing.Size(base.LogicalToDeviceUnits(size.Width), base.LogicalToDeviceUnits(size.Height));
+            return new System.Drawing.Size(this.LogicalToDeviceUnits(size.Width), this.LogicalToDeviceUnits(size.Height));
         }
 
         private System.Drawing.Point CodexDPIPoint(System.Drawing.Point point)
         {
-            return new System.Drawing.Point(base.LogicalToDeviceUnits(point.X), base.LogicalToDeviceUnits(point.Y));
+            return new System.Drawing.Point(this.LogicalToDeviceUnits(point.X), this.LogicalToDeviceUnits(point.Y));
         }
 
         private System.Drawing.Point CodexDPIPoint(int X, int Y)
         {
-            return new System.Drawing.Point(base.LogicalToDeviceUnits(X), base.LogicalToDeviceUnits(Y));
+            return new System.Drawing.Point(this.LogicalToDeviceUnits(X), this.LogicalToDeviceUnits(Y));
         }
 
         public void AdjustDPI()

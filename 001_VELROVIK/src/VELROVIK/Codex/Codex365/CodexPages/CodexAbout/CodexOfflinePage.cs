@@ -4,9 +4,6 @@
  * assembly's version. It then rescales margins and sizes for the current DPI. Callers pass the
  * error details in through SetErrorText, and the link opens the service configuration dialog.
  */
-using VELROVIK.Codex.Codex365.CodexBari.DesignSetup;
-using VELROVIK.Codex.Codex365.Common;
-using VELROVIK.Codex.Windows.Functions.ExceptionManager;
 
 namespace VELROVIK.Codex.Codex365.CodexPages.CodexAbout
 {

@@ -275,7 +275,9 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexHistory
             this.Name = "CodexHistoryPage";
             this.Text = "CodexHistoryPage";
             this.Load += new System.EventHandler(this.CodexHistoryPage_Load);
+#if !MONO
             this.DpiChangedAfterParent += new System.EventHandler(this.CodexHistoryPage_DpiChangedAfterParent);
+#endif
             this.Codex_Top_Panel.ResumeLayout(false);
             this.Codex_Top_Panel.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -8,7 +8,6 @@
  * only code 0 sets UPDATED and closes the form. Two file pickers can fill the key box from a
  * package's JSON description.
  */
-using VELROVIK.Codex.Extension;
 using VELROVIK.Codex.Codex365.AppStateManagement;
 using Codex.Codex365.Caller;
 using VELROVIK.Codex.Codex365.CommondSourceCode;

@@ -1,7 +1,6 @@
 /*
  * Which program's CUF an update targets, numbered from 1.
  */
-using Codex365;
 
 namespace VELROVIK.Codex.Codex365.Updater.Live.Update
 {

@@ -4,7 +4,6 @@
  */
 namespace VELROVIK.Codex.Codex365.Updater.Live.Update;
 
-using CodexTypes;
 public static class UpdateCUFTypeExtensions
 {
     // Converters

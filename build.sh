@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Builds the program and runs what is asked:
+#   ./build.sh test   build everything and run all tests under Mono (and Xvfb when there is no DISPLAY)
+#   ./build.sh run    build and start the program under Mono
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all TEMP="${TEMP:-/tmp}" DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+NUGET="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
+xrun() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1600x1000x24" "$@"; fi; }
+case "${1:-test}" in
+  test)
+    dotnet build Codex365.sln -c Debug -v q -nologo
+    xrun mono "$NUGET/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
+      tests/Codex365.Tests/bin/Debug/net48/Codex365.Tests.dll -noshadow -parallel none
+    ;;
+  run)
+    dotnet build 001_VELROVIK/Codex365.csproj -c Debug -v q -nologo
+    cd 001_VELROVIK/bin/Debug/net48
+    xrun mono codex365.exe "${@:2}"
+    ;;
+  *) echo "usage: $0 test|run" >&2; exit 2 ;;
+esac
