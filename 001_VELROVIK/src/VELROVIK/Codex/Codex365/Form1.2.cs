@@ -45,7 +45,7 @@ namespace VELROVIK.Codex.Codex365
         /// </summary>
         public void SetStatusBar(int StatusBarVisibleStyleIndex, int StatuBarColor)
         {
-            CodexDocumentAppForm appform = GetActiveDocumentAppForm();
+            IDocumentViewer appform = GetActiveDocumentAppForm();
             appform.SetStatusBarColor(StatuBarColor);
         }
         /// <summary>
@@ -448,7 +448,7 @@ namespace VELROVIK.Codex.Codex365
         /// </summary>
         private async Task<bool> Loading_Seaquence()
         {
-            await LoadDataFromServiceAsync(isStartup: false);
+            await LoadDataFromServiceAsync(DontGoonHomePage: false);
             await GetDataFromServerCommonCallAsync();
             if (AppStateManagement.app.state.IsSingleDocumentMode)
             {
@@ -548,7 +548,7 @@ namespace VELROVIK.Codex.Codex365
             _OfflineMode = -1;
             Show_Page(2, -1, "");
 
-            await LoadDataFromServiceAsync(isStartup: false);
+            await LoadDataFromServiceAsync(DontGoonHomePage: false);
             await GetDataFromServerCommonCallAsync();
 
         }
@@ -573,7 +573,7 @@ namespace VELROVIK.Codex.Codex365
         {
             if (VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram != -1 && VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram != 1024)
             {
-                VELROVIK.Codex.Codex365.CodexDocumentAppForm fa = GetActiveDocumentAppForm(VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram);
+                VELROVIK.Codex.Codex365.DocumentViewer.IDocumentViewer fa = GetActiveDocumentAppForm(VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram);
                 fa?.ZoomingDocument();
             }
             this.CodexChromeTabPanel.Refresh();
@@ -732,7 +732,7 @@ namespace VELROVIK.Codex.Codex365
 
                         // The lookup keys on ActiveProgram and the current application's document
                         // id, so both must refer to this application when this runs.
-                        bool isNotificationExist = NotificationManagment.Instance.repository.IsNotificationExists(appType: position, documentId: CodexAppHelper.GetCurrentApplication().CurrentDocument.DocumentId);
+                        bool isNotificationExist = NotificationManagment.Instance.repository.IsNotificationExists(appId: position, documentid: CodexAppHelper.GetCurrentApplication().CurrentDocument.DocumentId);
                         F_Codex_DOC.SetNotificationButton(isNotificationExist);
                     }
                     else
@@ -790,7 +790,7 @@ namespace VELROVIK.Codex.Codex365
                         int position = VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram;
 
 
-                        bool isNotificationExist = NotificationManagment.Instance.repository.IsNotificationExists(appType: position, documentId: CodexAppHelper.GetCurrentApplication().CurrentDocument.DocumentId);
+                        bool isNotificationExist = NotificationManagment.Instance.repository.IsNotificationExists(appId: position, documentid: CodexAppHelper.GetCurrentApplication().CurrentDocument.DocumentId);
                         F_Codex_DOC.SetNotificationButton(isNotificationExist);
                     }
                     else
@@ -930,7 +930,7 @@ namespace VELROVIK.Codex.Codex365
 
                         // As in the Codex path, the lookup depends on ActiveProgram and the
                         // current application both referring to application 1.
-                        bool isNotificationExist = NotificationManagment.Instance.repository.IsNotificationExists(appType: position, documentId: CodexAppHelper.GetCurrentApplication().CurrentDocument.DocumentId);
+                        bool isNotificationExist = NotificationManagment.Instance.repository.IsNotificationExists(appId: position, documentid: CodexAppHelper.GetCurrentApplication().CurrentDocument.DocumentId);
                         F_CGL_DOC.SetNotificationButton(isNotificationExist);
                     }
                     else

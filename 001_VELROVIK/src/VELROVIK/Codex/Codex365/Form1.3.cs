@@ -507,7 +507,7 @@ namespace VELROVIK.Codex.Codex365
         private void ConfigurationCall()
         {
 
-            VELROVIK.Codex.Codex365.CodexConfiguration configuration = new VELROVIK.Codex.Codex365.CodexConfiguration(false);
+            VELROVIK.Codex.Codex365.ConfigurationUI configuration = new VELROVIK.Codex.Codex365.ConfigurationUI(false) { MainForm_Ref = this };
             configuration.ShowDialog();
         }
 

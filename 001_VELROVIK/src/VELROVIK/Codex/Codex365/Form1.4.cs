@@ -333,7 +333,7 @@ namespace VELROVIK.Codex.Codex365
             // makes this menu item do nothing.
             if (CodexRuntimePolicy.ConfigurationMode == 32)
             {
-                new DocumentReminder(app.state.ActiveProgram, CodexInternalDataAccess.Notification.NotificationQueryEnum.ALL).ShowDialog();
+                new DocumentReminder(app.state.ActiveProgram, CodexInternalDataAccess.Notification.NotificationQueryEnum.All).ShowDialog();
             }
         }
 
