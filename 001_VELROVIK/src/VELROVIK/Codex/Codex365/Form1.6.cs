@@ -25,8 +25,6 @@ using VELROVIK.Codex.Windows;
 using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
 using Microsoft.Win32;
-using NorvoZo;
-using static VELROVIK.Codex.Codex365.Pages.CodexCLGPage;
 
 namespace VELROVIK.Codex.Codex365
 {

@@ -1,7 +1,6 @@
 using VELROVIK.Codex.Codex365.Caller;
 using VELROVIK.Codex.Codex365.CodexFindPages;
 using VELROVIK.Codex.Codex365.CodexHelpers;
-using VELROVIK.Codex.Codex365.NotificationManager;
 using VELROVIK.Windows.Forms;
 using System;
 using System.Diagnostics;
@@ -20,7 +19,6 @@ using VELROVIK.Codex.Codex365.CodexPages.CodexHistory;
 using VELROVIK.Codex.Codex365.CodexPages.CodexFavorites;
 using VELROVIK.Codex.Codex365.Favorites;
 using VELROVIK.Codex.Codex365.DocumentViewer;
-using Codex365Domain.Comparation;
 
 namespace VELROVIK.Codex.Codex365
 {
