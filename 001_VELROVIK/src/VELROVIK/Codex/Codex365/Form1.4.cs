@@ -180,9 +180,13 @@ namespace VELROVIK.Codex.Codex365
 
                 // Mouse capture taken by the panel on MouseDown is released so Windows can run its
                 // own move loop, started by a caption-area button-down message with hit code 2.
-                ReleaseCapture();
+                // user32 exists only on Windows; elsewhere the window is not dragged.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    ReleaseCapture();
 
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                }
 
                 if (e.Y <= this.CodexChromeTabPanel.Height)
                 {
