@@ -280,7 +280,7 @@ namespace VELROVIK.Codex.Codex365
             this.codexTabButton_Codex.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.codexTabButton_Codex.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.codexTabButton_Codex.IsSelected = true;
-            this.codexTabButton_Codex.CloseButtonVisible = False;
+            this.codexTabButton_Codex.CloseButtonVisible = false;
             this.codexTabButton_Codex.Margin = new System.Windows.Forms.Padding(0, 4, 1, 0);
             this.codexTabButton_Codex.Name = "codexTabButton_Codex";
             this.codexTabButton_Codex.Size = new System.Drawing.Size(210, 34);
@@ -293,7 +293,7 @@ namespace VELROVIK.Codex.Codex365
             this.codexTabButton_CGL.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.codexTabButton_CGL.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.codexTabButton_CGL.IsSelected = false;
-            this.codexTabButton_CGL.CloseButtonVisible = False;
+            this.codexTabButton_CGL.CloseButtonVisible = false;
             this.codexTabButton_CGL.Margin = new System.Windows.Forms.Padding(0, 4, 1, 0);
             this.codexTabButton_CGL.Name = "codexTabButton_CGL";
             this.codexTabButton_CGL.Size = new System.Drawing.Size(210, 34);
@@ -306,7 +306,7 @@ namespace VELROVIK.Codex.Codex365
             this.codexTabButton_ICG.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.codexTabButton_ICG.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.codexTabButton_ICG.IsSelected = false;
-            this.codexTabButton_ICG.CloseButtonVisible = False;
+            this.codexTabButton_ICG.CloseButtonVisible = false;
             this.codexTabButton_ICG.Margin = new System.Windows.Forms.Padding(0, 4, 1, 0);
             this.codexTabButton_ICG.Name = "codexTabButton_ICG";
             this.codexTabButton_ICG.Size = new System.Drawing.Size(210, 34);

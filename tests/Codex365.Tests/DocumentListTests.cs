@@ -1,0 +1,71 @@
+using VELROVIK.Codex.CodexListBox;
+using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
+using VELROVIK.Codex.Codex365.DocumentQuery;
+using Xunit;
+
+namespace Codex365.Tests
+{
+    /// <summary>
+    /// The result page through Form1, as a find page hands a search over: the search goes to the
+    /// data-service stand-in, its converted result into app.state, then CallCodexListNavigation.
+    /// </summary>
+    public class DocumentListTests
+    {
+        internal static CodexListBoxV2 Search(Form1 form, string text)
+        {
+            var parameters = new Codex365DocumentSearchModel { Search = text };
+            app.state.Codex.SearchParameters = parameters;
+            var task = DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(parameters);
+            MainWindowHarness.Pump(() => task.IsCompleted);
+            app.state.Codex.SearchResut = DocumentListModelToModelView.ModelToViewModelCodex(task.Result, false);
+            form.CallCodexListNavigation();
+            return MainWindowHarness.All(MainWindowHarness.Page(form)).OfType<CodexListBoxV2>().Single();
+        }
+
+        [Fact]
+        public void Search_FillsThePageWithTheMatchingDocuments_VisitedMarked()
+        {
+            using var h = new MainWindowHarness(true);
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = h.Open();
+                var all = Search(form, "");
+                int visited = all.DocumetListDataView[0].Id;
+                app.state.Codex.VisitedDocuments.Add(visited);
+                string word = all.DocumetListDataView[0].Caption.Split(' ')[0];
+
+                var list = Search(form, word);
+                Assert.NotEmpty(list.DocumetListDataView);
+                Assert.All(list.DocumetListDataView, d => Assert.Contains(word, d.Caption));
+                Assert.Equal(list.DocumetListDataView.Count, list.listBox1.Items.Count);
+                Assert.Contains(visited, list.Visited);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void RowDoubleClick_OpensThatDocumentInForm1()
+        {
+            using var h = new MainWindowHarness(true);
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = h.Open();
+                var list = Search(form, "");
+                list.listBox1.SelectedIndex = list.DocumetListDataView.Count - 1;
+                int id = list.DocumetListDataView[list.DocumetListDataView.Count - 1].Id;
+
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(list.listBox1, new object[] { EventArgs.Empty });
+                MainWindowHarness.Pump(() => form.AppCodexNav.NavigationPosition == 2 && form.AppCodexNav.Docs != null);
+
+                Assert.Equal(id, app.state.Codex.CurrentDocument.DocumentId);
+                Assert.Contains(id, app.state.Codex.VisitedDocuments);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+    }
+}
