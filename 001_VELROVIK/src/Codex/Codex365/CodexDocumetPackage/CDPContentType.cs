@@ -1,5 +1,5 @@
 /*
- * Content formats a document package can carry, numbered from 1.
+ * Content formats a document package can carry, numbered from 1 (5: an attachment zip).
  */
 namespace Codex.Codex365.CodexDocumetPackage
 {
@@ -8,6 +8,7 @@ namespace Codex.Codex365.CodexDocumetPackage
         DOCX=1,
         PDF=2,
         RTFCDS=3,
-        ODF=4
+        ODF=4,
+        Attachemets=5
     }
 }

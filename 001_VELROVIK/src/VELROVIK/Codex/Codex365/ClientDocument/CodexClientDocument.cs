@@ -9,7 +9,6 @@ using VELROVIK.Codex.Codex365.Caller;
 using VELROVIK.Codex.Codex365.ViewModels;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 
-using Codex.Compression.Helper;
 using System.Text.Json;
 using System.Linq.Expressions;
 
