@@ -1,0 +1,14 @@
+/*
+ * The product's book of symmetric keys for activation messages (found by footprint). The vendor's
+ * keys are not part of this tree and no key is made here: the book is empty, so no request can be
+ * encrypted and no reply decrypted.
+ */
+using Codex.Internal.CodeGeneration.Base;
+
+namespace Calnero.KeyRepository.Book.actsymkey
+{
+    internal class CodexSymetricKeyEntryactsymkeyRange
+    {
+        public List<CodexSymetricKeyEntry> KeyList { get; set; } = new List<CodexSymetricKeyEntry>();
+    }
+}
