@@ -138,16 +138,16 @@ namespace NorvoZo
             // A percentage coordinate is shifted by the bounds origin and then converted with the
             // bounds' own X (or Y) as the reference length. A coordinate in any other unit is
             // converted the same way without the shift.
-            aX = (m_crX.Length.Unit == SvgLength.LengthUnit.Percent ? filterPathBounds.X : 0) + SvgValues.ToPixels(
+            aX = (m_crX.Length.Unit == SvgLength.LengthUnit.Percent ? filterPathBounds.X : 0) + FilterUtilities.ToPixels(
                 m_crX, filterPathBounds.X, fontSize);
 
-            aY = (m_crY.Length.Unit == SvgLength.LengthUnit.Percent ? filterPathBounds.Y : 0) + SvgValues.ToPixels(
+            aY = (m_crY.Length.Unit == SvgLength.LengthUnit.Percent ? filterPathBounds.Y : 0) + FilterUtilities.ToPixels(
                 m_crY, filterPathBounds.Y, fontSize);
 
             // Width and height are converted against the bounds' width and height, using the
             // caller's font size for font-relative units.
-            aWidth = SvgValues.ToPixels(m_lngWidth, filterPathBounds.Width, fontSize);
-            aHeight = SvgValues.ToPixels(m_lngHeight, filterPathBounds.Height, fontSize);
+            aWidth = FilterUtilities.ToPixels(m_lngWidth, filterPathBounds.Width, fontSize);
+            aHeight = FilterUtilities.ToPixels(m_lngHeight, filterPathBounds.Height, fontSize);
 
             return new RectangleF(aX, aY, aWidth, aHeight);
         }

@@ -73,16 +73,16 @@ namespace NorvoZo
             var aXmlReader = new System.Xml.XmlTextReader(stream);
             aXmlReader.XmlResolver = null;
             // Returns the root element, or null when no usable SVG root was read.
-            var aXmlSvgRootNode = SvgValues.ReadRootElement(aXmlReader, out aXmlSvgDocumenet
+            var aXmlSvgRootNode = FilterUtilities.ReadRootElement(aXmlReader, out aXmlSvgDocumenet
                 );
 
             // Without a root element, m_Definition is left unset and no document is parsed.
             if (aXmlSvgRootNode != null)
             {
                 // The document is created with a fresh default ImageSetting and then filled by
-                // SvgValues.Parse from the same root node.
+                // FilterUtilities.Parse from the same root node.
                 m_Definition = new SvgDocument(aXmlSvgRootNode, new ImageProvider.ImageSetting());
-                SvgValues.Parse(m_Definition, aXmlSvgRootNode);
+                FilterUtilities.Parse(m_Definition, aXmlSvgRootNode);
             }
 
         }
@@ -225,7 +225,7 @@ namespace NorvoZo
             // viewBox, that size is returned with a scale of 1 and no centering offset.
             SizeF newSize = viewPort.Size;
             // Only the viewBox size matters here; its origin is not used for layout.
-            SizeF? imageSize = m_Definition.ViewBox != null ? m_Definition.ViewBox.Value.Size : (SizeF?)null;
+            SizeF? imageSize = m_Definition.ViewBoxAttribute != null ? m_Definition.ViewBoxAttribute.Value.Size : (SizeF?)null;
             scaleFactor = 1f;
 
             // The branches are chosen by what the SVG declares. Declared width or height takes
@@ -240,13 +240,13 @@ namespace NorvoZo
                     // The declared length is converted using the viewport width as the reference
                     // length and 16 as the default font size. The height uses the viewport height
                     // in the same way.
-                    width = SvgValues.ToPixels(new SvgLength(
+                    width = FilterUtilities.ToPixels(new SvgLength(
                         m_Definition.WidthAttribute), newSize.Width, 16f);
                 }
 
                 if (m_Definition.HasHeight)
                 {
-                    height = SvgValues.ToPixels(new SvgLength(
+                    height = FilterUtilities.ToPixels(new SvgLength(
                         m_Definition.HeightAttribute), newSize.Height, 16f);
                 }
 
@@ -255,7 +255,7 @@ namespace NorvoZo
                 // 200*0.5 = 100.
                 if (!m_Definition.HasWidth)
                 {
-                    if (m_Definition.ViewBox != null)
+                    if (m_Definition.ViewBoxAttribute != null)
                     {
                         // Reached only when the height is declared, because this branch requires
                         // at least one of width and height.
@@ -337,17 +337,18 @@ namespace NorvoZo
         public void Paint(Graphics g, RectangleF viewPort)
         {
             // set the viewport
-            m_Definition.SetViewPort(viewPort, FitToCanvas);
+            m_Definition.UpdateLayout(viewPort, !FitToCanvas);
 
             // set the clip area.
-            m_Definition.Render(g, viewPort, true);
+            m_Definition.Draw(g, viewPort, true);
 
             // Clear up the memory
             for (int iLoop = 0; iLoop < m_Definition.BitmapCount; iLoop++)
             {
                 // Frees every background bitmap counted through enable-background="new" (indices 0
-                // to BitmapCount-1) and clears each slot, so no GDI+ bitmap outlives this paint.
-                m_Definition.Bitmaps[iLoop].Dispose();
+                // to BitmapCount-1; a slot no drawing used stays null) and clears each slot, so no
+                // GDI+ bitmap outlives this paint.
+                m_Definition.Bitmaps[iLoop]?.Dispose();
                 m_Definition.Bitmaps[iLoop] = null;
             }
         }

@@ -92,7 +92,7 @@ namespace SvgFilters
 			default:
 				// Normal mode is handed to a separate composite routine with a fixed factor of 1
 				// and the scaled clip bounds.
-				return CompositeFilter.ᜀ(first, second, background_BaseSVGSpace, clipBounds);
+				return CompositeFilter.ApplyOver(first, second, background_BaseSVGSpace, clipBounds);
 			}
 		}
 
@@ -102,8 +102,8 @@ namespace SvgFilters
 		/// </summary>
 		private Bitmap BlendMultiply(Bitmap first, Bitmap second)
 		{
-			byte[] firstBytes = FilterUtilities.ᜀ(first);
-			byte[] secondBytes = FilterUtilities.ᜀ(second);
+			byte[] firstBytes = FilterUtilities.UnmanagedBitmapToByteArray(first);
+			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			// The result length follows the second layer, while the rebuilt bitmap takes the first
 			// layer's width and height, so both layers are expected to share one size.
 			int length = secondBytes.Length;
@@ -127,13 +127,13 @@ namespace SvgFilters
 				result[i + 2] = (byte)(255f * ((1f - firstAlpha) * secondRed + (1f - secondAlpha) * firstRed + firstRed * secondRed));
 				result[i + 3] = alpha;
 			}
-			return FilterUtilities.ᜀ(result, first.Width, first.Height);
+			return FilterUtilities.ByteArrayToBitmap(result, first.Width, first.Height);
 		}
 
 		private Bitmap BlendScreen(Bitmap first, Bitmap second)
 		{
-			byte[] firstBytes = FilterUtilities.ᜀ(first);
-			byte[] secondBytes = FilterUtilities.ᜀ(second);
+			byte[] firstBytes = FilterUtilities.UnmanagedBitmapToByteArray(first);
+			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
 			for (int i = 0; i < length - 4; i += 4)
@@ -154,13 +154,13 @@ namespace SvgFilters
 				result[i + 2] = (byte)(255f * (secondRed + firstRed - firstRed * secondRed));
 				result[i + 3] = alpha;
 			}
-			return FilterUtilities.ᜀ(result, first.Width, first.Height);
+			return FilterUtilities.ByteArrayToBitmap(result, first.Width, first.Height);
 		}
 
 		private Bitmap BlendDarken(Bitmap first, Bitmap second)
 		{
-			byte[] firstBytes = FilterUtilities.ᜀ(first);
-			byte[] secondBytes = FilterUtilities.ᜀ(second);
+			byte[] firstBytes = FilterUtilities.UnmanagedBitmapToByteArray(first);
+			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
 			for (int i = 0; i < length - 4; i += 4)
@@ -182,13 +182,13 @@ namespace SvgFilters
 				result[i + 2] = (byte)(255f * Math.Min((1f - firstAlpha) * secondRed + firstRed, (1f - secondAlpha) * firstRed + secondRed));
 				result[i + 3] = alpha;
 			}
-			return FilterUtilities.ᜀ(result, first.Width, first.Height);
+			return FilterUtilities.ByteArrayToBitmap(result, first.Width, first.Height);
 		}
 
 		private Bitmap BlendLighten(Bitmap first, Bitmap second)
 		{
-			byte[] firstBytes = FilterUtilities.ᜀ(first);
-			byte[] secondBytes = FilterUtilities.ᜀ(second);
+			byte[] firstBytes = FilterUtilities.UnmanagedBitmapToByteArray(first);
+			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
 			for (int i = 0; i < length - 4; i += 4)
@@ -208,7 +208,7 @@ namespace SvgFilters
 				result[i + 2] = (byte)(255f * Math.Max((1f - firstAlpha) * secondRed + firstRed, (1f - secondAlpha) * firstRed + secondRed));
 				result[i + 3] = alpha;
 			}
-			return FilterUtilities.ᜀ(result, first.Width, first.Height);
+			return FilterUtilities.ByteArrayToBitmap(result, first.Width, first.Height);
 		}
 	}
 }

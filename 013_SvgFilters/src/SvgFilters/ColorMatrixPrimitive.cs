@@ -143,7 +143,7 @@ namespace SvgFilters
 
         private Bitmap CalculateFilter(Bitmap source, Rectangle bounds, float[][] matrixValues)
         {
-            byte[] srcbuffer = FilterUtilities.GetPixelBuffer(source);
+            byte[] srcbuffer = FilterUtilities.UnmanagedBitmapToByteArray(source);
             byte[] buffer = new byte[srcbuffer.Length];
             // Assumes rows have no padding, so stride is the buffer length divided by the height.
             int stride = buffer.Length / source.Height;
@@ -173,7 +173,7 @@ namespace SvgFilters
                     buffer[i + 3] = argb2[3];
                 }
             }
-            return FilterUtilities.GetBitmap(buffer, source.Width, source.Height);
+            return FilterUtilities.ByteArrayToBitmap(buffer, source.Width, source.Height);
         }
 
         private Bitmap Apply1(Bitmap bitmap, Rectangle bounds)

@@ -61,7 +61,7 @@ namespace SvgFilters
                 string divisorstr = node.GetAttribute("divisor");
                 if (!string.IsNullOrEmpty(divisorstr))
                 {
-                    this.divisor = FilterUtilities.ConvertSVGToFloat(divisorstr);
+                    this.divisor = FilterUtilities.ParseFloat(divisorstr);
                 }
                 else
                 {
@@ -99,7 +99,7 @@ namespace SvgFilters
             string biasStr = node.GetAttribute("bias");
             if (!string.IsNullOrEmpty(biasStr))
             {
-                this.bias = FilterUtilities.ConvertSVGToFloat(biasStr);
+                this.bias = FilterUtilities.ParseFloat(biasStr);
             }
 
             string targetXStr = node.GetAttribute("targetX");
@@ -191,7 +191,7 @@ namespace SvgFilters
                 return source;
             }
             Size size = source.Size;
-            byte[] srcbuffer = FilterUtilities.GetPixelBuffer(source);
+            byte[] srcbuffer = FilterUtilities.UnmanagedBitmapToByteArray(source);
             byte[] buffer = new byte[srcbuffer.Length];
             int stride = buffer.Length / source.Height;
 
@@ -239,7 +239,7 @@ namespace SvgFilters
                 }
             }
 
-            return FilterUtilities.GetBitmap(buffer, source.Width, source.Height);
+            return FilterUtilities.ByteArrayToBitmap(buffer, source.Width, source.Height);
         }
 
         /// <summary>

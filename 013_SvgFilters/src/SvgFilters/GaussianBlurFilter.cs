@@ -22,7 +22,7 @@ namespace SvgFilters
 		{
 			base.m_strName = "feGaussianBlur";
 			string attribute = element.GetAttribute("stdDeviation");
-			float[] values = string.IsNullOrEmpty(attribute) ? new float[1] : FilterUtilities.ᜀ(0, attribute);
+			float[] values = string.IsNullOrEmpty(attribute) ? new float[1] : FilterUtilities.ConvertSVGToFloats(0, attribute);
 			switch (values.Length)
 			{
 			case 1:

@@ -3,6 +3,7 @@ using System.Text;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
+using System.Numerics;
 
 namespace SvgFilters
 {
@@ -118,16 +119,16 @@ namespace SvgFilters
 
       // Missing attributes fall back to 1 for the scale, constant and exponent, and to white for
       // the light colour.
-      surfaceScale = (!string.IsNullOrEmpty(se3)) ? SvgValues.ParseFloat(se3) : 1;
-      specularConstant = (!string.IsNullOrEmpty(se4)) ? SvgValues.ParseFloat(se4) : 1;
-      specularExponent = (!string.IsNullOrEmpty(se5)) ? SvgValues.ParseFloat(se5) : 1;
-      lightingColor = (!string.IsNullOrEmpty(se7)) ? SvgValues.ParseColor(se7).Value : Color.White;
+      surfaceScale = (!string.IsNullOrEmpty(se3)) ? FilterUtilities.ParseFloat(se3) : 1;
+      specularConstant = (!string.IsNullOrEmpty(se4)) ? FilterUtilities.ParseFloat(se4) : 1;
+      specularExponent = (!string.IsNullOrEmpty(se5)) ? FilterUtilities.ParseFloat(se5) : 1;
+      lightingColor = (!string.IsNullOrEmpty(se7)) ? FilterUtilities.ParseColor(se7).Value : Color.White;
 
       #region element handling
       if (!string.IsNullOrEmpty(se6))
       {
         float[] rfl =
-          SvgValues.ParseNumberOptionalNumber(0, se6);
+          FilterUtilities.ConvertSVGToFloats(0, se6);
         kernelUnitLength[0] = rfl[0];
         // A single number applies to both axes. Two numbers give separate x and y step lengths.
         if (rfl.Length == 1)
@@ -218,7 +219,7 @@ namespace SvgFilters
       System.Drawing.Size size = bitmap.Size;
 
       // ARGB bitmap byte array
-      byte[] source = SvgValues.GetBytes(bitmap);
+      byte[] source = FilterUtilities.UnmanagedBitmapToByteArray(bitmap);
       byte[] target = new byte[source.Length];
 
       int height = bitmap.Height;
@@ -260,7 +261,7 @@ namespace SvgFilters
           // N·H raised to specularExponent, then scaled by specularConstant. Blinn-Phong uses the
           // half vector, not a reflected ray.
           float factor = (float)
-            System.Math.Pow(SvgValues.DotProduct(normal, halfVector), specularExponent) * specularConstant;
+            System.Math.Pow(FilterUtilities.DotProduct(normal, halfVector), specularExponent) * specularConstant;
 
           float blue = (float)System.Math.Max(0, System.Math.Min(1, lightSource.Lb * factor));
           float green = (float)System.Math.Max(0, System.Math.Min(1, lightSource.Lg * factor));
@@ -279,7 +280,7 @@ namespace SvgFilters
         }
       }
 
-      return SvgValues.CreateBitmap(target, size.Width, size.Height);
+      return FilterUtilities.ByteArrayToBitmap(target, size.Width, size.Height);
     }
 
     /// <summary>
@@ -305,7 +306,7 @@ namespace SvgFilters
       Size size = bitmap.Size;
 
       // ARGB bitmap byte array
-      byte[] source = SvgValues.GetBytes(bitmap);
+      byte[] source = FilterUtilities.UnmanagedBitmapToByteArray(bitmap);
       byte[] target = new byte[source.Length];
 
       int height = bitmap.Height;
@@ -338,7 +339,7 @@ namespace SvgFilters
           // Lambert term N·L times diffuseConstant. It can be negative when the surface faces
           // away, and the clamps below turn that into 0.
           float factor =
-            SvgValues.DotProduct(normal, lightSource.L) * diffuseConstant;
+            FilterUtilities.DotProduct(normal, lightSource.L) * diffuseConstant;
 
           float blue = lightSource.Lb * factor;
           float green = lightSource.Lg * factor;
@@ -349,9 +350,9 @@ namespace SvgFilters
           float max_2 = (float)System.Math.Max(0, System.Math.Min(255, green * 255));
           float max_3 = (float)System.Math.Max(0, System.Math.Min(255, red * 255));
 
-          target[j] = SvgValues.ClampToByte(blue != 0 ? max_ : 0, scale);
-          target[j + 1] = SvgValues.ClampToByte(green != 0 ? max_2 : 0, scale);
-          target[j + 2] = SvgValues.ClampToByte(red != 0 ? max_3 : 0, scale);
+          target[j] = FilterUtilities.ToByteClamp(blue != 0 ? max_ : 0, scale);
+          target[j + 1] = FilterUtilities.ToByteClamp(green != 0 ? max_2 : 0, scale);
+          target[j + 2] = FilterUtilities.ToByteClamp(red != 0 ? max_3 : 0, scale);
 
           // Diffuse output is always opaque inside the bounds, unlike the specular output, whose
           // alpha follows the brightest channel.
@@ -359,7 +360,7 @@ namespace SvgFilters
         }
       }
 
-      return SvgValues.CreateBitmap(target, size.Width, size.Height);
+      return FilterUtilities.ByteArrayToBitmap(target, size.Width, size.Height);
     }
 
     /// <summary>
@@ -392,7 +393,7 @@ namespace SvgFilters
         {
           // Samples past an edge are clamped to the nearest border pixel. The edge kernels already
           // zero those taps, so clamping only guards the index.
-          float imgShe = pixels[SvgValues.GetIndex(stride,
+          float imgShe = pixels[FilterUtilities.GetIndex(stride,
             ClampCoordinate(x + i, width - 1), ClampCoordinate(y + n, rows - 1)) + 3] / 255.0f;
 
           float Opk = kernel.Horizontal[k][l], Rpk = kernel.Vertical[k][l];
@@ -568,8 +569,8 @@ namespace SvgFilters
           see8 = e.GetAttribute("azimuth"),
           see9 = e.GetAttribute("elevation");
 
-        this.m_dAzimuth = (!string.IsNullOrEmpty(see8)) ? SvgValues.ParseFloat(see8) : 0;
-        this.m_dElevation = (!string.IsNullOrEmpty(see9)) ? SvgValues.ParseFloat(see9) : 0;
+        this.m_dAzimuth = (!string.IsNullOrEmpty(see8)) ? FilterUtilities.ParseFloat(see8) : 0;
+        this.m_dElevation = (!string.IsNullOrEmpty(see9)) ? FilterUtilities.ParseFloat(see9) : 0;
 
         // Azimuth and elevation are given in degrees. For example, 0 and 0 give (1,0,0), pointing
         // along +x, and elevation 90 gives (0,0,1), straight down onto the surface.
@@ -625,9 +626,9 @@ namespace SvgFilters
           see1 = e.GetAttribute("y"),
           see2 = e.GetAttribute("z");
 
-        this.m_fWrkLx = (!string.IsNullOrEmpty(see0)) ? SvgValues.ParseFloat(see0) : 0;
-        this.m_fWrkLy = (!string.IsNullOrEmpty(see1)) ? SvgValues.ParseFloat(see1) : 0;
-        this.m_fWrkLz = (!string.IsNullOrEmpty(see2)) ? SvgValues.ParseFloat(see2) : 0;
+        this.m_fWrkLx = (!string.IsNullOrEmpty(see0)) ? FilterUtilities.ParseFloat(see0) : 0;
+        this.m_fWrkLy = (!string.IsNullOrEmpty(see1)) ? FilterUtilities.ParseFloat(see1) : 0;
+        this.m_fWrkLz = (!string.IsNullOrEmpty(see2)) ? FilterUtilities.ParseFloat(see2) : 0;
 
         // parse light color
         this.m_fLr = lightingColor.R / 255.0f;
@@ -722,19 +723,19 @@ namespace SvgFilters
           see6 = e.GetAttribute("specularExponent"),
           see7 = e.GetAttribute("limitingConeAngle");
 
-        this.m_fX = (!string.IsNullOrEmpty(see0)) ? SvgValues.ParseFloat(see0) : 0;
-        this.m_fY = (!string.IsNullOrEmpty(see1)) ? SvgValues.ParseFloat(see1) : 0;
-        this.m_fZ = (!string.IsNullOrEmpty(see2)) ? SvgValues.ParseFloat(see2) : 0;
-        this.m_fPointsAtX = (!string.IsNullOrEmpty(see3)) ? SvgValues.ParseFloat(see3) : 0;
-        this.m_fPointsAtY = (!string.IsNullOrEmpty(see4)) ? SvgValues.ParseFloat(see4) : 0;
-        this.m_fPointsAtZ = (!string.IsNullOrEmpty(see5)) ? SvgValues.ParseFloat(see5) : 0;
-        this.m_fSExponent = (!string.IsNullOrEmpty(see6)) ? SvgValues.ParseFloat(see6) : 1;
+        this.m_fX = (!string.IsNullOrEmpty(see0)) ? FilterUtilities.ParseFloat(see0) : 0;
+        this.m_fY = (!string.IsNullOrEmpty(see1)) ? FilterUtilities.ParseFloat(see1) : 0;
+        this.m_fZ = (!string.IsNullOrEmpty(see2)) ? FilterUtilities.ParseFloat(see2) : 0;
+        this.m_fPointsAtX = (!string.IsNullOrEmpty(see3)) ? FilterUtilities.ParseFloat(see3) : 0;
+        this.m_fPointsAtY = (!string.IsNullOrEmpty(see4)) ? FilterUtilities.ParseFloat(see4) : 0;
+        this.m_fPointsAtZ = (!string.IsNullOrEmpty(see5)) ? FilterUtilities.ParseFloat(see5) : 0;
+        this.m_fSExponent = (!string.IsNullOrEmpty(see6)) ? FilterUtilities.ParseFloat(see6) : 1;
 
         // Specifies a limiting cone which restricts the region 
         // where the light is projected
         this.m_fCutOff =
           (!string.IsNullOrEmpty(see7)) ?
-            new float?(SvgValues.ParseFloat(see7)) : null;
+            new float?(FilterUtilities.ParseFloat(see7)) : null;
 
         // create the light vector
         this.m_fLvX = this.m_fPointsAtX - this.m_fX;
@@ -768,7 +769,7 @@ namespace SvgFilters
 
         // m_rfLv points from the light toward pointsAt, so a positive L·S means the point lies
         // behind the spot's direction and receives no light.
-        float mult = SvgValues.DotProduct(this.m_rfL, this.m_rfLv);
+        float mult = FilterUtilities.DotProduct(this.m_rfL, this.m_rfLv);
 
         if (mult > 0)
         {
@@ -780,7 +781,7 @@ namespace SvgFilters
         }
 
         // The cosine of the angle between the spot axis and the ray from the light to the point.
-        float dotProdNorm = -SvgValues.DotProduct(this.m_rfL, this.m_rfLv);
+        float dotProdNorm = -FilterUtilities.DotProduct(this.m_rfL, this.m_rfLv);
 
         if (this.m_fCutOff.HasValue)
         {

@@ -16,8 +16,8 @@ namespace SvgFilters
 			string text = element.GetAttribute("dx");
 			string attribute = element.GetAttribute("dy");
 			// A missing or empty dx or dy means no shift on that axis.
-			this.dx = ((text == null || text == "") ? 0f : FilterUtilities.gk(text));
-			this.dy = ((attribute == null || attribute == "") ? 0f : FilterUtilities.gk(attribute));
+			this.dx = ((text == null || text == "") ? 0f : FilterUtilities.ParseFloat(text));
+			this.dy = ((attribute == null || attribute == "") ? 0f : FilterUtilities.ParseFloat(attribute));
 		}
 
 		/// <summary>

@@ -437,9 +437,13 @@ namespace SvgFilters
                     // duplicate identifier.
                     clipDefinitions.Add("url(#" + definition.Identifier + ")", definition);
                 }
-                else if (node is SvgGroup)
+                else if (node is LightingState)
                 {
-                    DrawGroup(node as SvgGroup, graphics, area, clipDefinitions);
+                    // A group with a filter runs it over the group's drawing.
+                    if ((node as LightingState).Filter != null)
+                        DrawFiltered(node as LightingState, (node as LightingState).Filter, area, graphics, clipDefinitions);
+                    else
+                        DrawGroup(node as LightingState, graphics, area, clipDefinitions);
                 }
             }
             graphics.PixelOffsetMode = pixelOffsetMode;
@@ -497,7 +501,7 @@ namespace SvgFilters
         /// Draws a group into an off-screen bitmap of the area's size, then blends it onto the
         /// target at the group's opacity.
         /// </summary>
-        private void DrawGroup(SvgGroup group, Graphics graphics, RectangleF area, Dictionary<string, SvgDefinition> clipDefinitions)
+        private void DrawGroup(LightingState group, Graphics graphics, RectangleF area, Dictionary<string, SvgDefinition> clipDefinitions)
         {
             RectangleF rect = new RectangleF(0, 0, area.Width, area.Height);
             bool measure = false;
@@ -509,7 +513,7 @@ namespace SvgFilters
                 using (Graphics groupGraphics = Graphics.FromImage(groupBitmap))
                 {
 
-                    foreach (SvgShape shape in group.Shapes)
+                    foreach (SvgShape shape in group.Elements)
                     {
                         PointF offset;
                         DrawShape(shape, groupGraphics, area, clipDefinitions, measure, out offset);
@@ -548,7 +552,7 @@ namespace SvgFilters
         /// Draws the group into a SourceGraphic bitmap, runs the filter primitives in order over
         /// named results, and draws the final result clipped to the filter region.
         /// </summary>
-        private void DrawFiltered(SvgGroup group, FilterContext filter, RectangleF area, Graphics graphics, Dictionary<string, SvgDefinition> clipDefinitions)
+        private void DrawFiltered(LightingState group, KernelCell filter, RectangleF area, Graphics graphics, Dictionary<string, SvgDefinition> clipDefinitions)
         {
             var results = new Dictionary<string, Bitmap>();
             var sourceGraphic = new Bitmap((int)area.Width, (int)area.Height);
@@ -560,7 +564,7 @@ namespace SvgFilters
 
             using (Graphics sourceGraphics = Graphics.FromImage(sourceGraphic))
             {
-                foreach (SvgShape shape in group.Shapes)
+                foreach (SvgShape shape in group.Elements)
                 {
                     // offset holds only the last shape's value; the lighting filters receive it.
                     var drawn = DrawShape(shape, sourceGraphics, area, clipDefinitions, true, out offset);
@@ -580,31 +584,31 @@ namespace SvgFilters
             float scaleY = height / this.layout.ViewBox.Height;
 
             float maxScale = Math.Max(scaleX, scaleY);
-            float filterScale = filter.UsesBoundingBox ? 1 : Math.Min(scaleX, scaleY);
+            float filterScale = filter.ObjectBoundingBoxUnits ? 1 : Math.Min(scaleX, scaleY);
 
             float divisor = filterScale;
 
             // Offsets of a centred view box within the viewport, in user units. Bounding-box
             // filters use 1 instead and skip this.
-            float offsetX = filter.UsesBoundingBox ? 1 : this.layout.Viewport.X / divisor + this.layout.Viewport.Width / 2 / divisor - this.layout.ViewBox.Width / 2;
-            float offsetY = filter.UsesBoundingBox ? 1 : this.layout.Viewport.Y / divisor + this.layout.Viewport.Height / 2 / divisor - this.layout.ViewBox.Height / 2;
+            float offsetX = filter.ObjectBoundingBoxUnits ? 1 : this.layout.Viewport.X / divisor + this.layout.Viewport.Width / 2 / divisor - this.layout.ViewBox.Width / 2;
+            float offsetY = filter.ObjectBoundingBoxUnits ? 1 : this.layout.Viewport.Y / divisor + this.layout.Viewport.Height / 2 / divisor - this.layout.ViewBox.Height / 2;
 
 
-            if (filter.UsesBoundingBox)
+            if (filter.ObjectBoundingBoxUnits)
             {
                 // Percent positions are relative to the shape bounds, so the bounds origin is
                 // added; absolute lengths are not offset.
-                region.X = (filter.X.Length.Unit == SvgLength.UnitType.Percent ? shapeBounds.X : 0) + FilterUtilities.ToPixels(filter.X, shapeBounds.Width, group.ScaleFactor);
-                region.Y = (filter.Y.Length.Unit == SvgLength.UnitType.Percent ? shapeBounds.Y : 0) + FilterUtilities.ToPixels(filter.Y, shapeBounds.Height, group.ScaleFactor);
-                region.Width = FilterUtilities.ToPixels(filter.Width, shapeBounds.Width, group.ScaleFactor);
-                region.Height = FilterUtilities.ToPixels(filter.Height, shapeBounds.Height, group.ScaleFactor);
+                region.X = (filter.FilterX.Length.Unit == SvgLength.LengthUnit.Percent ? shapeBounds.X : 0) + FilterUtilities.ToPixels(filter.FilterX, shapeBounds.Width, group.FontSize);
+                region.Y = (filter.FilterY.Length.Unit == SvgLength.LengthUnit.Percent ? shapeBounds.Y : 0) + FilterUtilities.ToPixels(filter.FilterY, shapeBounds.Height, group.FontSize);
+                region.Width = FilterUtilities.ToPixels(filter.FilterWidth, shapeBounds.Width, group.FontSize);
+                region.Height = FilterUtilities.ToPixels(filter.FilterHeight, shapeBounds.Height, group.FontSize);
             }
             else
             {
-                region.X = (FilterUtilities.ToPixels(filter.X, width, group.ScaleFactor) + offsetX) * filterScale;
-                region.Y = (FilterUtilities.ToPixels(filter.Y, height, group.ScaleFactor) + offsetY) * filterScale;
-                region.Width = FilterUtilities.ToPixels(filter.Width, width, group.ScaleFactor) * filterScale;
-                region.Height = FilterUtilities.ToPixels(filter.Height, height, group.ScaleFactor) * filterScale;
+                region.X = (FilterUtilities.ToPixels(filter.FilterX, width, group.FontSize) + offsetX) * filterScale;
+                region.Y = (FilterUtilities.ToPixels(filter.FilterY, height, group.FontSize) + offsetY) * filterScale;
+                region.Width = FilterUtilities.ToPixels(filter.FilterWidth, width, group.FontSize) * filterScale;
+                region.Height = FilterUtilities.ToPixels(filter.FilterHeight, height, group.FontSize) * filterScale;
             }
 
             float opacity = 1;
@@ -665,7 +669,7 @@ namespace SvgFilters
                 {
                     case "feBlend":
                         Bitmap blendInput = ResolveInput((primitive as BlendFilter).SecondInputName, results, graphics);
-                        output = ((primitive as BlendFilter)).Apply(input == null ? current : input, blendInput, region, group.ScaleFactor);
+                        output = ((primitive as BlendFilter)).Apply(input == null ? current : input, blendInput, region, group.FontSize);
                         break;
 
                     case "feGaussianBlur":
@@ -682,32 +686,32 @@ namespace SvgFilters
 
                     case "feSpecularLighting":
                     case "feDiffuseLighting":
-                        output = ((primitive as LightingFilter)).ApplyFilter(input == null ? current : input, region, offset, group.ScaleFactor);
+                        output = ((primitive as LightingFilter)).ApplyFilter(input == null ? current : input, region, offset, group.FontSize);
                         break;
 
                     case "feComposite":
                         Bitmap compositeInput = ResolveInput((primitive as CompositeFilter).SecondInputName, results, graphics);
-                        output = ((primitive as CompositeFilter)).Apply(input == null ? current : input, compositeInput, region, group.ScaleFactor);
+                        output = ((primitive as CompositeFilter)).Render(input == null ? current : input, compositeInput, region, group.FontSize);
                         break;
 
                     case "feMerge":
-                        output = ((primitive as MergeFilter)).Apply(results, region, group.ScaleFactor);
+                        output = ((primitive as MergeFilter)).Render(results, region, group.FontSize);
                         break;
 
                     case "feFlood":
-                        output = ((primitive as FloodFilter)).Apply(input == null ? current : input, region, group.ScaleFactor);
+                        output = ((primitive as FloodFilter)).Render(input == null ? current : input, region, group.FontSize);
                         break;
 
                     case "feTurbulence":
-                        output = ((primitive as TurbulenceFilter)).Apply(input == null ? current : input, region, group.ScaleFactor);
+                        output = ((primitive as TurbulenceFilter)).Render(input == null ? current : input, region, group.FontSize);
                         break;
 
                     case "feColorMatrix":
-                        output = ((primitive as ColorMatrixPrimitive)).Apply(input == null ? current : input, region, group.ScaleFactor);
+                        output = ((primitive as ColorMatrixPrimitive)).Apply(input == null ? current : input, region, group.FontSize);
                         break;
 
                     case "feConvolveMatrix":
-                        output = ((primitive as ConvolveMatrixPrimitive)).Apply(input == null ? current : input, region, group.ScaleFactor);
+                        output = ((primitive as ConvolveMatrixPrimitive)).Apply(input == null ? current : input, region, group.FontSize);
                         break;
                 }
 

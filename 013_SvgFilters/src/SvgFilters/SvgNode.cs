@@ -29,6 +29,11 @@ namespace SvgFilters
                 this.reference = (string.IsNullOrEmpty(value) ? string.Empty : value);
             }
         }
+
+        /// <summary>
+        /// The id of the element the node was built from.
+        /// </summary>
+        internal string Identifier { get; set; }
         #endregion
 
         internal virtual SvgNode Clone()

@@ -35,7 +35,7 @@ namespace SvgFilters
 			// used for both axes, two values are taken as x and y, and any other count gives
 			// zeros.
 			float[] bf = (string.IsNullOrEmpty(baseFrequency))
-				? new float[1] : FilterUtilities.ParseOperationFloat(0, baseFrequency);
+				? new float[1] : FilterUtilities.ConvertSVGToFloats(0, baseFrequency);
 
 			switch (bf.Length)
 			{
