@@ -108,8 +108,7 @@ namespace SvgFilters
 			// layer's width and height, so both layers are expected to share one size.
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
-			// The bound length - 4 stops before the last pixel, so its four bytes stay zero.
-			for (int i = 0; i < length - 4; i += 4)
+			for (int i = 0; i < length; i += 4)
 			{
 				float firstBlue = (float)firstBytes[i] / 255f;
 				float firstGreen = (float)firstBytes[i + 1] / 255f;
@@ -136,7 +135,7 @@ namespace SvgFilters
 			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
-			for (int i = 0; i < length - 4; i += 4)
+			for (int i = 0; i < length; i += 4)
 			{
 				float firstBlue = (float)firstBytes[i] / 255f;
 				float firstGreen = (float)firstBytes[i + 1] / 255f;
@@ -163,7 +162,7 @@ namespace SvgFilters
 			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
-			for (int i = 0; i < length - 4; i += 4)
+			for (int i = 0; i < length; i += 4)
 			{
 				float firstBlue = (float)firstBytes[i] / 255f;
 				float firstGreen = (float)firstBytes[i + 1] / 255f;
@@ -191,7 +190,7 @@ namespace SvgFilters
 			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
-			for (int i = 0; i < length - 4; i += 4)
+			for (int i = 0; i < length; i += 4)
 			{
 				float firstBlue = (float)firstBytes[i] / 255f;
 				float firstGreen = (float)firstBytes[i + 1] / 255f;

@@ -132,13 +132,13 @@ namespace SvgFilters
         }
 
         /// <summary>
-        /// Uses only the first four row entries, so the fifth column (the constant offset) is never
-        /// added. The float is cast straight to byte, with no clamping to 0..255.
+        /// Adds the fifth column (the constant offset, in 0..1 units) to the first four row entries
+        /// and clamps the result to 0..255.
         /// </summary>
         private byte calculate(byte[] pixels, float[] row)
         {
-            float result = row[0] * pixels[0] + row[1] * pixels[1] + row[2] * pixels[2] + row[3] * pixels[3];
-            return (byte)result;
+            float result = row[0] * pixels[0] + row[1] * pixels[1] + row[2] * pixels[2] + row[3] * pixels[3] + row[4] * 255;
+            return (byte)Math.Max(0, Math.Min(255, result));
         }
 
         private Bitmap CalculateFilter(Bitmap source, Rectangle bounds, float[][] matrixValues)
@@ -148,8 +148,7 @@ namespace SvgFilters
             // Assumes rows have no padding, so stride is the buffer length divided by the height.
             int stride = buffer.Length / source.Height;
  
-           // The loop stops one pixel short, so the final pixel of the buffer is never written.
-           for (int i = 0; i < buffer.Length - 4; i += 4)
+           for (int i = 0; i < buffer.Length; i += 4)
             {      
                 int y = i / stride;
                 // Example: with stride 400 and i = 812, y = 2 and x = (812 % 800) / 4 = 3.
@@ -167,9 +166,10 @@ namespace SvgFilters
                     };            
                     byte[] argb2 = GetBytes(argb, matrixValues);
 
-                    buffer[i] = argb2[2];
+                    // GetBytes already gives B, G, R, A, the buffer's order.
+                    buffer[i] = argb2[0];
                     buffer[i + 1] = argb2[1];
-                    buffer[i + 2] = argb2[0];
+                    buffer[i + 2] = argb2[2];
                     buffer[i + 3] = argb2[3];
                 }
             }
@@ -244,8 +244,8 @@ namespace SvgFilters
 
         private float CalcHue2(int i, int j, float hue)
         {
-            // Math.Cos and Math.Sin take radians, so the value is used as radians, not converted
-            // from degrees.
+            // The hueRotate value is in degrees; Math.Cos and Math.Sin take radians.
+            hue = (float)(hue * Math.PI / 180);
             return (float)(matriceSaturate[i][j] + Math.Cos(hue) * coeffSaturate[i][j] - Math.Sin(hue) * coeffHue[i][j]);
         }
 

@@ -136,7 +136,7 @@ namespace SvgFilters
 			int newLength = row2.Length;
 			byte[] newRow = new byte[newLength];
 
-			for (int k = 0; k < newLength - 4; k += 4)
+			for (int k = 0; k < newLength; k += 4)
 			{
 				byte input1B = row1[k];
 				byte input1G = row1[k + 1];
@@ -168,7 +168,7 @@ namespace SvgFilters
 			int newLength = row2.Length;
 			byte[] newRow = new byte[newLength];
 
-			for (int k = 0; k < newLength - 4; k += 4)
+			for (int k = 0; k < newLength; k += 4)
 			{
 				// input1 alpha value, independent if full or not
 				byte input1A = row1[k + 3];
@@ -210,7 +210,7 @@ namespace SvgFilters
 			int newLength = row2.Length;
 			byte[] newRow = new byte[newLength];
 
-			for (int k = 0; k < newLength - 4; k += 4)
+			for (int k = 0; k < newLength; k += 4)
 			{
 				byte input2A = row2[k + 3];
 
@@ -250,7 +250,7 @@ namespace SvgFilters
 			int newLength = row2.Length;
 			byte[] newRow = new byte[newLength];
 
-			for (int k = 0; k < newLength - 4; k += 4)
+			for (int k = 0; k < newLength; k += 4)
 			{
 				byte input1A = row1[k + 3];
 				byte input2A = row2[k + 3];
@@ -312,7 +312,7 @@ namespace SvgFilters
 			int newLength = row2.Length;
 			byte[] newRow = new byte[newLength];
 
-			for (int k = 0; k < newLength - 4; k += 4)
+			for (int k = 0; k < newLength; k += 4)
 			{
 				float input1A = row1[k + 3] / 255f;
 				float oneMinusA = 1f - input1A;

@@ -195,7 +195,7 @@ namespace SvgFilters
             byte[] buffer = new byte[srcbuffer.Length];
             int stride = buffer.Length / source.Height;
 
-            for (int i = 0; i < buffer.Length - 4; i += 4)
+            for (int i = 0; i < buffer.Length; i += 4)
             {
                 int y =  i / stride;
                 int x = y > 0 ? (i % (y * stride)) / 4 : i / 4;
@@ -230,12 +230,11 @@ namespace SvgFilters
                         }
                     }
 
-                    // Bias is added to the divisor rather than to the result. Negatives clamp to
-                    // 0, but values above 255 wrap when cast to byte.
-                    buffer[i] = (byte)Math.Max(0, (outR / (divisor + bias)));
-                    buffer[i + 1] = (byte)Math.Max(0, (outG / (divisor + bias)));
-                    buffer[i + 2] = (byte)Math.Max(0, (outB / (divisor + bias)));
-                    buffer[i + 3] = preserveAlpha ? srcbuffer[i + 3] : (byte)Math.Max(0, (outA / (divisor + bias)));
+                    // Bias (in 0..1 units) is added to the divided sum; results clamp to 0..255.
+                    buffer[i] = (byte)Math.Max(0, Math.Min(255, outR / divisor + bias * 255));
+                    buffer[i + 1] = (byte)Math.Max(0, Math.Min(255, outG / divisor + bias * 255));
+                    buffer[i + 2] = (byte)Math.Max(0, Math.Min(255, outB / divisor + bias * 255));
+                    buffer[i + 3] = preserveAlpha ? srcbuffer[i + 3] : (byte)Math.Max(0, Math.Min(255, outA / divisor + bias * 255));
                 }
             }
 

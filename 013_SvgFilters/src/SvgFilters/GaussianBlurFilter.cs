@@ -159,9 +159,8 @@ namespace SvgFilters
 			}
 			Bitmap bitmap = new Bitmap(source.Width, source.Height);
 			BitmapData bitmapData2 = bitmap.LockBits(new Rectangle(0, 0, source.Width, source.Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
-			// After the last swap the newest output sits in buffer, not target, so this copy
-			// writes the previous stage when the final pass ran.
-			Marshal.Copy(target, 0, bitmapData2.Scan0, length);
+			// After the last swap the newest output sits in buffer (the input when no pass ran).
+			Marshal.Copy(buffer, 0, bitmapData2.Scan0, length);
 			bitmap.UnlockBits(bitmapData2);
 			return bitmap;
 		}

@@ -98,7 +98,7 @@ namespace SvgFilters
 
             // The loop variable is typed XmlElement, so every child node is cast to an element as
             // it is enumerated.
-            foreach (System.Xml.XmlElement c in filterNode.ChildNodes)
+            foreach (System.Xml.XmlElement c in filterNode.ChildNodes.OfType<System.Xml.XmlElement>())
             {
                 // Names are matched case-sensitively against the SVG element names. Unlisted
                 // primitives are skipped, and the order of the list follows the order of the

@@ -56,7 +56,7 @@ namespace SvgFilters
     /// <summary>
     /// The light source
     /// </summary>
-    private feLightSourceElement lightSource;
+    private feLightSourceElement lightSource = new DistantLight();
 
     /// <summary>
     /// The kernel grid
@@ -115,13 +115,15 @@ namespace SvgFilters
         se4 = element.GetAttribute("specularConstant"),
         se5 = element.GetAttribute("specularExponent"),
         se6 = element.GetAttribute("kernelUnitLength"),
-        se7 = element.GetAttribute("lighting-color");
+        se7 = element.GetAttribute("lighting-color"),
+        se8 = element.GetAttribute("diffuseConstant");
 
       // Missing attributes fall back to 1 for the scale, constant and exponent, and to white for
       // the light colour.
       surfaceScale = (!string.IsNullOrEmpty(se3)) ? FilterUtilities.ParseFloat(se3) : 1;
       specularConstant = (!string.IsNullOrEmpty(se4)) ? FilterUtilities.ParseFloat(se4) : 1;
       specularExponent = (!string.IsNullOrEmpty(se5)) ? FilterUtilities.ParseFloat(se5) : 1;
+      diffuseConstant = (!string.IsNullOrEmpty(se8)) ? FilterUtilities.ParseFloat(se8) : 1;
       lightingColor = (!string.IsNullOrEmpty(se7)) ? FilterUtilities.ParseColor(se7).Value : Color.White;
 
       #region element handling
@@ -143,7 +145,7 @@ namespace SvgFilters
 
       // If several light children are present, the last one recognised replaces the earlier ones.
       // Other child elements are ignored.
-      foreach (System.Xml.XmlElement child in element.ChildNodes)
+      foreach (System.Xml.XmlElement child in element.ChildNodes.OfType<System.Xml.XmlElement>())
       {
         switch (child.Name)
         {
@@ -229,7 +231,7 @@ namespace SvgFilters
         new Rectangle(0, 0, bitmap.Width, bitmap.Height);
 
       // go through the byte array directly and add the values
-      for (int j = 0; j < target.Length - 4; j += 4)
+      for (int j = 0; j < target.Length; j += 4)
       {
         // Decodes the byte offset into a row (i) and column (i2). With 100 pixels per row (400
         // bytes), j = 1208 gives i = 3 and 1208 % 1200 / 4 = 2. Row 0 skips the modulo because i *
@@ -316,7 +318,7 @@ namespace SvgFilters
         new Rectangle(0, 0, bitmap.Width, bitmap.Height);
 
       // go through the byte array directly and add the values
-      for (int j = 0; j < target.Length - 4; j += 4)
+      for (int j = 0; j < target.Length; j += 4)
       {
         // Same row and column decoding as in ApplySpecular.
         int i = j / horizontalBytes;

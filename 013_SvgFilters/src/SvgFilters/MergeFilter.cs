@@ -35,7 +35,7 @@ namespace SvgFilters
 		{
 			m_strName = "feMerge";
 
-			foreach (XmlElement c in element.ChildNodes)
+			foreach (XmlElement c in element.ChildNodes.OfType<XmlElement>())
 			{
 				if (c.Name == "feMergeNode")
 					this.mergeItems.Add(new MergeNode(c));

@@ -86,7 +86,7 @@ namespace SvgFilters
 			int row = newArray.Length / input.Height;
 
 			// handle 2D
-			for (int k = 0; k < newArray.Length - 4; k += 4)
+			for (int k = 0; k < newArray.Length; k += 4)
 			{
 				// Derives the row and column from the byte offset: for a bitmap 10 pixels wide (40
 				// bytes per row), k = 88 gives row 2 and column (88 % 80) / 4 = 2.
