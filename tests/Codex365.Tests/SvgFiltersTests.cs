@@ -171,5 +171,24 @@ namespace Codex365.Tests
             Color biased = new ConvolveMatrixPrimitive(Element("<feConvolveMatrix order='1' kernelMatrix='1' bias='0.5' preserveAlpha='true'/>")).Apply(Filled(Color.Black), Ten, 16).GetPixel(5, 5);
             Assert.InRange((int)biased.R, 127, 128);
         }
+
+        [Fact]
+        public void FilteredGroupKeepsItsOpacityAndAPercentSubregion()
+        {
+            var svg = Load("<filter id='f'><feOffset/></filter><g filter='url(#f)' opacity='0.5'><rect width='50' height='50' fill='red'/></g>", "width='100' height='100'");
+            Assert.InRange((int)Paint(svg, 100, 100).GetPixel(25, 25).A, 120, 135);
+            Bitmap flood = new FloodFilter(Element("<feFlood flood-color='red' x='50%'/>")).Render(new Bitmap(10, 10), Ten, 16);
+            Assert.Equal(0, flood.GetPixel(2, 5).A);
+            Assert.Equal(255, flood.GetPixel(7, 5).A);
+        }
+
+        [Fact]
+        public void ImageFollowsTheLayout()
+        {
+            var svg = Load("<image x='60' y='60' width='20' height='20' href='data:image/png;base64,iVBORw0KGgoAAAANSUhEUgAAAAQAAAAEAQMAAACTPww9AAAABGdBTUEAALGPC/xhBQAAACBjSFJNAAB6JgAAgIQAAPoAAACA6AAAdTAAAOpgAAA6mAAAF3CculE8AAAABlBMVEUAAP////973JksAAAAAWJLR0QB/wIt3gAAAAd0SU1FB+oMEgsZHbC4ynEAAAALSURBVAjXY2CAAAAACAABLyDdMQAAACV0RVh0ZGF0ZTpjcmVhdGUAMjAyNi0xMi0xOFQxMToyNToyOSswMDowMLJqXREAAAAldEVYdGRhdGU6bW9kaWZ5ADIwMjYtMTItMThUMTE6MjU6MjkrMDA6MDDDN+WtAAAAAElFTkSuQmCC'/>", "viewBox='0 0 100 100'");
+            Bitmap bitmap = Paint(svg, 300, 200);
+            Assert.Equal(Color.FromArgb(255, 0, 0, 255), bitmap.GetPixel(190, 140));
+            Assert.Equal(0, bitmap.GetPixel(140, 140).A);
+        }
     }
 }

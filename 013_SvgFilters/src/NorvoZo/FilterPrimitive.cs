@@ -136,13 +136,13 @@ namespace NorvoZo
         {
             float aX, aY, aWidth, aHeight;
             // A percentage coordinate is shifted by the bounds origin and then converted with the
-            // bounds' own X (or Y) as the reference length. A coordinate in any other unit is
+            // bounds' width (or height) as the reference length. A coordinate in any other unit is
             // converted the same way without the shift.
             aX = (m_crX.Length.Unit == SvgLength.LengthUnit.Percent ? filterPathBounds.X : 0) + FilterUtilities.ToPixels(
-                m_crX, filterPathBounds.X, fontSize);
+                m_crX, filterPathBounds.Width, fontSize);
 
             aY = (m_crY.Length.Unit == SvgLength.LengthUnit.Percent ? filterPathBounds.Y : 0) + FilterUtilities.ToPixels(
-                m_crY, filterPathBounds.Y, fontSize);
+                m_crY, filterPathBounds.Height, fontSize);
 
             // Width and height are converted against the bounds' width and height, using the
             // caller's font size for font-relative units.

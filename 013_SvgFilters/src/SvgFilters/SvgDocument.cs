@@ -634,11 +634,14 @@ namespace SvgFilters
                 ImageAttributes attributes = new ImageAttributes();
                 attributes.SetColorMatrix(matrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
 
+                // Drawn from a copy onto the cleared bitmap, so the alpha is scaled, not composited.
+                using (Bitmap unfaded = new Bitmap(sourceGraphic))
                 using (Graphics opacityGraphics = Graphics.FromImage(sourceGraphic))
                 {
                     Rectangle rect = new Rectangle(0, 0, sourceGraphic.Width, sourceGraphic.Height);
 
-                    opacityGraphics.DrawImage(sourceGraphic, rect, rect.X, rect.Y, rect.Width, rect.Height, GraphicsUnit.Pixel, attributes);
+                    opacityGraphics.Clear(Color.Transparent);
+                    opacityGraphics.DrawImage(unfaded, rect, rect.X, rect.Y, rect.Width, rect.Height, GraphicsUnit.Pixel, attributes);
                 }
             }
 
@@ -849,12 +852,13 @@ namespace SvgFilters
             {
                 PointF[] points = FilterUtilities.GetImagePoints(shape.Bounds, shape.Transforms, ref workPath);
 
-                // Image points take only the layout scale, not its translation.
+                // Image points take the layout scale and its translation, as paths do.
                 scale =
                     this.layout.ApplyScale(null, ref workPath, false);
+                float[] layoutMatrix = this.layout.Matrix;
 
                 for (int i = 0; i < points.Length; i++)
-                    points[i] = new PointF(points[i].X * scale, points[i].Y * scale);
+                    points[i] = new PointF(points[i].X * scale + layoutMatrix[4], points[i].Y * scale + layoutMatrix[5]);
 
                 graphics.DrawImage(shape.Picture, points);
 

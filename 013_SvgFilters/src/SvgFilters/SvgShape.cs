@@ -137,10 +137,10 @@ namespace SvgFilters
         {
             byte[] bytes = Convert.FromBase64String(imageData);
 
-            // Image.FromStream expects its stream to remain open for the image's lifetime, and
-            // this one is disposed on return.
-            using (MemoryStream stream = new MemoryStream(bytes, 0, bytes.Length))
-                return Image.FromStream(stream, true);
+            // Image.FromStream expects its stream to remain open for the image's lifetime, so the
+            // stream is left to the image.
+            MemoryStream stream = new MemoryStream(bytes, 0, bytes.Length);
+            return Image.FromStream(stream, true);
         }
         #endregion
 
