@@ -322,15 +322,15 @@ namespace VELROVIK.Codex.Codex365.Pages
             List<DalroZa.Codex365DataAccessClient.Models.HistoryItemViewModel> history = null;
             switch (app.state.ActiveProgram)
             {
-                case (int)EProgramType.eCodex:
+                case global::Codex.Global.Enumerations.CodexApplicationEnum.APP_CODEX:
                     history = app.state.Codex.CurrentDocument.DocumentHistory;                 
                     break;
 
-                case (int)EProgramType.eCGL:
+                case global::Codex.Global.Enumerations.CodexApplicationEnum.APP_CGL:
                     history = app.state.CGL.CurrentDocument.DocumentHistory;                 
                     break;
 
-                case (int)EProgramType.eOCR:
+                case global::Codex.Global.Enumerations.CodexApplicationEnum.APP_ICG:
                     history = app.state.ICG.CurrentDocument.DocumentHistory;                 
                     break;
             }
