@@ -11,8 +11,11 @@ namespace Codex365.Tests
     /// The result page through Form1, as a find page hands a search over: the search goes to the
     /// data-service stand-in, its converted result into app.state, then CallCodexListNavigation.
     /// </summary>
-    public class DocumentListTests
+    public class DocumentListTests : IClassFixture<DataServiceFixture>
     {
+        readonly string _uri;
+        public DocumentListTests(DataServiceFixture service) { _uri = service.Uri; }
+
         internal static CodexListBoxV2 Search(Form1 form, string text)
         {
             var parameters = new Codex365DocumentSearchModel { Search = text };
@@ -27,10 +30,9 @@ namespace Codex365.Tests
         [Fact]
         public void Search_FillsThePageWithTheMatchingDocuments_VisitedMarked()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 var all = Search(form, "");
                 int visited = all.DocumetListDataView[0].Id;
                 app.state.Codex.VisitedDocuments.Add(visited);
@@ -49,10 +51,9 @@ namespace Codex365.Tests
         [Fact]
         public void RowDoubleClick_OpensThatDocumentInForm1()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 var list = Search(form, "");
                 list.listBox1.SelectedIndex = list.DocumetListDataView.Count - 1;
                 int id = list.DocumetListDataView[list.DocumetListDataView.Count - 1].Id;

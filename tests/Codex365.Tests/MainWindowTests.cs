@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -17,40 +16,29 @@ namespace Codex365.Tests
     /// <summary>
     /// The main window as Main builds it behind the licence check: the set-up of Program.2.cs
     /// before Form1 (directory configuration, policy, splash, service callers, UI settings), then
-    /// new Form1(false), with the data-service stand-in of stubs/DataService on a free loopback port.
+    /// new Form1(false), against the data-service stand-in (DataServiceFixture) or a free port
+    /// where nothing listens.
     /// </summary>
-    internal sealed class MainWindowHarness : IDisposable
+    internal static class MainWindowHarness
     {
-        public readonly string Uri;
-        readonly Process _service;
-
-        public MainWindowHarness(bool serviceRunning)
+        public static string DeadUri()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            Uri = $"http://127.0.0.1:{port}/";
-            if (!serviceRunning)
-                return;
-            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                "../../../../../stubs/DataService/bin/Debug/net48/DataService.exe"));
-            _service = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {port}")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            _service.StandardOutput.ReadLine(); // it writes one line once it listens
-        }
-
-        public void Dispose()
-        {
-            if (_service != null && !_service.HasExited)
-                _service.Kill();
+            return $"http://127.0.0.1:{port}/";
         }
 
         /// <summary>Runs a test body on an STA thread, as the program's UI thread.</summary>
         public static void OnUiThread(Action body)
         {
             Exception failure = null;
-            var t = new Thread(() => { try { body(); } catch (Exception ex) { failure = ex; } });
+            var t = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try { body(); } catch (Exception ex) { failure = ex; }
+            });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             t.Join();
@@ -68,14 +56,14 @@ namespace Codex365.Tests
             }
         }
 
-        public Form1 Open()
+        public static Form1 Open(string uri)
         {
             Codex365ClientRunTimePolicy.Instance.ReadConfiguraiton();
             app.state.IsSingleDocumentMode = false;
             Form1.sp = new SplashScreen();
-            CodexServiceCaller.instance.InitializeConnectionToService(Uri, CodexServiceConnectionType.REST);
-            CodexServiceExternalCaller.instance.InitializeConnectionToService(Uri, CodexServiceConnectionType.REST);
-            CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(Uri, CodexServiceConnectionType.REST);
+            CodexServiceCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
+            CodexServiceExternalCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
+            CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
             Codex365UIConfiguration.Instance.ReadConfiguraiton();
             app.state.InternalMode = CodexRuntimePolicy.isInternal;
             app.state.ActiveProgram = 2;
@@ -99,15 +87,17 @@ namespace Codex365.Tests
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 
-    public class MainWindowTests
+    public class MainWindowTests : IClassFixture<DataServiceFixture>
     {
+        readonly string _uri;
+        public MainWindowTests(DataServiceFixture service) { _uri = service.Uri; }
+
         [Fact]
         public void Load_ShowsTheServiceCountsOnTheHomePage()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 var page = MainWindowHarness.Page(form);
                 Assert.IsType<CodexFindPage>(page);
                 int count = app.state.Codex.Document_Count_MainDB;
@@ -121,10 +111,9 @@ namespace Codex365.Tests
         [Fact]
         public void TabClick_ShowsThatCollectionsFindPage()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 MainWindowHarness.Field<Button>(form, "codexTabButton_CGL").PerformClick();
                 Assert.IsType<CGLFindPage>(MainWindowHarness.Page(form));
                 Assert.Equal(1, app.state.ActiveProgram);
@@ -138,10 +127,9 @@ namespace Codex365.Tests
         [Fact]
         public void Back_FromTheResultList_ReturnsToTheFindPage()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 DocumentListTests.Search(form, "");
                 Assert.IsType<CodexDocumentListV2>(MainWindowHarness.Page(form));
                 MainWindowHarness.Field<Button>(form, "Codex_BackButton").PerformClick();
@@ -156,10 +144,9 @@ namespace Codex365.Tests
         [Fact]
         public void ServiceDown_ShowsTheOfflinePage()
         {
-            using var h = new MainWindowHarness(false);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(MainWindowHarness.DeadUri());
                 Assert.IsType<CodexOfflinePage>(MainWindowHarness.Page(form));
                 Assert.Equal("Disconnected", MainWindowHarness.Field<Label>(form, "UpdateServerLabel").Text);
                 form.ForceExit = true;
