@@ -46,12 +46,16 @@ namespace VELROVIK.Codex.Codex365
         static void Main(string[] args)
         {
             // These defaults must come before the first window exists, because
-            // SetCompatibleTextRenderingDefault throws once a window has been created; the default
-            // font then applies to every form that does not set its own.
+            // SetCompatibleTextRenderingDefault throws once a window has been created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
-            Application.SetDefaultFont(new Font("MS Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0))));
+            // net48 form of SetHighDpiMode(SystemAware): the process is made DPI aware (Windows only).
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) { SetProcessDPIAware(); }
+            // net48 has no SetDefaultFont; its default font is already Microsoft Sans Serif 8.25.
+            // Crashes go to the report dialog of the two handlers at the end of this class.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += Application_UnhandledExecptionCatcher;
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledExecptionCatcher;
           
             if (Application.CurrentCulture.LCID != 1033) //1033- en, 2057 -sc,  1049 - ruc,  1068-az, 1055 - turkey, 1088 kirgyz,  1079 - georgia
             {
