@@ -49,7 +49,7 @@ namespace ShapeGeometry
 		{
 			m_shShape = _shShape;
 
-			_shShape.Adjustments.Handles.Clear();
+			_shShape.Geometry.Content.Clear();
 
 			adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(42533.0);
 			hf = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(105146.0);
@@ -105,50 +105,50 @@ namespace ShapeGeometry
 			this.handleY = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(vc,0.0,this.innerHeight);
 			// The handle is created only on the first build. Later builds only move the existing
 			// handle, which keeps the user's drag state intact.
-			if (m_shShape.Adjustments.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject aoEdit1;
 				// A value read from the stored shape wins over the literal default, but only when
 				// the "adj" key is present.
-				double adjValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj") ? adj : 42533.0);
+				double adjValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj") ? adj : 42533.0);
 				aoEdit1 = new AdjustHandle(new PathPoint(hc/12700.0,this.handleY/12700.0,false), "Adj", 0.0, 50000.0, adjValue, Shape, true);
 				aoEdit1.DefaultValue = 42533.0;
-				m_shShape.Adjustments.Handles.Add(aoEdit1);
+				m_shShape.Geometry.Content.Add(aoEdit1);
 			}
 			else
 			{
 				// The same divisor is used as when the handle is created, so the repositioned
 				// handle lines up with the newly computed point.
-				m_shShape.Adjustments.Handles[0].AdjustRectangle.Value.Point1 = new PathPoint(hc/12700.0,this.handleY/12700.0,false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(hc/12700.0,this.handleY/12700.0,false);
 			}
 			// Cleared so that loaded values are consumed only once and later rebuilds use the live
 			// adj.
-			m_shShape.Adjustments.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this,true,App.Geometry.AdjustKind.Fifth);
 			// The outline alternates outer and inner points clockwise from the upper left, giving
 			// 10 outer and 10 inner points. Reordering these calls would make the edges cross.
 			PathPoint pt1 = NorvoZo.Drawing.SVGHelper.MoveTo(this.outerX1,this.outerY2,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX2,this.innerY2,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX2,this.outerY1,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX3,this.innerY1,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,hc,t,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX4,this.innerY1,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX3,this.outerY1,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX5,this.innerY2,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX4,this.outerY2,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX6,vc,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX4,this.outerY3,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX5,this.innerY3,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX3,this.outerY4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX4,this.innerY4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,hc,b,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX3,this.innerY4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX2,this.outerY4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX2,this.innerY3,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX1,this.outerY3,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX2,this.innerY2,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX2,this.outerY1,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX3,this.innerY1,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,hc,t,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX4,this.innerY1,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX3,this.outerY1,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX5,this.innerY2,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX4,this.outerY2,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX6,vc,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX4,this.outerY3,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX5,this.innerY3,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX3,this.outerY4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX4,this.innerY4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,hc,b,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX3,this.innerY4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX2,this.outerY4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX2,this.innerY3,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX1,this.outerY3,true,m_pthCurrentPath);
 			// The last inner point is on the left at centre height. Close joins it back to the
 			// starting outer point.
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX1,vc,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX1,vc,true,m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 		}

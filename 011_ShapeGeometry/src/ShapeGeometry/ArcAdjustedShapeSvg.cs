@@ -252,7 +252,7 @@ namespace ShapeGeometry
         public ArcAdjustedShapeSvg(Shape currentShape)
         {
             m_shShape = currentShape;
-            m_shShape.Geometry.PreferredShapePath.Clear();
+            m_shShape.Geometry.Content.Clear();
 
             adj1 = SVGHelper.FmlaLiteralValue(12500);
             adj2 = SVGHelper.FmlaLiteralValue(1142319);
@@ -534,57 +534,57 @@ namespace ShapeGeometry
 
             // The handle list is either empty or holds the five handles in the order Adj2, Adj4,
             // Adj1, Adj3, Adj5. The update branch depends on that order by index.
-            if (m_shShape.Geometry.PreferredShapePath.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject adjust;
 
                 // A loaded value is used only when the shape's adjustment map has that key.
                 // Otherwise the default is used, and DefaultValue is set to that same default.
-                double value = m_shShape.Geometry.PreferredShapeTypeAdjustments != null && m_shShape.Geometry.PreferredShapeTypeAdjustments.ContainsKey("adj2") ? adj2 : 1142319;
+                double value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 1142319;
                 // The adj2 handle sits on the arrow tip, and its range upper bound is the computed
                 // maxArrowAngle, so the range changes with the geometry.
                 adjust = new ShapeAdjustment(new PathPoint(pointX / 12700, pointY / 12700, false), "Adj2", 0, maxArrowAngle, value, Shape, false);
                 adjust.DefaultValue = 1142319;
-                m_shShape.Geometry.PreferredShapePath.Add(adjust);
+                m_shShape.Geometry.Content.Add(adjust);
 
-                value = m_shShape.Geometry.PreferredShapeTypeAdjustments != null && m_shShape.Geometry.PreferredShapeTypeAdjustments.ContainsKey("adj4") ? adj4 : 10800000;
+                value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj4") ? adj4 : 10800000;
                 adjust = new ShapeAdjustment(new PathPoint(startX / 12700, startY / 12700, false), "Adj4", 0, 21599999, value, Shape, false);
                 adjust.DefaultValue = 10800000;
-                m_shShape.Geometry.PreferredShapePath.Add(adjust);
+                m_shShape.Geometry.Content.Add(adjust);
 
-                value = m_shShape.Geometry.PreferredShapeTypeAdjustments != null && m_shShape.Geometry.PreferredShapeTypeAdjustments.ContainsKey("adj1") ? adj1 : 12500;
+                value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 12500;
                 // adj1's upper bound is maxThicknessAdjust, twice the pinned head adjustment. adj1
                 // and adj3 share the outer crossing as their handle position.
                 adjust = new AdjustAngle(new PathPoint(outerPointX / 12700, outerPointY / 12700, false), "Adj1", 0, maxThicknessAdjust, value, Shape, false);
                 adjust.DefaultValue = 12500;
-                m_shShape.Geometry.PreferredShapePath.Add(adjust);
+                m_shShape.Geometry.Content.Add(adjust);
 
-                value = m_shShape.Geometry.PreferredShapeTypeAdjustments != null && m_shShape.Geometry.PreferredShapeTypeAdjustments.ContainsKey("adj3") ? adj3 : 20457681;
+                value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : 20457681;
                 adjust = new ShapeAdjustment(new PathPoint(outerPointX / 12700, outerPointY / 12700, false), "Adj3", 0, 21599999, value, Shape, false);
                 adjust.DefaultValue = 20457681;
-                m_shShape.Geometry.PreferredShapePath.Add(adjust);
+                m_shShape.Geometry.Content.Add(adjust);
 
-                value = m_shShape.Geometry.PreferredShapeTypeAdjustments != null && m_shShape.Geometry.PreferredShapeTypeAdjustments.ContainsKey("adj5") ? adj5 : 12500;
+                value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj5") ? adj5 : 12500;
                 // Positions are divided by 12700 to get the units the handles use. The update
                 // branch applies the same division.
                 adjust = new AdjustAngle(new PathPoint(headInnerX / 12700, headInnerY / 12700, false), "Adj5", 0, 25000, value, Shape, true);
                 adjust.DefaultValue = 12500;
-                m_shShape.Geometry.PreferredShapePath.Add(adjust);
+                m_shShape.Geometry.Content.Add(adjust);
             }
             else
             {
                 // Only the positions move here. The ranges and values stored at creation stay as
                 // they were.
-                m_shShape.Geometry.PreferredShapePath[0].AdjustRectangle.Handle.Position = new PathPoint(pointX / 12700, pointY / 12700, false);
-                m_shShape.Geometry.PreferredShapePath[1].AdjustRectangle.Handle.Position = new PathPoint(startX / 12700, startY / 12700, false);
-                m_shShape.Geometry.PreferredShapePath[2].AdjustRectangle.Handle.Position = new PathPoint(outerPointX / 12700, outerPointY / 12700, false);
-                m_shShape.Geometry.PreferredShapePath[3].AdjustRectangle.Handle.Position = new PathPoint(outerPointX / 12700, outerPointY / 12700, false);
-                m_shShape.Geometry.PreferredShapePath[4].AdjustRectangle.Handle.Position = new PathPoint(headInnerX / 12700, headInnerY / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(pointX / 12700, pointY / 12700, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(startX / 12700, startY / 12700, false);
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(outerPointX / 12700, outerPointY / 12700, false);
+                m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new PathPoint(outerPointX / 12700, outerPointY / 12700, false);
+                m_shShape.Geometry.Content[4].AdjustRectangle.Anchor.Position = new PathPoint(headInnerX / 12700, headInnerY / 12700, false);
             }
 
             // Clearing the map means the loaded-value lookup above applies only once. Any later
             // rebuild of an empty handle list falls back to the defaults.
-            m_shShape.Geometry.PreferredShapeTypeAdjustments = null;
+            m_shShape.Geometry.Attributes = null;
 
             // A new path object is built on every call, so nothing from earlier output remains.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
@@ -594,10 +594,10 @@ namespace ShapeGeometry
             // crossing.
             point = SVGHelper.MoveTo(startX, startY, m_pthCurrentPath);
             point = SVGHelper.ArcTo(outerRadiusX, outerRadiusY, startAngle, outerSweep, point, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, headCornerX1, headCornerY1, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, pointX, pointY, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, headCornerX2, headCornerY2, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, innerPointX, innerPointY, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, headCornerX1, headCornerY1, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, pointX, pointY, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, headCornerX2, headCornerY2, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, innerPointX, innerPointY, true, m_pthCurrentPath);
             // The inner arc with its non-positive sweep runs back toward startAngle on the inner
             // ellipse. The close then joins its end to the start point across the band's
             // thickness.

@@ -13,7 +13,7 @@ namespace ShapeGeometry
 		public ArcBandGeometry(Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -26,10 +26,10 @@ namespace ShapeGeometry
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 
             PathPoint pt2 = SVGHelper.MoveTo(12700, 0, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 63500, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 63500, 0, true, m_pthCurrentPath);
             // The start angles _3cd4 here and cd4 below give the right and left rounded ends.
             pt2 = SVGHelper.ArcTo(12700, 38100, _3cd4, cd2, pt2, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 12700, 76200, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 12700, 76200, true, m_pthCurrentPath);
             pt2 = SVGHelper.ArcTo(12700, 38100, cd4, cd2, pt2, true, m_pthCurrentPath);
             
             SVGHelper.Close(m_pthCurrentPath);
@@ -48,9 +48,9 @@ namespace ShapeGeometry
 			
             // Must match the first outline point for point, or the paths will not line up.
             pt2 = SVGHelper.MoveTo(12700, 0, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 63500, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 63500, 0, true, m_pthCurrentPath);
             pt2 = SVGHelper.ArcTo(12700, 38100, _3cd4, cd2, pt2, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 12700, 76200, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 12700, 76200, true, m_pthCurrentPath);
             pt2 = SVGHelper.ArcTo(12700, 38100, cd4, cd2, pt2, true, m_pthCurrentPath);
             
             SVGHelper.Close(m_pthCurrentPath);

@@ -54,7 +54,7 @@ namespace ShapeGeometry
         public ArcBandShape(Shape shape)
         {
             this.m_shShape = shape;
-            shape.auh.pᜀ.Clear();
+            shape.Geometry.Content.Clear();
             // Defaults of 25000, 50000 and 25000 apply only until SetLoadedAvLstValues replaces
             // them with values loaded for this shape.
             this.adj1 = SVGHelper.FmlaLiteralValue(25000.0);
@@ -124,55 +124,55 @@ namespace ShapeGeometry
             PathPoint value2d;
             // Handles are created only once, on the first build; later builds only move them, so
             // their order must stay Adj1, Adj2, Adj3 to match the indexes in the else branch.
-            if (this.m_shShape.auh.pᜀ.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 // A value loaded for this handle is kept; otherwise the handle starts at the
                 // default.
-                double value = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1")) 
+                double value = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1")) 
                     ? this.adj1 : 25000.0;
                 // Coordinates are divided by 12700 when handed to the handle; the same divisor is
                 // used in the else branch and must match.
                 AdjustObject object2 = new AdjustHandle(new PathPoint(this.fmla_val30 / 12700.0, 
                     this.fmla_val22 / 12700.0, false), "Adj1", 0.0, this.fmla_val1, value, this.Shape, true);
                 object2.DefaultValue = 25000.0;
-                this.m_shShape.auh.pᜀ.ᜀ(object2);
-                value = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2")) 
+                this.m_shShape.Geometry.Content.Add(object2);
+                value = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2")) 
                     ? this.adj2 : 50000.0;
                 object2 = new AdjustHandle(new PathPoint(this.r / 12700.0, this.fmla_val26 / 12700.0, false), 
                     "Adj2", 0.0, this.fmla_val0, value, this.Shape, true);
                 object2.DefaultValue = 50000.0;
-                this.m_shShape.auh.pᜀ.ᜀ(object2);
-                value = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3")) 
+                this.m_shShape.Geometry.Content.Add(object2);
+                value = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3")) 
                     ? this.adj3 : 25000.0;
                 object2 = new RadialAdjustHandle(new PathPoint(this.fmla_val30 / 12700.0, this.b / 12700.0, 
                     false), "Adj3", 0.0, this.fmla_val13, value, this.Shape, true);
                 object2.DefaultValue = 25000.0;
-                this.m_shShape.auh.pᜀ.ᜀ(object2);
+                this.m_shShape.Geometry.Content.Add(object2);
             }
             else
             {
-                this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(this.fmla_val30 / 12700.0, 
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.fmla_val30 / 12700.0, 
                     this.fmla_val22 / 12700.0, false);
-                this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new PathPoint(this.r / 12700.0, 
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.r / 12700.0, 
                     this.fmla_val26 / 12700.0, false);
-                this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new PathPoint(this.fmla_val30 / 12700.0, 
+                this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(this.fmla_val30 / 12700.0, 
                     this.b / 12700.0, false);
             }
             // Cleared after use so the loaded-values check above holds only for the first build.
-            this.m_shShape.auh.pᜁ = null;
+            this.m_shShape.Geometry.Attributes = null;
             // Fill path of band and head, not stroked; the head is reached by lines between the
             // two arcs.
             this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
             value2d = SVGHelper.MoveTo(this.l, this.fmla_val6, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.w, this.fmla_val6, this.cd2, this.fmla_val33, value2d, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val30, this.fmla_val26, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val30, this.fmla_val26, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.r, this.fmla_val29, true, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.r, this.fmla_val29, true, 
                 this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val30, this.fmla_val27, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val30, this.fmla_val27, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val30, this.fmla_val23, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val30, this.fmla_val23, 
                 true, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.w, this.fmla_val6, this.fmla_val32, this.fmla_val31, value2d, 
                 true, this.m_pthCurrentPath);
@@ -193,21 +193,21 @@ namespace ShapeGeometry
             value2d = SVGHelper.MoveTo(this.l, this.fmla_val6, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.w, this.fmla_val6, this.cd2, this.fmla_val33, value2d, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val30, this.fmla_val26, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val30, this.fmla_val26, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.r, this.fmla_val29, true, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.r, this.fmla_val29, true, 
                 this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val30, this.fmla_val27, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val30, this.fmla_val27, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val30, this.fmla_val23, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val30, this.fmla_val23, 
                 true, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.w, this.fmla_val6, this.fmla_val32, this.fmla_val31, value2d, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.l, this.fmla_val6, true, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.l, this.fmla_val6, true, 
                 this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.w, this.fmla_val6, this.cd2, this.cd4, value2d, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.r, this.fmla_val3, true, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.r, this.fmla_val3, true, 
                 this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.w, this.fmla_val6, this._3cd4, this.fmla_val38, value2d, 
                 true, this.m_pthCurrentPath);

@@ -16,7 +16,7 @@ namespace ShapeGeometry
 			this.m_shShape = m_shShape;
 
 			// start by setting default values
-			m_shShape.GeometryData.AdjustHandles.Clear();
+			m_shShape.Geometry.Content.Clear();
 		
 			// Defaults: tooth height 10000 and tooth width 1763, in thousandths of a percent of
 			// the shorter side. They must match the DefaultValue given to each handle below.
@@ -319,34 +319,34 @@ namespace ShapeGeometry
 			PathPoint ptBox;
 
 			// Adjust handles
-			if (m_shShape.GeometryData.AdjustHandles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject adjHandle;
 				// A stored value is used only when the file provided adj1. Otherwise the default
 				// applies.
-				double adjValue = m_shShape.GeometryData.AdjustValues != null && m_shShape.GeometryData.AdjustValues.ContainsKey("adj1") ? adj1 : 10000;
+				double adjValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 10000;
 				// Path coordinates are in EMUs, and dividing by 12700 gives points for the handle
 				// position. The height handle sits at the top tooth's base corner.
 				adjHandle = new AdjustHandle(new PathPoint(xT17d / 12700, yT17d / 12700, false), "Adj1", 0, 20000, adjValue, Shape, false);
 				adjHandle.DefaultValue = 10000;
-				m_shShape.GeometryData.AdjustHandles.Add(adjHandle);
-				adjValue = m_shShape.GeometryData.AdjustValues != null && m_shShape.GeometryData.AdjustValues.ContainsKey("adj2") ? adj2 : 1763;
+				m_shShape.Geometry.Content.Add(adjHandle);
+				adjValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 1763;
 				// Radial handle for tooth width, with a range of 0..2679 that matches the pin in
 				// the guide calculations.
 				adjHandle = new RadialAdjustHandle(new PathPoint(xT16 / 12700, yT17d / 12700, false), "Adj2", 0, 2679, adjValue, Shape, true);
 				adjHandle.DefaultValue = 1763;
-				m_shShape.GeometryData.AdjustHandles.Add(adjHandle);
+				m_shShape.Geometry.Content.Add(adjHandle);
 			}
 			else
 			{
 				// Relies on the order in which the two handles were added. Reordering the Add
 				// calls would move the wrong handle.
-				m_shShape.GeometryData.AdjustHandles[0].AdjustRectangle.Anchor.Position = new PathPoint(xT17d / 12700, yT17d / 12700, false);
-				m_shShape.GeometryData.AdjustHandles[1].AdjustRectangle.Anchor.Position = new PathPoint(xT16 / 12700, yT17d / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(xT17d / 12700, yT17d / 12700, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(xT16 / 12700, yT17d / 12700, false);
 			}
 			// Loaded values are applied only once. From here on the handle values are what count,
 			// so a later call falls back to the defaults unless the handles hold the values.
-			m_shShape.GeometryData.AdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 			// The path starts at the right base corner of the 310° tooth, goes round each tooth
 			// and inner arc in turn, and ends back there, so the order of the steps below decides
@@ -357,109 +357,109 @@ namespace ShapeGeometry
 			ptBox = SVGHelper.MoveTo(xT1, yT1, m_pthCurrentPath);
 
 			// LnTo ys2, xs2
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, ys2, xs2, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, ys2, xs2, true, m_pthCurrentPath);
 
 			// LnTo yd2, xd2
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, yd2, xd2, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, yd2, xd2, true, m_pthCurrentPath);
 
 			// LnTo xT1d, yT1d
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT1d, yT1d, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT1d, yT1d, true, m_pthCurrentPath);
 
 			// arc to swAng
 			ptBox = SVGHelper.ArcTo(src2, src, rotT1d, swAng, ptBox, true, m_pthCurrentPath);
 
 			// LnTo xB3, yB3
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xB3, yB3, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xB3, yB3, true, m_pthCurrentPath);
 
 			// LnTo xA3, yA3
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xA3, yA3, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xA3, yA3, true, m_pthCurrentPath);
 
 			// LnTo xT3d, yT3d
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT3d, yT3d, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT3d, yT3d, true, m_pthCurrentPath);
 
 			// arc to swAng2
 			ptBox = SVGHelper.ArcTo(src2, src, rotT3d, swAng2, ptBox, true, m_pthCurrentPath);
 
 			// LnTo xB5, yB5
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xB5, yB5, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xB5, yB5, true, m_pthCurrentPath);
 
 			// LnTo xA5, yA5
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xA5, yA5, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xA5, yA5, true, m_pthCurrentPath);
 
 			// LnTo xT5d, yT5d
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT5d, yT5d, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT5d, yT5d, true, m_pthCurrentPath);
 
 			// arc to swAng3
 			ptBox = SVGHelper.ArcTo(src2, src, rotT5d, swAng3, ptBox, true, m_pthCurrentPath);
 
 			// LnTo xB7, yB7
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xB7, yB7, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xB7, yB7, true, m_pthCurrentPath);
 
 			// LnTo xA7, yA7
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xA7, yA7, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xA7, yA7, true, m_pthCurrentPath);
 
 			// LnTo xT7d, yT7d
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT7d, yT7d, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT7d, yT7d, true, m_pthCurrentPath);
 
 			// arc to swAng4
 			ptBox = SVGHelper.ArcTo(src2, src, rotT7d, swAng4, ptBox, true, m_pthCurrentPath);
 
 			// LnTo xA8, yA7
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xA8, yA7, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xA8, yA7, true, m_pthCurrentPath);
 
 			// LnTo xB8, yB7
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xB8, yB7, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xB8, yB7, true, m_pthCurrentPath);
 
 			// LnTo xT8, yT7
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT8, yT7, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT8, yT7, true, m_pthCurrentPath);
 
 			// arc to swAng3
 			ptBox = SVGHelper.ArcTo(src2, src, rotT9d, swAng3, ptBox, true, m_pthCurrentPath);
 
 			// LnTo xA10, yA5
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xA10, yA5, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xA10, yA5, true, m_pthCurrentPath);
 
 			// LnTo xB10, yB5
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xB10, yB5, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xB10, yB5, true, m_pthCurrentPath);
 
 			// LnTo xT10, yT5
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT10, yT5, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT10, yT5, true, m_pthCurrentPath);
 
 			// arc to swAng2
 			ptBox = SVGHelper.ArcTo(src2, src, rotT11d, swAng2, ptBox, true, m_pthCurrentPath);
 
 			// LnTo xA12, yA3
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xA12, yA3, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xA12, yA3, true, m_pthCurrentPath);
 
 			// LnTo xB12, yB3
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xB12, yB3, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xB12, yB3, true, m_pthCurrentPath);
 
 			// LnTo xT12, yT3
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT12, yT3, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT12, yT3, true, m_pthCurrentPath);
 
 			// arc to swAng
 			ptBox = SVGHelper.ArcTo(src2, src, rotT13d, swAng, ptBox, true, m_pthCurrentPath);
 
 			// LnTo xA14, xd2
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xA14, xd2, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xA14, xd2, true, m_pthCurrentPath);
 
 			// LnTo xB14, xs2
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xB14, xs2, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xB14, xs2, true, m_pthCurrentPath);
 
 			// LnTo xT14, yT1
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT14, yT1, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT14, yT1, true, m_pthCurrentPath);
 
 			// arc to swAng5
 			ptBox = SVGHelper.ArcTo(src2, src, rotT15d, swAng5, ptBox, true, m_pthCurrentPath);
 
 			// LnTo xB16, yA16
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xB16, yA16, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xB16, yA16, true, m_pthCurrentPath);
 
 			// LnTo xA16, yA16
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xA16, yA16, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xA16, yA16, true, m_pthCurrentPath);
 
 			// LnTo xT17d, yT17d
-			ptBox = SVGHelper.LnTo(ptBox.X, ptBox.Y, xT17d, yT17d, true, m_pthCurrentPath);
+			ptBox = SVGHelper.LnTo(ptBox.EmuX, ptBox.EmuY, xT17d, yT17d, true, m_pthCurrentPath);
 
 			// arc to swAng5
 			ptBox = SVGHelper.ArcTo(src2, src, rotT17d, swAng5, ptBox, true, m_pthCurrentPath);

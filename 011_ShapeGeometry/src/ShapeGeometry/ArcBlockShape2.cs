@@ -37,7 +37,7 @@ namespace ShapeGeometry
 			m_shShape = shape;
 
 			// delete all adjustable handles
-			shape.Geometry.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 
 			// set adjustable handle defaults
 			this.adj = (double)SVGHelper.FmlaLiteralValue(8333);
@@ -68,30 +68,30 @@ namespace ShapeGeometry
 			lowerY = SVGHelper.FmlaAddSubtract(b, sineY, arcRadiusY);
 
 			// create default adjustment handles
-			if (m_shShape.Geometry.AdjustHandles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject adjob;
 
 				// The handle starts at the unpinned adj when the shape was loaded with an adj
 				// entry, and otherwise at the default; only the geometry uses the pinned
 				// adjustValue.
-				double d = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj")) ? adj : 8333;
+				double d = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj")) ? adj : 8333;
 
 				// The handle sits at x = r and y = arcRadiusY, both divided by 12700, and its
 				// upper limit is the maxAdjust computed on this pass.
 				adjob = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(r / 12700, arcRadiusY / 12700, false), "Adj", 0, maxAdjust, d, Shape, false);
 				adjob.DefaultValue = 8333;
-				m_shShape.Geometry.AdjustHandles.AddHandle(adjob);
+				m_shShape.Geometry.Content.Add(adjob);
 			}
 			else
 			{
 				// Later passes make no new handle and only move the anchor of handle 0, the only
 				// handle this shape creates.
-				m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700, arcRadiusY / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700, arcRadiusY / 12700, false);
 			}
 			
 			// Cleared after use, so the loaded values are read only during this pass.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 
 			// object creation
@@ -100,7 +100,7 @@ namespace ShapeGeometry
 			// area joins the end of the lower arc back to (l, t).
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(w, arcRadiusY, _3cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, arcBottomY, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, arcBottomY, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(w, arcRadiusY, 0, cd4, point, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
@@ -110,7 +110,7 @@ namespace ShapeGeometry
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 			point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(w, arcRadiusY, _3cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, arcBottomY, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, arcBottomY, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(w, arcRadiusY, 0, cd4, point, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -238,7 +238,7 @@ namespace ShapeGeometry
             : base()
         {
             m_shShape = shMyShape;
-            m_shShape.AdjustRectangle.adjustablesList.Clear();
+            m_shShape.Geometry.Content.Clear();
 
             adj1 = SVGHelper.FmlaLiteralValue(12500.0);
 
@@ -488,60 +488,60 @@ namespace ShapeGeometry
             this._textTop = SVGHelper.FmlaAddSubtract(vc, 0.0, _textSine);
             this._textBottom = SVGHelper.FmlaAddSubtract(vc, _textSine, 0.0);
 
-            if (m_shShape.AdjustRectangle.adjustablesList.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject ado;
                 double dDefaultValue;
 
-                dDefaultValue = (m_shShape.AdjustRectangle.adjustableValuesList != null && m_shShape.AdjustRectangle.adjustableValuesList.ContainsKey("adj2")) ? adj2 : 1142319;
+                dDefaultValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : 1142319;
                 ado = new ShapeAdjustment(new App.Geometry.PathPoint(this._arrowTipX / 12700.0, this._arrowTipY / 12700.0, false), "Adj2", 0, this._maxAdj2, dDefaultValue, this.Shape, false);
                 ado.DefaultValue = 1142319;
-                m_shShape.AdjustRectangle.adjustablesList.Add(ado);
+                m_shShape.Geometry.Content.Add(ado);
 
-                dDefaultValue = (m_shShape.AdjustRectangle.adjustableValuesList != null && m_shShape.AdjustRectangle.adjustableValuesList.ContainsKey("adj4")) ? adj4 : 11942319;
+                dDefaultValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj4")) ? adj4 : 11942319;
                 ado = new ShapeAdjustment(new App.Geometry.PathPoint(this._outerStartX / 12700.0, this._outerStartY / 12700.0, false), "Adj4", 0, 21599999, dDefaultValue, this.Shape, false);
                 ado.DefaultValue = 11942319;
-                m_shShape.AdjustRectangle.adjustablesList.Add(ado);
+                m_shShape.Geometry.Content.Add(ado);
 
-                dDefaultValue = (m_shShape.AdjustRectangle.adjustableValuesList != null && m_shShape.AdjustRectangle.adjustableValuesList.ContainsKey("adj1")) ? adj1 : 12500;
+                dDefaultValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : 12500;
                 ado = new AdjustAngle(new App.Geometry.PathPoint(this._outerPointX / 12700.0, this._outerPointY / 12700.0, false), "Adj1", 0, _maxAdj1, dDefaultValue, this.Shape, false);
                 ado.DefaultValue = 12500;
-                m_shShape.AdjustRectangle.adjustablesList.Add(ado);
+                m_shShape.Geometry.Content.Add(ado);
 
-                dDefaultValue = (m_shShape.AdjustRectangle.adjustableValuesList != null && m_shShape.AdjustRectangle.adjustableValuesList.ContainsKey("adj3")) ? adj3 : 20457681;
+                dDefaultValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3")) ? adj3 : 20457681;
                 ado = new ShapeAdjustment(new App.Geometry.PathPoint(this._outerPointX / 12700.0, this._outerPointY / 12700.0, false), "Adj3", 0, 21599999, dDefaultValue, this.Shape, false);
                 ado.DefaultValue = 20457681;
-                m_shShape.AdjustRectangle.adjustablesList.Add(ado);
+                m_shShape.Geometry.Content.Add(ado);
 
-                dDefaultValue = (m_shShape.AdjustRectangle.adjustableValuesList != null && m_shShape.AdjustRectangle.adjustableValuesList.ContainsKey("adj5")) ? adj5 : 12500;
+                dDefaultValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj5")) ? adj5 : 12500;
                 ado = new AdjustAngle(new App.Geometry.PathPoint(this._headInnerX / 12700.0, this._headInnerY / 12700.0, true), "Adj5", 0, 25000, dDefaultValue, this.Shape, true);
                 ado.DefaultValue = 12500;
-                m_shShape.AdjustRectangle.adjustablesList.Add(ado);
+                m_shShape.Geometry.Content.Add(ado);
             }
             else
             {
-                m_shShape.AdjustRectangle.adjustablesList[0].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(this._arrowTipX / 12700.0, this._arrowTipY / 12700.0, false);
-                m_shShape.AdjustRectangle.adjustablesList[1].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(this._outerStartX / 12700.0, this._outerStartY / 12700.0, false);
-                m_shShape.AdjustRectangle.adjustablesList[2].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(this._outerPointX / 12700.0, this._outerPointY / 12700.0, false);
-                m_shShape.AdjustRectangle.adjustablesList[3].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(this._outerPointX / 12700.0, this._outerPointY / 12700.0, false);
-                m_shShape.AdjustRectangle.adjustablesList[4].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(this._headInnerX / 12700.0, this._headInnerY / 12700.0, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this._arrowTipX / 12700.0, this._arrowTipY / 12700.0, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this._outerStartX / 12700.0, this._outerStartY / 12700.0, false);
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this._outerPointX / 12700.0, this._outerPointY / 12700.0, false);
+                m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this._outerPointX / 12700.0, this._outerPointY / 12700.0, false);
+                m_shShape.Geometry.Content[4].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this._headInnerX / 12700.0, this._headInnerY / 12700.0, false);
             }
 
-            m_shShape.AdjustRectangle.adjustableValuesList = null;
+            m_shShape.Geometry.Attributes = null;
 
             App.Geometry.PathPoint pt;
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 
             pt = SVGHelper.MoveTo(this._tailTipX, this._tailTipY, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.x, pt.y, this._tailOuterCornerX, this._tailOuterCornerY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.x, pt.y, this._outerStartX, this._outerStartY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, this._tailOuterCornerX, this._tailOuterCornerY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, this._outerStartX, this._outerStartY, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(this._outerRadiusX, this._outerRadiusY, this._outerStartAngle, this._outerSweep, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.x, pt.y, this._headOuterCornerX, this._headOuterCornerY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.x, pt.y, this._arrowTipX, this._arrowTipY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.x, pt.y, this._headInnerCornerX, this._headInnerCornerY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.x, pt.y, this._innerPointX, this._innerPointY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, this._headOuterCornerX, this._headOuterCornerY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, this._arrowTipX, this._arrowTipY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, this._headInnerCornerX, this._headInnerCornerY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, this._innerPointX, this._innerPointY, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(this._innerRadiusX, this._innerRadiusY, this._innerPointAngle, this._innerSweep, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.x, pt.y, this._tailInnerCornerX, this._tailInnerCornerY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, this._tailInnerCornerX, this._tailInnerCornerY, true, m_pthCurrentPath);
 
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);

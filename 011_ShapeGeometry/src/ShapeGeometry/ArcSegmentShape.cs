@@ -17,7 +17,7 @@ namespace ShapeGeometry
 
 			// Set the defaults
 			m_shShape = shape;
-			shape.AdjustInfo.Handles.Clear();			 			
+			shape.Geometry.Content.Clear();			 			
 
 			// Adjustment values
 			adj1 = SVGHelper.FmlaLiteralValue(-20833);
@@ -72,12 +72,12 @@ namespace ShapeGeometry
 			double f33 = SVGHelper.FmlaAddSubtract(vc, 0, f30);
 			double f34 = SVGHelper.FmlaAddSubtract(vc, f30, 0);
 
-			if (m_shShape.AdjustInfo.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				double dbl = 0.0f;
 				try
 				{
-					if (m_shShape.AdjustInfo.AvLst.ContainsKey("adj1"))
+					if (m_shShape.Geometry.Attributes.ContainsKey("adj1"))
 						dbl = adj1;
 					else
 						dbl = -20833;
@@ -87,11 +87,11 @@ namespace ShapeGeometry
 				AdjustObject adjustObject = new RadialAdjustHandle(new PathPoint(f7 / 12700, f8 / 12700, false),
 				"Adj1", -2147483647, 2147483647, dbl, Shape, false);
 				adjustObject.DefaultValue = -20833;
-				m_shShape.AdjustInfo.Handles.AddHandle(adjustObject);
+				m_shShape.Geometry.Content.Add(adjustObject);
 
 				try
 				{
-					if (m_shShape.AdjustInfo.AvLst.ContainsKey("adj2"))
+					if (m_shShape.Geometry.Attributes.ContainsKey("adj2"))
 						dbl = adj2;
 					else
 						dbl = 62500;
@@ -101,24 +101,24 @@ namespace ShapeGeometry
 				adjustObject = new AdjustHandle(new PathPoint(f7 / 12700, f8 / 12700, false),
 				"Adj2", -2147483647, 2147483647, dbl, Shape, false);
 				adjustObject.DefaultValue = 62500;
-				m_shShape.AdjustInfo.Handles.AddHandle(adjustObject);
+				m_shShape.Geometry.Content.Add(adjustObject);
 			}
 			else
 			{
-				m_shShape.AdjustInfo.Handles[0].AdjustRectangle.Bounds.Location =
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
 				new PathPoint(f7 / 12700, f8 / 12700, false);
 
-				m_shShape.AdjustInfo.Handles[1].AdjustRectangle.Bounds.Location =
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position =
 				new PathPoint(f7 / 12700, f8 / 12700, false);
 			}
 
             // reset the av lst parameters
-            m_shShape.AdjustInfo.AvLst = null;
+            m_shShape.Geometry.Attributes = null;
 
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			PathPoint pt1;
 			pt1 = SVGHelper.MoveTo(f7, f8, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f19, f20, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f19, f20, true, m_pthCurrentPath);
 			// The outline goes from the tip to the arc start and along the ellipse through the
 			// swept angle, then closes back to the tip.
 			pt1 = SVGHelper.ArcTo(wd2, hd2, f25, f28, pt1, true, m_pthCurrentPath);

@@ -24,7 +24,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear the adjust handles so they are re-created when the paths are created
-            shShape.Adjustments.Handles.Clear();
+            shShape.Geometry.Content.Clear();
 
             // setup the adjustment values
             adj1 = SVGHelper.FmlaLiteralValue(0);
@@ -100,35 +100,35 @@ namespace ShapeGeometry
             App.Geometry.PathPoint ptStart;
             // Handles are only built on the first pass after the constructor cleared them; later
             // passes just move the existing markers.
-            if (m_shShape.Adjustments.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject aoAdjust;
                 // A value read from the file wins over the literal default, so a loaded arc keeps
                 // its handle position.
-                double xDefValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj1")) ? adj1 : (double)0e3;
+                double xDefValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : (double)0e3;
                 // Dividing by 12700 turns EMU into points, so the handle sits on the arc's start
                 // point x1, y1.
                 aoAdjust = new App.Geometry.ShapeAdjustment(new App.Geometry.PathPoint((this.x1 / 12700), (this.y1 / 12700), false), "Adj1",
                     0, 21599999, xDefValue, Shape, false);
                 aoAdjust.DefaultValue = 0e3;
-                m_shShape.Adjustments.Handles.Add(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
 
-                xDefValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj2")) ? adj2 : (double)16200000;
+                xDefValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : (double)16200000;
                 aoAdjust = new App.Geometry.ShapeAdjustment(new App.Geometry.PathPoint((this.x2 / 12700), (this.y2 / 12700), false), "Adj2",
                     0, 21599999, xDefValue, Shape, false);
                 aoAdjust.DefaultValue = 16200000;
-                m_shShape.Adjustments.Handles.Add(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
                 // Index 0 is Adj1 and index 1 is Adj2, matching the order they were added above.
-                m_shShape.Adjustments.Handles[0].AdjustRectangle.Marker.Position = new App.Geometry.PathPoint((this.x1 / 12700), (this.y1 / 12700), false);
-                m_shShape.Adjustments.Handles[1].AdjustRectangle.Marker.Position = new App.Geometry.PathPoint((this.x2 / 12700), (this.y2 / 12700), false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((this.x1 / 12700), (this.y1 / 12700), false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((this.x2 / 12700), (this.y2 / 12700), false);
             }
 
             // Loaded values are used only once, so later rebuilds take the handle's current value
             // instead of the file's.
-            m_shShape.Adjustments.LoadedValues = null;
+            m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
@@ -142,7 +142,7 @@ namespace ShapeGeometry
             // -180, which wraps to +180.
             ptStart = SVGHelper.ArcTo(wd2, hd2, this.stAng, swAng, ptStart, true, m_pthCurrentPath);
             // Drawing back to the centre before closing is what turns the arc into a pie slice.
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, hc, vc, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, hc, vc, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);

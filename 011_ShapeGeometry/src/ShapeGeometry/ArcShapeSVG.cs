@@ -112,7 +112,7 @@ namespace ShapeGeometry {
 
         public ArcShapeSVG(Shape a) {
             m_shShape = a;
-            a.ShapeData.AdjustObjects.Clear();
+            a.Geometry.Content.Clear();
             adj1 = SVGHelper.FmlaLiteralValue(15000d);
             adj2 = SVGHelper.FmlaLiteralValue(3526d);
             SetLoadedAvLstValues(a);
@@ -228,46 +228,46 @@ namespace ShapeGeometry {
             textBottom = SVGHelper.FmlaAddSubtract(b, 0d, midY);
             textRight = SVGHelper.FmlaAddDivide(r, 0d, midX);
             App.Geometry.PathPoint point;
-            if (m_shShape.ShapeData.AdjustObjects.Count == 0) {
+            if (m_shShape.Geometry.Content.Count == 0) {
                 AdjustObject handle;
-                double value = m_shShape.ShapeData.LoadedAdjustValues != null && m_shShape.ShapeData.LoadedAdjustValues.ContainsKey("adj1") ? adj1 : 15000d;
+                double value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 15000d;
                 handle = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(x7 / 12700d, y7 / 12700d, false), "Adj1", 0d, 20000d, value, Shape, false);
                 handle.DefaultValue = 15000d;
-                m_shShape.ShapeData.AdjustObjects.Add(handle);
-                value = m_shShape.ShapeData.LoadedAdjustValues != null && m_shShape.ShapeData.LoadedAdjustValues.ContainsKey("adj2") ? adj2 : 3526d;
+                m_shShape.Geometry.Content.Add(handle);
+                value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 3526d;
                 handle = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(x8 / 12700d, y7 / 12700d, false), "Adj2", 0d, 5358d, value, Shape, true);
                 handle.DefaultValue = 3526d;
-                m_shShape.ShapeData.AdjustObjects.Add(handle);
+                m_shShape.Geometry.Content.Add(handle);
             } else {
-                m_shShape.ShapeData.AdjustObjects[0].AdjustRectangle.Anchor.Point = new App.Geometry.PathPoint(x7 / 12700d, y7 / 12700d, false);
-                m_shShape.ShapeData.AdjustObjects[1].AdjustRectangle.Anchor.Point = new App.Geometry.PathPoint(x8 / 12700d, y7 / 12700d, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x7 / 12700d, y7 / 12700d, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x8 / 12700d, y7 / 12700d, false);
             }
-            m_shShape.ShapeData.LoadedAdjustValues = null;
+            m_shShape.Geometry.Attributes = null;
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
             point = SVGHelper.MoveTo(x1, y1, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x6, y6, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x5, y5, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x2, y2, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x6, y6, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x5, y5, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x2, y2, true, m_pthCurrentPath);
             point = SVGHelper.ArcTo(radiusX, radiusY, param2, sweepAngle2, point, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x5, y13, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x6, y12, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x1, y11, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x5, y13, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x6, y12, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x1, y11, true, m_pthCurrentPath);
             point = SVGHelper.ArcTo(radiusX, radiusY, param5, sweepAngle, point, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x9, y15, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x10, y15, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x8, y14, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x9, y15, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x10, y15, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x8, y14, true, m_pthCurrentPath);
             point = SVGHelper.ArcTo(radiusX, radiusY, param6, sweepAngle, point, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x14, y12, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x13, y13, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x12, y10, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x14, y12, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x13, y13, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x12, y10, true, m_pthCurrentPath);
             point = SVGHelper.ArcTo(radiusX, radiusY, param7, sweepAngle2, point, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x17, y5, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x16, y6, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x15, y1, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x17, y5, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x16, y6, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x15, y1, true, m_pthCurrentPath);
             point = SVGHelper.ArcTo(radiusX, radiusY, param8, sweepAngle, point, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x10, y9, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x9, y9, true, m_pthCurrentPath);
-            point = SVGHelper.LnTo(point.X, point.Y, x7, y7, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x10, y9, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x9, y9, true, m_pthCurrentPath);
+            point = SVGHelper.LnTo(point.EmuX, point.EmuY, x7, y7, true, m_pthCurrentPath);
             point = SVGHelper.ArcTo(radiusX, radiusY, param3, sweepAngle, point, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);

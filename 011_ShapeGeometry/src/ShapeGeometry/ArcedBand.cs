@@ -13,7 +13,7 @@ namespace ShapeGeometry
     public ArcedBand(Shape shape)
     {
       this.m_shShape = shape;
-      shape.auh.CustomAdjustValues.Clear();
+      shape.Geometry.Content.Clear();
       // Angles are in 60000ths of a degree: 10800000 is 180 degrees and 21600000 a full turn.
       this.adj1 = SVGHelper.FmlaLiteralValue(10800000.0);  
       this.adj2 = SVGHelper.FmlaLiteralValue(0.0);  
@@ -110,39 +110,39 @@ namespace ShapeGeometry
       PathPoint point;
       // Handle order is Adj1, Adj3, Adj2; the update branch below relies on this order through its
       // indices.
-      if (this.m_shShape.auh.CustomAdjustValues.Count == 0)
+      if (this.m_shShape.Geometry.Content.Count == 0)
       {
-        double d72 = this.m_shShape.auh.spdefs != null && this.m_shShape.auh.spdefs.ContainsKey("adj1") ? this.adj1 : 10800000.0;
-        this.m_shShape.auh.CustomAdjustValues.Add((AdjustObject) new ShapeAdjustment(new PathPoint(d16 / 12700.0, d17 / 12700.0, false), "Adj1", 0.0, 21599999.0, d72, this.Shape, false)
+        double d72 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 10800000.0;
+        this.m_shShape.Geometry.Content.Add((AdjustObject) new ShapeAdjustment(new PathPoint(d16 / 12700.0, d17 / 12700.0, false), "Adj1", 0.0, 21599999.0, d72, this.Shape, false)
         {
           DefaultValue = 10800000.0
         });
-        d72 = this.m_shShape.auh.spdefs != null && this.m_shShape.auh.spdefs.ContainsKey("adj3") ? this.adj3 : 25000.0;
+        d72 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 25000.0;
         // Adj3 and Adj2 share the inner end point, so one drag spot serves both thickness and end
         // angle.
-        this.m_shShape.auh.CustomAdjustValues.Add((AdjustObject) new AdjustAngle(new PathPoint(d31 / 12700.0, d32 / 12700.0, false), "Adj3", 0.0, 50000.0, d72, this.Shape, true)
+        this.m_shShape.Geometry.Content.Add((AdjustObject) new AdjustAngle(new PathPoint(d31 / 12700.0, d32 / 12700.0, false), "Adj3", 0.0, 50000.0, d72, this.Shape, true)
         {
           DefaultValue = 25000.0
         });
-        d72 = this.m_shShape.auh.spdefs != null && this.m_shShape.auh.spdefs.ContainsKey("adj2") ? this.adj2 : 0.0;
-        this.m_shShape.auh.CustomAdjustValues.Add((AdjustObject) new ShapeAdjustment(new PathPoint(d31 / 12700.0, d32 / 12700.0, false), "Adj2", 0.0, 21599999.0, d72, this.Shape, false)
+        d72 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 0.0;
+        this.m_shShape.Geometry.Content.Add((AdjustObject) new ShapeAdjustment(new PathPoint(d31 / 12700.0, d32 / 12700.0, false), "Adj2", 0.0, 21599999.0, d72, this.Shape, false)
         {
           DefaultValue = 0.0
         });
       }
       else
       {
-        this.m_shShape.auh.CustomAdjustValues[0].AdjustRectangle.Location.pos = new PathPoint(d16 / 12700.0, d17 / 12700.0, false);
-        this.m_shShape.auh.CustomAdjustValues[1].AdjustRectangle.Location.pos = new PathPoint(d31 / 12700.0, d32 / 12700.0, false);
-        this.m_shShape.auh.CustomAdjustValues[2].AdjustRectangle.Location.pos = new PathPoint(d31 / 12700.0, d32 / 12700.0, false);
+        this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(d16 / 12700.0, d17 / 12700.0, false);
+        this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(d31 / 12700.0, d32 / 12700.0, false);
+        this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(d31 / 12700.0, d32 / 12700.0, false);
       }
-      this.m_shShape.auh.spdefs = (Dictionary<string, string>) null;
+      this.m_shShape.Geometry.Attributes = (Dictionary<string, string>) null;
       this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath((ShapeObjectSVG) this, true, AdjustKind.Fifth);
       PathPoint location1 = SVGHelper.MoveTo(d16, d17, this.m_pthCurrentPath);
       // The outer arc runs from the start point through d6; the line then drops to the inner arc,
       // which runs back by d7.
       point = SVGHelper.ArcTo(this.wd2, this.hd2, d1, d6, location1, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d31, d32, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d31, d32, true, this.m_pthCurrentPath);
       point = SVGHelper.ArcTo(d21, d22, d2, d7, point, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       SVGHelper.PathEnd(this.m_pthCurrentPath);

@@ -17,7 +17,7 @@ namespace ShapeGeometry
             : base()
         {
             m_shShape = shShape;
-            shShape.ShapeData.AdjustableValues.Clear();
+            shShape.Geometry.Content.Clear();
             adj1 = SVGHelper.FmlaLiteralValue(16667.0);
             adj2 = SVGHelper.FmlaLiteralValue(50000.0);
             SetLoadedAvLstValues(shShape);
@@ -63,30 +63,30 @@ namespace ShapeGeometry
             #region | UPDATE ADJUST RECTANGLES |
             // Handles are created on the first call only. Later calls move them, keeping indexes 0
             // and 1 in this order.
-            if (m_shShape.ShapeData.AdjustableValues.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 double dAdjust1;
                 // A loaded adj1 overrides the default only when the list named it. AvLst is
                 // cleared below, so this happens once.
-                dAdjust1 = m_shShape.ShapeData.AvLst != null ? m_shShape.ShapeData.AvLst.ContainsKey("adj1") ? adj1 : 16667.0 : 16667.0;
+                dAdjust1 = m_shShape.Geometry.Attributes != null ? m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 16667.0 : 16667.0;
                 AdjustObject adjObj1 = new AdjustHandle(
                     new PathPoint(hc / 12700.0, dy3 / 12700.0, false), "Adj1", 0.0, 33333.0, dAdjust1, Shape, false);
                 adjObj1.DefaultValue = 16667.0;
-                m_shShape.ShapeData.AdjustableValues.Add(adjObj1);
+                m_shShape.Geometry.Content.Add(adjObj1);
 
                 double dAdjust2;
-                dAdjust2 = m_shShape.ShapeData.AvLst != null ? m_shShape.ShapeData.AvLst.ContainsKey("adj2") ? adj2 : 50000.0 : 50000.0;
+                dAdjust2 = m_shShape.Geometry.Attributes != null ? m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 50000.0 : 50000.0;
                 AdjustObject adjObj2 = new RadialAdjustHandle(
                     new PathPoint(y1 / 12700.0, t / 12700.0, false), "Adj2", 25000.0, 75000.0, dAdjust2, Shape, true);
                 adjObj2.DefaultValue = 50000.0;
-                m_shShape.ShapeData.AdjustableValues.Add(adjObj2);
+                m_shShape.Geometry.Content.Add(adjObj2);
             }
             else
             {
-                m_shShape.ShapeData.AdjustableValues[0].AdjustRectangle.Handle.Position = new PathPoint(hc / 12700.0, dy3 / 12700.0, false);
-                m_shShape.ShapeData.AdjustableValues[1].AdjustRectangle.Handle.Position = new PathPoint(y1 / 12700.0, t / 12700.0, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(hc / 12700.0, dy3 / 12700.0, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(y1 / 12700.0, t / 12700.0, false);
             }
-            m_shShape.ShapeData.AvLst = null;
+            m_shShape.Geometry.Attributes = null;
             #endregion
             #region | CREATE THE GEOMETRY PATHS |
             // Path one is the filled silhouette without an outline. Path two adds darker curl
@@ -95,29 +95,29 @@ namespace ShapeGeometry
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 
             PathPoint pntTemp = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x6, t, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x6, t, true, m_pthCurrentPath);
             // Arc angles are in 60000ths of a degree, so -10800000 is a half turn clockwise and
             // -5400000 a quarter turn.
             pntTemp = SVGHelper.ArcTo(wd32, dy5, _3cd4, cd2, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, dy2, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, _3cd4, -10800000.0, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x3, dy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x3, dy3, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, cd4, -10800000.0, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x7, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x7, dy2, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, cd4, cd2, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, r, t, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, r, t, true, m_pthCurrentPath);
             // The sides go in to the notch tip at x4 and back out, giving the cut ends of the
             // outer panels.
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x1, x4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, r, y5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y2, y5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y2, y7, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x1, x4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, r, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y2, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y2, y7, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, 0.0, cd4, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, b, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, b, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, cd4, cd4, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y1, y5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, l, y5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, wd8, x4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y1, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, l, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, wd8, x4, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -126,55 +126,55 @@ namespace ShapeGeometry
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.First);
             pntTemp = SVGHelper.MoveTo(y3, dy5, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, 0.0, cd4, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, dy2, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, _3cd4, -10800000.0, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y3, dy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y3, dy3, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             pntTemp = SVGHelper.MoveTo(y4, dy5, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, cd2, -5400000.0, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x3, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x3, dy2, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, _3cd4, cd2, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y4, dy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y4, dy3, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             pntTemp = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x6, t, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x6, t, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, _3cd4, cd2, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, dy2, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, _3cd4, -10800000.0, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x3, dy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x3, dy3, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, cd4, -10800000.0, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x7, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x7, dy2, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, cd4, cd2, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, r, t, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x1, x4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, r, y5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y2, y5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y2, y7, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, r, t, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x1, x4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, r, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y2, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y2, y7, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, 0.0, cd4, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, b, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, b, true, m_pthCurrentPath);
             pntTemp = SVGHelper.ArcTo(wd32, dy5, cd4, cd4, pntTemp, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y1, y5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, l, y5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, wd8, x4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y1, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, l, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, wd8, x4, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             // Each PathEndAndMoveTo begins a new open segment, so the fold lines are stroked
             // without being joined to the outline or closed.
             pntTemp = SVGHelper.PathEndAndMoveTo(y3, dy5, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y3, dy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y3, dy3, true, m_pthCurrentPath);
 
             pntTemp = SVGHelper.PathEndAndMoveTo(y4, dy3, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y4, dy5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y4, dy5, true, m_pthCurrentPath);
 
             pntTemp = SVGHelper.PathEndAndMoveTo(y1, y5, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y1, y6, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y1, y6, true, m_pthCurrentPath);
 
             pntTemp = SVGHelper.PathEndAndMoveTo(y2, y6, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, y2, y5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, y2, y5, true, m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);
             #endregion

@@ -38,7 +38,7 @@ namespace ShapeGeometry
         public BadgeShape(Shape a)
         {
             m_shShape = a;
-            a.auh.pᜀ.Clear();
+            a.Geometry.Content.Clear();
 
         }
         internal override void CreatePaths()
@@ -80,9 +80,9 @@ namespace ShapeGeometry
             // square, so the fill rule decides whether the glyph shows as a hole.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
             App.Geometry.PathPoint a = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, r, t, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, r, b, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, l, b, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, t, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, b, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             // The hook is a series of arcs. Each ArcTo starts from the point returned by the
             // previous call, so reordering these calls moves every later point.
@@ -92,9 +92,9 @@ namespace ShapeGeometry
             // -5400000 is the same unit as cd4 and cd2 but negative, so this arc sweeps a quarter
             // turn in the opposite direction to the arcs before it.
             a = SVGHelper.ArcTo(oneFourteenth, threeTwentyEighths, _3cd4, -5400000, a, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemRightX, stemBottomY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemLeftX, stemBottomY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemLeftX, stemTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemRightX, stemBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemLeftX, stemBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemLeftX, stemTopY, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneSeventh, threeFourteenths, cd2, cd4, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneFourteenth, threeTwentyEighths, cd4, -5400000, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneSeventh, oneSeventh, 0.0, -10800000, a, true, m_pthCurrentPath);
@@ -112,9 +112,9 @@ namespace ShapeGeometry
             a = SVGHelper.ArcTo(twoSevenths, twoSevenths, cd2, cd2, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneSeventh, threeFourteenths, 0.0, cd4, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneFourteenth, threeTwentyEighths, _3cd4, -5400000, a, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemRightX, stemBottomY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemLeftX, stemBottomY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemLeftX, stemTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemRightX, stemBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemLeftX, stemBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemLeftX, stemTopY, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneSeventh, threeFourteenths, cd2, cd4, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneFourteenth, threeTwentyEighths, cd4, -5400000, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneSeventh, oneSeventh, 0.0, -10800000, a, true, m_pthCurrentPath);
@@ -130,9 +130,9 @@ namespace ShapeGeometry
             a = SVGHelper.ArcTo(twoSevenths, twoSevenths, cd2, cd2, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneSeventh, threeFourteenths, 0.0, cd4, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneFourteenth, threeTwentyEighths, _3cd4, -5400000, a, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemRightX, stemBottomY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemLeftX, stemBottomY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, stemLeftX, stemTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemRightX, stemBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemLeftX, stemBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, stemLeftX, stemTopY, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneSeventh, threeFourteenths, cd2, cd4, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneFourteenth, threeTwentyEighths, cd4, -5400000, a, true, m_pthCurrentPath);
             a = SVGHelper.ArcTo(oneSeventh, oneSeventh, 0.0, -10800000, a, true, m_pthCurrentPath);
@@ -146,9 +146,9 @@ namespace ShapeGeometry
             // The square's outline is added last, so it is drawn over the icon.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             a = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, r, t, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, r, b, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, l, b, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, t, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, b, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
         }

@@ -20,7 +20,7 @@ namespace ShapeGeometry
 
             // Clears any paths already on the shape, so the paths built by CreatePaths are not
             // added after stale ones.
-            shape.SvgData.Paths.Clear();
+            shape.Geometry.Content.Clear();
 		}
 
 
@@ -87,13 +87,13 @@ namespace ShapeGeometry
 			PathPoint pt;
 			pt = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				r, t, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				r, b, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				l, b, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
@@ -102,39 +102,39 @@ namespace ShapeGeometry
 			// points as the next path, which keeps the two outlines in step.
 			pt = SVGHelper.MoveTo(m5, m14, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m16, m2, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				hc, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m13, true, m_pthCurrentPath);
 
 			// Arcs of radius m20 (1/8 of the icon side) and m10 (3/8) join the straight runs; the
 			// signed sweep sets which way each one turns, so changing a sign flips the curve.
 			pt = SVGHelper.ArcTo(m20, m20, 0, cd4, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m18, m12, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m18, m12, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m20, m20, cd4, cd4, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m19, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m19, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m4, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m4, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m4, m13, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m4, m13, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m10, m10, cd2, -5400000, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, hc, m3, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, hc, m3, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m10, m10, cd4, -5400000, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m15, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m15, m14, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
@@ -148,37 +148,37 @@ namespace ShapeGeometry
 			// its points must be copied to the first path to keep them aligned.
 			pt = SVGHelper.MoveTo(m5, m14, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m16, m2, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				hc, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m13, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m20, m20, 0, cd4, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m18, m12, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m18, m12, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m20, m20, cd4, cd4, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m19, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m19, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m4, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m4, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m4, m13, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m4, m13, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m10, m10, cd2, -5400000, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, hc, m3, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, hc, m3, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m10, m10, cd4, -5400000, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m15, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m15, m14, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
@@ -192,35 +192,35 @@ namespace ShapeGeometry
 			// must stay matched to the two outlines above.
 			pt = SVGHelper.MoveTo(m5, m14, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m15, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m15, m13, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m10, m10, 0, cd4, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m18, m3, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m18, m3, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m10, m10, cd4, cd4, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m4, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m4, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m19, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m19, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m19, m13, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m19, m13, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m20, m20, cd2, -5400000, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, hc, m12, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, hc, m12, true, m_pthCurrentPath);
 
 			pt = SVGHelper.ArcTo(m20, m20, cd4, -5400000, pt, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, m17, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m17, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y, hc, m14, true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, hc, m14, true, m_pthCurrentPath);
 
-            pt = SVGHelper.LnTo(pt.x, pt.y, m16, m2, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, m16, m2, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
@@ -233,13 +233,13 @@ namespace ShapeGeometry
 			// The frame rectangle is traced again last with the same corners as the first path.
 			pt = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				r, t, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				r, b, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				l, b, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);

@@ -22,7 +22,7 @@ namespace ShapeGeometry
         {
             m_shShape = shaShape;
 
-            shaShape.auh.pᜀ.Clear();
+            shaShape.Geometry.Content.Clear();
 
             // Default of 25000 gives a bevel of one quarter of the shorter side.
             // SetLoadedAvLstValues runs afterwards so a stored value can replace it.
@@ -54,9 +54,9 @@ namespace ShapeGeometry
 
             // Handles are built only once. On later passes, only the existing handle's position
             // moves.
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
-                if ((m_shShape.auh.pᜁ != null) && (m_shShape.auh.pᜁ.ContainsKey("adj")))
+                if ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj")))
                 {
                     fltDefaultAdj = adj;
                 }
@@ -66,44 +66,44 @@ namespace ShapeGeometry
                     "Adj", 0, 100000, fltDefaultAdj, Shape, false);
 
                 objAdo.DefaultValue = 25000;
-                m_shShape.auh.pᜀ.ᜀ(objAdo);
+                m_shShape.Geometry.Content.Add(objAdo);
             }
             else
             {
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ =
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint((l / 12700), (this.bevel / 12700), false);
             }
 
             // The loaded list is dropped after first use, so later rebuilds never read stale
             // values again.
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
 
             // The first three paths are fill-only, with false for the outline flag. Each uses a
             // different AdjustKind, so the faces are shaded apart.
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
 
             pntP1 = SVGHelper.MoveTo(l, this.bevel, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.innerRight, this.bevel, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.innerRight, b, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, l, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.innerRight, this.bevel, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.innerRight, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.First);
 
             pntP1 = SVGHelper.MoveTo(this.innerRight, this.bevel, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, t, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, this.innerBottom, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.innerRight, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, t, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, this.innerBottom, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.innerRight, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Third);
 
             pntP1 = SVGHelper.MoveTo(l, this.bevel, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.bevel, t, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, t, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.innerRight, this.bevel, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.bevel, t, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, t, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.innerRight, this.bevel, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -112,18 +112,18 @@ namespace ShapeGeometry
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 
             pntP1 = SVGHelper.MoveTo(l, this.bevel, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.bevel, t, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, t, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, this.innerBottom, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.innerRight, b, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, l, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.bevel, t, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, t, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, this.innerBottom, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.innerRight, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             pntP1 = SVGHelper.PathEndAndMoveTo(l, this.bevel, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.innerRight, this.bevel, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, t, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.innerRight, this.bevel, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, t, true, m_pthCurrentPath);
             pntP1 = SVGHelper.PathEndAndMoveTo(this.innerRight, this.bevel, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.innerRight, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.innerRight, b, true, m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
         }

@@ -19,7 +19,7 @@ namespace ShapeGeometry
             this.m_shShape = shShape;
 
             // Emptying AVLst makes the first CreatePaths call create the Adj handle.
-            shShape.GeometryData.AVLst.Clear();
+            shShape.Geometry.Content.Clear();
 
             // original formula
             this.adj = SVGHelper.FmlaLiteralValue(18750);
@@ -131,27 +131,27 @@ namespace ShapeGeometry
 			double g51 = SVGHelper.FmlaAddSubtract(vc, g47, 0);
 
 			// add handle 1
-			if(m_shShape.GeometryData.AVLst.Count == 0)
+			if(m_shShape.Geometry.Content.Count == 0)
 			{
 				// With ss = 100000 and adj = 18750, g1 = 18750 and the inner radii are wd2 - 18750
 				// and hd2 - 18750.
-				double dDefaultValue = m_shShape.GeometryData.m_dtaStyles != null && m_shShape.GeometryData.m_dtaStyles.ContainsKey("adj") ? this.adj : 18750;
+				double dDefaultValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj") ? this.adj : 18750;
 
 				// The angle handle sits at (g1, vc), the left edge of the inner ellipse on the
 				// horizontal centre line.
 				AdjustObject adj1 = new AdjustAngle(new PathPoint(g1 / 12700, vc / 12700, false), "Adj", 0, 50000, dDefaultValue, this.Shape, false);
                 // The reset value is always the preset 18750, independent of any loaded style.
                 adj1.DefaultValue = 18750;
-                this.m_shShape.GeometryData.AVLst.Add(adj1);
+                this.m_shShape.Geometry.Content.Add(adj1);
 			}
 			else
 			{
 				// reset point only
-				m_shShape.GeometryData.AVLst[0].AdjustRectangle.Origin.pPos = new PathPoint(g1 / 12700, vc / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(g1 / 12700, vc / 12700, false);
 			}
 
 			// delete the loaded formulas
-			this.m_shShape.GeometryData.m_dtaStyles = null;
+			this.m_shShape.Geometry.Attributes = null;
 
 			// create path area
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);	

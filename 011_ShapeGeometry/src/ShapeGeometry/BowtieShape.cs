@@ -15,7 +15,7 @@ namespace ShapeGeometry {
         {
 
             m_shShape = shape;
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
          
         }
         
@@ -35,11 +35,11 @@ namespace ShapeGeometry {
 
             // The path goes top-left, top-right, centre, bottom-right, bottom-left, then back to
             // the centre. This forms two triangles that meet at the middle.
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, 25400, 0, true, m_pthCurrentPath);
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, 12700, 12700, true, m_pthCurrentPath);
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, 25400, 25400, true, m_pthCurrentPath);
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, 0, 25400, true, m_pthCurrentPath);
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, 12700, 12700, true, m_pthCurrentPath);
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, 25400, 0, true, m_pthCurrentPath);
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, 12700, 12700, true, m_pthCurrentPath);
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, 25400, 25400, true, m_pthCurrentPath);
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, 0, 25400, true, m_pthCurrentPath);
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, 12700, 12700, true, m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
             

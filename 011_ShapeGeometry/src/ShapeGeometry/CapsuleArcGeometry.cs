@@ -13,7 +13,7 @@ namespace ShapeGeometry
 		public CapsuleArcGeometry(Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -27,7 +27,7 @@ namespace ShapeGeometry
 		
             PathPoint pt2 = SVGHelper.MoveTo(0, 12700, m_pthCurrentPath);
             pt2 = SVGHelper.ArcTo(38100, 12700, cd2, cd2, pt2, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 76200, 63500, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 76200, 63500, true, m_pthCurrentPath);
             // The arc starts at angle 0 and sweeps by cd2, which brings it back toward the start
             // so Close can finish the shape.
             pt2 = SVGHelper.ArcTo(38100, 12700, 0, cd2, pt2, true, m_pthCurrentPath);
@@ -48,7 +48,7 @@ namespace ShapeGeometry
 			
             pt2 = SVGHelper.MoveTo(0, 12700, m_pthCurrentPath);
             pt2 = SVGHelper.ArcTo(38100, 12700, cd2, cd2, pt2, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 76200, 63500, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 76200, 63500, true, m_pthCurrentPath);
             pt2 = SVGHelper.ArcTo(38100, 12700, 0, cd2, pt2, true, m_pthCurrentPath);
             
             SVGHelper.Close(m_pthCurrentPath);

@@ -16,7 +16,7 @@ namespace ShapeGeometry {
         public ChamferShape(NorvoZo.Drawing.Shape Shape) {
             m_shShape = Shape;
 
-            Shape.Geometry.Handles.Clear();
+            Shape.Geometry.Content.Clear();
 
             adj = SVGHelper.FmlaLiteralValue(12500);
             SetLoadedAvLstValues(Shape);
@@ -35,25 +35,25 @@ namespace ShapeGeometry {
             sy2Value = SVGHelper.FmlaAddSubtract(vc, idyValue, 0);
             handleYValue = SVGHelper.FmlaAddSubtract(vc, 0, innerHeightValue);
 
-            if (m_shShape.Geometry.Handles.Count == 0) {
-                double value = m_shShape.Geometry.LoadedAdjustmentValues != null && m_shShape.Geometry.LoadedAdjustmentValues.ContainsKey("adj") ? adj : 12500;
+            if (m_shShape.Geometry.Content.Count == 0) {
+                double value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj") ? adj : 12500;
                 NorvoZo.Drawing.AdjustObject handle = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(hc / 12700, handleYValue / 12700, false), "Adj", 0, 50000, value, Shape, true);
                 handle.DefaultValue = 12500;
-                m_shShape.Geometry.Handles.Add(handle);
+                m_shShape.Geometry.Content.Add(handle);
             } else
-                m_shShape.Geometry.Handles[0].AdjustRectangle.Position.X = new App.Geometry.PathPoint(hc / 12700, handleYValue / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(hc / 12700, handleYValue / 12700, false);
 
-            m_shShape.Geometry.LoadedAdjustmentValues = null;
+            m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
             App.Geometry.PathPoint curPosition = SVGHelper.MoveTo(l, vc, m_pthCurrentPath);
-            curPosition = SVGHelper.LnTo(curPosition.X, curPosition.Y, sx1Value, sy1Value, true, m_pthCurrentPath);
-            curPosition = SVGHelper.LnTo(curPosition.X, curPosition.Y, hc, t, true, m_pthCurrentPath);
-            curPosition = SVGHelper.LnTo(curPosition.X, curPosition.Y, sx2Value, sy1Value, true, m_pthCurrentPath);
-            curPosition = SVGHelper.LnTo(curPosition.X, curPosition.Y, r, vc, true, m_pthCurrentPath);
-            curPosition = SVGHelper.LnTo(curPosition.X, curPosition.Y, sx2Value, sy2Value, true, m_pthCurrentPath);
-            curPosition = SVGHelper.LnTo(curPosition.X, curPosition.Y, hc, b, true, m_pthCurrentPath);
-            curPosition = SVGHelper.LnTo(curPosition.X, curPosition.Y, sx1Value, sy2Value, true, m_pthCurrentPath);
+            curPosition = SVGHelper.LnTo(curPosition.EmuX, curPosition.EmuY, sx1Value, sy1Value, true, m_pthCurrentPath);
+            curPosition = SVGHelper.LnTo(curPosition.EmuX, curPosition.EmuY, hc, t, true, m_pthCurrentPath);
+            curPosition = SVGHelper.LnTo(curPosition.EmuX, curPosition.EmuY, sx2Value, sy1Value, true, m_pthCurrentPath);
+            curPosition = SVGHelper.LnTo(curPosition.EmuX, curPosition.EmuY, r, vc, true, m_pthCurrentPath);
+            curPosition = SVGHelper.LnTo(curPosition.EmuX, curPosition.EmuY, sx2Value, sy2Value, true, m_pthCurrentPath);
+            curPosition = SVGHelper.LnTo(curPosition.EmuX, curPosition.EmuY, hc, b, true, m_pthCurrentPath);
+            curPosition = SVGHelper.LnTo(curPosition.EmuX, curPosition.EmuY, sx1Value, sy2Value, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
         }

@@ -18,7 +18,7 @@ namespace ShapeGeometry
             // store the source shape object
             this.m_shShape = shShape;
 
-            shShape.GeometryData.AVLst.Clear();
+            shShape.Geometry.Content.Clear();
 
             // original formula
             this.hf = SVGHelper.FmlaLiteralValue(105146);
@@ -85,13 +85,13 @@ namespace ShapeGeometry
 			PathPoint spCurrent = SVGHelper.MoveTo(g5, g9, this.m_pthCurrentPath);
 		
 			// create path areas
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, hc, t, true, this.m_pthCurrentPath);
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, hc, t, true, this.m_pthCurrentPath);
 			// Points are mirrored about hc: g8 = hc + g1 pairs with g5 = hc - g1.
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, g8, g9, true, this.m_pthCurrentPath);
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, g8, g9, true, this.m_pthCurrentPath);
 			// g7 and g6 lie at hc plus and minus g2 on the g10 level.
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, g7, g10, true, this.m_pthCurrentPath);
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, g7, g10, true, this.m_pthCurrentPath);
 			// The path closes from (g6, g10) back to the start (g5, g9).
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, g6, g10, true, this.m_pthCurrentPath);
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, g6, g10, true, this.m_pthCurrentPath);
 
 			// close the path
 			SVGHelper.Close(this.m_pthCurrentPath);

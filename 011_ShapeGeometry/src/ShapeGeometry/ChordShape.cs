@@ -21,7 +21,7 @@ namespace ShapeGeometry {
         public ChordShape(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
         }
         
         internal override void CreatePaths()
@@ -40,7 +40,7 @@ namespace ShapeGeometry {
             App.Geometry.PathPoint current = NorvoZo.Drawing.SVGHelper.MoveTo(l, t,
                 m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, hc, t, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, hc, t, true,
                 m_pthCurrentPath);
             
             // The arc starts at the top centre, from 270°, and sweeps 180° through the right
@@ -49,7 +49,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.ArcTo(wd2, hd2, _3cd4, cd2,
                 current, true, m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, l, b, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, l, b, true,
                 m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);

@@ -20,7 +20,7 @@ namespace ShapeGeometry
 		public CircularSweepGeometry(Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -49,8 +49,8 @@ namespace ShapeGeometry
             pt2 = SVGHelper.ArcTo(wd2, hd2, 0, sweepAngle, pt2, true, m_pthCurrentPath);
 
             // Drops straight down along r to the bottom-right corner before closing.
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, r, bottomY, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, r, b, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, r, bottomY, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, r, b, true, m_pthCurrentPath);
            
             SVGHelper.Close(m_pthCurrentPath);
 

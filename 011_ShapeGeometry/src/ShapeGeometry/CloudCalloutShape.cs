@@ -23,7 +23,7 @@ namespace ShapeGeometry
 			m_shShape = shape;
 			// An empty list is what makes the first CreatePaths call build the handles rather than
 			// just reposition them.
-			shape.Geometry.ShapeParams.Clear();
+			shape.Geometry.Content.Clear();
 			adj1 = SVGHelper.FmlaLiteralValue(-20833d);
 			adj2 = SVGHelper.FmlaLiteralValue(62500d);
 			SetLoadedAvLstValues(shape);
@@ -93,29 +93,29 @@ namespace ShapeGeometry
 			// A zero count means handles have not yet been built for this geometry. Otherwise only
 			// their positions are refreshed, and the indexes 0 and 1 rely on the Adj1-then-Adj2
 			// order of the Add calls.
-			if (m_shShape.Geometry.ShapeParams.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				// The handle starts at the current adj1 only when the saved elements contain that
 				// key. Otherwise it starts at -20833, which is also recorded as its DefaultValue.
-				double savedValue = m_shShape.Geometry.SavedAvElements != null && m_shShape.Geometry.SavedAvElements.ContainsKey("adj1") ? adj1 : -20833d;
+				double savedValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : -20833d;
 				// Both handles sit on the tail point, with its coordinates divided by 12700. Their
 				// range spans nearly the full int range.
 				AdjustObject value = new RadialAdjustHandle(new PathPoint(xPos / 12700d, yPos / 12700d, false), "Adj1", -2147483647d, 2147483647d, savedValue, Shape, false);
 				value.DefaultValue = -20833d;
-				m_shShape.Geometry.ShapeParams.Add(value);
-				savedValue = m_shShape.Geometry.SavedAvElements != null && m_shShape.Geometry.SavedAvElements.ContainsKey("adj2") ? adj2 : 62500d;
+				m_shShape.Geometry.Content.Add(value);
+				savedValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 62500d;
 				value = new AdjustHandle(new PathPoint(xPos / 12700d, yPos / 12700d, false), "Adj2", -2147483647d, 2147483647d, savedValue, Shape, false);
 				value.DefaultValue = 62500d;
-				m_shShape.Geometry.ShapeParams.Add(value);
+				m_shShape.Geometry.Content.Add(value);
 			}
 			else
 			{
-				m_shShape.Geometry.ShapeParams[0].AdjustRectangle.Position.PositionD = new PathPoint(xPos / 12700d, yPos / 12700d, false);
-				m_shShape.Geometry.ShapeParams[1].AdjustRectangle.Position.PositionD = new PathPoint(xPos / 12700d, yPos / 12700d, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(xPos / 12700d, yPos / 12700d, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(xPos / 12700d, yPos / 12700d, false);
 			}
 			// Dropped once the handles have been built, so the saved-key lookup can only affect
 			// this first build.
-			m_shShape.Geometry.SavedAvElements = null;
+			m_shShape.Geometry.Attributes = null;
 			// The body path is identical to the plain cloud's: each arc continues from the point
 			// returned by the previous one, and Close joins the outline.
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);

@@ -21,7 +21,7 @@ namespace ShapeGeometry
 		{
 			m_shShape = shape;
 			// An empty parameter list leaves the plain cloud with zero handles.
-			shape.Geometry.ShapeParams.Clear();
+			shape.Geometry.Content.Clear();
 		}
 		internal override void CreatePaths()
 		{

@@ -24,7 +24,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear the adjust handles so they are re-created when the paths are created
-            shShape.Adjustments.Handles.Clear();
+            shShape.Geometry.Content.Clear();
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace ShapeGeometry
 
             // Each corner is a separate closed path, so the four wedges are filled on their own.
             ptStart = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, this.x1, t, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, this.x1, t, true, m_pthCurrentPath);
             // The top-left arc sweeps from 0 to 90 degrees and ends at l, x1 before closing to the
             // corner.
             ptStart = SVGHelper.ArcTo(this.x1, this.x1, 0, cd4, ptStart, true, m_pthCurrentPath);
@@ -77,7 +77,7 @@ namespace ShapeGeometry
             // This arc starts at 270 degrees and ends x1 to the right of the left edge, on the
             // bottom edge.
             ptStart = SVGHelper.ArcTo(this.x1, this.x1, _3cd4, cd4, ptStart, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, l, b, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);
@@ -93,7 +93,7 @@ namespace ShapeGeometry
             // </path>
             ptStart = SVGHelper.MoveTo(r, t, m_pthCurrentPath);
             // The right-top wedge uses x1 as a y value, measured down from the top edge.
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, r, this.x1, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, r, this.x1, true, m_pthCurrentPath);
             // Note that x1 is used as an absolute y here, so this wedge lines up only when t is 0.
             ptStart = SVGHelper.ArcTo(this.x1, this.x1, cd4, cd4, ptStart, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
@@ -113,7 +113,7 @@ namespace ShapeGeometry
             // This arc starts at 180 degrees from x2, b and ends at r, b minus x1, close to the
             // bottom-right corner.
             ptStart = SVGHelper.ArcTo(this.x1, this.x1, cd2, cd4, ptStart, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, r, b, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, r, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);

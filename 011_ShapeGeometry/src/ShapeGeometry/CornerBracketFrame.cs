@@ -17,7 +17,7 @@ namespace ShapeGeometry
         {
             this.m_shShape = shape;
 
-            shape.SvgData.Paths.Clear();
+            shape.Geometry.Content.Clear();
 		}
 
         double m1;
@@ -75,13 +75,13 @@ namespace ShapeGeometry
 			PathPoint pt;
 			pt = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				r, t, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				r, b, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				l, b, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
@@ -90,19 +90,19 @@ namespace ShapeGeometry
 			// that reaches m18 between rows m2 and m3.
 			pt = SVGHelper.MoveTo(m4, m14, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m4, m15, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m15, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m18, m3, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m18, m2, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m14, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
@@ -115,19 +115,19 @@ namespace ShapeGeometry
 			// into both.
 			pt = SVGHelper.MoveTo(m4, m14, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m4, m15, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m15, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m18, m3, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m18, m2, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m14, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
@@ -140,19 +140,19 @@ namespace ShapeGeometry
 			// that follow.
 			pt = SVGHelper.MoveTo(m4, m14, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m14, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m18, m2, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m18, m3, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m17, m15, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m4, m15, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
@@ -163,17 +163,17 @@ namespace ShapeGeometry
 
 			// The top and bottom strokes slope between rows m14 and m13 and between m15 and m16,
 			// and the middle one stays on vc.
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m5, m13, true, m_pthCurrentPath);
 
 			pt = SVGHelper.PathEndAndMoveTo(m19, vc, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m5, vc, true, m_pthCurrentPath);
 
 			pt = SVGHelper.PathEndAndMoveTo(m19, m15, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				m5, m16, true, m_pthCurrentPath);
 
 			SVGHelper.PathEnd(m_pthCurrentPath);
@@ -184,13 +184,13 @@ namespace ShapeGeometry
 			// The frame rectangle is drawn again last, with the same corners as the first path.
 			pt = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				r, t, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				r, b, true, m_pthCurrentPath);
 
-			pt = SVGHelper.LnTo(pt.x, pt.y,
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY,
 				l, b, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);

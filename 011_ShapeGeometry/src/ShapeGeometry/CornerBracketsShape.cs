@@ -16,7 +16,7 @@ namespace ShapeGeometry
         public CornerBracketsShape(NorvoZo.Drawing.Shape shaShape)
         {
             m_shShape = shaShape;
-            shaShape.auh.pᜀ.Clear();
+            shaShape.Geometry.Content.Clear();
         }
 
         internal override void CreatePaths()
@@ -38,8 +38,8 @@ namespace ShapeGeometry
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
             pntP1 = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.cornerSize, t, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, l, this.cornerSize, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.cornerSize, t, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, l, this.cornerSize, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -47,16 +47,16 @@ namespace ShapeGeometry
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
             pntP1 = SVGHelper.MoveTo(l, this.bottomInset, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.cornerSize, b, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, l, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.cornerSize, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
             pntP1 = SVGHelper.MoveTo(this.rightInset, t, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, t, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, this.cornerSize, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, t, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, this.cornerSize, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -64,8 +64,8 @@ namespace ShapeGeometry
 
             // The lower-right triangle runs up the right edge, then back along the bottom.
             pntP1 = SVGHelper.MoveTo(r, this.bottomInset, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, r, b, true, m_pthCurrentPath);
-            pntP1 = SVGHelper.LnTo(pntP1.pᜁ, pntP1.pᜂ, this.rightInset, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, r, b, true, m_pthCurrentPath);
+            pntP1 = SVGHelper.LnTo(pntP1.EmuX, pntP1.EmuY, this.rightInset, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
         }

@@ -16,7 +16,7 @@ namespace ShapeGeometry
 		public CornerCutRectangleShape(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.AdjustData.Handles.Clear();
+			shape.Geometry.Content.Clear();
 		}
 		internal override void CreatePaths()
 		{
@@ -36,17 +36,17 @@ namespace ShapeGeometry
 			// Runs clockwise from the left edge at y2. Each corner becomes two points, so the
 			// vertices must keep their order to stay non-self-intersecting.
 			App.Geometry.PathPoint point = NorvoZo.Drawing.SVGHelper.MoveTo(l, y2, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, x1, y1, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, x2, t, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, x3, t, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, x4, y1, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, r, y2, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, r, y3, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, x4, y4, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, x3, b, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, x2, b, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, x1, y4, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, l, y3, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x1, y1, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x2, t, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x3, t, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x4, y1, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, y2, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, y3, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x4, y4, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x3, b, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x2, b, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x1, y4, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, l, y3, true, m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -23,7 +23,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear the adjust handles so they are re-created when the paths are created
-            shShape.Adjustments.Handles.Clear();
+            shShape.Geometry.Content.Clear();
 
             // setup the adjustment values
             adj = SVGHelper.FmlaLiteralValue(25000);
@@ -63,25 +63,25 @@ namespace ShapeGeometry
 
             // Handles are built once after the constructor cleared them; after that, only the
             // marker moves.
-            if (m_shShape.Adjustments.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
 
                 AdjustObject aoAdjust;
-                double xDefValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj")) ? adj : (double)25000;
+                double xDefValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj")) ? adj : (double)25000;
                 // The handle runs along the top edge at x1, and its range of 0 to 5e4 matches the
                 // pin above.
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(((this.x1) / 12700), (t / 12700), false), "Adj",
                     0, 5e4, xDefValue, Shape, false);
                 aoAdjust.DefaultValue = 25000;
-                m_shShape.Adjustments.Handles.Add(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
-                m_shShape.Adjustments.Handles[0].AdjustRectangle.Marker.Position = new App.Geometry.PathPoint(((this.x1) / 12700), (t / 12700), false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(((this.x1) / 12700), (t / 12700), false);
             }
 
             // After this, loaded values stop overriding the live handle value.
-            m_shShape.Adjustments.LoadedValues = null;
+            m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
@@ -104,17 +104,17 @@ namespace ShapeGeometry
             ptStart = SVGHelper.MoveTo(l, this.x1, m_pthCurrentPath);
             // x1 is used as both an x and a y value, so the cuts are square even on a shape that
             // is not square.
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, this.x1, this.x1, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, this.x1, t, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x2, t, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x2, this.x1, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, r, this.x1, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, r, y2, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x2, y2, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x2, b, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, this.x1, b, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, this.x1, y2, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, l, y2, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, this.x1, this.x1, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, this.x1, t, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x2, t, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x2, this.x1, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, r, this.x1, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, r, y2, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x2, y2, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x2, b, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, this.x1, b, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, this.x1, y2, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, l, y2, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);

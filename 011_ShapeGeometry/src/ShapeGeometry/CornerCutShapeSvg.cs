@@ -60,7 +60,7 @@ namespace ShapeGeometry {
         public CornerCutShapeSvg(Shape shape)
         {
             this.m_shShape = shape;
-            shape.GeometryData.m_aeAdjustValues.Clear();
+            shape.Geometry.Content.Clear();
             this.adj = SVGHelper.FmlaLiteralValue(37500.0);
             this.SetLoadedAvLstValues(shape);
         }
@@ -141,65 +141,65 @@ namespace ShapeGeometry {
             PathPoint sPointOut;
             // The handle is created only on the first pass. Later passes only move the existing
             // handle so that it follows a resized shape, which keeps the list at one entry.
-            if (this.m_shShape.GeometryData.m_aeAdjustValues.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject obj2;
                 // A value loaded from the shape's parameters is honoured only when the "adj" key
                 // is present. Otherwise the handle starts at the default of 37500.
-                double dblValue = (this.m_shShape.GeometryData.m_dctParameters != null) && this.m_shShape.GeometryData.m_dctParameters.ContainsKey("adj") ? this.adj : 37500.0;
+                double dblValue = (this.m_shShape.Geometry.Attributes != null) && this.m_shShape.Geometry.Attributes.ContainsKey("adj") ? this.adj : 37500.0;
                 // Dividing by 12700 converts these EMU coordinates to points, which is the unit
                 // the handle position is given in. The range passed here, 0 to 50000, matches the
                 // clamp applied above.
                 obj2 = new AdjustHandle(new PathPoint(this.hc / 12700.0, this.handleY / 12700.0, false), "Adj", 0.0, 50000.0, dblValue, this.Shape, true) {
                     DefaultValue = 37500.0
                 };
-                this.m_shShape.GeometryData.m_aeAdjustValues.Add(obj2);
+                this.m_shShape.Geometry.Content.Add(obj2);
             }
             else
             {
-                this.m_shShape.GeometryData.m_aeAdjustValues[0].AdjustRectangle.pCenter.Point = new PathPoint(this.hc / 12700.0, this.handleY / 12700.0, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.hc / 12700.0, this.handleY / 12700.0, false);
             }
             // The loaded parameters are dropped after first use, so a later rebuild never falls
             // back on stale file values.
-            this.m_shShape.GeometryData.m_dctParameters = null;
+            this.m_shShape.Geometry.Attributes = null;
             this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
             // The outline starts at the middle of the left edge and runs clockwise through the
             // top, right and bottom tips. It alternates inner and outer points, giving 32 vertices
             // in all. The order must stay interleaved or the edges will cross.
             sPointOut = SVGHelper.MoveTo(this.l, this.vc, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx1, this.sy4, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x1, this.y3, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx2, this.sy3, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x2, this.y2, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx3, this.sy2, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x3, this.y1, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx4, this.sy1, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx1, this.sy4, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x1, this.y3, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx2, this.sy3, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x2, this.y2, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx3, this.sy2, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x3, this.y1, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx4, this.sy1, true, this.m_pthCurrentPath);
             // These are the tips on the axes, which touch the bounding box: top centre here, then
             // the right, bottom and left edge midpoints.
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.hc, this.t, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx5, this.sy1, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x4, this.y1, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx6, this.sy2, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x5, this.y2, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx7, this.sy3, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x6, this.y3, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx8, this.sy4, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.r, this.vc, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx8, this.sy5, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x6, this.y4, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx7, this.sy6, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x5, this.y5, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx6, this.sy7, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x4, this.y6, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx5, this.sy8, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.hc, this.b, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx4, this.sy8, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x3, this.y6, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx3, this.sy7, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x2, this.y5, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx2, this.sy6, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.x1, this.y4, true, this.m_pthCurrentPath);
-            sPointOut = SVGHelper.LnTo(sPointOut.X, sPointOut.Y, this.sx1, this.sy5, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.hc, this.t, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx5, this.sy1, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x4, this.y1, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx6, this.sy2, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x5, this.y2, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx7, this.sy3, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x6, this.y3, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx8, this.sy4, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.r, this.vc, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx8, this.sy5, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x6, this.y4, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx7, this.sy6, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x5, this.y5, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx6, this.sy7, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x4, this.y6, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx5, this.sy8, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.hc, this.b, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx4, this.sy8, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x3, this.y6, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx3, this.sy7, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x2, this.y5, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx2, this.sy6, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.x1, this.y4, true, this.m_pthCurrentPath);
+            sPointOut = SVGHelper.LnTo(sPointOut.EmuX, sPointOut.EmuY, this.sx1, this.sy5, true, this.m_pthCurrentPath);
             // The path closes back to the starting left tip, so the last segment runs from the
             // inner point below the left tip to that tip.
             SVGHelper.Close(this.m_pthCurrentPath);

@@ -16,7 +16,7 @@ namespace ShapeGeometry
 		public CornerCutTriangleShape(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.AdjustData.Handles.Clear();
+			shape.Geometry.Content.Clear();
 			adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 			SetLoadedAvLstValues(shape);
 		}
@@ -35,10 +35,10 @@ namespace ShapeGeometry
 			App.Geometry.PathPoint point;
 			// Handles are built only once; later calls just move the existing handle to follow the
 			// new cutY.
-			if (m_shShape.AdjustData.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject handle;
-				if (m_shShape.AdjustData.LoadedValues != null && m_shShape.AdjustData.LoadedValues.ContainsKey("adj"))
+				if (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj"))
 				{
 					double value = adj;
 					// Shape coordinates are divided by 12700 to give handle positions; the handle
@@ -52,22 +52,22 @@ namespace ShapeGeometry
 				}
 				// The reset value stays 50000 even when a saved value was loaded.
 				handle.DefaultValue = 50000.0;
-				m_shShape.AdjustData.Handles.AddHandle(handle);
+				m_shShape.Geometry.Content.Add(handle);
 			}
 			else
 			{
-				m_shShape.AdjustData.Handles[0].AdjustRectangle.Bounds.Position = new App.Geometry.PathPoint(l / 12700.0, cutY / 12700.0, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(l / 12700.0, cutY / 12700.0, false);
 			}
 			// Loaded values are consumed by the first build, so later rebuilds use the current adj
 			// instead.
-			m_shShape.AdjustData.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, global::App.Geometry.AdjustKind.Fifth);
 			// The outline starts at the left edge at cutY, runs to the top at cutX, then to the
 			// top-right corner and down to the bottom-left corner.
 			point = NorvoZo.Drawing.SVGHelper.MoveTo(l, cutY, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, cutX, t, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, r, t, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, l, b, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, cutX, t, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, t, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, l, b, true, m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -13,7 +13,7 @@ namespace ShapeGeometry
     public CornerFrame(Shape shape)
     {
       this.m_shShape = shape;
-      shape.auh.CustomAdjustValues.Clear();
+      shape.Geometry.Content.Clear();
       this.adj = SVGHelper.FmlaLiteralValue(12500.0);
       this.SetLoadedAvLstValues(shape);
     }
@@ -30,81 +30,81 @@ namespace ShapeGeometry
       PathPoint point;
       // The single handle sits on the top edge at x = d2, so dragging it sideways changes the
       // inset.
-      if (this.m_shShape.auh.CustomAdjustValues.Count == 0)
+      if (this.m_shShape.Geometry.Content.Count == 0)
       {
         PathPoint p = new PathPoint(d2 / 12700.0, this.t / 12700.0, false);
-        double d5 = this.m_shShape.auh.spdefs != null && this.m_shShape.auh.spdefs.ContainsKey("adj") ? this.adj : 12500.0;
-        this.m_shShape.auh.CustomAdjustValues.Add((AdjustObject) new RadialAdjustHandle(p, "Adj", 0.0, 50000.0, d5, this.Shape, false)
+        double d5 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj") ? this.adj : 12500.0;
+        this.m_shShape.Geometry.Content.Add((AdjustObject) new RadialAdjustHandle(p, "Adj", 0.0, 50000.0, d5, this.Shape, false)
         {
           DefaultValue = 12500.0
         });
       }
       else
-        this.m_shShape.auh.CustomAdjustValues[0].AdjustRectangle.Location.pos = new PathPoint(d2 / 12700.0, this.t / 12700.0, false);
-      this.m_shShape.auh.spdefs = (Dictionary<string, string>) null;
+        this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(d2 / 12700.0, this.t / 12700.0, false);
+      this.m_shShape.Geometry.Attributes = (Dictionary<string, string>) null;
       // The inner face and the four side faces each get their own path and AdjustKind, so each
       // face can be shaded separately.
       this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath((ShapeObjectSVG) this, false, AdjustKind.Fifth);
       PathPoint location1 = SVGHelper.MoveTo(d2, d2, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(location1.X, location1.Y, d3, d2, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d2, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(location1.EmuX, location1.EmuY, d3, d2, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d2, d4, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       SVGHelper.PathEnd(this.m_pthCurrentPath);
       // Top face: a trapezoid from the outer top edge in to the inner top edge.
       this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath((ShapeObjectSVG) this, false, AdjustKind.Third);
       point = SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.r, this.t, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d2, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d2, d2, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d2, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d2, d2, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       SVGHelper.PathEnd(this.m_pthCurrentPath);
       // Bottom face, from the outer bottom corners in to the inner bottom edge.
       this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath((ShapeObjectSVG) this, false, AdjustKind.First);
       point = SVGHelper.MoveTo(this.l, this.b, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d2, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.r, this.b, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d2, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       SVGHelper.PathEnd(this.m_pthCurrentPath);
       // Left face, joining the outer left edge to the inner left edge.
       this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath((ShapeObjectSVG) this, false, AdjustKind.Second);
       point = SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d2, d2, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d2, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.l, this.b, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d2, d2, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d2, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       SVGHelper.PathEnd(this.m_pthCurrentPath);
       // Right face, mirroring the left one.
       this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath((ShapeObjectSVG) this, false, AdjustKind.Undefined);
       point = SVGHelper.MoveTo(this.r, this.t, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.r, this.b, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d2, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d2, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       SVGHelper.PathEnd(this.m_pthCurrentPath);
       // The final path draws the outline: outer rectangle, inner rectangle, then the four corner
       // bevel lines as open segments.
       this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath((ShapeObjectSVG) this, true, AdjustKind.Fourth);
       point = SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.r, this.t, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.r, this.b, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.l, this.b, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       point = SVGHelper.PathEndAndMoveTo(d2, d2, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d2, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d2, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d2, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d2, d4, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       // These segments are left open; a Close here would draw back to their start points.
       point = SVGHelper.PathEndAndMoveTo(this.l, this.t, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d2, d2, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d2, d2, true, this.m_pthCurrentPath);
       point = SVGHelper.PathEndAndMoveTo(this.l, this.b, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d2, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d2, d4, true, this.m_pthCurrentPath);
       point = SVGHelper.PathEndAndMoveTo(this.r, this.t, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d2, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d2, true, this.m_pthCurrentPath);
       point = SVGHelper.PathEndAndMoveTo(this.r, this.b, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d3, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d3, d4, true, this.m_pthCurrentPath);
       SVGHelper.PathEnd(this.m_pthCurrentPath);
     }
   }

@@ -11,7 +11,7 @@ namespace ShapeGeometry
         public CornerPathShape(Shape shShape)
         {
             this.m_shShape = shShape;
-            shShape.auh.pᜀ.Clear();
+            shShape.Geometry.Content.Clear();
         }
         internal override void CreatePaths()
         {   
@@ -19,8 +19,8 @@ namespace ShapeGeometry
             // The path is never closed, so it draws only the two outer edges.
             this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
             App.Geometry.PathPoint blockXY = SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.r, this.t, true, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.r, this.b, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
             SVGHelper.PathEnd(this.m_pthCurrentPath);
         }
     }

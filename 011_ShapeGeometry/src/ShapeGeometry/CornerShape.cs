@@ -28,7 +28,7 @@ namespace ShapeGeometry
   public CornerShape(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 			this.adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 			this.adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 			SetLoadedAvLstValues(shape);
@@ -52,36 +52,36 @@ namespace ShapeGeometry
 			this.dy1 = NorvoZo.Drawing.SVGHelper.FmlaMultiplyDivide(this.x1, this.dy2, (double)this.wd2);
 			this.y1 = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(this.y2, 0.0, this.dy1);
 			App.Geometry.PathPoint ipt;
-			if (this.m_shShape.auh.pᜀ.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject adjObj;
-				double DefaultValue = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1")) ? this.adj1 : 50000.0;
+				double DefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? this.adj1 : 50000.0;
 				// Handle order is fixed: index 0 is the shaft width (Adj1) and index 1 is the head
 				// depth (Adj2). The else branch relies on this.
 				adjObj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.b / 12700.0), false), "Adj1", 0.0, 100000.0, DefaultValue, this.Shape, true);
 				adjObj.DefaultValue = 50000.0;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				DefaultValue = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2")) ? this.adj2 : 50000.0;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				DefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? this.adj2 : 50000.0;
 				adjObj = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint((double)(this.l / 12700.0), (double)(this.y2 / 12700.0), false), "Adj2", 0.0, this.maxAdj2, DefaultValue, this.Shape, false);
 				adjObj.DefaultValue = 50000.0;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
+				this.m_shShape.Geometry.Content.Add(adjObj);
 			}
 			else
 			{
-				this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.b / 12700.0), false);
-				this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)(this.l / 12700.0), (double)(this.y2 / 12700.0), false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.b / 12700.0), false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)(this.l / 12700.0), (double)(this.y2 / 12700.0), false);
 			}
-			this.m_shShape.auh.pᜁ = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			// The path is drawn clockwise from the left head corner: the apex, the right corner,
 			// then down the shaft and back.
 			ipt = NorvoZo.Drawing.SVGHelper.MoveTo((double)this.l, (double)this.y2, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.hc, (double)this.t, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.r, (double)this.y2, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x2, (double)this.y2, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x2, (double)this.b, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x1, (double)this.b, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x1, (double)this.y2, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.hc, (double)this.t, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.r, (double)this.y2, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x2, (double)this.y2, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x2, (double)this.b, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x1, (double)this.b, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x1, (double)this.y2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
 		}

@@ -48,7 +48,7 @@ namespace ShapeGeometry
         public CrescentShape(NorvoZo.Drawing.Shape shShape)
         {
             m_shShape = shShape;
-            shShape.auh.pᜀ.Clear();
+            shShape.Geometry.Content.Clear();
             adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000);
             SetLoadedAvLstValues(shShape);
         }
@@ -142,12 +142,12 @@ namespace ShapeGeometry
 
 
             global::App.Geometry.PathPoint shStart;
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 // default adjust points are defined
                 NorvoZo.Drawing.AdjustObject aaoAdjust;
-                double dValue = (m_shShape.auh.pᜁ != null &&
-                    m_shShape.auh.pᜁ.ContainsKey("adj")) ?
+                double dValue = (m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj")) ?
                     adj : 50000;
 
                 // The handle drags horizontally at vc, and its x equals the horn thickness scaled
@@ -156,17 +156,17 @@ namespace ShapeGeometry
                     new global::App.Geometry.PathPoint((thicknessX / 12700.0), (vc / 12700.0), false),
                     "Adj", 0, 87500, dValue, Shape, false);
                 aaoAdjust.DefaultValue = 50000;
-                m_shShape.auh.pᜀ.ᜀ(aaoAdjust);
+                m_shShape.Geometry.Content.Add(aaoAdjust);
             }
             else
             {
                 // adjust values exist
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ 
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position 
                     = new global::App.Geometry.PathPoint((thicknessX / 12700.0), (vc / 12700.0), false);
             }
 
             // clear adjust value list (old adjust values)
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
             m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, global::App.Geometry.AdjustKind.Fifth);
             // The path starts at the bottom-right corner, follows the outer half ellipse (radius w
             // by hd2, sweeping 180 degrees from 90 degrees), and then comes back along the inner

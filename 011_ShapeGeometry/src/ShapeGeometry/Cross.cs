@@ -18,7 +18,7 @@ namespace ShapeGeometry
             this.m_shShape = shShape;
 
             // An empty list makes CreatePaths create the single handle.
-            shShape.GeometryData.AVLst.Clear();
+            shShape.Geometry.Content.Clear();
 
             // original formula
             this.adj = SVGHelper.FmlaLiteralValue(29289);
@@ -54,25 +54,25 @@ namespace ShapeGeometry
 			double y3 = SVGHelper.FmlaAddSubtract(b, 0, x2);
 
 			// add handle 1
-			if(this.m_shShape.GeometryData.AVLst.Count == 0)
+			if(this.m_shShape.Geometry.Content.Count == 0)
 			{
 				// Starting value comes from a loaded style when present, else 29289.
-				double dDefaultValue = this.m_shShape.GeometryData.m_dtaStyles != null && this.m_shShape.GeometryData.m_dtaStyles.ContainsKey("adj") ? this.adj : 29289;
+				double dDefaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj") ? this.adj : 29289;
 
 				// The handle sits at (x1, t), where the arm width on the top edge begins.
 				AdjustObject adj = new RadialAdjustHandle(new PathPoint(x1 / 12700, t / 12700, false), "Adj", 0, 50000, dDefaultValue, this.Shape, false);
                 // Reset always returns to 29289.
                 adj.DefaultValue = 29289;
-                this.m_shShape.GeometryData.AVLst.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 			}
 			else
 			{
 				// update handle 1
-                this.m_shShape.GeometryData.AVLst[0].AdjustRectangle.Origin.pPos = new PathPoint(x1 / 12700, t / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(x1 / 12700, t / 12700, false);
 			}
 
 			// delete the loaded formulas
-			this.m_shShape.GeometryData.m_dtaStyles = null;
+			this.m_shShape.Geometry.Attributes = null;
 
 			// create path area
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);	
@@ -81,28 +81,28 @@ namespace ShapeGeometry
 			PathPoint spCurrent = SVGHelper.MoveTo(l, x1, this.m_pthCurrentPath);
 			
 			// create path
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x1, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x1, 
                 t, true, this.m_pthCurrentPath);
 
 			// With ss = w = 100000 and a = 29289, dr = 70711, so the top edge spans 29289..70711.
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, dr, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, dr, 
                 t, true, this.m_pthCurrentPath);
 
 			// The corners are cut diagonally: from (dr, t) straight to (r, x1).
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, r, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, r, 
                 x1, true, this.m_pthCurrentPath);
 
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, r, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, r, 
                 db, true, this.m_pthCurrentPath);
 
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, dr, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, dr, 
                 b, true, this.m_pthCurrentPath);
 
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x1, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x1, 
                 b, true, this.m_pthCurrentPath);
 
 			// The last line reaches (l, db) and Close returns to the start (l, x1).
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, l, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, l, 
                 db, true, this.m_pthCurrentPath);
 
 			// close the path

@@ -16,7 +16,7 @@ namespace ShapeGeometry
             m_shShape = Shape;
 
             // clear preset guides
-            Shape.AdjustData.Handles.Clear();
+            Shape.Geometry.Content.Clear();
             
         }
         
@@ -43,11 +43,11 @@ namespace ShapeGeometry
             // Each tab is its own closed, filled path so the tabs are not joined to each other.
             App.Geometry.PathPoint ipt1 = NorvoZo.Drawing.SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, tabSize, t, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, tabSize, t, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, tabSize, tabSize, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, tabSize, tabSize, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, tabSize, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, tabSize, true, m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 
@@ -58,11 +58,11 @@ namespace ShapeGeometry
             
             ipt1 = NorvoZo.Drawing.SVGHelper.MoveTo(l, bottomTabTop, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, tabSize, bottomTabTop, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, tabSize, bottomTabTop, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, tabSize, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, tabSize, b, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, b, true, m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 
@@ -73,11 +73,11 @@ namespace ShapeGeometry
             
             ipt1 = NorvoZo.Drawing.SVGHelper.MoveTo(rightTabLeft, t, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, t, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, t, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, tabSize, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, tabSize, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, rightTabLeft, tabSize, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, rightTabLeft, tabSize, true, m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 
@@ -88,11 +88,11 @@ namespace ShapeGeometry
             
             ipt1 = NorvoZo.Drawing.SVGHelper.MoveTo(rightTabLeft, bottomTabTop, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, bottomTabTop, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, bottomTabTop, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, b, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, rightTabLeft, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, rightTabLeft, b, true, m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 

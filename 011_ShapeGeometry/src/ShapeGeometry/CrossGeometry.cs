@@ -34,7 +34,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear adjust handles
-            shShape.AdjustData.Handles.Clear();
+            shShape.Geometry.Content.Clear();
 
             // set default value
             adj1 = SVGHelper.FmlaLiteralValue(25000);
@@ -89,44 +89,44 @@ namespace ShapeGeometry
             NorvoZo.Drawing.AdjustObject adj;
 
             // Handles are created once in order Adj1..Adj4; later calls only move them by index.
-            if (m_shShape.AdjustData.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
-                double aflAdj = this.m_shShape.AdjustData.LoadedValues != null && this.m_shShape.AdjustData.LoadedValues.ContainsKey("adj1") ? this.adj1 : 25000;
+                double aflAdj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 25000;
                 adj = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(x3 / 12700, y2 / 12700, false),
                     "Adj1", 0, maxAdj1, aflAdj, this.Shape, true);
                 adj.DefaultValue = 25000;
-                this.m_shShape.AdjustData.Handles.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 
-                aflAdj = this.m_shShape.AdjustData.LoadedValues != null && this.m_shShape.AdjustData.LoadedValues.ContainsKey("adj2") ? this.adj2 : 25000;
+                aflAdj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 25000;
                 adj = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(r / 12700, y1 / 12700, false),
                     "Adj2", 0, this.maxAdj2, aflAdj, this.Shape, true);
                 adj.DefaultValue = 25000;
-                this.m_shShape.AdjustData.Handles.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 
-                aflAdj = this.m_shShape.AdjustData.LoadedValues != null && this.m_shShape.AdjustData.LoadedValues.ContainsKey("adj3") ? this.adj3 : 25000;
+                aflAdj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 25000;
                 adj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(x3 / 12700, t / 12700, false),
                     "Adj3", 0, maxAdj3, aflAdj, this.Shape, true);
                 adj.DefaultValue = 25000;
-                this.m_shShape.AdjustData.Handles.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 
-                aflAdj = this.m_shShape.AdjustData.LoadedValues != null && this.m_shShape.AdjustData.LoadedValues.ContainsKey("adj4") ? this.adj4 : 64977;
+                aflAdj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj4") ? this.adj4 : 64977;
                 // Unlike the others, this handle is created with the last argument false.
                 adj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(x2 / 12700, b / 12700, false),
                     "Adj4", 0, maxAdj4, aflAdj, this.Shape, false);
                 adj.DefaultValue = 64977;
-                this.m_shShape.AdjustData.Handles.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
             }
             else
             {
-                this.m_shShape.AdjustData.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x3 / 12700, y2 / 12700, false);
-                this.m_shShape.AdjustData.Handles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700, y1 / 12700, false);
-                this.m_shShape.AdjustData.Handles[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x3 / 12700, t / 12700, false);
-                this.m_shShape.AdjustData.Handles[3].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x2 / 12700, b / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x3 / 12700, y2 / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700, y1 / 12700, false);
+                this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x3 / 12700, t / 12700, false);
+                this.m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x2 / 12700, b / 12700, false);
             }
             #endregion
 
             // discard loaded avlist values
-            this.m_shShape.AdjustData.LoadedValues = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
@@ -134,16 +134,16 @@ namespace ShapeGeometry
             // and returns along the box bottom.
             var l2 = SVGHelper.MoveTo(this.l, t, this.m_pthCurrentPath);
 
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x2, t, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x2, y2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x3, y2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x3, y1, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, r, vc, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x3, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x3, y3, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x2, y3, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x2, b, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, this.l, b, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x2, t, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x2, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x3, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x3, y1, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, r, vc, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x3, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x3, y3, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x2, y3, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x2, b, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, this.l, b, true, this.m_pthCurrentPath);
 
             SVGHelper.Close(m_pthCurrentPath);
 

@@ -20,7 +20,7 @@ namespace ShapeGeometry
             m_shShape = shape;
 
             //clear adjustment values collection
-            shape.AdjustValues.Items.Clear();
+            shape.Geometry.Content.Clear();
 
             //init adjust variables
             adj1 = SVGHelper.FmlaLiteralValue(25000);
@@ -75,7 +75,7 @@ namespace ShapeGeometry
             var il = SVGHelper.FmlaMultiplyDivide(y5px, 1, 2);
 
             //create adjust objects
-            if (m_shShape.AdjustValues.Items.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 // Handles are created only the first time; later calls just move them, and their
                 // order in Items (Adj1 to Adj4) must stay the same.
@@ -83,8 +83,8 @@ namespace ShapeGeometry
 
                 // A loaded value wins over the default, and only when the file actually supplied
                 // that key.
-                defaultValue = m_shShape.AdjustValues.LoadedValues != null &&
-                    m_shShape.AdjustValues.LoadedValues.ContainsKey("adj1") ?
+                defaultValue = m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj1") ?
                     this.adj1 : 25000;
 
                 // The Adj1 handle sits on the left shaft edge where the head begins, with its
@@ -95,11 +95,11 @@ namespace ShapeGeometry
                         "Adj1", 0, tq, defaultValue, this.Shape, true);
 
                 adjObject1.DefaultValue = 25000;
-                m_shShape.AdjustValues.Items.Add(adjObject1);
+                m_shShape.Geometry.Content.Add(adjObject1);
 
 
-                defaultValue = m_shShape.AdjustValues.LoadedValues != null &&
-                    m_shShape.AdjustValues.LoadedValues.ContainsKey("adj2") ?
+                defaultValue = m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj2") ?
                     this.adj2 : 25000;
 
                 // The Adj2 handle sits at the left head corner on the bottom edge, with its range
@@ -110,10 +110,10 @@ namespace ShapeGeometry
                         this.Shape, true);
 
                 adjObject2.DefaultValue = 25000;
-                m_shShape.AdjustValues.Items.Add(adjObject2);
+                m_shShape.Geometry.Content.Add(adjObject2);
 
-                defaultValue = m_shShape.AdjustValues.LoadedValues != null &&
-                    m_shShape.AdjustValues.LoadedValues.ContainsKey("adj3") ?
+                defaultValue = m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj3") ?
                     this.adj3 : 25000;
 
                 // The Adj3 handle sits on the right edge at the top of the head, with its range
@@ -124,10 +124,10 @@ namespace ShapeGeometry
                         this.Shape, true);
 
                 adjObject3.DefaultValue = 25000;
-                m_shShape.AdjustValues.Items.Add(adjObject3);
+                m_shShape.Geometry.Content.Add(adjObject3);
 
-                defaultValue = m_shShape.AdjustValues.LoadedValues != null &&
-                    m_shShape.AdjustValues.LoadedValues.ContainsKey("adj4") ?
+                defaultValue = m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj4") ?
                     this.adj4 : 64977;
 
                 // The Adj4 handle sits on the left edge at the bottom of the band, with its range
@@ -138,30 +138,30 @@ namespace ShapeGeometry
                         this.Shape, false);
 
                 adjObject4.DefaultValue = 64977;
-                m_shShape.AdjustValues.Items.Add(adjObject4);
+                m_shShape.Geometry.Content.Add(adjObject4);
             }
             else
             {
                 // Indexes 0 to 3 assume the items were added in the order used above.
-                m_shShape.AdjustValues.Items[0].AdjustRectangle.Bounds.Origin =
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint(xlpoint15 / 12700,
                         yupper15 / 12700, false);
 
-                m_shShape.AdjustValues.Items[1].AdjustRectangle.Bounds.Origin =
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint(xlpoint15x1 / 12700,
                         b / 12700, false);
 
-                m_shShape.AdjustValues.Items[2].AdjustRectangle.Bounds.Origin =
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint(r / 12700,
                         yupper15 / 12700, false);
 
-                m_shShape.AdjustValues.Items[3].AdjustRectangle.Bounds.Origin =
+                m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint(l / 12700,
                         y5px / 12700, false);
             }
 
             //release loaded adjust values
-            m_shShape.AdjustValues.LoadedValues = null;
+            m_shShape.Geometry.Attributes = null;
 
             //start path
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this,
@@ -172,34 +172,34 @@ namespace ShapeGeometry
             var outPt = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 
             //L r, t
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, r, t, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, r, t, true, m_pthCurrentPath);
 
             //L r, y5px
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, r, y5px, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, r, y5px, true, m_pthCurrentPath);
 
             //L xrpoint15, y5px
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, xrpoint15, y5px, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, xrpoint15, y5px, true, m_pthCurrentPath);
 
             //L xrpoint15, yupper15
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, xrpoint15, yupper15, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, xrpoint15, yupper15, true, m_pthCurrentPath);
 
             //L xrpoint15x1, yupper15
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, xrpoint15x1, yupper15, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, xrpoint15x1, yupper15, true, m_pthCurrentPath);
 
             //L hc, b
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, hc, b, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, hc, b, true, m_pthCurrentPath);
 
             //L xlpoint15x1, yupper15
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, xlpoint15x1, yupper15, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, xlpoint15x1, yupper15, true, m_pthCurrentPath);
 
             //L xlpoint15, yupper15
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, xlpoint15, yupper15, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, xlpoint15, yupper15, true, m_pthCurrentPath);
 
             //L xlpoint15, y5px
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, xlpoint15, y5px, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, xlpoint15, y5px, true, m_pthCurrentPath);
 
             //L l, y5px 
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, l, y5px, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, l, y5px, true, m_pthCurrentPath);
             
             //Z
             SVGHelper.Close(m_pthCurrentPath);

@@ -23,7 +23,7 @@ namespace ShapeGeometry
         public CrossShape2(NorvoZo.Drawing.Shape shShape)
         {
             m_shShape = shShape;
-            shShape.auh.pᜀ.Clear();
+            shShape.Geometry.Content.Clear();
             adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(23520);
             SetLoadedAvLstValues(shShape);
         }
@@ -64,44 +64,44 @@ namespace ShapeGeometry
             global::App.Geometry.PathPoint shStart;
             // Created only on the first layout. Later layouts just move the existing handle to the
             // top edge of the horizontal arm.
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 // default adjust points are defined
                 NorvoZo.Drawing.AdjustObject aaoAdjust;
-                double dValue = (m_shShape.auh.pᜁ != null &&
-                    m_shShape.auh.pᜁ.ContainsKey("adj1")) ?
+                double dValue = (m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj1")) ?
                     adj1 : 23520;
 
                 aaoAdjust = new global::App.Geometry.AdjustHandle(
                     new global::App.Geometry.PathPoint((l / 12700.0), (innerTop / 12700.0), false),
                     "Adj1", 0, 73490, dValue, Shape, true);
                 aaoAdjust.DefaultValue = 23520;
-                m_shShape.auh.pᜀ.ᜀ(aaoAdjust);
+                m_shShape.Geometry.Content.Add(aaoAdjust);
             }
             else
             {
                 // adjust values exist
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ 
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position 
                     = new global::App.Geometry.PathPoint((l / 12700.0), (innerTop / 12700.0), false);
             }
 
             // clear adjust value list (old adjust values)
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
             m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, global::App.Geometry.AdjustKind.Fifth);
             // A twelve-point outline going clockwise from the left end of the horizontal arm's top
             // edge. The corners alternate between the inner and outer lines.
             shStart = NorvoZo.Drawing.SVGHelper.MoveTo(outerLeft, innerTop, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, innerLeft, innerTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, innerLeft, outerTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, innerRight, outerTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, innerRight, innerTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, outerRight, innerTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, outerRight, innerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, innerRight, innerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, innerRight, outerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, innerLeft, outerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, innerLeft, innerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, outerLeft, innerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, innerLeft, innerTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, innerLeft, outerTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, innerRight, outerTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, innerRight, innerTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, outerRight, innerTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, outerRight, innerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, innerRight, innerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, innerRight, outerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, innerLeft, outerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, innerLeft, innerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, outerLeft, innerBottom, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
         }

@@ -39,7 +39,7 @@ namespace ShapeGeometry
 		public CrossedArcShape( Shape parent)
 		{
 			this.m_shShape = parent;
-			parent.pal.path.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -82,9 +82,9 @@ namespace ShapeGeometry
 			// The bounding rectangle comes first in this path, so the path's extent covers the
 			// whole shape box and not just the circle.
 			App.Geometry.PathPoint pp = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, r, t, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, r, b, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, l, b, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, r, t, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, r, b, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, l, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			pp = SVGHelper.MoveTo(hc, top, m_pthCurrentPath);
 			// A sweep of 21600000 from the top point returns to where it started. Close then seals
@@ -103,15 +103,15 @@ namespace ShapeGeometry
 			// The bar outline runs x1,y2 → x1,y3 → x2,y3 → down to y4, then across the foot at y5
 			// and back up x3. The serifs at y3 and y4 depend on x1 < x2 < x3 < x4.
 			pp = SVGHelper.MoveTo(x1, y2, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y2, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -120,15 +120,15 @@ namespace ShapeGeometry
 			pp = SVGHelper.MoveTo(hc, y1, m_pthCurrentPath);
 			pp = SVGHelper.ArcTo(innerRadius, innerRadius, _3cd4, 21600000D, pp, true, m_pthCurrentPath);
 			pp = SVGHelper.MoveTo(x1, y2, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y2, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y3, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -141,24 +141,24 @@ namespace ShapeGeometry
 			pp = SVGHelper.PathEndAndMoveTo(hc, y1, m_pthCurrentPath);
 			pp = SVGHelper.ArcTo(innerRadius, innerRadius, _3cd4, 21600000D, pp, true, m_pthCurrentPath);
 			pp = SVGHelper.PathEndAndMoveTo(x1, y2, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y2, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y3, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
 			// Path 5
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			pp = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, r, t, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, r, b, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, l, b, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, r, t, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, r, b, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, l, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

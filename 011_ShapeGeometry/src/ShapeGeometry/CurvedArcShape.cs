@@ -24,7 +24,7 @@ namespace ShapeGeometry
 		public CurvedArcShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			shape.GeometryInfo.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()

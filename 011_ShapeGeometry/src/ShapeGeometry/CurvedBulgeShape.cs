@@ -16,7 +16,7 @@ namespace ShapeGeometry
         {
             m_shShape = shaShape;
 
-            shaShape.auh.pᜀ.Clear();
+            shaShape.Geometry.Content.Clear();
 
             // 50000 centres the crossing horizontally.
             adj1 = SVGHelper.FmlaLiteralValue(50000);
@@ -40,11 +40,11 @@ namespace ShapeGeometry
 
             double fltDefaultAdj = 50000;
 
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 // Only an "adj1" value that was actually loaded seeds the handle. Otherwise it
                 // starts at 50000.
-                if ((m_shShape.auh.pᜁ != null) && (m_shShape.auh.pᜁ.ContainsKey("adj1")))
+                if ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj1")))
                 {
                     fltDefaultAdj = adj1;
                 }
@@ -55,17 +55,17 @@ namespace ShapeGeometry
                     "Adj1", -2147483647, 2147483647, fltDefaultAdj, Shape, false);
 
                 objAdo.DefaultValue = 50000;
-                m_shShape.auh.pᜀ.ᜀ(objAdo);
+                m_shShape.Geometry.Content.Add(objAdo);
             }
             else
             {
                 // On rebuilds, only the handle position follows the new geometry. The handle list
                 // is not recreated.
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ =
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint((this.bulgeX / 12700), (vc / 12700), false);
             }
 
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 
             pntP1 = SVGHelper.MoveTo(l, t, m_pthCurrentPath);

@@ -21,7 +21,7 @@ namespace ShapeGeometry
 
 			// Set the defaults
 			m_shShape = shape;
-			shape.AdjustInfo.Handles.Clear();			 			
+			shape.Geometry.Content.Clear();			 			
 
 			// Adjustment values
 			adj1 = SVGHelper.FmlaLiteralValue(12500);
@@ -80,12 +80,12 @@ namespace ShapeGeometry
 
 			// Handles are created once; later calls only move the existing two, which relies on
 			// Handles[0] and Handles[1] keeping this order.
-			if (m_shShape.AdjustInfo.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				double dbl = 0.0f;
 				try
 				{
-					if (m_shShape.AdjustInfo.AvLst.ContainsKey("adj1"))
+					if (m_shShape.Geometry.Attributes.ContainsKey("adj1"))
 						dbl = adj1;
 					else
 						dbl = 12500;
@@ -96,11 +96,11 @@ namespace ShapeGeometry
 				AdjustObject adjustObject = new AdjustHandle(new PathPoint(l / 12700, f7 / 12700, false),
 				"Adj1", 0, 20000, dbl, Shape, false);
 				adjustObject.DefaultValue = 12500;
-				m_shShape.AdjustInfo.Handles.AddHandle(adjustObject);
+				m_shShape.Geometry.Content.Add(adjustObject);
 
 				try
 				{
-					if (m_shShape.AdjustInfo.AvLst.ContainsKey("adj2"))
+					if (m_shShape.Geometry.Attributes.ContainsKey("adj2"))
 						dbl = adj2;
 					else
 						dbl = 0;
@@ -110,19 +110,19 @@ namespace ShapeGeometry
 				adjustObject = new RadialAdjustHandle(new PathPoint(f34 / 12700, b / 12700, false),
 				"Adj2", -10000, 10000, dbl, Shape, false);
 				adjustObject.DefaultValue = 0;
-				m_shShape.AdjustInfo.Handles.AddHandle(adjustObject);
+				m_shShape.Geometry.Content.Add(adjustObject);
 			}
 			else
 			{
-				m_shShape.AdjustInfo.Handles[0].AdjustRectangle.Bounds.Location =
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
 				new PathPoint(l / 12700, f7 / 12700, false);
 
-				m_shShape.AdjustInfo.Handles[1].AdjustRectangle.Bounds.Location =
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position =
 				new PathPoint(f34 / 12700, b / 12700, false);
 			}
 
             // reset the av lst parameters
-            m_shShape.AdjustInfo.AvLst = null;
+            m_shShape.Geometry.Attributes = null;
 
 			// The path is a top cubic curve, a right edge line and a bottom cubic curve, closed
 			// back to the start.
@@ -133,7 +133,7 @@ namespace ShapeGeometry
 			pt3 = new PathPoint(f28, f10, true);
 			pt4 = new PathPoint(f25, f7, true);
 			pt1 = SVGHelper.CubicBezTo(pt1, pt2, pt3, pt4, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f30, f11, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f30, f11, true, m_pthCurrentPath);
 			pt2 = new PathPoint(f32, f13, true);
 			pt3 = new PathPoint(f31, f12, true);
 			pt4 = new PathPoint(f29, f11, true);

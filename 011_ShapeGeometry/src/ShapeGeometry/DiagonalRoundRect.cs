@@ -33,7 +33,7 @@ namespace ShapeGeometry
 
 			// Emptying the handle list makes the next CreatePaths take the branch that builds
 			// fresh handles.
-			sh.Geometry.AdjustObjects.Clear();
+			sh.Geometry.Content.Clear();
 				
 			adj1 = SVGHelper.FmlaLiteralValue(	18750.0);
 			adj2 = SVGHelper.FmlaLiteralValue(	-8333.0);
@@ -61,7 +61,7 @@ namespace ShapeGeometry
 			// Handles are added in a fixed order because the else branch addresses them by index 0
 			// to 3. Each end gets a radial handle holding its x value (adj2, adj4) followed by a
 			// plain handle holding its y value (adj1, adj3), both at the same point.
-			if(m_shShape.Geometry.AdjustObjects.Count == 0)
+			if(m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject ao;
 				
@@ -71,48 +71,48 @@ namespace ShapeGeometry
 				ao = new App.Geometry.RadialAdjustHandle(
 					new App.Geometry.PathPoint(x1/12700.0, y1/12700.0, false),
 					"Adj2", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj2") ? this.adj2 : -8333,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : -8333,
 					Shape, false);
 				ao.DefaultValue = -8333.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 				ao = new App.Geometry.AdjustHandle(
 					new App.Geometry.PathPoint(x1/12700.0, y1/12700.0, false),
 					"Adj1", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1") ? this.adj1 : 18750.0,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 18750.0,
 					Shape, false);
 				ao.DefaultValue = 18750.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 				ao = new App.Geometry.RadialAdjustHandle(
 					new App.Geometry.PathPoint(x2 / 12700.0, y2 / 12700.0, false),
 					"Adj4", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj4") ? this.adj4 : -38333,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj4") ? this.adj4 : -38333,
 					Shape, false);
 				ao.DefaultValue = -38333.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 				ao = new App.Geometry.AdjustHandle(
 					new App.Geometry.PathPoint(x2 / 12700.0, y2 / 12700.0, false),
 					"Adj3", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj3") ? this.adj3 : 112500.0,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 112500.0,
 					Shape, false);
 				ao.DefaultValue = 112500.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 			}
 			else
 			{
 				// Later calls only move the existing handles to the recomputed points.
-				m_shShape.Geometry.AdjustObjects[0].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x1 / 12700, y1 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[1].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x1 / 12700, y1 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[2].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x2 / 12700, y2 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[3].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x2 / 12700, y2 / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x1 / 12700, y1 / 12700, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x1 / 12700, y1 / 12700, false);
+				m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x2 / 12700, y2 / 12700, false);
+				m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x2 / 12700, y2 / 12700, false);
 			}
 			
 			// Dropping the loaded values means the key checks above see null on any later build of
 			// the handles.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 
 			// BEGIN PATH
@@ -120,16 +120,16 @@ namespace ShapeGeometry
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			// First path: the closed box from (l, t) through the other three corners.
 			var pt = SVGHelper.MoveTo(	l, t , m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, r, t ,true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(pt.TwipsX, pt.TwipsY, r, b ,true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(pt.TwipsX, pt.TwipsY, l, b ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, r, t ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, r, b ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, l, b ,true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
 			// Second path: one open segment from (x1, y1) to (x2, y2), with no Close.
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
             var pt2 = SVGHelper.MoveTo(	x1, y1 , m_pthCurrentPath);
-            pt2 =SVGHelper.LnTo(	pt2.TwipsX, pt2.TwipsY, x2, y2 ,true, m_pthCurrentPath);
+            pt2 =SVGHelper.LnTo(	pt2.EmuX, pt2.EmuY, x2, y2 ,true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 #pragma warning restore 0219		
 		}

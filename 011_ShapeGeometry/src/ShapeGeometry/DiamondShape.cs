@@ -13,7 +13,7 @@ namespace ShapeGeometry {
         public DiamondShape(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
         }
          
         internal override void CreatePaths()
@@ -30,9 +30,9 @@ namespace ShapeGeometry {
             // The fourth edge, from the bottom point back to the left, comes from Close rather
             // than an explicit line.
             App.Geometry.PathPoint current = NorvoZo.Drawing.SVGHelper.MoveTo(0, 12700, m_pthCurrentPath);
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, 12700, 0, true, m_pthCurrentPath);
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, 25400, 12700, true, m_pthCurrentPath);
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, 12700, 25400, true, m_pthCurrentPath);
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, 12700, 0, true, m_pthCurrentPath);
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, 25400, 12700, true, m_pthCurrentPath);
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, 12700, 25400, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);

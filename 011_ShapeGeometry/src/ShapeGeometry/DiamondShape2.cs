@@ -10,7 +10,7 @@ namespace ShapeGeometry
 		public DiamondShape2(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.AdjustData.Handles.Clear();
+			shape.Geometry.Content.Clear();
 		}
 		internal override void CreatePaths()
 		{
@@ -22,9 +22,9 @@ namespace ShapeGeometry
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, global::App.Geometry.AdjustKind.Fifth);
 			// Traces left-middle, top-centre, right-middle and bottom-centre in order.
 			App.Geometry.PathPoint point = NorvoZo.Drawing.SVGHelper.MoveTo(l, vc, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, hc, t, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, r, vc, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, hc, b, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, hc, t, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, vc, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, hc, b, true, m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -19,7 +19,7 @@ namespace ShapeGeometry
 		public DonutShape(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.AdjustData.Handles.Clear();
+			shape.Geometry.Content.Clear();
 			adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
 			SetLoadedAvLstValues(shape);
 		}
@@ -41,10 +41,10 @@ namespace ShapeGeometry
 			diagonalTop = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(vc, 0.0, diagonalY);
 			diagonalBottom = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(vc, diagonalY, 0.0);
 			App.Geometry.PathPoint point;
-			if (m_shShape.AdjustData.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject handle;
-				if (m_shShape.AdjustData.LoadedValues != null && m_shShape.AdjustData.LoadedValues.ContainsKey("adj"))
+				if (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj"))
 				{
 					double value = adj;
 					// The handle sits on the inner edge at the left, ringWidth in from the left
@@ -57,13 +57,13 @@ namespace ShapeGeometry
 					handle = new App.Geometry.AdjustAngle(new App.Geometry.PathPoint(ringWidth / 12700.0, vc / 12700.0, false), "Adj", 0.0, 50000.0, value, Shape, false);
 				}
 				handle.DefaultValue = 25000.0;
-				m_shShape.AdjustData.Handles.AddHandle(handle);
+				m_shShape.Geometry.Content.Add(handle);
 			}
 			else
 			{
-				m_shShape.AdjustData.Handles[0].AdjustRectangle.Bounds.Position = new App.Geometry.PathPoint(ringWidth / 12700.0, vc / 12700.0, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(ringWidth / 12700.0, vc / 12700.0, false);
 			}
-			m_shShape.AdjustData.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, global::App.Geometry.AdjustKind.Fifth);
 			// The outer ellipse is traced as four positive quarter arcs starting from the
 			// left-middle.

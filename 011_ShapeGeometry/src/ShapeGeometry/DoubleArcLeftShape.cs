@@ -67,7 +67,7 @@ namespace ShapeGeometry
 
             // Handles are cleared here so the first CreatePaths call takes the branch that builds
             // them fresh.
-            shpTMp.auh.pᜀ.Clear();
+            shpTMp.Geometry.Content.Clear();
 
             // Defaults in 1/100000 units of the shorter side: 25000 is a quarter, 50000 a half;
             // loaded values may overwrite them next.
@@ -150,13 +150,13 @@ namespace ShapeGeometry
             
             // Handles are created once; later calls only move the existing three, so their order
             // (adj1, adj2, adj3) must match these indices.
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 double aér;
 
                 // Uses the loaded adj1 only when the file supplied one, otherwise the default, so
                 // the handle starts where the shape was saved.
-                aér = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj1")) ? adj1 : 25000d;
+                aér = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : 25000d;
 
                 // Positions are divided by 12700 to convert from the geometry units to the
                 // handle's point units.
@@ -164,45 +164,45 @@ namespace ShapeGeometry
                     0d, adj2, aér, Shape, false);
                 aoAdjust.DefaultValue = 25000d;
 
-                m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
 
-                aér = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj2")) ? adj2 : 50000d;
+                aér = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : 50000d;
 
                 aoAdjust = new RadialAdjustHandle(new PathPoint(arrowLeftX / 12700d, b / 12700d, false),
                     "Adj2", 0d, this.maxAdjust2, aér, Shape, true);
                 aoAdjust.DefaultValue = 50000d;
 
-                m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
 
-                aér = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj3")) ? adj3 : 25000d;
+                aér = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3")) ? adj3 : 25000d;
 
                 aoAdjust = new AdjustHandle(new PathPoint(r / 12700d, arrowBaseY / 12700d, false),
                     "Adj3", 0d, maxAdjust3, aér, Shape, true);
                 aoAdjust.DefaultValue = 25000d;
 
-                m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(outerArrowX / 12700d, arrowBaseY / 12700d, false);
-                m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new PathPoint(arrowLeftX / 12700d, b / 12700d, false);
-                m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new PathPoint(r / 12700d, arrowBaseY / 12700d, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(outerArrowX / 12700d, arrowBaseY / 12700d, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(arrowLeftX / 12700d, b / 12700d, false);
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(r / 12700d, arrowBaseY / 12700d, false);
             }
             // Loaded adjust values are consumed once; clearing them makes later rebuilds fall back
             // to the live values.
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
 
             // Shaded path: the arrowhead and the outer arc band, closed so it fills as one region.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 
             PathPoint pt = SVGHelper.MoveTo(arrowTipX, b, m_pthCurrentPath);
 
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowLeftX, arrowBaseY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, innerArrowX, arrowBaseY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowLeftX, arrowBaseY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, innerArrowX, arrowBaseY, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(arcRadius, h, this.startAngle, this.negativeSweepAngle, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, outerRadius, t, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, outerRadius, t, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(arcRadius, h, _3cd4, this.sweepAngle, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowRightX, arrowBaseY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowRightX, arrowBaseY, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -212,7 +212,7 @@ namespace ShapeGeometry
             pt = SVGHelper.MoveTo(this.middleX, this.innerY, m_pthCurrentPath);
 
             pt = SVGHelper.ArcTo(arcRadius, h, this.innerStartAngle, this.innerSweepAngle, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, l, b, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, l, b, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(arcRadius, h, cd2, this.outerSweepAngle, pt, true, m_pthCurrentPath);
 
             SVGHelper.Close(m_pthCurrentPath);
@@ -224,18 +224,18 @@ namespace ShapeGeometry
             pt = SVGHelper.MoveTo(this.middleX, this.innerY, m_pthCurrentPath);
 
             pt = SVGHelper.ArcTo(arcRadius, h, this.innerStartAngle, this.innerSweepAngle, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, l, b, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, l, b, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(arcRadius, h, cd2, cd4, pt, true, m_pthCurrentPath);
 
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, outerRadius, t, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, outerRadius, t, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(arcRadius, h, _3cd4, this.sweepAngle, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowRightX, arrowBaseY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowTipX, b, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowRightX, arrowBaseY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowTipX, b, true, m_pthCurrentPath);
             
             // Returns to the arrow base and traces back along the inner arc to close the outline
             // visually without a Close call.
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowLeftX, arrowBaseY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, innerArrowX, arrowBaseY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowLeftX, arrowBaseY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, innerArrowX, arrowBaseY, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(arcRadius, h, this.startAngle, this.negativeSweepAngle, pt, true, m_pthCurrentPath);
             
             SVGHelper.PathEnd(m_pthCurrentPath);

@@ -65,7 +65,7 @@ namespace ShapeGeometry
             m_shShape = shpTMp;
 
             // Handles are cleared here so the first CreatePaths call builds them fresh.
-            shpTMp.auh.pᜀ.Clear();
+            shpTMp.Geometry.Content.Clear();
 
             adj1 = SVGHelper.FmlaLiteralValue(25000d);
             adj2 = SVGHelper.FmlaLiteralValue(50000d);
@@ -138,27 +138,27 @@ namespace ShapeGeometry
 
             // Handles are created once; later calls only move the existing three, so their order
             // (adj1, adj2, adj3) must match these indices.
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 double aér;
                 
-                aér = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj1")) ? adj1 : 25000d;
+                aér = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : 25000d;
 
                 aoAdjust = new AdjustHandle(new PathPoint(arrowBaseX / 12700d, innerArrowY / 12700d, false),
                     "Adj1", 0d, this.clampedAdjust2, aér, Shape, true);
                 aoAdjust.DefaultValue = 25000d;
 
-                m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
 
-                aér = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj2")) ? adj2 : 50000d;
+                aér = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : 50000d;
 
                 aoAdjust = new AdjustHandle(new PathPoint(r / 12700d, arrowTopY / 12700d, false),
                     "Adj2", 0d, this.maxAdjust2, aér, Shape, true);
                 aoAdjust.DefaultValue = 50000d;
 
-                m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
 
-                aér = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj3")) ? adj3 : 25000d;
+                aér = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3")) ? adj3 : 25000d;
 
                 // Handle positions are divided by 12700 to convert from the geometry units to the
                 // handle's point units.
@@ -166,33 +166,33 @@ namespace ShapeGeometry
                     "Adj3", 0d, maxAdjust3, aér, Shape, false);
                 aoAdjust.DefaultValue = 25000d;
 
-                m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(arrowBaseX / 12700d, innerArrowY / 12700d, false);
-                m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new PathPoint(r / 12700d, arrowTopY / 12700d, false);
-                m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new PathPoint(arrowBaseX / 12700d, b / 12700d, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(arrowBaseX / 12700d, innerArrowY / 12700d, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(r / 12700d, arrowTopY / 12700d, false);
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(arrowBaseX / 12700d, b / 12700d, false);
             }
 
             // Loaded adjust values are consumed once; clearing them makes later rebuilds use the
             // live values.
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
 
             // Shaded path: the arrowhead and the lower arc band, closed so it fills as one region.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 
             PathPoint pt = SVGHelper.MoveTo(l, arrowTipY, m_pthCurrentPath);
 
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowBaseX, arrowTopY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowBaseX, innerArrowY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowBaseX, arrowTopY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowBaseX, innerArrowY, true, m_pthCurrentPath);
 
             // Two arcs split at the band's middle so the shaded piece meets the inner band at the
             // half-thickness angle.
             pt = SVGHelper.ArcTo(w, arcRadius, this.sweepAngle, this.innerSweepAngle, pt, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(w, arcRadius, this.negativeThicknessAngle, this.outerSweepAngle, pt, true, m_pthCurrentPath);
 
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowBaseX, arrowBottomY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowBaseX, arrowBottomY, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -203,7 +203,7 @@ namespace ShapeGeometry
             pt = SVGHelper.MoveTo(r, outerRadius, m_pthCurrentPath);
 
             pt = SVGHelper.ArcTo(w, arcRadius, 0, -5400000, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, l, t, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, l, t, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(w, arcRadius, _3cd4, cd4, pt, true, m_pthCurrentPath);
 
             SVGHelper.Close(m_pthCurrentPath);
@@ -215,16 +215,16 @@ namespace ShapeGeometry
             pt = SVGHelper.MoveTo(r, outerRadius, m_pthCurrentPath);
 
             pt = SVGHelper.ArcTo(w, arcRadius, 0, -5400000, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, l, t, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, l, t, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(w, arcRadius, _3cd4, cd4, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, r, outerRadius, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, r, outerRadius, true, m_pthCurrentPath);
 
             pt = SVGHelper.ArcTo(w, arcRadius, 0, this.sweepAngle, pt, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowBaseX, arrowBottomY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, l, arrowTipY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowBaseX, arrowBottomY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, l, arrowTipY, true, m_pthCurrentPath);
 
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowBaseX, arrowTopY, true, m_pthCurrentPath);
-            pt = SVGHelper.LnTo(pt.pᜁ, pt.pᜂ, arrowBaseX, innerArrowY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowBaseX, arrowTopY, true, m_pthCurrentPath);
+            pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, arrowBaseX, innerArrowY, true, m_pthCurrentPath);
             pt = SVGHelper.ArcTo(w, arcRadius, this.sweepAngle, this.innerSweepAngle, pt, true, m_pthCurrentPath);
             
             SVGHelper.PathEnd(m_pthCurrentPath);

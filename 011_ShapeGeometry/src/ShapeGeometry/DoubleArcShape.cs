@@ -29,7 +29,7 @@ namespace ShapeGeometry
 			m_shShape = shape;
 
 			// delete all adjustable handles
-			shape.Geometry.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 
 			// set adjustable handle defaults
 			this.adj = (double)SVGHelper.FmlaLiteralValue(16667);
@@ -57,27 +57,27 @@ namespace ShapeGeometry
 			insetBottom = SVGHelper.FmlaAddSubtract(b, 0, inset);
 
 			// create default adjustment handles
-			if (m_shShape.Geometry.AdjustHandles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject adjob;
 
 				// The handle starts at the loaded adj only when one came with the shape, and
 				// otherwise at the default.
-				double d = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj")) ? adj : 16667;
+				double d = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj")) ? adj : 16667;
 
 				// The handle sits on the top edge at x = radius, where the top-left arc ends.
 				adjob = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(radius / 12700, t / 12700, false), "Adj", 0, 50000, d, Shape, false);
 				adjob.DefaultValue = 16667;
-				m_shShape.Geometry.AdjustHandles.AddHandle(adjob);
+				m_shShape.Geometry.Content.Add(adjob);
 			}
 			else
 			{
 				// Later passes only move handle 0 so it follows the radius.
-				m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(radius / 12700, t / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(radius / 12700, t / 12700, false);
 			}
 			
 			// Cleared so loaded values are read only on the pass that creates the handle.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 			// object creation
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
@@ -86,11 +86,11 @@ namespace ShapeGeometry
 			// through the top, right and bottom corners in turn.
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(l, radius, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(radius, radius, cd2, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, rightX, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, rightX, t, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(radius, radius, _3cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, bottomY, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, bottomY, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(radius, radius, 0, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, radius, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, radius, b, true, m_pthCurrentPath);
 			// The bottom-left arc ends on the left edge, and Close draws the left side back up to
 			// the start point.
 			point = SVGHelper.ArcTo(radius, radius, cd4, cd4, point, true, m_pthCurrentPath);

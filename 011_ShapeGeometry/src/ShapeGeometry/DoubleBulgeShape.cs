@@ -23,7 +23,7 @@ namespace ShapeGeometry
         {
             m_shShape = shaShape;
 
-            shaShape.auh.pᜀ.Clear();
+            shaShape.Geometry.Content.Clear();
 
             adj1 = SVGHelper.FmlaLiteralValue(50000);
             adj2 = SVGHelper.FmlaLiteralValue(50000);
@@ -59,9 +59,9 @@ namespace ShapeGeometry
 
             // Handle order matters. The rebuild branch addresses them by index 0 and 1 in the same
             // order they are added here.
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
-                if ((m_shShape.auh.pᜁ != null) && (m_shShape.auh.pᜁ.ContainsKey("adj1")))
+                if ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj1")))
                 {
                     fltDefaultAdj = adj1;
                 }
@@ -70,11 +70,11 @@ namespace ShapeGeometry
                     "Adj1", -2147483647, 2147483647, fltDefaultAdj, Shape, false);
 
                 objAdo.DefaultValue = 50000;
-                m_shShape.auh.pᜀ.ᜀ(objAdo);
+                m_shShape.Geometry.Content.Add(objAdo);
 
                 fltDefaultAdj = 50000;
 
-                if ((m_shShape.auh.pᜁ != null) && (m_shShape.auh.pᜁ.ContainsKey("adj2")))
+                if ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj2")))
                 {
                     fltDefaultAdj = adj2;
                 }
@@ -84,17 +84,17 @@ namespace ShapeGeometry
                     "Adj2", -2147483647, 2147483647, fltDefaultAdj, Shape, false);
 
                 objAdo.DefaultValue = 50000;
-                m_shShape.auh.pᜀ.ᜀ(objAdo);
+                m_shShape.Geometry.Content.Add(objAdo);
             }
             else
             {
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ =
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint((this.firstX / 12700), (this.firstY / 12700), false);
-                m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ =
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint((this.secondX / 12700), (this.secondY / 12700), false);
             }
 
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 

@@ -36,7 +36,7 @@ namespace ShapeGeometry
 			m_shShape = sh;
 
 			// Leaves the list empty so that the first CreatePaths builds all eight handles.
-			sh.Geometry.AdjustObjects.Clear();
+			sh.Geometry.Content.Clear();
 				
 			// The defaults come in pairs: (adj2, adj1), (adj4, adj3), (adj6, adj5) and (adj8,
 			// adj7) give the x and y of the four vertices. adj7 = 112963 places the last vertex
@@ -76,7 +76,7 @@ namespace ShapeGeometry
 			// Handles go in as one pair per vertex: a radial handle with the x value, then a plain
 			// handle with the y value. Indices 0 to 7 therefore map two at a time onto vertices 1
 			// to 4.
-			if(m_shShape.Geometry.AdjustObjects.Count == 0)
+			if(m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject ao;
 				
@@ -86,85 +86,85 @@ namespace ShapeGeometry
 				ao = new App.Geometry.RadialAdjustHandle(
 					new App.Geometry.PathPoint(x1/12700.0, y1/12700.0, false),
 					"Adj2", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj2") ? this.adj2 : -8333,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : -8333,
 					Shape, false);
 				ao.DefaultValue = -8333.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 				ao = new App.Geometry.AdjustHandle(
 					new App.Geometry.PathPoint(x1/12700.0, y1/12700.0, false),
 					"Adj1", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1") ? this.adj1 : 18750.0,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 18750.0,
 					Shape, false);
 				ao.DefaultValue = 18750.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 				ao = new App.Geometry.RadialAdjustHandle(
 					new App.Geometry.PathPoint(x2 / 12700.0, y2 / 12700.0, false),
 					"Adj4", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj4") ? this.adj4 : -16667,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj4") ? this.adj4 : -16667,
 					Shape, false);
 				ao.DefaultValue = -16667.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 				ao = new App.Geometry.AdjustHandle(
 					new App.Geometry.PathPoint(x2 / 12700.0, y2 / 12700.0, false),
 					"Adj3", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj3") ? this.adj3 : 18750.0,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 18750.0,
 					Shape, false);
 				ao.DefaultValue = 18750.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 				ao = new App.Geometry.RadialAdjustHandle(
 					new App.Geometry.PathPoint(x3 / 12700.0, y3 / 12700.0, false),
 					"Adj6", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj6") ? this.adj6 : -16667,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj6") ? this.adj6 : -16667,
 					Shape, false);
 				ao.DefaultValue = -16667.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 														
 				ao = new App.Geometry.AdjustHandle(
 					new App.Geometry.PathPoint(x3 / 12700.0, y3 / 12700.0, false),
 					"Adj5", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj5") ? this.adj5 : 100000.0,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj5") ? this.adj5 : 100000.0,
 					Shape, false);
 				ao.DefaultValue = 100000.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 																
 				ao = new App.Geometry.RadialAdjustHandle(
 					new App.Geometry.PathPoint(x4 / 12700.0, y4 / 12700.0, false),
 					"Adj8", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj8") ? this.adj8 : -8333,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj8") ? this.adj8 : -8333,
 					Shape, false);
 				ao.DefaultValue = -8333.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 													
 				ao = new App.Geometry.AdjustHandle(
 					new App.Geometry.PathPoint(x4 / 12700.0, y4 / 12700.0, false),
 					"Adj7", -2147483647, 2147483647,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj7") ? this.adj7 : 112963.0,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj7") ? this.adj7 : 112963.0,
 					Shape, false);
 				ao.DefaultValue = 112963.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 			}
 			else
 			{
 				// On later runs the handles already exist and only move; indices 2k and 2k+1 both
 				// move to vertex k+1.
-				m_shShape.Geometry.AdjustObjects[0].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x1 / 12700, y1 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[1].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x1 / 12700, y1 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[2].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x2 / 12700, y2 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[3].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x2 / 12700, y2 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[4].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x3 / 12700, y3 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[5].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x3 / 12700, y3 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[6].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x4 / 12700, y4 / 12700, false);
-				m_shShape.Geometry.AdjustObjects[7].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(x4 / 12700, y4 / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x1 / 12700, y1 / 12700, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x1 / 12700, y1 / 12700, false);
+				m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x2 / 12700, y2 / 12700, false);
+				m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x2 / 12700, y2 / 12700, false);
+				m_shShape.Geometry.Content[4].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x3 / 12700, y3 / 12700, false);
+				m_shShape.Geometry.Content[5].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x3 / 12700, y3 / 12700, false);
+				m_shShape.Geometry.Content[6].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x4 / 12700, y4 / 12700, false);
+				m_shShape.Geometry.Content[7].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x4 / 12700, y4 / 12700, false);
 			}
 			
 			// After the first build the loaded values are dropped, so their key checks matter only
 			// once.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 
 			// BEGIN PATH
@@ -172,18 +172,18 @@ namespace ShapeGeometry
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			// Closed fill rectangle through the four corners of the box.
 			var pt = SVGHelper.MoveTo(	l, t , m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, r, t ,true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(pt.TwipsX, pt.TwipsY, r, b ,true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(pt.TwipsX, pt.TwipsY, l, b ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, r, t ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, r, b ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(pt.EmuX, pt.EmuY, l, b ,true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
 			// Open polyline through the four vertices, with no Close, giving three segments.
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
             var pt2 = SVGHelper.MoveTo(	x1, y1 , m_pthCurrentPath);
-            pt2 =SVGHelper.LnTo(	pt2.TwipsX, pt2.TwipsY, x2, y2 ,true, m_pthCurrentPath);
-			pt2 =SVGHelper.LnTo(	pt2.TwipsX, pt2.TwipsY, x3, y3 ,true, m_pthCurrentPath);
-			pt2 =SVGHelper.LnTo(	pt2.TwipsX, pt2.TwipsY, x4, y4 ,true, m_pthCurrentPath);
+            pt2 =SVGHelper.LnTo(	pt2.EmuX, pt2.EmuY, x2, y2 ,true, m_pthCurrentPath);
+			pt2 =SVGHelper.LnTo(	pt2.EmuX, pt2.EmuY, x3, y3 ,true, m_pthCurrentPath);
+			pt2 =SVGHelper.LnTo(	pt2.EmuX, pt2.EmuY, x4, y4 ,true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 #pragma warning restore 0219
 		}

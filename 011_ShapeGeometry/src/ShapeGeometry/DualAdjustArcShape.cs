@@ -37,7 +37,7 @@ namespace ShapeGeometry
 			m_shShape = shape;
 
 			// delete all adjustable handles
-			shape.Geometry.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 
 			// set adjustable handle defaults
 			this.adj1 = (double)SVGHelper.FmlaLiteralValue(16667);
@@ -71,53 +71,53 @@ namespace ShapeGeometry
 			insetBottom = SVGHelper.FmlaAddSubtract(b, 0, selectedInset);
 
 			// create default adjustment handles
-			if (m_shShape.Geometry.AdjustHandles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject adjob;
 
 				// Each handle starts at its loaded value only when LoadedAdjustValues carries that
 				// key, and otherwise at its default.
-				double d = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1")) ? adj1 : 16667;
+				double d = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : 16667;
 
 				// Adj1's handle sits on the top edge at x = radius1, where the top-left arc meets
 				// the top side.
 				adjob = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(radius1 / 12700, t / 12700, false), "Adj1", 0, 50000, d, Shape, false);
 				adjob.DefaultValue = 16667;
-				m_shShape.Geometry.AdjustHandles.AddHandle(adjob);
+				m_shShape.Geometry.Content.Add(adjob);
 				
-				d = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj2")) ? adj2 : 0;
+				d = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : 0;
 
 				// Adj2's handle marks where the top edge meets the top-right arc. It is added
 				// second, and the else branch relies on that when it addresses index 1.
 				adjob = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(rightX2 / 12700, t / 12700, false), "Adj2", 0, 50000, d, Shape, true);
 				adjob.DefaultValue = 0;
-				m_shShape.Geometry.AdjustHandles.AddHandle(adjob);
+				m_shShape.Geometry.Content.Add(adjob);
 			}
 			else
 			{
 				// Indexes 0 and 1 follow the creation order above, and both handles are moved on
 				// every pass so they track the current radii.
-				m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(radius1 / 12700, t / 12700, false);
-				m_shShape.Geometry.AdjustHandles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(rightX2 / 12700, t / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(radius1 / 12700, t / 12700, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(rightX2 / 12700, t / 12700, false);
 			}
 			
 			// Cleared so loaded values affect only the pass that creates the handles.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 			// object creation
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			// Four straight edges alternate with four quarter arcs; while radius2 is 0, the
 			// radius2 arcs have no size and those corners stay square.
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(radius1, t, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, rightX2, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, rightX2, t, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(radius2, radius2, _3cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, bottomY1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, bottomY1, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(radius1, radius1, 0, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, radius2, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, radius2, b, true, m_pthCurrentPath);
 			// The bottom-left arc uses radius2, the same as the top-right arc, so each diagonal
 			// pair of corners shares one radius.
 			point = SVGHelper.ArcTo(radius2, radius2, cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, l, radius1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, l, radius1, true, m_pthCurrentPath);
 			// The final arc runs from the left edge back up to the top edge, ending at the start
 			// point, and Close then finishes the figure.
 			point = SVGHelper.ArcTo(radius1, radius1, cd2, cd4, point, true, m_pthCurrentPath);

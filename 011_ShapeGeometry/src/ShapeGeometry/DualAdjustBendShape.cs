@@ -36,7 +36,7 @@ namespace ShapeGeometry
 			m_shShape = shape;
 
 			// delete all adjustable handles
-			shape.Geometry.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 
 			// set adjustable handle defaults
 			this.adj1 = (double)SVGHelper.FmlaLiteralValue(16667);
@@ -71,51 +71,51 @@ namespace ShapeGeometry
 			insetBottom = SVGHelper.FmlaAddSubtract(b, 0, inset2);
 
 			// create default adjustment handles
-			if (m_shShape.Geometry.AdjustHandles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject adjob;
 
 				// Each handle starts at its loaded value only when LoadedAdjustValues holds its
 				// key, and otherwise at the default that DefaultValue also records.
-				double d = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1")) ? adj1 : 16667;
+				double d = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : 16667;
 
 				// Adj1's handle sits on the top edge at rightX1, where the top-right arc begins.
 				adjob = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(rightX1 / 12700, t / 12700, false), "Adj1", 0, 50000, d, Shape, true);
 				adjob.DefaultValue = 16667;
-				m_shShape.Geometry.AdjustHandles.AddHandle(adjob);
+				m_shShape.Geometry.Content.Add(adjob);
 				
-				d = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj2")) ? adj2 : 0;
+				d = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : 0;
 
 				// Adj2's handle sits on the bottom edge at x = radius2, where the bottom-left arc
 				// starts; with the default 0 it begins at the left end of that edge.
 				adjob = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(radius2 / 12700, b / 12700, false), "Adj2", 0, 50000, d, Shape, false);
 				adjob.DefaultValue = 0;
-				m_shShape.Geometry.AdjustHandles.AddHandle(adjob);
+				m_shShape.Geometry.Content.Add(adjob);
 			}
 			else
 			{
 				// The else branch moves the handles by index, so it depends on Adj1 having been
 				// added before Adj2.
-				m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(rightX1 / 12700, t / 12700, false);
-				m_shShape.Geometry.AdjustHandles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(radius2 / 12700, b / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(rightX1 / 12700, t / 12700, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(radius2 / 12700, b / 12700, false);
 			}
 			
 			// Cleared so loaded values count only on the pass that creates the handles.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 			// object creation
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(radius1, t, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, rightX1, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, rightX1, t, true, m_pthCurrentPath);
 			// The top-right corner uses radius1, the same as the top-left corner.
 			point = SVGHelper.ArcTo(radius1, radius1, _3cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, bottomY2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, bottomY2, true, m_pthCurrentPath);
 			// The bottom-right corner uses radius2, and so does the bottom-left arc two steps
 			// later.
 			point = SVGHelper.ArcTo(radius2, radius2, 0, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, radius2, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, radius2, b, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(radius2, radius2, cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, l, radius1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, l, radius1, true, m_pthCurrentPath);
 			// The last arc climbs from the left edge to the top edge, ending at the start point,
 			// and Close then finishes the figure.
 			point = SVGHelper.ArcTo(radius1, radius1, cd2, cd4, point, true, m_pthCurrentPath);

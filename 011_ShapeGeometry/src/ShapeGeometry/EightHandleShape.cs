@@ -47,7 +47,7 @@ namespace ShapeGeometry
 
             // Emptying avList makes the first CreatePaths take the branch that builds all eight
             // handles, instead of moving handles left over from earlier geometry.
-            shpShape.Geometry.avList.Clear();
+            shpShape.Geometry.Content.Clear();
 
             // Defaults on a 100000 scale. The even-numbered values are negative, so with these
             // defaults every pointer x is negative. adj5 = 100000 makes y3 equal to h, and adj7 =
@@ -91,14 +91,14 @@ namespace ShapeGeometry
             // avList is empty only on the first run after the constructor cleared it. Handles are
             // appended in the order Adj2, Adj1, Adj4, Adj3, Adj6, Adj5, Adj8, Adj7, and the else
             // branch depends on that order for its indexes 0 to 7.
-            if (m_shShape.Geometry.avList.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 double adjustValue;
 
                 // A loaded value is used only when avList2 exists and holds this lowercase key;
                 // otherwise the handle starts at the literal default, which is also stored as
                 // DefaultValue.
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj2") ? adj2 : -8333;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : -8333;
                 // Each point gets two handles at the same spot: a RadialAdjustHandle for the
                 // horizontal value and an AdjustHandle for the vertical one. Both are given the
                 // range -int.MaxValue to int.MaxValue. Coordinates are divided by 12700, the same
@@ -107,99 +107,99 @@ namespace ShapeGeometry
                 AdjustObject adjAdjust = new RadialAdjustHandle(new PathPoint(this.x1 / 12700, this.y1 / 12700, false),
                     "Adj2", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = -8333;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj1") ? adj1 : 18750;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 18750;
                 adjAdjust = new AdjustHandle(new PathPoint(this.x1 / 12700, this.y1 / 12700, false),
                     "Adj1", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = 18750;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj4") ? adj4 : -16667;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj4") ? adj4 : -16667;
                 adjAdjust = new RadialAdjustHandle(new PathPoint(x2 / 12700, y2 / 12700, false),
                     "Adj4", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = -16667;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj3") ? adj3 : 18750;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : 18750;
                 adjAdjust = new AdjustHandle(new PathPoint(x2 / 12700, y2 / 12700, false),
                     "Adj3", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = 18750;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj6") ? adj6 : -16667;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj6") ? adj6 : -16667;
                 // Third point, (x3, y3): Adj6 is horizontal and Adj5 is vertical.
                 adjAdjust = new RadialAdjustHandle(new PathPoint(x3 / 12700, y3 / 12700, false),
                     "Adj6", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = -16667;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj5") ? adj5 : 100000;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj5") ? adj5 : 100000;
                 adjAdjust = new AdjustHandle(new PathPoint(x3 / 12700, y3 / 12700, false),
                     "Adj5", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = 100000;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj8") ? adj8 : -8333;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj8") ? adj8 : -8333;
                 // Last point, (x4, y4), which is where the pointer ends.
                 adjAdjust = new RadialAdjustHandle(new PathPoint(x4 / 12700, y4 / 12700, false),
                     "Adj8", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = -8333;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj7") ? adj7 : 112963;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj7") ? adj7 : 112963;
                 adjAdjust = new AdjustHandle(new PathPoint(x4 / 12700, y4 / 12700, false),
                     "Adj7", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = 112963;
-                m_shShape.Geometry.avList.Add(adjAdjust);           
+                m_shShape.Geometry.Content.Add(adjAdjust);           
             }
             else
             {
                 // Later runs keep the existing handle objects and only move them. avList[0] and
                 // avList[1] are Adj2 and Adj1 at the start point, and each following pair sits at
                 // the next point.
-                m_shShape.Geometry.avList[0].AdjustRectangle.Handle.Point = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
-                m_shShape.Geometry.avList[1].AdjustRectangle.Handle.Point = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
 
-                m_shShape.Geometry.avList[2].AdjustRectangle.Handle.Point = new PathPoint(x2 / 12700, y2 / 12700, false);
-                m_shShape.Geometry.avList[3].AdjustRectangle.Handle.Point = new PathPoint(x2 / 12700, y2 / 12700, false);
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, y2 / 12700, false);
+                m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, y2 / 12700, false);
 
-                m_shShape.Geometry.avList[4].AdjustRectangle.Handle.Point = new PathPoint(x3 / 12700, y3 / 12700, false);
-                m_shShape.Geometry.avList[5].AdjustRectangle.Handle.Point = new PathPoint(x3 / 12700, y3 / 12700, false);
+                m_shShape.Geometry.Content[4].AdjustRectangle.Anchor.Position = new PathPoint(x3 / 12700, y3 / 12700, false);
+                m_shShape.Geometry.Content[5].AdjustRectangle.Anchor.Position = new PathPoint(x3 / 12700, y3 / 12700, false);
 
-                m_shShape.Geometry.avList[6].AdjustRectangle.Handle.Point = new PathPoint(x4 / 12700, y4 / 12700, false);
-                m_shShape.Geometry.avList[7].AdjustRectangle.Handle.Point = new PathPoint(x4 / 12700, y4 / 12700, false);
+                m_shShape.Geometry.Content[6].AdjustRectangle.Anchor.Position = new PathPoint(x4 / 12700, y4 / 12700, false);
+                m_shShape.Geometry.Content[7].AdjustRectangle.Anchor.Position = new PathPoint(x4 / 12700, y4 / 12700, false);
             }
 
             // After this, loaded values are never consulted again; avList is already non-empty, so
             // every later call takes the else branch.
-            m_shShape.Geometry.avList2 = null;
+            m_shShape.Geometry.Attributes = null;
 
             // Rectangle outline from (l, t) through (r, t) and (r, b) to (l, b), closed back to
             // the start. Each LnTo starts from the TwipsX and TwipsY of the point returned by the
             // previous call.
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Outline);            
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);            
             point = NorvoZo.Drawing.SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, t, true, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, b, true, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, l, b, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, t, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, b, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, l, b, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 
             // Vertical line at x1 running from the top edge t to the bottom edge b.
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fill);
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             point = NorvoZo.Drawing.SVGHelper.MoveTo(this.x1, t, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, this.x1, b, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, this.x1, b, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 
             // The pointer: three connected segments from (x1, y1) through (x2, y2) and (x3, y3) to
             // (x4, y4). It stays open because Close is not called.
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fill);
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             point = NorvoZo.Drawing.SVGHelper.MoveTo(this.x1, this.y1, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, x2, y2, true, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, x3, y3, true, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, x4, y4, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x2, y2, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x3, y3, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x4, y4, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
         }
     }

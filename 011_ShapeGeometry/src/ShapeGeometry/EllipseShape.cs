@@ -18,7 +18,7 @@ namespace ShapeGeometry
             m_shShape = shape;
 
             //clear adjustment values collection
-            shape.AdjustValues.Items.Clear();
+            shape.Geometry.Content.Clear();
         }
 
         /// <summary>

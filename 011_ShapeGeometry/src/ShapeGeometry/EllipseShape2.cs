@@ -23,7 +23,7 @@ namespace ShapeGeometry {
         public EllipseShape2(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
         }
         
         internal override void CreatePaths()

@@ -123,7 +123,7 @@ namespace ShapeGeometry {
         {
                         
             m_shShape = shape;
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
          
             adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000);
             adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000);
@@ -267,12 +267,12 @@ namespace ShapeGeometry {
             // Handles are created only once, in the order Adj1, Adj2, Adj3. The else branch moves
             // them by index, so the order must stay the same. Coordinates are divided by 12700,
             // which converts EMUs to points.
-            if (m_shShape.Adjustments.Handles.Count == 0) {
+            if (m_shShape.Geometry.Content.Count == 0) {
 
                 NorvoZo.Drawing.AdjustObject ao;
                 // A loaded adj1 is used as the starting value only when the file supplied it.
                 // Otherwise the handle starts at 25000.
-                double default_value = m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj1") ?
+                double default_value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ?
                     adj1 : 25000;
                                 
                 ao = new App.Geometry.AdjustHandle(
@@ -282,9 +282,9 @@ namespace ShapeGeometry {
 
                 ao.DefaultValue = 25000;
                 
-                m_shShape.Adjustments.Handles.Add(ao);
+                m_shShape.Geometry.Content.Add(ao);
                 
-                default_value = m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj2") ?
+                default_value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ?
                     adj2 : 50000;
                                 
                 ao = new App.Geometry.RadialAdjustHandle(
@@ -294,9 +294,9 @@ namespace ShapeGeometry {
                 
                 ao.DefaultValue = 50000;
                 
-                m_shShape.Adjustments.Handles.Add(ao);
+                m_shShape.Geometry.Content.Add(ao);
                                 
-                default_value = m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj3") ?
+                default_value = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3") ?
                     adj3 : 12500;
 
                 // The range for Adj3 is minAdj3 to a1, which matches the pin on a3. Because the
@@ -308,27 +308,27 @@ namespace ShapeGeometry {
 
                 ao.DefaultValue = 12500;
                 
-                m_shShape.Adjustments.Handles.Add(ao);
+                m_shShape.Geometry.Content.Add(ao);
                 
             } else {
                                 
-                m_shShape.Adjustments.Handles[0].AdjustRectangle.Bounds.Location =
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
                             new App.Geometry.PathPoint(
                         hc / 12700, rh / 12700, false);
 
-                m_shShape.Adjustments.Handles[1]
-                    .AdjustRectangle.Bounds.Location = new App.Geometry.PathPoint(
+                m_shShape.Geometry.Content[1]
+                    .AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(
                     x2 / 12700, t / 12700, false);
 
-                m_shShape.Adjustments.Handles[2]
-                    .AdjustRectangle.Bounds.Location = new App.Geometry.PathPoint(
+                m_shShape.Geometry.Content[2]
+                    .AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(
                     l / 12700, dy1 / 12700, false);
                 
             }
 
             // Loaded values are cleared after first use, so later recalculations do not treat
             // adjustments as just loaded.
-            m_shShape.Adjustments.LoadedValues = null;
+            m_shShape.Geometry.Attributes = null;
 
                         
             // This is the filled outer outline: the left tail, the lower curve, the right tail,
@@ -347,7 +347,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x2, y3, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x2, y3, true,
                 m_pthCurrentPath);
                         
             ipt2 = new App.Geometry.PathPoint(hc, cy3, true);
@@ -355,7 +355,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x4, y1, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x4, y1, true,
                 m_pthCurrentPath);
 
             ipt2 = new App.Geometry.PathPoint(cx2, cy1, true);
@@ -363,10 +363,10 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x6, y2,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x6, y2,
                 true, m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, r, q1,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, r, q1,
                 true, m_pthCurrentPath);
             
             ipt2 = new App.Geometry.PathPoint(cx5, cy4, true);
@@ -374,7 +374,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x5, y6, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x5, y6, true,
                 m_pthCurrentPath);
             
             ipt2 = new App.Geometry.PathPoint(hc, cy6, true);
@@ -382,7 +382,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x2, y5, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x2, y5, true,
                 m_pthCurrentPath);
             
             ipt2 = new App.Geometry.PathPoint(cx4, cy4, true);
@@ -390,7 +390,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, wd8, y2, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, wd8, y2, true,
                 m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
@@ -403,10 +403,10 @@ namespace ShapeGeometry {
 
             current = NorvoZo.Drawing.SVGHelper.MoveTo(x3, y7, m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x3, y1, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x3, y1, true,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x2, y3, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x2, y3, true,
                 m_pthCurrentPath);
 
             ipt2 = new App.Geometry.PathPoint(hc, cy3, true);
@@ -414,10 +414,10 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x4, y1, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x4, y1, true,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x4,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x4,
                 y7, true, m_pthCurrentPath);
 
             ipt2 = new App.Geometry.PathPoint(hc, cy7, true);
@@ -435,10 +435,10 @@ namespace ShapeGeometry {
 
             current = NorvoZo.Drawing.SVGHelper.MoveTo(l, b, m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, wd8, y2,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, wd8, y2,
                 true, m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, l, q1,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, l, q1,
                 true, m_pthCurrentPath);
 
             ipt2 = new App.Geometry.PathPoint(cx4, cy4, true);
@@ -446,7 +446,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x2, y6, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x2, y6, true,
                 m_pthCurrentPath);
                         
             ipt2 = new App.Geometry.PathPoint(hc, cy6, true);
@@ -454,7 +454,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x5, y5, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x5, y5, true,
                 m_pthCurrentPath);
 
             ipt2 = new App.Geometry.PathPoint(cx5, cy4, true);
@@ -463,10 +463,10 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x6, y2,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x6, y2,
                 true, m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, r, b,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, r, b,
                 true, m_pthCurrentPath);
 
             ipt2 = new App.Geometry.PathPoint(cx2, cy1, true);
@@ -474,7 +474,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current,
                 ipt2, ipt3, m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x5, y3, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x5, y3, true,
                 m_pthCurrentPath);
 
             ipt2 = new App.Geometry.PathPoint(hc, cy3, true);
@@ -482,7 +482,7 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.QuadBezTo(current, ipt2, ipt3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x3, y1,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x3, y1,
                 true, m_pthCurrentPath);
 
             ipt2 = new App.Geometry.PathPoint(cx1, cy1, true);
@@ -495,25 +495,25 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.PathEndAndMoveTo(x2, y3,
                 m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x2, y5, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x2, y5, true,
                 m_pthCurrentPath);
 
             current = NorvoZo.Drawing.SVGHelper.PathEndAndMoveTo(x5, y5,
                 m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x5, y3, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x5, y3, true,
                 m_pthCurrentPath);
             
             current = NorvoZo.Drawing.SVGHelper.PathEndAndMoveTo(x3, y7,
                 m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x3, y1, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x3, y1, true,
                 m_pthCurrentPath);
                         
             current = NorvoZo.Drawing.SVGHelper.PathEndAndMoveTo(x4, y1,
                 m_pthCurrentPath);
             
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x4, y7, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x4, y7, true,
                 m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);

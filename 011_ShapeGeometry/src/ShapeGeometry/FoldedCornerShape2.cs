@@ -27,7 +27,7 @@ namespace ShapeGeometry
 			m_shShape = shape;
 
 			// delete all adjustable handles
-			shape.Geometry.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 
 			// set adjustable handle defaults
 			this.adj = (double)SVGHelper.FmlaLiteralValue(16667);
@@ -53,40 +53,40 @@ namespace ShapeGeometry
 			insetX = SVGHelper.FmlaAddSubtract(r, 0, cornerInset);
 
 			// create default adjustment handles
-			if (m_shShape.Geometry.AdjustHandles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject adjob;
 
 				// Uses the loaded adj only when the shape arrived with one, and otherwise the same
 				// default that DefaultValue records.
-				double d = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj")) ? adj : 16667;
+				double d = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj")) ? adj : 16667;
 
 				adjob = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(cornerX / 12700, t / 12700, false), "Adj", 0, 50000, d, Shape, true);
 				adjob.DefaultValue = 16667;
-				m_shShape.Geometry.AdjustHandles.AddHandle(adjob);
+				m_shShape.Geometry.Content.Add(adjob);
 			}
 			else
 			{
 				// Later passes only move handle 0 so it follows cornerX as the size or the value
 				// changes.
-				m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(cornerX / 12700, t / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(cornerX / 12700, t / 12700, false);
 			}
 
 			
 			// Cleared so the loaded values decide the handle's starting value only on the pass
 			// that creates it.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 			// object creation
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, cornerX, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, cornerX, t, true, m_pthCurrentPath);
 			// Quarter arc of radius cornerSize from the top edge down to the right edge; the path
 			// then runs straight to the bottom-right and bottom-left corners, and Close draws the
 			// left side.
 			point = SVGHelper.ArcTo(cornerSize, cornerSize, _3cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.TwipsX, point.TwipsY, l, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, l, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -23,7 +23,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear the adjust handles so they are re-created when the paths are created
-            shShape.Adjustments.Handles.Clear();
+            shShape.Geometry.Content.Clear();
 
             // setup the adjustment values
             adj1 = SVGHelper.FmlaLiteralValue(22500);
@@ -89,44 +89,44 @@ namespace ShapeGeometry
 
             // The handle order is Adj1, Adj2, Adj3, and the else branch relies on that order by
             // index.
-            if (m_shShape.Adjustments.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject aoAdjust;
-                double xDefValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj1")) ? adj1 : (double)22500;
+                double xDefValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : (double)22500;
                 // The Adj1 maximum is maxAdj1 from this pass, so its range changes whenever adj2
                 // changes.
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((x3 / 12700), (x1 / 12700), false), "Adj1",
                     0, this.maxAdj1, xDefValue, Shape, true);
                 aoAdjust.DefaultValue = 22500;
-                m_shShape.Adjustments.Handles.Add(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
 
-                xDefValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj2")) ? adj2 : (double)22500;
+                xDefValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : (double)22500;
 
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((x2 / 12700), (t / 12700), false), "Adj2",
                  0, 50000, xDefValue, Shape, true);
                 aoAdjust.DefaultValue = 22500;
-                m_shShape.Adjustments.Handles.Add(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
 
-                xDefValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj3")) ? adj3 : (double)22500;
+                xDefValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3")) ? adj3 : (double)22500;
 
                 // The Adj3 handle sits on the right edge at the head depth x1, and its maximum
                 // follows maxAdj3.
                 aoAdjust = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint((r / 12700), (x1 / 12700), false), "Adj3",
                  0, maxAdj3, xDefValue, Shape, false);
                 aoAdjust.DefaultValue = 22500;
-                m_shShape.Adjustments.Handles.Add(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
                 // Moving only the marker keeps the range set when the handle was made, even if
                 // maxAdj1 or maxAdj3 have changed since.
-                m_shShape.Adjustments.Handles[0].AdjustRectangle.Marker.Position = new App.Geometry.PathPoint((x3 / 12700), (x1 / 12700), false);
-                m_shShape.Adjustments.Handles[1].AdjustRectangle.Marker.Position = new App.Geometry.PathPoint((x2 / 12700), (t / 12700), false);
-                m_shShape.Adjustments.Handles[2].AdjustRectangle.Marker.Position = new App.Geometry.PathPoint((r / 12700), (x1 / 12700), false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((x3 / 12700), (x1 / 12700), false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((x2 / 12700), (t / 12700), false);
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((r / 12700), (x1 / 12700), false);
             }
 
             // Loaded values are dropped so that later rebuilds take the handles' own values.
-            m_shShape.Adjustments.LoadedValues = null;
+            m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
@@ -161,31 +161,31 @@ namespace ShapeGeometry
             ptStart = SVGHelper.MoveTo(l, vc, m_pthCurrentPath);
             // x1 is used as both an x and a y value, so the four heads have the same depth on
             // every side.
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x1, y2, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x1, y3, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x3, y3, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x3, x1, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x2, x1, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x1, y2, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x1, y3, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x3, y3, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x3, x1, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x2, x1, true, m_pthCurrentPath);
             // The points go clockwise from the left tip through the top, right and bottom tips,
             // and the order must stay the same for the outline not to cross itself.
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, hc, t, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x5, x1, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x4, x1, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x4, y3, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x6, y3, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x6, y2, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, r, vc, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x6, y5, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x6, y4, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x4, y4, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x4, y6, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x5, y6, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, hc, b, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x2, y6, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x3, y6, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x3, y4, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x1, y4, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x1, y5, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, hc, t, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x5, x1, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x4, x1, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x4, y3, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x6, y3, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x6, y2, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, r, vc, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x6, y5, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x6, y4, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x4, y4, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x4, y6, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x5, y6, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, hc, b, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x2, y6, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x3, y6, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x3, y4, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x1, y4, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x1, y5, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);

@@ -52,7 +52,7 @@ namespace ShapeGeometry
 		public FourCornerCutRectangle(Shape p_shSP)
 		{
 			this.m_shShape = p_shSP;
-			p_shSP.auh.Handles.Clear();
+			p_shSP.Geometry.Content.Clear();
 			this.adj1 = SVGHelper.FmlaLiteralValue(25000.0);
 			this.adj2 = SVGHelper.FmlaLiteralValue(25000.0);
 			this.adj3 = SVGHelper.FmlaLiteralValue(12500.0);
@@ -95,67 +95,67 @@ namespace ShapeGeometry
 			this.verticalShaftRight = SVGHelper.FmlaAddSubtract(this.hc, this.halfVerticalShaft, 0.0);
 			// Handles are built only on the first layout. Later calls just move the existing four,
 			// so their order (adj1 to adj4) must match the indexes used below.
-			if (this.m_shShape.auh.Handles.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
 				// A value loaded from the file becomes the handle's starting value, otherwise the
 				// preset default is used; DefaultValue always keeps the preset.
-				double aDefaultValue = (this.m_shShape.auh.AdjustValues != null && this.m_shShape.auh.AdjustValues.ContainsKey("adj1")) ? this.adj1 : 25000.0;
+				double aDefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? this.adj1 : 25000.0;
 				// Handle positions are divided by 12700 to convert the EMU geometry into points.
 				AdjustObject item = new AdjustHandle(new PathPoint(this.leftHeadEnd / 12700.0, this.shaftTop / 12700.0, false), "Adj1", 0.0, this.maxAdj1, aDefaultValue, this.Shape, true)
 				{
 					DefaultValue = 25000.0
 				};
-				this.m_shShape.auh.Handles.Add(item);
-				aDefaultValue = (((this.m_shShape.auh.AdjustValues != null && this.m_shShape.auh.AdjustValues.ContainsKey("adj2")) ? this.adj2 : 25000.0));
+				this.m_shShape.Geometry.Content.Add(item);
+				aDefaultValue = (((this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? this.adj2 : 25000.0));
 				item = new AdjustHandle(new PathPoint(this.l / 12700.0, this.headTop / 12700.0, false), "Adj2", 0.0, this.maxAdj2, aDefaultValue, this.Shape, true)
 				{
 					DefaultValue = 25000.0
 				};
-				this.m_shShape.auh.Handles.Add(item);
-				aDefaultValue = (((this.m_shShape.auh.AdjustValues != null && this.m_shShape.auh.AdjustValues.ContainsKey("adj3")) ? this.adj3 : 12500.0));
+				this.m_shShape.Geometry.Content.Add(item);
+				aDefaultValue = (((this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3")) ? this.adj3 : 12500.0));
 				item = new RadialAdjustHandle(new PathPoint(this.leftHeadEnd / 12700.0, this.t / 12700.0, false), "Adj3", 0.0, this.maxAdj3, aDefaultValue, this.Shape, false)
 				{
 					DefaultValue = 12500.0
 				};
-				this.m_shShape.auh.Handles.Add(item);
-				aDefaultValue = (((this.m_shShape.auh.AdjustValues != null && this.m_shShape.auh.AdjustValues.ContainsKey("adj4")) ? this.adj4 : 48123.0));
+				this.m_shShape.Geometry.Content.Add(item);
+				aDefaultValue = (((this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj4")) ? this.adj4 : 48123.0));
 				item = new RadialAdjustHandle(new PathPoint(this.verticalShaftLeft / 12700.0, this.b / 12700.0, false), "Adj4", 0.0, this.maxAdj4, aDefaultValue, this.Shape, true)
 				{
 					DefaultValue = 48123.0
 				};
-				this.m_shShape.auh.Handles.Add(item);
+				this.m_shShape.Geometry.Content.Add(item);
 			}
 			else
 			{
-				this.m_shShape.auh.Handles[0].AdjustRectangle.Bounds.Origin = new PathPoint(this.leftHeadEnd / 12700.0, this.shaftTop / 12700.0, false);
-				this.m_shShape.auh.Handles[1].AdjustRectangle.Bounds.Origin = new PathPoint(this.l / 12700.0, this.headTop / 12700.0, false);
-				this.m_shShape.auh.Handles[2].AdjustRectangle.Bounds.Origin = new PathPoint(this.leftHeadEnd / 12700.0, this.t / 12700.0, false);
-				this.m_shShape.auh.Handles[3].AdjustRectangle.Bounds.Origin = new PathPoint(this.verticalShaftLeft / 12700.0, this.b / 12700.0, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.leftHeadEnd / 12700.0, this.shaftTop / 12700.0, false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.l / 12700.0, this.headTop / 12700.0, false);
+				this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(this.leftHeadEnd / 12700.0, this.t / 12700.0, false);
+				this.m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new PathPoint(this.verticalShaftLeft / 12700.0, this.b / 12700.0, false);
 			}
 			// Cleared after handles exist, so a later pass takes the else branch and never reuses
 			// stale loaded values.
-			this.m_shShape.auh.AdjustValues = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// Points run down the left head, up the stem to the top, across to the right head and
 			// back along the bottom. Reordering them would make the outline cross itself.
 			PathPoint point = SVGHelper.MoveTo(this.l, this.vc, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.leftHeadEnd, this.headTop, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.leftHeadEnd, this.shaftTop, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.verticalShaftLeft, this.shaftTop, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.verticalShaftLeft, this.t, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.verticalShaftRight, this.t, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.verticalShaftRight, this.shaftTop, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.rightHeadStart, this.shaftTop, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.rightHeadStart, this.headTop, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.r, this.vc, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.rightHeadStart, this.headBottom, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.rightHeadStart, this.shaftBottom, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.verticalShaftRight, this.shaftBottom, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.verticalShaftRight, this.b, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.verticalShaftLeft, this.b, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.verticalShaftLeft, this.shaftBottom, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.leftHeadEnd, this.shaftBottom, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.leftHeadEnd, this.headBottom, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.leftHeadEnd, this.headTop, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.leftHeadEnd, this.shaftTop, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.verticalShaftLeft, this.shaftTop, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.verticalShaftLeft, this.t, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.verticalShaftRight, this.t, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.verticalShaftRight, this.shaftTop, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.rightHeadStart, this.shaftTop, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.rightHeadStart, this.headTop, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.r, this.vc, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.rightHeadStart, this.headBottom, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.rightHeadStart, this.shaftBottom, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.verticalShaftRight, this.shaftBottom, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.verticalShaftRight, this.b, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.verticalShaftLeft, this.b, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.verticalShaftLeft, this.shaftBottom, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.leftHeadEnd, this.shaftBottom, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.leftHeadEnd, this.headBottom, true, this.m_pthCurrentPath);
 			SVGHelper.Close(this.m_pthCurrentPath);
 			SVGHelper.PathEnd(this.m_pthCurrentPath);
 		}

@@ -41,7 +41,7 @@ namespace ShapeGeometry
         public FourHandleBlockShape(Shape shShape)
         {
             this.m_shShape = shShape;
-            shShape.auh.pᜀ.Clear();
+            shShape.Geometry.Content.Clear();
             this.adj1 = SVGHelper.FmlaLiteralValue(25000D);
             this.adj2 = SVGHelper.FmlaLiteralValue(25000D);
             this.adj3 = SVGHelper.FmlaLiteralValue(25000D);
@@ -86,42 +86,42 @@ namespace ShapeGeometry
             this.innerArcY = SVGHelper.FmlaAddSubtract(this.shaftBottom, this.innerRadius, 0);
             // Handles are created once, in the order shaft, head width, head length, bend. The
             // else branch relies on that order for indexes 0 to 3.
-            if (this.m_shShape.auh.pᜀ.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject aoAdjust;
-                double acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1") ? this.adj1 : 25000D;
+                double acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 25000D;
                 
                 // The limits for the shaft and bend handles are the computed maxima, so they
                 // follow the current size and other handles.
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((double)shaftWidth / 12700, (double)this.b / 12700, false), "Adj1", 0, this.maxAdj1, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 25000D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
 
-                acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2") ? this.adj2 : 25000D;
+                acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 25000D;
                 aoAdjust = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint((double)this.r / 12700, (double)headBottom / 12700, false), "Adj2", 0, 50000D, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 25000D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
 
-                acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3") ? this.adj3 : 25000D;
+                acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 25000D;
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((double)headX / 12700, (double)this.t / 12700, false), "Adj3", 0, 50000D, acp_value, this.Shape, true);
 
                 aoAdjust.DefaultValue = 25000D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
 
-                acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj4") ? this.adj4 : 43750D;
+                acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj4") ? this.adj4 : 43750D;
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((double)outerRadius / 12700, (double)this.t / 12700, false), "Adj4", 0, this.maxAdj4, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 43750D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
-                this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)shaftWidth / 12700, (double)this.b / 12700, false);
-                this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)this.r / 12700, (double)headBottom / 12700, false);
-                this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)headX / 12700, (double)this.t / 12700, false);
-                this.m_shShape.auh.pᜀ[3].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)outerRadius / 12700, (double)this.t / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)shaftWidth / 12700, (double)this.b / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)this.r / 12700, (double)headBottom / 12700, false);
+                this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)headX / 12700, (double)this.t / 12700, false);
+                this.m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)outerRadius / 12700, (double)this.t / 12700, false);
             }
 
-            this.m_shShape.auh.pᜁ = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             // The outline starts at the bottom-left, goes up to the bend and arcs a quarter turn
             // to the right. It then runs to the head, around the tip, back along the shaft
@@ -129,16 +129,16 @@ namespace ShapeGeometry
             // the bottom.
             this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
             App.Geometry.PathPoint docWithLine = SVGHelper.MoveTo(l, b, this.m_pthCurrentPath);
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ, l, arcStartY, true, this.m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY, l, arcStartY, true, this.m_pthCurrentPath);
             docWithLine = SVGHelper.ArcTo(outerRadius, outerRadius, cd2, cd4, docWithLine, true, m_pthCurrentPath);
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ, headX, shaftTop, true, m_pthCurrentPath);
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ, headX, t, true, m_pthCurrentPath);
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ, r, headHalf, true, m_pthCurrentPath);
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ, headX, headBottom, true, m_pthCurrentPath);
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ,headX , shaftBottom, true, this.m_pthCurrentPath);
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ, innerArcX, shaftBottom, true, this.m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY, headX, shaftTop, true, m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY, headX, t, true, m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY, r, headHalf, true, m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY, headX, headBottom, true, m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY,headX , shaftBottom, true, this.m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY, innerArcX, shaftBottom, true, this.m_pthCurrentPath);
             docWithLine = SVGHelper.ArcTo(innerRadius, innerRadius, _3cd4, -5400000, docWithLine, true, this.m_pthCurrentPath);
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ, shaftWidth, b, true, this.m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY, shaftWidth, b, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
             SVGHelper.PathEnd(this.m_pthCurrentPath);
         }

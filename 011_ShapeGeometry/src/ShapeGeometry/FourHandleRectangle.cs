@@ -30,7 +30,7 @@ namespace ShapeGeometry
 			this.m_shShape = s;
 			// Clearing here guarantees that the first CreatePaths call takes the branch that
 			// creates the four handles.
-			s.Geometry.AdjustHandles.Clear();
+			s.Geometry.Content.Clear();
 
 			this.adj1 = (double)SVGHelper.FmlaLiteralValue(18750);
 			this.adj2 = (double)SVGHelper.FmlaLiteralValue(-8333);
@@ -62,45 +62,45 @@ namespace ShapeGeometry
             // first point and 2 and 3 share the second; the else branch depends on that order.
             // Each handle takes its loaded value only when the loaded set has its key, and
             // otherwise its default.
-            if (this.m_shShape.Geometry.AdjustHandles.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject ao;
 
-                double value = this.m_shShape.Geometry.LoadedAdjustValues != null && this.m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj2") ? this.adj2 : -8333;
+                double value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : -8333;
                 // Handle coordinates are the derived point divided by 12700, so an x1 of 25400
                 // puts the handle at 2.
                 ao = new RadialAdjustHandle(new PathPoint(this.x1 / 12700, this.y1 / 12700, false), "Adj2", -2147483647, 2147483647, value, this.Shape, false);
 				ao.DefaultValue = -8333;
-                this.m_shShape.Geometry.AdjustHandles.AddHandle(ao);
+                this.m_shShape.Geometry.Content.Add(ao);
                 
-                value = this.m_shShape.Geometry.LoadedAdjustValues != null && this.m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1") ? this.adj1 : 18750;
+                value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 18750;
 				ao = new AdjustHandle(new PathPoint(this.x1 / 12700, this.y1 / 12700, false), "Adj1", -2147483647, 2147483647, value, this.Shape, false);
                 ao.DefaultValue = 18750;
-	            this.m_shShape.Geometry.AdjustHandles.AddHandle(ao);
+	            this.m_shShape.Geometry.Content.Add(ao);
 
-                value = this.m_shShape.Geometry.LoadedAdjustValues != null && this.m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj4") ? this.adj4 : -38333;
+                value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj4") ? this.adj4 : -38333;
 				ao = new RadialAdjustHandle(new PathPoint(this.x4 / 12700, this.y4 / 12700, false), "Adj4", -2147483647, 2147483647, value, this.Shape, false);
 				ao.DefaultValue = -38333;
-				this.m_shShape.Geometry.AdjustHandles.AddHandle(ao);
+				this.m_shShape.Geometry.Content.Add(ao);
 
-				value = this.m_shShape.Geometry.LoadedAdjustValues != null && this.m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj3") ? this.adj3 : 112500;
+				value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 112500;
 				ao = new AdjustHandle(new PathPoint(this.x4 / 12700, this.y4 / 12700, false), "Adj3", -2147483647, 2147483647, value, this.Shape, false);
 				ao.DefaultValue = 112500;
-				this.m_shShape.Geometry.AdjustHandles.AddHandle(ao);
+				this.m_shShape.Geometry.Content.Add(ao);
 			}
 			else
 			{
 				// Later runs keep the existing handles and their values and only move their
 				// anchors to the newly derived points.
-				this.m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Anchor.Location = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
-				this.m_shShape.Geometry.AdjustHandles[1].AdjustRectangle.Anchor.Location = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
-				this.m_shShape.Geometry.AdjustHandles[2].AdjustRectangle.Anchor.Location = new PathPoint(this.x4 / 12700, this.y4 / 12700, false);
-				this.m_shShape.Geometry.AdjustHandles[3].AdjustRectangle.Anchor.Location = new PathPoint(this.x4 / 12700, this.y4 / 12700, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
+				this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(this.x4 / 12700, this.y4 / 12700, false);
+				this.m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new PathPoint(this.x4 / 12700, this.y4 / 12700, false);
 			}
 
             // Loaded values are used only on the first run; clearing them keeps later runs from
             // reading them again.
-            this.m_shShape.Geometry.LoadedAdjustValues = null;
+            this.m_shShape.Geometry.Attributes = null;
 
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			
@@ -123,7 +123,7 @@ namespace ShapeGeometry
 			// Vertical line at x1 from top to bottom.
 			var newPoint186 = SVGHelper.MoveTo(this.x1, this.t, this.m_pthCurrentPath);
 			SVGHelper.Close(this.m_pthCurrentPath);
-			SVGHelper.LnTo(newPoint186.TwipsX, newPoint186.TwipsY, this.x1, this.b, true, this.m_pthCurrentPath);
+			SVGHelper.LnTo(newPoint186.EmuX, newPoint186.EmuY, this.x1, this.b, true, this.m_pthCurrentPath);
 			SVGHelper.PathEnd(this.m_pthCurrentPath);
 
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);

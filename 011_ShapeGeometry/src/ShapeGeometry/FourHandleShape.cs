@@ -35,7 +35,7 @@ namespace ShapeGeometry
             m_shShape = shpShape;
 
             // Clearing avList forces the first CreatePaths to build a fresh set of four handles.
-            shpShape.Geometry.avList.Clear();
+            shpShape.Geometry.Content.Clear();
 
             // Defaults on a 100000 scale: adj3 = 112500 puts y2 at 1.125 × h, and adj4 = -38333
             // makes x2 negative.
@@ -65,70 +65,70 @@ namespace ShapeGeometry
             // On the first run, handles are created in pairs at the point they control: the
             // horizontal RadialAdjustHandle first, then the vertical AdjustHandle. A value loaded
             // into avList2 under the lowercase key replaces the literal default.
-            if (m_shShape.Geometry.avList.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 double adjustValue;
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj2") ? adj2 : -8333;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : -8333;
                 AdjustObject adjAdjust = new RadialAdjustHandle(new PathPoint(this.x1 / 12700, this.y1 / 12700, false),
                     "Adj2", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = -8333;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj1") ? adj1 : 18750;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 18750;
                 adjAdjust = new AdjustHandle(new PathPoint(this.x1 / 12700, this.y1 / 12700, false),
                     "Adj1", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = 18750;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj4") ? adj4 : -38333;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj4") ? adj4 : -38333;
                 adjAdjust = new RadialAdjustHandle(new PathPoint(x2 / 12700, y2 / 12700, false),
                     "Adj4", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = -38333;
-                m_shShape.Geometry.avList.Add(adjAdjust);
+                m_shShape.Geometry.Content.Add(adjAdjust);
 
-                adjustValue = m_shShape.Geometry.avList2 != null && m_shShape.Geometry.avList2.ContainsKey("adj3") ? adj3 : 112500;
+                adjustValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : 112500;
                 adjAdjust = new AdjustHandle(new PathPoint(x2 / 12700, y2 / 12700, false),
                     "Adj3", -int.MaxValue, int.MaxValue, adjustValue, Shape, false);
                 adjAdjust.DefaultValue = 112500;
-                m_shShape.Geometry.avList.Add(adjAdjust);              
+                m_shShape.Geometry.Content.Add(adjAdjust);              
             }
             else
             {
                 // Later runs only move the existing handles. Indexes 0 and 1 are the Adj2/Adj1
                 // pair at the start point; indexes 2 and 3 are the Adj4/Adj3 pair at the end
                 // point.
-                m_shShape.Geometry.avList[0].AdjustRectangle.Handle.Point = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
-                m_shShape.Geometry.avList[1].AdjustRectangle.Handle.Point = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.x1 / 12700, this.y1 / 12700, false);
 
-                m_shShape.Geometry.avList[2].AdjustRectangle.Handle.Point = new PathPoint(x2 / 12700, y2 / 12700, false);
-                m_shShape.Geometry.avList[3].AdjustRectangle.Handle.Point = new PathPoint(x2 / 12700, y2 / 12700, false);
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, y2 / 12700, false);
+                m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, y2 / 12700, false);
             }
 
             // Loaded values are read at most once; after this, avList is non-empty and the else
             // branch always runs.
-            m_shShape.Geometry.avList2 = null;
+            m_shShape.Geometry.Attributes = null;
 
             // Rectangle outline, closed back to (l, t). This is the only path here whose SvgPath
             // gets false as its second argument.
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Outline);            
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);            
             point = NorvoZo.Drawing.SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, t, true, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, r, b, true, m_pthCurrentPath);    
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, l, b, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, t, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, b, true, m_pthCurrentPath);    
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, l, b, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 
             // Vertical line at x1 from the top edge t to the bottom edge b.
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fill);
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             point = NorvoZo.Drawing.SVGHelper.MoveTo(this.x1, t, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, this.x1, b, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, this.x1, b, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 
             // The pointer: one open segment from (x1, y1) to (x2, y2).
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fill);
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             point = NorvoZo.Drawing.SVGHelper.MoveTo(this.x1, this.y1, m_pthCurrentPath);
-            point = NorvoZo.Drawing.SVGHelper.LnTo(point.TwipsX, point.TwipsY, x2, y2, true, m_pthCurrentPath);
+            point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, x2, y2, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
         }
     }

@@ -17,7 +17,7 @@ namespace ShapeGeometry
 			this.m_shShape = shape;
 			// Emptying the list makes the first CreatePaths call take the branch that creates the
 			// handles, instead of only moving handles left from an earlier build.
-			shape.Geometry.AdjustValues.Clear();
+			shape.Geometry.Content.Clear();
 			
 			// These defaults are repeated as the fallback and as DefaultValue in CreatePaths, so
 			// change all of them together.
@@ -67,70 +67,70 @@ namespace ShapeGeometry
 			
 			// On the first build, handles are added in the order Adj1 to Adj4, and the else branch
 			// addresses them by index 0 to 3, so that order must match.
-			if (m_shShape.Geometry.AdjustValues.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				// The adj field is used only when the stored values contain this key; otherwise
 				// the literal default is used.
-				double f = m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1") ? adj1 : 25000;
+				double f = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 25000;
 				// Handle points are the path coordinates divided by 12700, the same divisor the
 				// else branch uses. The handle also gets 0 and the same bound that pinned adj1.
 				adj = new RadialAdjustHandle(new App.Geometry.PathPoint(fmla_0_10 / 12700d, fmla_ss_0_5 / 12700d, false), "Adj1", 0, fmla_x_0_2_2_1, f, Shape, true);
 				adj.DefaultValue = 25000;
-				m_shShape.Geometry.AdjustValues.Add(adj);
+				m_shShape.Geometry.Content.Add(adj);
 
-                f = m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj2") ? adj2 : 25000;
+                f = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 25000;
 				adj = new RadialAdjustHandle(new App.Geometry.PathPoint(fmla_0_9 / 12700d, t / 12700d, false), "Adj2", 0, fmla_0_1, f, Shape, true);
 				adj.DefaultValue = 25000;
-				m_shShape.Geometry.AdjustValues.Add(adj);
+				m_shShape.Geometry.Content.Add(adj);
 
-                f = m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj3") ? adj3 : 12500;
+                f = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : 12500;
 				// Adj3 sits on the right edge level with the arrowhead bases, and Adj4 sits at the
 				// path's start point on the left edge.
 				adj = new AdjustHandle(new App.Geometry.PathPoint(r / 12700d, fmla_ss_0_5 / 12700d, false), "Adj3", 0, fmla_0_4, f, Shape, false);
 				adj.DefaultValue = 12500;
-				m_shShape.Geometry.AdjustValues.Add(adj);
+				m_shShape.Geometry.Content.Add(adj);
 
-                f = m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj4") ? adj4 : 48123;
+                f = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj4") ? adj4 : 48123;
 				adj = new AdjustHandle(new App.Geometry.PathPoint(l / 12700d, fmla_0_18 / 12700d, false), "Adj4", 0, fmla_0_6, f, Shape, true);
 				adj.DefaultValue = 48123;
-				m_shShape.Geometry.AdjustValues.Add(adj);
+				m_shShape.Geometry.Content.Add(adj);
 			}
 			else
 			{
 				// Later builds only move the existing handles to points recomputed for the current
 				// size. These points must equal the ones used when the handles were created.
-				m_shShape.Geometry.AdjustValues[0].AdjustRectangle.P0.XY = new App.Geometry.PathPoint(fmla_0_10 / 12700d, fmla_ss_0_5 / 12700d, false);
-				m_shShape.Geometry.AdjustValues[1].AdjustRectangle.P0.XY = new App.Geometry.PathPoint(fmla_0_9 / 12700d, t / 12700d, false);
-				m_shShape.Geometry.AdjustValues[2].AdjustRectangle.P0.XY = new App.Geometry.PathPoint(r / 12700d, fmla_ss_0_5 / 12700d, false);
-				m_shShape.Geometry.AdjustValues[3].AdjustRectangle.P0.XY = new App.Geometry.PathPoint(l / 12700d, fmla_0_18 / 12700d, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(fmla_0_10 / 12700d, fmla_ss_0_5 / 12700d, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(fmla_0_9 / 12700d, t / 12700d, false);
+				m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700d, fmla_ss_0_5 / 12700d, false);
+				m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(l / 12700d, fmla_0_18 / 12700d, false);
 			}
 
 			// Cleared so stored values are consulted only on the first build. If the handle list
 			// is emptied again, the defaults are used.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 			
-			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Outline);
+			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// The path starts on the left edge at the top of the band and runs clockwise through
 			// the top tip (hc, t), the right edge and the bottom tip (hc, b). It ends on the left
 			// edge at fmla_0_22, and Close adds the remaining left side.
 			App.Geometry.PathPoint p = SVGHelper.MoveTo(l, fmla_0_18, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_10, fmla_0_18, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_10, fmla_ss_0_5, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_9, fmla_ss_0_5, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, hc, t, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_12, fmla_ss_0_5, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_11, fmla_ss_0_5, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_11, fmla_0_18, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, r, fmla_0_18, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, r, fmla_0_22, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_11, fmla_0_22, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_11, fmla_0_14, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_12, fmla_0_14, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, hc, b, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_9, fmla_0_14, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_10, fmla_0_14, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_10, fmla_0_22, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, l, fmla_0_22, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_10, fmla_0_18, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_10, fmla_ss_0_5, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_9, fmla_ss_0_5, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, hc, t, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_12, fmla_ss_0_5, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_11, fmla_ss_0_5, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_11, fmla_0_18, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, r, fmla_0_18, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, r, fmla_0_22, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_11, fmla_0_22, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_11, fmla_0_14, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_12, fmla_0_14, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, hc, b, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_9, fmla_0_14, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_10, fmla_0_14, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_10, fmla_0_22, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, l, fmla_0_22, true, m_pthCurrentPath);
 
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);

@@ -16,7 +16,7 @@ namespace ShapeGeometry
 		public FractionalFrameGeometry(Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -32,9 +32,9 @@ namespace ShapeGeometry
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			
             PathPoint pt2 = SVGHelper.MoveTo(0, 63500, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 12700, 0, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 63500, 0, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 50800, 63500, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 12700, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 63500, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 50800, 63500, true, m_pthCurrentPath);
             
             // Close adds the edge from 50800,63500 back to the starting point at 0,63500.
             SVGHelper.Close(m_pthCurrentPath);

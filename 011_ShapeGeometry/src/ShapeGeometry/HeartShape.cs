@@ -18,7 +18,7 @@ namespace ShapeGeometry
             m_shShape = shape;
 
             //clear adjustment values collection
-            shape.AdjustValues.Items.Clear();
+            shape.Geometry.Content.Clear();
 
             //init adjust variables
             adj1 = SVGHelper.FmlaLiteralValue(25000);
@@ -91,47 +91,47 @@ namespace ShapeGeometry
             var y17 = SVGHelper.FmlaAddSubtract(b, 0, dx4);
 
             //create adjust objects
-            if (m_shShape.AdjustValues.Items.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 double defaultValue;
 
-                defaultValue = m_shShape.AdjustValues.LoadedValues != null && m_shShape.AdjustValues.LoadedValues.ContainsKey("adj1") ? this.adj1 : 25000;
+                defaultValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 25000;
 
                 // The Adj1 handle sits at hc, dy7 and ranges over 0..100000.
                 var adjObject1 = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(hc / 12700, dy7 / 12700, false), "Adj1", 0, 100000, defaultValue, this.Shape, false);
                 adjObject1.DefaultValue = 25000;
-                m_shShape.AdjustValues.Items.Add(adjObject1);
+                m_shShape.Geometry.Content.Add(adjObject1);
 
 
-                defaultValue = m_shShape.AdjustValues.LoadedValues != null && m_shShape.AdjustValues.LoadedValues.ContainsKey("adj2") ? this.adj2 : 50000;
+                defaultValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 50000;
 
                 // The Adj2 handle is positioned on the bottom edge, using y1 as its x coordinate.
                 var adjObject2 = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(y1 / 12700, b / 12700, false), "Adj2", 25000, 75000, defaultValue, this.Shape, true);
                 adjObject2.DefaultValue = 50000;
-                m_shShape.AdjustValues.Items.Add(adjObject2);
+                m_shShape.Geometry.Content.Add(adjObject2);
 
-                defaultValue = m_shShape.AdjustValues.LoadedValues != null && m_shShape.AdjustValues.LoadedValues.ContainsKey("adj3") ? this.adj3 : 12500;
+                defaultValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 12500;
 
                 // The Adj3 range is taken from the current x3max and x1, so it is fixed when the
                 // handle is created and not updated on later calls.
                 var adjObject3 = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(l / 12700, y17 / 12700, false), "Adj3", x3max, x1, defaultValue, this.Shape, true);
                 adjObject3.DefaultValue = 12500;
-                m_shShape.AdjustValues.Items.Add(adjObject3);
+                m_shShape.Geometry.Content.Add(adjObject3);
             }
             else
             {
-                m_shShape.AdjustValues.Items[0].AdjustRectangle.Bounds.Origin =
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint(hc / 12700, dy7 / 12700, false);
 
-                m_shShape.AdjustValues.Items[1].AdjustRectangle.Bounds.Origin =
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint(y1 / 12700, b / 12700, false);
 
-                m_shShape.AdjustValues.Items[2].AdjustRectangle.Bounds.Origin =
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint(l / 12700, y17 / 12700, false);
             }
 
             //release loaded adjust values
-            m_shShape.AdjustValues.LoadedValues = null;
+            m_shShape.Geometry.Attributes = null;
 
             //start path
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
@@ -147,7 +147,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             //L y1, y7
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y1, y7, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y1, y7, true, m_pthCurrentPath);
 
             /*QB hc,y8;x79,y7*/
             ipt2 = new App.Geometry.PathPoint(hc, y8, true);
@@ -156,7 +156,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             //L y3, dx8
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y3, dx8, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y3, dx8, true, m_pthCurrentPath);
 
             /*QB y5,dy6;r,t*/
             ipt2 = new App.Geometry.PathPoint(y5, dy6, true);
@@ -165,10 +165,10 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             //L x80, y10
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, x80, y10, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, x80, y10, true, m_pthCurrentPath);
 
             /*L r,y9*/ 
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, r, y9, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, r, y9, true, m_pthCurrentPath);
             
             /*QB x6,y13;x79,y11*/
             ipt2 = new App.Geometry.PathPoint(x6, y13, true);
@@ -177,7 +177,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             /*L x79,y12*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, x79, y12, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, x79, y12, true, m_pthCurrentPath);
             
             /*QB hc,y14;y1,y12*/
             ipt2 = new App.Geometry.PathPoint(hc, y14, true);
@@ -186,7 +186,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             /*L y1,y11*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y1, y11, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y1, y11, true, m_pthCurrentPath);
             
             /*QB x5,y13;l,y9*/
             ipt2 = new App.Geometry.PathPoint(x5, y13, true);
@@ -195,7 +195,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             /*L wd8,y10*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, wd8, y10, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, wd8, y10, true, m_pthCurrentPath);
             
             //Z
             SVGHelper.Close(m_pthCurrentPath);
@@ -210,18 +210,18 @@ namespace ShapeGeometry
             /*M y2,y15*/
             outPt = SVGHelper.MoveTo(y2, y15, m_pthCurrentPath);
             /*L y2,dx8*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y2, dx8, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y2, dx8, true, m_pthCurrentPath);
             /*L y1,y7*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y1, y7, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y1, y7, true, m_pthCurrentPath);
             /*QB hc,y8;x79,y7*/
             ipt2 = new App.Geometry.PathPoint(hc, y8, true);
             ipt3 = new App.Geometry.PathPoint(x79, y7, true);
 
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             /*L y3,dx8*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y3, dx8, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y3, dx8, true, m_pthCurrentPath);
             /*L y3,y15*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y3, y15, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y3, y15, true, m_pthCurrentPath);
             /*QB hc,y16;y2,y15*/
             ipt2 = new App.Geometry.PathPoint(hc, y16, true);
 
@@ -246,7 +246,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             //L y1, y7
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y1, y7, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y1, y7, true, m_pthCurrentPath);
 
             /*QB hc,y8;x79,y7*/
             ipt2 = new App.Geometry.PathPoint(hc, y8, true);
@@ -255,7 +255,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             //L y3, dx8
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y3, dx8, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y3, dx8, true, m_pthCurrentPath);
 
             /*QB y5,dy6;r,t*/
             ipt2 = new App.Geometry.PathPoint(y5, dy6, true);
@@ -264,10 +264,10 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             //L x80, y10
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, x80, y10, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, x80, y10, true, m_pthCurrentPath);
 
             /*L r,y9*/ 
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, r, y9, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, r, y9, true, m_pthCurrentPath);
             
             /*QB x6,y13;x79,y11*/
             ipt2 = new App.Geometry.PathPoint(x6, y13, true);
@@ -276,7 +276,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             /*L x79,y12*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, x79, y12, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, x79, y12, true, m_pthCurrentPath);
             
             /*QB hc,y14;y1,y12*/
             ipt2 = new App.Geometry.PathPoint(hc, y14, true);
@@ -285,7 +285,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             /*L y1,y11*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y1, y11, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y1, y11, true, m_pthCurrentPath);
             
             /*QB x5,y13;l,y9*/
             ipt2 = new App.Geometry.PathPoint(x5, y13, true);
@@ -294,7 +294,7 @@ namespace ShapeGeometry
             outPt = SVGHelper.QuadBezTo(outPt, ipt2, ipt3, m_pthCurrentPath);
             
             /*L wd8,y10*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, wd8, y10, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, wd8, y10, true, m_pthCurrentPath);
             
             //Z
             SVGHelper.Close(m_pthCurrentPath);
@@ -303,22 +303,22 @@ namespace ShapeGeometry
             outPt = SVGHelper.PathEndAndMoveTo(y1, y11, m_pthCurrentPath);
 
             /*L y1,y7*/
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y1, y7, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y1, y7, true, m_pthCurrentPath);
             
             //end path and move
             outPt = SVGHelper.PathEndAndMoveTo(x79, y7, m_pthCurrentPath);
             //L x79,y11
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, x79, y11, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, x79, y11, true, m_pthCurrentPath);
 
             //end path and move
             outPt = SVGHelper.PathEndAndMoveTo(y2, dx8, m_pthCurrentPath);
             //L y2,y15
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y2, y15, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y2, y15, true, m_pthCurrentPath);
 
             //end path and move
             outPt = SVGHelper.PathEndAndMoveTo(y3, y15, m_pthCurrentPath);
             //L y3,dx8
-            outPt = SVGHelper.LnTo(outPt.x, outPt.y, y3, dx8, true, m_pthCurrentPath);
+            outPt = SVGHelper.LnTo(outPt.EmuX, outPt.EmuY, y3, dx8, true, m_pthCurrentPath);
 
             //end path
             SVGHelper.PathEnd(m_pthCurrentPath);

@@ -46,7 +46,7 @@ namespace ShapeGeometry
 		public HexagonShape2(Shape shape)
 		{
 			m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 			// adj 28868 puts the inner radius at about 58% of the outer radius.
 			base.adj = SVGHelper.FmlaLiteralValue(28868.0);
 			hf = SVGHelper.FmlaLiteralValue(115470.0);
@@ -84,34 +84,34 @@ namespace ShapeGeometry
 			PathPoint point;
 			// Creates the handle on the first build only; otherwise only its position follows the
 			// new size.
-			if (m_shShape.auh.pᜀ.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
-				m_shShape.auh.pᜀ.ᜀ(new AdjustHandle(new PathPoint(hc / 12700.0, yAdj / 12700.0, false), "Adj", 0.0, 50000.0, (m_shShape.auh.pᜁ == null || !m_shShape.auh.pᜁ.ContainsKey("adj")) ? 28868.0 : base.adj, base.Shape, true)
+				m_shShape.Geometry.Content.Add(new AdjustHandle(new PathPoint(hc / 12700.0, yAdj / 12700.0, false), "Adj", 0.0, 50000.0, (m_shShape.Geometry.Attributes == null || !m_shShape.Geometry.Attributes.ContainsKey("adj")) ? 28868.0 : base.adj, base.Shape, true)
 				{
 					DefaultValue = 28868.0
 				});
 			}
 			else
 			{
-				m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(hc / 12700.0, yAdj / 12700.0, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(hc / 12700.0, yAdj / 12700.0, false);
 			}
 			// Cleared so loaded values do not override later edits.
-			m_shShape.auh.pᜁ = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// Starts at the upper left outer point and walks clockwise through twelve points; hd4
 			// is used directly as the y of the upper side points.
 			point = SVGHelper.MoveTo(x1, hd4, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx2, sy1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx3, sy1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x2, hd4, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx4, vc, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x2, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx3, sy2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx2, sy2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x1, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx1, vc, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx2, sy1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx3, sy1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x2, hd4, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx4, vc, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x2, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx3, sy2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx2, sy2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x1, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx1, vc, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

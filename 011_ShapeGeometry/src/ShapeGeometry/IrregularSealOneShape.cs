@@ -18,7 +18,7 @@ namespace ShapeGeometry
 		{
 			this.m_shShape = oParent;
 			// The seal has no adjust values, so any handles left on the shape are removed.
-			oParent.AdjustValues.Handles.Clear();
+			oParent.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -44,40 +44,40 @@ namespace ShapeGeometry
 			// one pair per spike, going clockwise.
 			var moveTo = NorvoZo.Drawing.SVGHelper.MoveTo(10800, 5800, m_pthCurrentPath);
 
-			var lnTo = NorvoZo.Drawing.SVGHelper.LnTo(moveTo.X, moveTo.Y, 14522, 0, true, m_pthCurrentPath);
-			var lnTo2 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo.X, lnTo.Y, 14155, 5325, true, m_pthCurrentPath);
+			var lnTo = NorvoZo.Drawing.SVGHelper.LnTo(moveTo.EmuX, moveTo.EmuY, 14522, 0, true, m_pthCurrentPath);
+			var lnTo2 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo.EmuX, lnTo.EmuY, 14155, 5325, true, m_pthCurrentPath);
 
-			var lnTo3 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo2.X, lnTo2.Y, 18380, 4457, true, m_pthCurrentPath);
-			var lnTo4 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo3.X, lnTo3.Y, 16702, 7315, true, m_pthCurrentPath);
+			var lnTo3 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo2.EmuX, lnTo2.EmuY, 18380, 4457, true, m_pthCurrentPath);
+			var lnTo4 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo3.EmuX, lnTo3.EmuY, 16702, 7315, true, m_pthCurrentPath);
 
-			var lnTo5 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo4.X, lnTo4.Y, 21097, 8137, true, m_pthCurrentPath);
-			var lnTo6 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo5.X, lnTo5.Y, 17607, 10475, true, m_pthCurrentPath);
+			var lnTo5 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo4.EmuX, lnTo4.EmuY, 21097, 8137, true, m_pthCurrentPath);
+			var lnTo6 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo5.EmuX, lnTo5.EmuY, 17607, 10475, true, m_pthCurrentPath);
 
-			var lnTo7 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo6.X, lnTo6.Y, 21600, 13290, true, m_pthCurrentPath);
-			var lnTo8 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo7.X, lnTo7.Y, 16837, 12942, true, m_pthCurrentPath);
+			var lnTo7 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo6.EmuX, lnTo6.EmuY, 21600, 13290, true, m_pthCurrentPath);
+			var lnTo8 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo7.EmuX, lnTo7.EmuY, 16837, 12942, true, m_pthCurrentPath);
 
-			var lnTo9 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo8.X, lnTo8.Y, 18145, 18095, true, m_pthCurrentPath);
-			var lnTo10 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo9.X, lnTo9.Y, 14020, 14457, true, m_pthCurrentPath);
+			var lnTo9 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo8.EmuX, lnTo8.EmuY, 18145, 18095, true, m_pthCurrentPath);
+			var lnTo10 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo9.EmuX, lnTo9.EmuY, 14020, 14457, true, m_pthCurrentPath);
 
 
-			var lnTo11 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo10.X, lnTo10.Y, 13247, 19737, true, m_pthCurrentPath);
-			var lnTo12 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo11.X, lnTo11.Y, 10532, 14935, true, m_pthCurrentPath);
+			var lnTo11 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo10.EmuX, lnTo10.EmuY, 13247, 19737, true, m_pthCurrentPath);
+			var lnTo12 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo11.EmuX, lnTo11.EmuY, 10532, 14935, true, m_pthCurrentPath);
 
-			var lnTo13 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo12.X, lnTo12.Y, 8485, 21600, true, m_pthCurrentPath);
-			var lnTo14 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo13.X, lnTo13.Y, 7715, 15627, true, m_pthCurrentPath);
+			var lnTo13 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo12.EmuX, lnTo12.EmuY, 8485, 21600, true, m_pthCurrentPath);
+			var lnTo14 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo13.EmuX, lnTo13.EmuY, 7715, 15627, true, m_pthCurrentPath);
 
-			var lnTo15 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo14.X, lnTo14.Y, 4762, 17617, true, m_pthCurrentPath);
-			var lnTo16 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo15.X, lnTo15.Y, 5667, 13937, true, m_pthCurrentPath);
+			var lnTo15 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo14.EmuX, lnTo14.EmuY, 4762, 17617, true, m_pthCurrentPath);
+			var lnTo16 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo15.EmuX, lnTo15.EmuY, 5667, 13937, true, m_pthCurrentPath);
 
-			var lnTo17 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo16.X, lnTo16.Y, 135, 14587, true, m_pthCurrentPath);
-			var lnTo18 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo17.X, lnTo17.Y, 3722, 11775, true, m_pthCurrentPath);
-			var lnTo19 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo18.X, lnTo18.Y, 0, 8615, true, m_pthCurrentPath);
+			var lnTo17 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo16.EmuX, lnTo16.EmuY, 135, 14587, true, m_pthCurrentPath);
+			var lnTo18 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo17.EmuX, lnTo17.EmuY, 3722, 11775, true, m_pthCurrentPath);
+			var lnTo19 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo18.EmuX, lnTo18.EmuY, 0, 8615, true, m_pthCurrentPath);
 
-			var lnTo20 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo19.X, lnTo19.Y, 4627, 7617, true, m_pthCurrentPath);
-			var lnTo21 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo20.X, lnTo20.Y, 370, 2295, true, m_pthCurrentPath);
+			var lnTo20 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo19.EmuX, lnTo19.EmuY, 4627, 7617, true, m_pthCurrentPath);
+			var lnTo21 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo20.EmuX, lnTo20.EmuY, 370, 2295, true, m_pthCurrentPath);
 
-			var lnTo22 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo21.X, lnTo21.Y, 7312, 6320, true, m_pthCurrentPath);
-			var lnTo23 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo22.X, lnTo22.Y, 8352, 2295, true, m_pthCurrentPath);
+			var lnTo22 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo21.EmuX, lnTo21.EmuY, 7312, 6320, true, m_pthCurrentPath);
+			var lnTo23 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo22.EmuX, lnTo22.EmuY, 8352, 2295, true, m_pthCurrentPath);
 
 
 			// Closing joins the last notch back to the start point, completing the final spike.

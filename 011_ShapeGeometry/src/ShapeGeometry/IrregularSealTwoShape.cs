@@ -24,7 +24,7 @@ namespace ShapeGeometry
 		{
 			this.m_shShape = oParent;
 			// Handles are cleared because this shape takes no adjust values.
-			oParent.AdjustValues.Handles.Clear();
+			oParent.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -50,47 +50,47 @@ namespace ShapeGeometry
 			// and the notch after it.
 			var moveTo = NorvoZo.Drawing.SVGHelper.MoveTo(11462, 4342, m_pthCurrentPath);
 
-			var lnTo = NorvoZo.Drawing.SVGHelper.LnTo(moveTo.X, moveTo.Y, 14790, 0, true, m_pthCurrentPath);
-			var lnTo2 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo.X, lnTo.Y, 14525, 5777, true, m_pthCurrentPath);
+			var lnTo = NorvoZo.Drawing.SVGHelper.LnTo(moveTo.EmuX, moveTo.EmuY, 14790, 0, true, m_pthCurrentPath);
+			var lnTo2 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo.EmuX, lnTo.EmuY, 14525, 5777, true, m_pthCurrentPath);
 
-			var lnTo3 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo2.X, lnTo2.Y, 18007, 3172, true, m_pthCurrentPath);
-			var lnTo4 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo3.X, lnTo3.Y, 16380, 6532, true, m_pthCurrentPath);
+			var lnTo3 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo2.EmuX, lnTo2.EmuY, 18007, 3172, true, m_pthCurrentPath);
+			var lnTo4 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo3.EmuX, lnTo3.EmuY, 16380, 6532, true, m_pthCurrentPath);
 
-			var lnTo5 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo4.X, lnTo4.Y, 21600, 6645, true, m_pthCurrentPath);
-			var lnTo6 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo5.X, lnTo5.Y, 16985, 9402, true, m_pthCurrentPath);
+			var lnTo5 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo4.EmuX, lnTo4.EmuY, 21600, 6645, true, m_pthCurrentPath);
+			var lnTo6 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo5.EmuX, lnTo5.EmuY, 16985, 9402, true, m_pthCurrentPath);
 
-			var lnTo7 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo6.X, lnTo6.Y, 18270, 11290, true, m_pthCurrentPath);
-			var lnTo8 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo7.X, lnTo7.Y, 16380, 12310, true, m_pthCurrentPath);
+			var lnTo7 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo6.EmuX, lnTo6.EmuY, 18270, 11290, true, m_pthCurrentPath);
+			var lnTo8 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo7.EmuX, lnTo7.EmuY, 16380, 12310, true, m_pthCurrentPath);
 
 
 
-			var lnTo9 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo8.X, lnTo8.Y, 18877, 15632, true, m_pthCurrentPath);
-			var lnTo10 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo9.X, lnTo9.Y, 14640, 14350, true, m_pthCurrentPath);
+			var lnTo9 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo8.EmuX, lnTo8.EmuY, 18877, 15632, true, m_pthCurrentPath);
+			var lnTo10 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo9.EmuX, lnTo9.EmuY, 14640, 14350, true, m_pthCurrentPath);
 
-			var lnTo11 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo10.X, lnTo10.Y, 14942, 17370, true, m_pthCurrentPath);
-			var lnTo12 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo11.X, lnTo11.Y, 12180, 15935, true, m_pthCurrentPath);
+			var lnTo11 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo10.EmuX, lnTo10.EmuY, 14942, 17370, true, m_pthCurrentPath);
+			var lnTo12 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo11.EmuX, lnTo11.EmuY, 12180, 15935, true, m_pthCurrentPath);
 
-			var lnTo13 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo12.X, lnTo12.Y, 11612, 18842, true, m_pthCurrentPath);
-			var lnTo14 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo13.X, lnTo13.Y, 9872, 17370, true, m_pthCurrentPath);
+			var lnTo13 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo12.EmuX, lnTo12.EmuY, 11612, 18842, true, m_pthCurrentPath);
+			var lnTo14 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo13.EmuX, lnTo13.EmuY, 9872, 17370, true, m_pthCurrentPath);
 
-			var lnTo15 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo14.X, lnTo14.Y, 8700, 19712, true, m_pthCurrentPath);
-			var lnTo16 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo15.X, lnTo15.Y, 7527, 18125, true, m_pthCurrentPath);
+			var lnTo15 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo14.EmuX, lnTo14.EmuY, 8700, 19712, true, m_pthCurrentPath);
+			var lnTo16 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo15.EmuX, lnTo15.EmuY, 7527, 18125, true, m_pthCurrentPath);
 
-			var lnTo17 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo16.X, lnTo16.Y, 4917, 21600, true, m_pthCurrentPath);
-			var lnTo18 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo17.X, lnTo17.Y, 4805, 18240, true, m_pthCurrentPath);
+			var lnTo17 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo16.EmuX, lnTo16.EmuY, 4917, 21600, true, m_pthCurrentPath);
+			var lnTo18 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo17.EmuX, lnTo17.EmuY, 4805, 18240, true, m_pthCurrentPath);
 
-			var lnTo19 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo18.X, lnTo18.Y, 1285, 17825, true, m_pthCurrentPath);
-			var lnTo20 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo19.X, lnTo19.Y, 3330, 15370, true, m_pthCurrentPath);
-			var lnTo21 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo20.X, lnTo20.Y, 0, 12877, true, m_pthCurrentPath);
+			var lnTo19 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo18.EmuX, lnTo18.EmuY, 1285, 17825, true, m_pthCurrentPath);
+			var lnTo20 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo19.EmuX, lnTo19.EmuY, 3330, 15370, true, m_pthCurrentPath);
+			var lnTo21 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo20.EmuX, lnTo20.EmuY, 0, 12877, true, m_pthCurrentPath);
 
-			var lnTo22 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo21.X, lnTo21.Y, 3935, 11592, true, m_pthCurrentPath);
-			var lnTo23 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo22.X, lnTo22.Y, 1172, 8270, true, m_pthCurrentPath);
+			var lnTo22 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo21.EmuX, lnTo21.EmuY, 3935, 11592, true, m_pthCurrentPath);
+			var lnTo23 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo22.EmuX, lnTo22.EmuY, 1172, 8270, true, m_pthCurrentPath);
 
-			var lnTo24 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo23.X, lnTo23.Y, 5372, 7817, true, m_pthCurrentPath);
-			var lnTo25 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo24.X, lnTo24.Y, 4502, 3625, true, m_pthCurrentPath);
+			var lnTo24 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo23.EmuX, lnTo23.EmuY, 5372, 7817, true, m_pthCurrentPath);
+			var lnTo25 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo24.EmuX, lnTo24.EmuY, 4502, 3625, true, m_pthCurrentPath);
 
-			var lnTo26 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo25.X, lnTo25.Y, 8550, 6382, true, m_pthCurrentPath);
-			var lnTo27 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo26.X, lnTo26.Y, 9722, 1887, true, m_pthCurrentPath);
+			var lnTo26 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo25.EmuX, lnTo25.EmuY, 8550, 6382, true, m_pthCurrentPath);
+			var lnTo27 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo26.EmuX, lnTo26.EmuY, 9722, 1887, true, m_pthCurrentPath);
 
 
 			// Closing from the last tip back to the start point finishes the outline.

@@ -20,7 +20,7 @@ namespace ShapeGeometry
             this.m_shShape = shShape;
 
             // Clearing handles makes the first CreatePaths call create the Adj handle.
-            shShape.GeometryData.AVLst.Clear();
+            shShape.Geometry.Content.Clear();
 
             // original formula
             this.adj = SVGHelper.FmlaLiteralValue(25000);
@@ -89,25 +89,25 @@ namespace ShapeGeometry
 			double y10 = SVGHelper.FmlaAddSubtract(b, 0, y9);
 
 			// add handle 1
-			if(this.m_shShape.GeometryData.AVLst.Count == 0)
+			if(this.m_shShape.Geometry.Content.Count == 0)
 			{
 				// Only a loaded style value for "adj" replaces the 25000 starting value.
-				double dDefaultValue = this.m_shShape.GeometryData.m_dtaStyles != null && this.m_shShape.GeometryData.m_dtaStyles.ContainsKey("adj") ? this.adj : 25000;
+				double dDefaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj") ? this.adj : 25000;
 
 				// The handle sits at (x1, t), the top-left vertex it controls.
 				AdjustObject adj1 = new RadialAdjustHandle(new PathPoint(x1 / 12700, t / 12700, false), "Adj", 0, y1, dDefaultValue, this.Shape, false);
                 // Reset value is always 25000 regardless of the loaded starting value.
                 adj1.DefaultValue = 25000;
-                this.m_shShape.GeometryData.AVLst.Add(adj1);
+                this.m_shShape.Geometry.Content.Add(adj1);
 			}
 			else
 			{
 				// only update point
-				this.m_shShape.GeometryData.AVLst[0].AdjustRectangle.Origin.pPos = new PathPoint(x1 / 12700, t / 12700, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(x1 / 12700, t / 12700, false);
 			}
 
 			// delete the loaded formulas
-			this.m_shShape.GeometryData.m_dtaStyles = null;
+			this.m_shShape.Geometry.Attributes = null;
 
 			// create path area
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);	
@@ -116,16 +116,16 @@ namespace ShapeGeometry
 			PathPoint spCurrent = SVGHelper.MoveTo(l, b, this.m_pthCurrentPath);
 			
 			// add connection point lines
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x1, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x1, 
                 t, true, this.m_pthCurrentPath);
 
 			// Top edge runs from x1 to r.
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, r, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, r, 
                 t, true, this.m_pthCurrentPath);
 
 			// With r = 100000 and x1 = 25000, x4 = 75000, so the bottom edge is shifted right by
 			// the same amount as the top edge.
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x4, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x4, 
                 b, true, this.m_pthCurrentPath);
 
 			// close the path

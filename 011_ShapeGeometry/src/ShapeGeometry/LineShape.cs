@@ -11,7 +11,7 @@ namespace ShapeGeometry
 		public LineShape(Shape shape)
 		{
 			m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -19,7 +19,7 @@ namespace ShapeGeometry
 			CreateBaseVariables(m_shShape);
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			PathPoint point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, b, true, m_pthCurrentPath);
 			// Not closed, so the path stays an open line.
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -55,7 +55,7 @@ namespace ShapeGeometry
         public MirroredArcBandShape(Shape shape)
         {
             this.m_shShape = shape;
-            shape.auh.pᜀ.Clear();
+            shape.Geometry.Content.Clear();
             this.adj1 = SVGHelper.FmlaLiteralValue(25000.0);
             this.adj2 = SVGHelper.FmlaLiteralValue(50000.0);
             this.adj3 = SVGHelper.FmlaLiteralValue(25000.0);
@@ -121,51 +121,51 @@ namespace ShapeGeometry
             PathPoint value2d;
             // Handles are created once and then only moved; their list order must match the
             // indexes 0, 1, 2 below.
-            if (this.m_shShape.auh.pᜀ.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
-                double value = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1")) 
+                double value = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1")) 
                     ? this.adj1 : 25000.0;
                 // Adj1 is radial and Adj3 rectangular here, the reverse of the arc band, because
                 // the axes are swapped.
                 AdjustObject object2 = new RadialAdjustHandle(new PathPoint(this.fmla_val23 / 12700.0, 
                     this.fmla_val30 / 12700.0, false), "Adj1", 0.0, this.fmla_val1, value, this.Shape, false);
                 object2.DefaultValue = 25000.0;
-                this.m_shShape.auh.pᜀ.ᜀ(object2);
-                value = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2")) 
+                this.m_shShape.Geometry.Content.Add(object2);
+                value = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2")) 
                     ? this.adj2 : 50000.0;
                 object2 = new RadialAdjustHandle(new PathPoint(this.fmla_val26 / 12700.0, this.t / 12700.0, 
                     false), "Adj2", 0.0, this.fmla_val0, value, this.Shape, true);
                 object2.DefaultValue = 50000.0;
-                this.m_shShape.auh.pᜀ.ᜀ(object2);
-                value = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3")) 
+                this.m_shShape.Geometry.Content.Add(object2);
+                value = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3")) 
                     ? this.adj3 : 25000.0;
                 object2 = new AdjustHandle(new PathPoint(this.r / 12700.0, this.fmla_val30 / 12700.0, false), 
                     "Adj3", 0.0, this.fmla_val13, value, this.Shape, false);
                 object2.DefaultValue = 25000.0;
-                this.m_shShape.auh.pᜀ.ᜀ(object2);
+                this.m_shShape.Geometry.Content.Add(object2);
             }
             else
             {
-                this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(this.fmla_val23 / 12700.0, 
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.fmla_val23 / 12700.0, 
                     this.fmla_val30 / 12700.0, false);
-                this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new PathPoint(this.fmla_val26 / 12700.0, 
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.fmla_val26 / 12700.0, 
                     this.t / 12700.0, false);
-                this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new PathPoint(this.r / 12700.0, 
+                this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(this.r / 12700.0, 
                     this.fmla_val30 / 12700.0, false);
             }
             // Dropped so later builds do not re-read loaded values.
-            this.m_shShape.auh.pᜁ = null;
+            this.m_shShape.Geometry.Attributes = null;
             this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
             value2d = SVGHelper.MoveTo(this.fmla_val29, this.t, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val27, this.fmla_val30, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val27, this.fmla_val30, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val23, this.fmla_val30, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val23, this.fmla_val30, 
                 true, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.fmla_val6, this.h, this.fmla_val39, this.fmla_val40, 
                 value2d, true, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.fmla_val6, this.h, this.fmla_val41, this.fmla_val37, 
                 value2d, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val26, this.fmla_val30, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val26, this.fmla_val30, 
                 true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
             SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -173,7 +173,7 @@ namespace ShapeGeometry
             value2d = SVGHelper.MoveTo(this.fmla_val6, this.b, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.fmla_val6, this.h, this.cd4, this.cd4, value2d, true, 
                 this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val3, this.t, true, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val3, this.t, true, 
                 this.m_pthCurrentPath);
             // The fixed -5400000 is minus a quarter turn in the 60000-per-degree angle unit,
             // closing the inner face back to its start.
@@ -186,21 +186,21 @@ namespace ShapeGeometry
             value2d = SVGHelper.MoveTo(this.fmla_val34, this.fmla_val33, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.fmla_val6, this.h, this.fmla_val41, this.fmla_val37, 
                 value2d, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val26, this.fmla_val30, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val26, this.fmla_val30, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val29, this.t, true, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val29, this.t, true, 
                 this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val27, this.fmla_val30, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val27, this.fmla_val30, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val23, this.fmla_val30, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val23, this.fmla_val30, 
                 true, this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.fmla_val6, this.h, this.fmla_val39, this.fmla_val31, 
                 value2d, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val6, this.b, true, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val6, this.b, true, 
                 this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.fmla_val6, this.h, this.cd4, this.cd4, value2d, 
                 true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val3, this.t, true, 
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val3, this.t, true, 
                 this.m_pthCurrentPath);
             value2d = SVGHelper.ArcTo(this.fmla_val6, this.h, this.cd2, -5400000.0, value2d, 
                 true, this.m_pthCurrentPath);

@@ -37,7 +37,7 @@ namespace ShapeGeometry
             m_shShape = Shape;
 
             // clear preset guides
-            Shape.AdjustData.Handles.Clear();
+            Shape.Geometry.Content.Clear();
             
             // add preset guides
 			adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(4653);
@@ -108,28 +108,28 @@ namespace ShapeGeometry
             App.Geometry.PathPoint ipt1;
 
             // check whether adjust values exist - or create new ones
-            if (m_shShape.AdjustData.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 NorvoZo.Drawing.AdjustObject AdBox;
                 // A stored adj guide wins over the default. Otherwise the handle starts at 4653,
                 // the same as the preset default.
-                double valueStr = m_shShape.AdjustData.Guides != null && m_shShape.AdjustData.Guides.ContainsKey("adj") ? adj : 4653; 
+                double valueStr = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj") ? adj : 4653; 
                 // Positions are stored in EMU and divided by 12700 to give points for the handle
                 // anchor.
                 AdBox = new App.Geometry.AdjustHandle(
                     new App.Geometry.PathPoint(hc / 12700, mouthMidY / 12700, false),
                     "Adj", -4653, 4653, valueStr, Shape, false);
                 AdBox.DefaultValue = 4653;
-                m_shShape.AdjustData.Handles.Add(AdBox);
+                m_shShape.Geometry.Content.Add(AdBox);
             }
             else
             {
                 // Handles[0] is assumed to be this shape's single handle, created on an earlier
                 // call.
-                m_shShape.AdjustData.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(hc / 12700, mouthMidY / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(hc / 12700, mouthMidY / 12700, false);
             }
             // remove guides
-            m_shShape.AdjustData.Guides = null;
+            m_shShape.Geometry.Attributes = null;
 
             // ArcRect
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);

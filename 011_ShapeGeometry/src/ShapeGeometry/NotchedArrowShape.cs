@@ -19,7 +19,7 @@ namespace ShapeGeometry
 		public NotchedArrowShape(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.AdjustData.Handles.Clear();
+			shape.Geometry.Content.Clear();
 			adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 			adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 			SetLoadedAvLstValues(shape);
@@ -44,10 +44,10 @@ namespace ShapeGeometry
 			headOffset = NorvoZo.Drawing.SVGHelper.FmlaMultiplyDivide(shaftLeftX, headLength, wd2);
 			textBottomY = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(headTopY, headOffset, 0.0);
 			App.Geometry.PathPoint point;
-			if (m_shShape.AdjustData.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject handle;
-				if (m_shShape.AdjustData.LoadedValues != null && m_shShape.AdjustData.LoadedValues.ContainsKey("adj1"))
+				if (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1"))
 				{
 					double value = adj1;
 					handle = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(shaftLeftX / 12700.0, t / 12700.0, false), "Adj1", 0.0, 100000.0, value, Shape, true);
@@ -58,8 +58,8 @@ namespace ShapeGeometry
 					handle = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(shaftLeftX / 12700.0, t / 12700.0, false), "Adj1", 0.0, 100000.0, value, Shape, true);
 				}
 				handle.DefaultValue = 50000.0;
-				m_shShape.AdjustData.Handles.AddHandle(handle);
-				if (m_shShape.AdjustData.LoadedValues != null && m_shShape.AdjustData.LoadedValues.ContainsKey("adj2"))
+				m_shShape.Geometry.Content.Add(handle);
+				if (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2"))
 				{
 					double value = adj2;
 					// The handle's upper limit is the computed maxHeadAdjust, not a constant, so
@@ -72,24 +72,24 @@ namespace ShapeGeometry
 					handle = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(l / 12700.0, headTopY / 12700.0, false), "Adj2", 0.0, maxHeadAdjust, value, Shape, true);
 				}
 				handle.DefaultValue = 50000.0;
-				m_shShape.AdjustData.Handles.AddHandle(handle);
+				m_shShape.Geometry.Content.Add(handle);
 			}
 			else
 			{
-				m_shShape.AdjustData.Handles[0].AdjustRectangle.Bounds.Position = new App.Geometry.PathPoint(shaftLeftX / 12700.0, t / 12700.0, false);
-				m_shShape.AdjustData.Handles[1].AdjustRectangle.Bounds.Position = new App.Geometry.PathPoint(l / 12700.0, headTopY / 12700.0, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(shaftLeftX / 12700.0, t / 12700.0, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(l / 12700.0, headTopY / 12700.0, false);
 			}
-			m_shShape.AdjustData.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, global::App.Geometry.AdjustKind.Fifth);
 			// Traced clockwise: left head corner, up the shaft, across the top, down, right head
 			// corner, then to the point at bottom centre.
 			point = NorvoZo.Drawing.SVGHelper.MoveTo(l, headTopY, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, shaftLeftX, headTopY, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, shaftLeftX, t, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, shaftRightX, t, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, shaftRightX, headTopY, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, r, headTopY, true, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, hc, b, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, shaftLeftX, headTopY, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, shaftLeftX, t, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, shaftRightX, t, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, shaftRightX, headTopY, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, r, headTopY, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, hc, b, true, m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -16,7 +16,7 @@ namespace ShapeGeometry
 			m_shShape = shShape;
 			// The shape's previous path data is cleared here, so building this geometry replaces
 			// whatever was stored before.
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -29,12 +29,12 @@ namespace ShapeGeometry
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			
             PathPoint pt2 = SVGHelper.MoveTo(0, 38100, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 12700, 0, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 63500, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 12700, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 63500, 0, true, m_pthCurrentPath);
             // The arc continues from the point reached by the last line, so this call must stay
             // after the lines that lead to it.
             pt2 = SVGHelper.ArcTo(12700, 38100, _3cd4, cd2, pt2, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 12700, 76200, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 12700, 76200, true, m_pthCurrentPath);
             
             SVGHelper.Close(m_pthCurrentPath);
 

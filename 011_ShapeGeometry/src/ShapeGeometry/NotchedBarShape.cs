@@ -20,7 +20,7 @@ namespace ShapeGeometry
 		{
 			this.m_shShape = oShape;
 			// Clear list precisely, so no AdjustValues come through, if previously set on Shape
-			oShape.AdjustValues.Handles.Clear();
+			oShape.Geometry.Content.Clear();
 			// Both adjusts default to 50000, half the range, before any loaded values are applied.
 			adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000);
 			adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000);
@@ -46,20 +46,20 @@ namespace ShapeGeometry
 			insetLength = NorvoZo.Drawing.SVGHelper.FmlaMultiplyDivide(shaftTop, headLength, hd2);
 			insetStart = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(headEnd, 0, insetLength);
 
-			if (m_shShape.AdjustValues.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				// Loaded values are used only when the file supplied them; otherwise both handles
 				// start at 50000.
-				double initialValue = m_shShape.AdjustValues.LoadedValues != null && m_shShape.AdjustValues.LoadedValues.ContainsKey("adj1") ? adj1 : 50000;
+				double initialValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 50000;
 				NorvoZo.Drawing.AdjustObject avMin =
 					new App.Geometry.AdjustHandle(
 					new App.Geometry.PathPoint(r / 12700, shaftTop / 12700, false),
 					"Adj1", 0, 100000, initialValue,
 					Shape, true);
 				avMin.DefaultValue = 50000;
-				m_shShape.AdjustValues.Handles.AddHandle(avMin);
+				m_shShape.Geometry.Content.Add(avMin);
 
-				initialValue = m_shShape.AdjustValues.LoadedValues != null && m_shShape.AdjustValues.LoadedValues.ContainsKey("adj2") ? adj2 : 50000;
+				initialValue = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 50000;
 				// The head handle's upper bound is maxHeadAdjust, so it depends on the aspect
 				// ratio when the handle is created.
 				NorvoZo.Drawing.AdjustObject avMax =
@@ -68,30 +68,30 @@ namespace ShapeGeometry
 					"Adj2", 0, this.maxHeadAdjust, initialValue,
 					Shape, false);
 				avMax.DefaultValue = 50000;
-				m_shShape.AdjustValues.Handles.AddHandle(avMax);
+				m_shShape.Geometry.Content.Add(avMax);
 			}
 			else
 			{
 				// Handle order is fixed: index 0 is the shaft handle and index 1 the head handle,
 				// matching the order they were added.
-				m_shShape.AdjustValues.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700, shaftTop / 12700, false);
-				m_shShape.AdjustValues.Handles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(headEnd / 12700, t / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700, shaftTop / 12700, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(headEnd / 12700, t / 12700, false);
 			}
 
 			// Loaded values are dropped after the first build, so later builds always use adj1 and
 			// adj2.
-			m_shShape.AdjustValues.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			// The outline runs from the arrow tip at the left middle, around the head and shaft,
 			// and closes back at the tip.
 			var moveTo = NorvoZo.Drawing.SVGHelper.MoveTo(l, vc, m_pthCurrentPath);
-			var lnTo2 = NorvoZo.Drawing.SVGHelper.LnTo(moveTo.X, moveTo.Y, headEnd, t, true, m_pthCurrentPath);
-			var lnTo3 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo2.X, lnTo2.Y, headEnd, shaftTop, true, m_pthCurrentPath);
-			var lnTo4 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo3.X, lnTo3.Y, r, shaftTop, true, m_pthCurrentPath);
-			var lnTo5 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo4.X, lnTo4.Y, r, shaftBottom, true, m_pthCurrentPath);
-			var lnTo6 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo5.X, lnTo5.Y, headEnd, shaftBottom, true, m_pthCurrentPath);
-			var lnTo7 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo6.X, lnTo6.Y, headEnd, b, true, m_pthCurrentPath);
+			var lnTo2 = NorvoZo.Drawing.SVGHelper.LnTo(moveTo.EmuX, moveTo.EmuY, headEnd, t, true, m_pthCurrentPath);
+			var lnTo3 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo2.EmuX, lnTo2.EmuY, headEnd, shaftTop, true, m_pthCurrentPath);
+			var lnTo4 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo3.EmuX, lnTo3.EmuY, r, shaftTop, true, m_pthCurrentPath);
+			var lnTo5 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo4.EmuX, lnTo4.EmuY, r, shaftBottom, true, m_pthCurrentPath);
+			var lnTo6 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo5.EmuX, lnTo5.EmuY, headEnd, shaftBottom, true, m_pthCurrentPath);
+			var lnTo7 = NorvoZo.Drawing.SVGHelper.LnTo(lnTo6.EmuX, lnTo6.EmuY, headEnd, b, true, m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath); NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 		}
 	}

@@ -17,7 +17,7 @@ namespace ShapeGeometry
 
 			// Set the defaults
 			m_shShape = shape;
-			shape.AdjustInfo.Handles.Clear();			 			
+			shape.Geometry.Content.Clear();			 			
 
 			// Adjustment values
 			adj1 = SVGHelper.FmlaLiteralValue(-20833);
@@ -82,12 +82,12 @@ namespace ShapeGeometry
 
 			// Handles[0] and Handles[1] must already exist in this order when the list is not
 			// empty.
-			if (m_shShape.AdjustInfo.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				double dbl = 0.0f;
 				try
 				{
-					if (m_shShape.AdjustInfo.AvLst.ContainsKey("adj1"))
+					if (m_shShape.Geometry.Attributes.ContainsKey("adj1"))
 						dbl = adj1;
 					else
 						dbl = -20833;
@@ -97,11 +97,11 @@ namespace ShapeGeometry
 				AdjustObject adjustObject = new RadialAdjustHandle(new PathPoint(f13 / 12700, f14 / 12700, false),
 				"Adj1", -2147483647, 2147483647, dbl, Shape, false);
 				adjustObject.DefaultValue = -20833;
-				m_shShape.AdjustInfo.Handles.AddHandle(adjustObject);
+				m_shShape.Geometry.Content.Add(adjustObject);
 
 				try
 				{
-					if (m_shShape.AdjustInfo.AvLst.ContainsKey("adj2"))
+					if (m_shShape.Geometry.Attributes.ContainsKey("adj2"))
 						dbl = adj2;
 					else
 						dbl = 62500;
@@ -111,40 +111,40 @@ namespace ShapeGeometry
 				adjustObject = new AdjustHandle(new PathPoint(f13 / 12700, f14 / 12700, false),
 				"Adj2", -2147483647, 2147483647, dbl, Shape, false);
 				adjustObject.DefaultValue = 62500;
-				m_shShape.AdjustInfo.Handles.AddHandle(adjustObject);
+				m_shShape.Geometry.Content.Add(adjustObject);
 			}
 			else
 			{
-				m_shShape.AdjustInfo.Handles[0].AdjustRectangle.Bounds.Location =
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
 				new PathPoint(f13 / 12700, f14 / 12700, false);
 
-				m_shShape.AdjustInfo.Handles[1].AdjustRectangle.Bounds.Location =
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position =
 				new PathPoint(f13 / 12700, f14 / 12700, false);
 			}
 
             // reset the av lst parameters
-            m_shShape.AdjustInfo.AvLst = null;
+            m_shShape.Geometry.Attributes = null;
 
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			PathPoint pt1;
 			// The outline runs clockwise from top-left with one notch per side; each notch is a
 			// triangle whose apex is either the tip or a point on the edge.
 			pt1 = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f23, t, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f32, f40, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f24, t, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, r, t, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, r, f27, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f34, f42Mod, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, r, f28, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, r, b, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f24, b, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f36, f44Mod, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f23, b, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, l, b, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, l, f28, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, f30, f38, true, m_pthCurrentPath);
-			pt1 = SVGHelper.LnTo(pt1.X, pt1.Y, l, f27, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f23, t, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f32, f40, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f24, t, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, r, t, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, r, f27, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f34, f42Mod, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, r, f28, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, r, b, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f24, b, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f36, f44Mod, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f23, b, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, l, b, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, l, f28, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, f30, f38, true, m_pthCurrentPath);
+			pt1 = SVGHelper.LnTo(pt1.EmuX, pt1.EmuY, l, f27, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

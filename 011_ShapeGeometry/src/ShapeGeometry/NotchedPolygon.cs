@@ -14,7 +14,7 @@ namespace ShapeGeometry
     {
       this.m_shShape = shape;
       // Handles are rebuilt lazily in CreatePaths, which adds them only while this list is empty.
-      shape.auh.CustomAdjustValues.Clear();
+      shape.Geometry.Content.Clear();
       this.adj1 = SVGHelper.FmlaLiteralValue(25000.0);  
       this.adj2 = SVGHelper.FmlaLiteralValue(25000.0);  
       this.adj3 = SVGHelper.FmlaLiteralValue(25000.0);  
@@ -45,27 +45,27 @@ namespace ShapeGeometry
       double d15 = SVGHelper.FmlaAddDivide(d13, this.b, 2.0);
       double d16 = SVGHelper.FmlaAddDivide(d4, this.b, 2.0);
       PathPoint point;
-      if (this.m_shShape.auh.CustomAdjustValues.Count == 0)
+      if (this.m_shShape.Geometry.Content.Count == 0)
       {
         // Positions are divided by 12700 to turn the same units into handle coordinates: 1270000 /
         // 12700 = 100.
         PathPoint p = new PathPoint(this.l / 12700.0, d13 / 12700.0, false);
         // Only an adjust value read from the loaded definitions is kept; otherwise the handle
         // starts at the default.
-        double d17 = this.m_shShape.auh.spdefs != null && this.m_shShape.auh.spdefs.ContainsKey("adj1") ? this.adj1 : 25000.0;
-        this.m_shShape.auh.CustomAdjustValues.Add((AdjustObject) new AdjustHandle(p, "Adj1", 0.0, 50000.0, d17, this.Shape, true)
+        double d17 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 25000.0;
+        this.m_shShape.Geometry.Content.Add((AdjustObject) new AdjustHandle(p, "Adj1", 0.0, 50000.0, d17, this.Shape, true)
         {
           DefaultValue = 25000.0
         });
         p = new PathPoint(d6 / 12700.0, this.t / 12700.0, false);
-        d17 = this.m_shShape.auh.spdefs != null && this.m_shShape.auh.spdefs.ContainsKey("adj2") ? this.adj2 : 25000.0;
-        this.m_shShape.auh.CustomAdjustValues.Add((AdjustObject) new RadialAdjustHandle(p, "Adj2", 0.0, 50000.0, d17, this.Shape, true)
+        d17 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 25000.0;
+        this.m_shShape.Geometry.Content.Add((AdjustObject) new RadialAdjustHandle(p, "Adj2", 0.0, 50000.0, d17, this.Shape, true)
         {
           DefaultValue = 25000.0
         });
         p = new PathPoint(d10 / 12700.0, d4 / 12700.0, false);
-        d17 = this.m_shShape.auh.spdefs != null && this.m_shShape.auh.spdefs.ContainsKey("adj3") ? this.adj3 : 25000.0;
-        this.m_shShape.auh.CustomAdjustValues.Add((AdjustObject) new AdjustHandle(p, "Adj3", 0.0, 50000.0, d17, this.Shape, false)
+        d17 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 25000.0;
+        this.m_shShape.Geometry.Content.Add((AdjustObject) new AdjustHandle(p, "Adj3", 0.0, 50000.0, d17, this.Shape, false)
         {
           DefaultValue = 25000.0
         });
@@ -74,22 +74,22 @@ namespace ShapeGeometry
       {
         // The update path relies on the handles having been added in the order Adj1, Adj2, Adj3
         // above.
-        this.m_shShape.auh.CustomAdjustValues[0].AdjustRectangle.Location.pos = new PathPoint(this.l / 12700.0, d13 / 12700.0, false);
-        this.m_shShape.auh.CustomAdjustValues[1].AdjustRectangle.Location.pos = new PathPoint(d6 / 12700.0, this.t / 12700.0, false);
-        this.m_shShape.auh.CustomAdjustValues[2].AdjustRectangle.Location.pos = new PathPoint(d10 / 12700.0, d4 / 12700.0, false);
+        this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.l / 12700.0, d13 / 12700.0, false);
+        this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(d6 / 12700.0, this.t / 12700.0, false);
+        this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(d10 / 12700.0, d4 / 12700.0, false);
       }
       // Cleared after the first build, so later rebuilds no longer look up the loaded values.
-      this.m_shShape.auh.spdefs = (Dictionary<string, string>) null;
+      this.m_shShape.Geometry.Attributes = (Dictionary<string, string>) null;
       this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath((ShapeObjectSVG) this, true, AdjustKind.Fifth);
       PathPoint location1 = SVGHelper.MoveTo(this.l, d13, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(location1.X, location1.Y, d10, d13, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d10, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d6, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d8, this.t, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.r, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d11, d4, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, d11, this.b, true, this.m_pthCurrentPath);
-      point = SVGHelper.LnTo(point.X, point.Y, this.l, this.b, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(location1.EmuX, location1.EmuY, d10, d13, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d10, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d6, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d8, this.t, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.r, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d11, d4, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, d11, this.b, true, this.m_pthCurrentPath);
+      point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
       SVGHelper.Close(this.m_pthCurrentPath);
       SVGHelper.PathEnd(this.m_pthCurrentPath);
     }

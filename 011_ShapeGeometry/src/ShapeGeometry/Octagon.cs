@@ -18,7 +18,7 @@ namespace ShapeGeometry
             this.m_shShape = shShape;
 
             // An empty handle list forces CreatePaths to build both handles on first run.
-            shShape.GeometryData.AVLst.Clear();
+            shShape.Geometry.Content.Clear();
 
             // original formula
             this.adj1 = SVGHelper.FmlaLiteralValue(50000);
@@ -66,35 +66,35 @@ namespace ShapeGeometry
 			double x3 = SVGHelper.FmlaAddSubtract(r, 0, g7);
 
 			// add handles
-			if(this.m_shShape.GeometryData.AVLst.Count == 0)
+			if(this.m_shShape.Geometry.Content.Count == 0)
 			{
 				// A loaded adj1 style seeds the handle start; otherwise it starts at 50000.
-				double dDefaultValue = this.m_shShape.GeometryData.m_dtaStyles != null && this.m_shShape.GeometryData.m_dtaStyles.ContainsKey("adj1") ? this.adj1 : 50000;
+				double dDefaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 50000;
 
 				// The first handle sits on the right edge at y2, so dragging it changes the upper
 				// y level.
 				AdjustObject adj = new AdjustHandle(new PathPoint(r / 12700, y2 / 12700, false), "Adj1", 0, 100000, dDefaultValue, this.Shape, true);
                 adj.DefaultValue = 50000;
-                this.m_shShape.GeometryData.AVLst.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 
-				dDefaultValue = this.m_shShape.GeometryData.m_dtaStyles != null && this.m_shShape.GeometryData.m_dtaStyles.ContainsKey("adj2") ? this.adj2 : 50000;
+				dDefaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 50000;
 
 				// The second handle's range y1 grows with the width-to-short-side ratio, matching
 				// pin2's bound.
 				adj = new RadialAdjustHandle(new PathPoint(x2 / 12700, t / 12700, false), "Adj2", 0, y1, dDefaultValue, this.Shape, true);
                 adj.DefaultValue = 50000;
-                this.m_shShape.GeometryData.AVLst.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 			}
 			else
 			{
 				// update handles
-                this.m_shShape.GeometryData.AVLst[0].AdjustRectangle.Origin.pPos = new PathPoint(r / 12700, y2 / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(r / 12700, y2 / 12700, false);
                 // Index 1 must be the adj2 handle, as added second in the creation branch.
-                this.m_shShape.GeometryData.AVLst[1].AdjustRectangle.Origin.pPos = new PathPoint(x2 / 12700, t / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, t / 12700, false);
 			}
 
 			// delete the loaded formulas
-			this.m_shShape.GeometryData.m_dtaStyles = null;
+			this.m_shShape.Geometry.Attributes = null;
 
 			// create path area
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);	
@@ -103,28 +103,28 @@ namespace ShapeGeometry
 			PathPoint spCurrent = SVGHelper.MoveTo(l, y2, this.m_pthCurrentPath);
 			
 			// The outline first runs along y2 from the left edge to x2.
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x2, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x2, 
                 y2, true, this.m_pthCurrentPath);
 
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x2, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x2, 
                 t, true, this.m_pthCurrentPath);
 
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, r, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, r, 
                 vc, true, this.m_pthCurrentPath);
 
             // Line from the right point (r, vc) down to (x2, b), mirroring the upper diagonal.
-            spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x2, 
+            spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x2, 
                 b, true, this.m_pthCurrentPath);
 			
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x2, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x2, 
                 y3, true, this.m_pthCurrentPath);
 
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, l, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, l, 
                 y3, true, this.m_pthCurrentPath);
 
 			// The final point (g7, vc) lies inside the left edge by g7 = x1*a2/hd2 before Close
 			// returns to (l, y2).
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, g7, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, g7, 
                 vc, true, this.m_pthCurrentPath);	
 			
 			// close the path

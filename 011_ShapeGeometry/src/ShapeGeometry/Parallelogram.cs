@@ -25,7 +25,7 @@ namespace ShapeGeometry
             m_shShape = Shape;
 
             // clear preset guides
-            Shape.AdjustData.Handles.Clear();
+            Shape.Geometry.Content.Clear();
             
             // add preset guides
 			adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(16667);
@@ -74,33 +74,33 @@ namespace ShapeGeometry
             App.Geometry.PathPoint ipt1;
 
             // check whether adjust values exist - or create new ones
-            if (m_shShape.AdjustData.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 NorvoZo.Drawing.AdjustObject AdBox;
-                double valueStr = m_shShape.AdjustData.Guides != null && m_shShape.AdjustData.Guides.ContainsKey("adj1") ? adj1 : 16667; 
+                double valueStr = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 16667; 
                 // Index 0 is the top handle and index 1 is the bottom handle. The else branch
                 // depends on this order.
                 AdBox = new App.Geometry.RadialAdjustHandle(
                     new App.Geometry.PathPoint(topCornerRight / 12700, t / 12700, false),
                     "Adj1", 0, 50000, valueStr, Shape, true);
                 AdBox.DefaultValue = 16667;
-                m_shShape.AdjustData.Handles.Add(AdBox);
+                m_shShape.Geometry.Content.Add(AdBox);
             	
             	// adj2 defaults to 0, so the bottom corners start square.
-            	valueStr = m_shShape.AdjustData.Guides != null && m_shShape.AdjustData.Guides.ContainsKey("adj2") ? adj2 : 0; 
+            	valueStr = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 0; 
                 AdBox = new App.Geometry.RadialAdjustHandle(
                     new App.Geometry.PathPoint(bottomCorner / 12700, b / 12700, false),
                     "Adj2", 0, 50000, valueStr, Shape, false);
                 AdBox.DefaultValue = 0;
-                m_shShape.AdjustData.Handles.Add(AdBox);
+                m_shShape.Geometry.Content.Add(AdBox);
             }
             else
             {
-                m_shShape.AdjustData.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(topCornerRight / 12700, t / 12700, false);
-                m_shShape.AdjustData.Handles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(bottomCorner / 12700, b / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(topCornerRight / 12700, t / 12700, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(bottomCorner / 12700, b / 12700, false);
             }
             // remove guides
-            m_shShape.AdjustData.Guides = null;
+            m_shShape.Geometry.Attributes = null;
 
             // Custom Shape
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
@@ -109,19 +109,19 @@ namespace ShapeGeometry
             // topCorner or bottomCorner.
             ipt1 = NorvoZo.Drawing.SVGHelper.MoveTo(topCorner, t, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, topCornerRight, t, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, topCornerRight, t, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, topCorner, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, topCorner, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, bottomCornerY, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, bottomCornerY, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, bottomCornerRight, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, bottomCornerRight, b, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, bottomCorner, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, bottomCorner, b, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, bottomCornerY, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, bottomCornerY, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, topCorner, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, topCorner, true, m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 

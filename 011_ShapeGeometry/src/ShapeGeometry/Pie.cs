@@ -19,7 +19,7 @@ namespace ShapeGeometry
             m_shShape = Shape;
 
             // clear preset guides
-            Shape.AdjustData.Handles.Clear();
+            Shape.Geometry.Content.Clear();
             
             // add preset guides
 			adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(16667);
@@ -54,32 +54,32 @@ namespace ShapeGeometry
             App.Geometry.PathPoint ipt1;
 
             // check whether adjust values exist - or create new ones
-            if (m_shShape.AdjustData.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 NorvoZo.Drawing.AdjustObject AdBox;
-                double valueStr = m_shShape.AdjustData.Guides != null && m_shShape.AdjustData.Guides.ContainsKey("adj1") ? adj1 : 16667; 
+                double valueStr = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 16667; 
                 // Index 0 is the round-corner handle and index 1 is the cut handle. Repositioning
                 // in the else branch relies on this order.
                 AdBox = new App.Geometry.RadialAdjustHandle(
                     new App.Geometry.PathPoint(roundRadius / 12700, t / 12700, false),
                     "Adj1", 0, 50000, valueStr, Shape, false);
                 AdBox.DefaultValue = 16667;
-                m_shShape.AdjustData.Handles.Add(AdBox);
+                m_shShape.Geometry.Content.Add(AdBox);
             	
-            	valueStr = m_shShape.AdjustData.Guides != null && m_shShape.AdjustData.Guides.ContainsKey("adj2") ? adj2 : 16667; 
+            	valueStr = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 16667; 
                 AdBox = new App.Geometry.RadialAdjustHandle(
                     new App.Geometry.PathPoint(snipLeft / 12700, t / 12700, false),
                     "Adj2", 0, 50000, valueStr, Shape, true);
                 AdBox.DefaultValue = 16667;
-                m_shShape.AdjustData.Handles.Add(AdBox);
+                m_shShape.Geometry.Content.Add(AdBox);
             }
             else
             {
-                m_shShape.AdjustData.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(roundRadius / 12700, t / 12700, false);
-                m_shShape.AdjustData.Handles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(snipLeft / 12700, t / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(roundRadius / 12700, t / 12700, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(snipLeft / 12700, t / 12700, false);
             }
             // remove guides
-            m_shShape.AdjustData.Guides = null;
+            m_shShape.Geometry.Attributes = null;
 
             // Custom Shape
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
@@ -88,15 +88,15 @@ namespace ShapeGeometry
             // point.
             ipt1 = NorvoZo.Drawing.SVGHelper.MoveTo(roundRadius, t, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, snipLeft, t, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, snipLeft, t, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, snipSize, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, snipSize, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, b, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, b, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, roundRadius, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, roundRadius, true, m_pthCurrentPath);
 
             // The arc starts at 180° (cd2) and sweeps 90° (cd4) clockwise, from the left edge up
             // to the top edge.

@@ -59,7 +59,7 @@ namespace ShapeGeometry
         public PieShape(Shape shShape)
         {
             this.m_shShape = shShape;
-            shShape.auh.pᜀ.Clear();
+            shShape.Geometry.Content.Clear();
             this.adj1 = SVGHelper.FmlaLiteralValue(1.62E+07);
             this.adj2 = SVGHelper.FmlaLiteralValue(0D);            
             this.SetLoadedAvLstValues(shShape);
@@ -128,38 +128,38 @@ namespace ShapeGeometry
             // Handles are built only on the first layout. Later layouts only move the existing
             // ones, so their order here (start, then end) must match the indexes used in the else
             // branch.
-            if (this.m_shShape.auh.pᜀ.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject aoAdjust;
                 // A value loaded for this handle wins. Otherwise the handle starts at the default.
-                double acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1") ? this.adj1 : 1.62E+07;
+                double acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 1.62E+07;
                 
                 // Handle positions are divided by 12700 to convert shape units into points.
                 aoAdjust = new App.Geometry.ShapeAdjustment(new App.Geometry.PathPoint((double)startX / 12700, (double)startY / 12700, false), "Adj1", 0, 21599999D, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 1.62E+07;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
 
-                acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2") ? this.adj2 : 0D;
+                acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 0D;
                 aoAdjust = new App.Geometry.ShapeAdjustment(new App.Geometry.PathPoint((double)endX / 12700, (double)endY / 12700, false), "Adj2", 0, 21599999D, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 0D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
-                this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)startX / 12700, (double)startY / 12700, false);
-                this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)endX / 12700, (double)endY / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)startX / 12700, (double)startY / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)endX / 12700, (double)endY / 12700, false);
             }
 
             // The loaded values are dropped once the handles exist, so later layouts use the live
             // handle values instead.
-            this.m_shShape.auh.pᜁ = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             // The first path is the filled wedge: an arc from the start point, then a line back to
             // the centre, then closed.
             this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
             App.Geometry.PathPoint docWithLine = SVGHelper.MoveTo(startX, startY, this.m_pthCurrentPath);
             docWithLine = SVGHelper.ArcTo(this.wd2, this.hd2, this.startAngle, this.sweepAngle, docWithLine, true, this.m_pthCurrentPath); 
-            docWithLine = SVGHelper.LnTo(docWithLine.pᜁ, docWithLine.pᜂ, this.hc, this.vc, true, this.m_pthCurrentPath);
+            docWithLine = SVGHelper.LnTo(docWithLine.EmuX, docWithLine.EmuY, this.hc, this.vc, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
             SVGHelper.PathEnd(this.m_pthCurrentPath);
             // The second path repeats only the arc, so the outline has no radial edges.

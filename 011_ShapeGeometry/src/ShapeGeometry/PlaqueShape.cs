@@ -11,7 +11,7 @@ namespace ShapeGeometry
             : base()
         {
             m_shShape = shShape;
-            shShape.ShapeData.AdjustableValues.Clear();
+            shShape.Geometry.Content.Clear();
             adj1 = SVGHelper.FmlaLiteralValue(18515.0);
             adj2 = SVGHelper.FmlaLiteralValue(18515.0);
             adj3 = SVGHelper.FmlaLiteralValue(18515.0);
@@ -102,52 +102,52 @@ namespace ShapeGeometry
             #region | UPDATE ADJUST RECTANGLES |
             // Handles are built only once. Later calls only move the existing handles, so the
             // index order 0..3 here must match the else branch.
-            if (m_shShape.ShapeData.AdjustableValues.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 double dAdjust1;
                 // A stored adj1 is used only when the loaded list named it; otherwise the default
                 // is used. AvLst is cleared below, so this applies only to the first build.
-                dAdjust1 = m_shShape.ShapeData.AvLst != null ? m_shShape.ShapeData.AvLst.ContainsKey("adj1") ? adj1 : 18515.0 : 18515.0;
+                dAdjust1 = m_shShape.Geometry.Attributes != null ? m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 18515.0 : 18515.0;
                 AdjustObject adjObj1 = new RadialAdjustHandle(
                     new PathPoint(sdx3 / 12700.0, dy2 / 12700.0, false),
                     "Adj1", 0.0, maxAdj1, dAdjust1, Shape, true);
                 adjObj1.DefaultValue = 18515.0;
-                m_shShape.ShapeData.AdjustableValues.Add(adjObj1);
+                m_shShape.Geometry.Content.Add(adjObj1);
 
                 double dAdjust2;
-                dAdjust2 = m_shShape.ShapeData.AvLst != null ? m_shShape.ShapeData.AvLst.ContainsKey("adj2") ? adj2 : 18515.0 : 18515.0;
+                dAdjust2 = m_shShape.Geometry.Attributes != null ? m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 18515.0 : 18515.0;
                 AdjustObject adjObj2 = new RadialAdjustHandle(
                     new PathPoint(sdx1 / 12700.0, t / 12700.0, false),
                     "Adj2", 0.0, 50000.0, dAdjust2, Shape, true);
                 adjObj2.DefaultValue = 18515.0;
-                m_shShape.ShapeData.AdjustableValues.Add(adjObj2);
+                m_shShape.Geometry.Content.Add(adjObj2);
 
                 double dAdjust3;
-                dAdjust3 = m_shShape.ShapeData.AvLst != null ? m_shShape.ShapeData.AvLst.ContainsKey("adj3") ? adj3 : 18515.0 : 18515.0;
+                dAdjust3 = m_shShape.Geometry.Attributes != null ? m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : 18515.0 : 18515.0;
                 AdjustObject adjObj3 = new AdjustHandle(
                     new PathPoint(r / 12700.0, dy2 / 12700.0, false),
                     "Adj3", 0.0, y2, dAdjust3, Shape, false);
                 adjObj3.DefaultValue = 18515.0;
-                m_shShape.ShapeData.AdjustableValues.Add(adjObj3);
+                m_shShape.Geometry.Content.Add(adjObj3);
 
                 double dAdjust4;
-                dAdjust4 = m_shShape.ShapeData.AvLst != null ? m_shShape.ShapeData.AvLst.ContainsKey("adj4") ? adj4 : 48123.0 : 48123.0;
+                dAdjust4 = m_shShape.Geometry.Attributes != null ? m_shShape.Geometry.Attributes.ContainsKey("adj4") ? adj4 : 48123.0 : 48123.0;
                 AdjustObject adjObj4 = new AdjustHandle(
                     new PathPoint(l / 12700.0, sdy3 / 12700.0, false),
                     "Adj4", aval2, y3, dAdjust4, Shape, true);
                 adjObj4.DefaultValue = 48123.0;
-                m_shShape.ShapeData.AdjustableValues.Add(adjObj4);
+                m_shShape.Geometry.Content.Add(adjObj4);
             }
             else
             {
-                m_shShape.ShapeData.AdjustableValues[0].AdjustRectangle.Handle.Position = new PathPoint(sdx3 / 12700.0, dy2 / 12700.0, false);
-                m_shShape.ShapeData.AdjustableValues[1].AdjustRectangle.Handle.Position = new PathPoint(sdx1 / 12700.0, t / 12700.0, false);
-                m_shShape.ShapeData.AdjustableValues[2].AdjustRectangle.Handle.Position = new PathPoint(r / 12700.0, dy2 / 12700.0, false);
-                m_shShape.ShapeData.AdjustableValues[3].AdjustRectangle.Handle.Position = new PathPoint(l / 12700.0, sdy3 / 12700.0, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(sdx3 / 12700.0, dy2 / 12700.0, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(sdx1 / 12700.0, t / 12700.0, false);
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(r / 12700.0, dy2 / 12700.0, false);
+                m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new PathPoint(l / 12700.0, sdy3 / 12700.0, false);
             }
             // The loaded values have now been applied. Clearing them keeps later calls from
             // treating them as newly loaded.
-            m_shShape.ShapeData.AvLst = null;
+            m_shShape.Geometry.Attributes = null;
             #endregion
             #region | CREATE THE GEOMETRY PATHS |
             // The outline runs clockwise from the left tip through the top, right and bottom
@@ -156,37 +156,37 @@ namespace ShapeGeometry
 
             PathPoint pntTemp;
             pntTemp = SVGHelper.MoveTo(l, vc, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, dy2, sdy4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, dy2, dy4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x3, dy4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x3, sdy3, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx3, sdy3, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx3, dy2, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx1, dy2, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, hc, t, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx2, dy2, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx5, dy2, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx5, sdy3, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x4, sdy3, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x4, dy4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, dy4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, sdy4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, r, vc, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, sdy3_6, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x2, dx5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x4, dx5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x4, sdy3_4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx5, sdy3_4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx5, sdy3_2, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx2, sdy3_2, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, hc, b, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx1, sdy3_2, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx3, sdy3_2, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, sdx3, sdy3_4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x3, sdy3_4, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, x3, dx5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, dy2, dx5, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, dy2, sdy3_6, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, dy2, sdy4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, dy2, dy4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x3, dy4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x3, sdy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx3, sdy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx3, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx1, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, hc, t, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx2, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx5, dy2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx5, sdy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x4, sdy3, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x4, dy4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, dy4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, sdy4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, r, vc, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, sdy3_6, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x2, dx5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x4, dx5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x4, sdy3_4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx5, sdy3_4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx5, sdy3_2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx2, sdy3_2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, hc, b, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx1, sdy3_2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx3, sdy3_2, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, sdx3, sdy3_4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x3, sdy3_4, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, x3, dx5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, dy2, dx5, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, dy2, sdy3_6, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
             #endregion

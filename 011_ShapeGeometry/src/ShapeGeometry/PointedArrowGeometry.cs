@@ -24,7 +24,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear adjust handles
-            shShape.AdjustData.Handles.Clear();
+            shShape.Geometry.Content.Clear();
 
             // set default value
             adj1 = SVGHelper.FmlaLiteralValue(50000);
@@ -62,42 +62,42 @@ namespace ShapeGeometry
 
             // Handles are built once and then only moved; their order must match the indexes
             // below.
-            if (m_shShape.AdjustData.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
-                double aflAdj = this.m_shShape.AdjustData.LoadedValues != null && this.m_shShape.AdjustData.LoadedValues.ContainsKey("adj1") ? this.adj1 : 50000;
+                double aflAdj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 50000;
                 adj = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(l / 12700, y1 / 12700, false),
                     "Adj1", 0, 100000, aflAdj, this.Shape, true);
                 adj.DefaultValue = 50000;
-                this.m_shShape.AdjustData.Handles.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 
-                aflAdj = this.m_shShape.AdjustData.LoadedValues != null && this.m_shShape.AdjustData.LoadedValues.ContainsKey("adj2") ? this.adj2 : 50000;
+                aflAdj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 50000;
                 // The Adj2 handle's range uses the same size-dependent limit as the pin above.
                 adj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(x1 / 12700, t / 12700, false),
                     "Adj2", 0, this.maxAdj2, aflAdj, this.Shape, true);
                 adj.DefaultValue = 50000;
-                this.m_shShape.AdjustData.Handles.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
             }
             else
             {
-                this.m_shShape.AdjustData.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(l / 12700, y1 / 12700, false);
-                this.m_shShape.AdjustData.Handles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x1 / 12700, t / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(l / 12700, y1 / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x1 / 12700, t / 12700, false);
             }
             #endregion
 
             // discard loaded avlist values
-            this.m_shShape.AdjustData.LoadedValues = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
             // Traces the shaft top, then the head's upper barb, tip at (r, vc), lower barb and
             // shaft bottom.
             var l2 = SVGHelper.MoveTo(this.l, y1, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x1, y1, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x1, t, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, r, vc, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x1, b, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x1, y2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, this.l, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x1, y1, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x1, t, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, r, vc, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x1, b, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x1, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, this.l, y2, true, this.m_pthCurrentPath);
 
             SVGHelper.Close(m_pthCurrentPath);
 

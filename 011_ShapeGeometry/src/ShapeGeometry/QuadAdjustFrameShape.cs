@@ -33,7 +33,7 @@ namespace ShapeGeometry
 
             // Emptying the list ensures that the first CreatePaths call builds all four handles
             // from scratch.
-            shape.Geometry.AdjustValues.Clear();
+            shape.Geometry.Content.Clear();
 
             this.adj1 = SVGHelper.FmlaLiteralValue(18750);
             // The negative x defaults put the leader at negative x, and adj3 above 100000 makes
@@ -57,11 +57,11 @@ namespace ShapeGeometry
 
             PathPoint cursorPositions;
 
-            if (this.m_shShape.Geometry.AdjustValues.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 double dDefaultValue;
 
-                dDefaultValue = (this.m_shShape.Geometry.SVGFormula != null && this.m_shShape.Geometry.SVGFormula.ContainsKey("adj2")) ? this.adj2 : -8333;
+                dDefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? this.adj2 : -8333;
                 // Adj2 is added first as a radial handle at the start point, then Adj1 at the same
                 // point. The limits of plus and minus 2147483647 leave the values practically
                 // unbounded, so an end may lie far outside the frame.
@@ -69,54 +69,54 @@ namespace ShapeGeometry
                 // DefaultValue always receives the literal, even when a loaded value became the
                 // handle's current value.
                 adjValue.DefaultValue = -8333;
-                this.m_shShape.Geometry.AdjustValues.Add(adjValue);
+                this.m_shShape.Geometry.Content.Add(adjValue);
 
-                dDefaultValue = (this.m_shShape.Geometry.SVGFormula != null && this.m_shShape.Geometry.SVGFormula.ContainsKey("adj1")) ? this.adj1 : 18750;
+                dDefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? this.adj1 : 18750;
                 adjValue = new AdjustHandle(new PathPoint(this.dx1 / 12700.0, this.dy1 / 12700.0, false), "Adj1", -2147483647, 2147483647, dDefaultValue, this.Shape, false);
                 adjValue.DefaultValue = 18750;
-                this.m_shShape.Geometry.AdjustValues.Add(adjValue);
+                this.m_shShape.Geometry.Content.Add(adjValue);
 
-                dDefaultValue = (this.m_shShape.Geometry.SVGFormula != null && this.m_shShape.Geometry.SVGFormula.ContainsKey("adj4")) ? this.adj4 : -38333;
+                dDefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj4")) ? this.adj4 : -38333;
                 adjValue = new RadialAdjustHandle(new PathPoint(this.dx2 / 12700.0, this.dy2 / 12700.0, false), "Adj4", -2147483647, 2147483647, dDefaultValue, this.Shape, false);
                 adjValue.DefaultValue = -38333;
-                this.m_shShape.Geometry.AdjustValues.Add(adjValue);
+                this.m_shShape.Geometry.Content.Add(adjValue);
 
-                dDefaultValue = (this.m_shShape.Geometry.SVGFormula != null && this.m_shShape.Geometry.SVGFormula.ContainsKey("adj3")) ? this.adj3 : 112500;
+                dDefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3")) ? this.adj3 : 112500;
                 adjValue = new AdjustHandle(new PathPoint(this.dx2 / 12700.0, this.dy2 / 12700.0, false), "Adj3", -2147483647, 2147483647, dDefaultValue, this.Shape, false);
                 adjValue.DefaultValue = 112500;
-                this.m_shShape.Geometry.AdjustValues.Add(adjValue);
+                this.m_shShape.Geometry.Content.Add(adjValue);
             }
             else
             {
                 // The indexes follow the creation order above: 0 is Adj2, 1 is Adj1, 2 is Adj4 and
                 // 3 is Adj3. Adding or reordering handles means changing both blocks together.
-                this.m_shShape.Geometry.AdjustValues[0].AdjustRectangle.XAdjust.Value = new PathPoint(this.dx1 / 12700.0, this.dy1 / 12700.0, false);
-                this.m_shShape.Geometry.AdjustValues[1].AdjustRectangle.XAdjust.Value = new PathPoint(this.dx1 / 12700.0, this.dy1 / 12700.0, false);
-                this.m_shShape.Geometry.AdjustValues[2].AdjustRectangle.XAdjust.Value = new PathPoint(this.dx2 / 12700.0, this.dy2 / 12700.0, false);
-                this.m_shShape.Geometry.AdjustValues[3].AdjustRectangle.XAdjust.Value = new PathPoint(this.dx2 / 12700.0, this.dy2 / 12700.0, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.dx1 / 12700.0, this.dy1 / 12700.0, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.dx1 / 12700.0, this.dy1 / 12700.0, false);
+                this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(this.dx2 / 12700.0, this.dy2 / 12700.0, false);
+                this.m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new PathPoint(this.dx2 / 12700.0, this.dy2 / 12700.0, false);
             }
 
             // After this, loaded keys are no longer consulted, so the ContainsKey checks matter
             // only on the first call.
-            this.m_shShape.Geometry.SVGFormula = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             // Path 1
 
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Outline);
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
             cursorPositions = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, r, t, true, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, r, b, true, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, l, b, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, r, t, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, r, b, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
             // Path 2
 
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fill);
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             // dx1 and dy1 are used as coordinates exactly as computed, with no l or t added, and
             // the line is left open.
             cursorPositions = SVGHelper.MoveTo(dx1, dy1, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, dx2, dy2, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, dx2, dy2, true, m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
         }
     }

@@ -12,7 +12,7 @@ namespace ShapeGeometry
         {
             m_shShape = shaShape;
 
-            shaShape.auh.pᜀ.Clear();
+            shaShape.Geometry.Content.Clear();
         }
 
         internal override void CreatePaths()

@@ -47,7 +47,7 @@ namespace ShapeGeometry
 		{
 			m_shShape = _shShape;
 
-			_shShape.Adjustments.Handles.Clear();
+			_shShape.Geometry.Content.Clear();
 
 			adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(37500.0);
 
@@ -101,54 +101,54 @@ namespace ShapeGeometry
 			// to the depth.
 			this.handleY = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(vc,0.0,this.innerHeight);
 			// The handle is created once. Later rebuilds only reposition it.
-			if (m_shShape.Adjustments.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject aoEdit1;
 				// A stored "adj" value is preferred over the literal default, and only when it was
 				// actually loaded.
-				double adjValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj") ? adj : 37500.0);
+				double adjValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj") ? adj : 37500.0);
 				aoEdit1 = new AdjustHandle(new PathPoint(hc/12700.0,this.handleY/12700.0,false), "Adj", 0.0, 50000.0, adjValue, Shape, true);
 				aoEdit1.DefaultValue = 37500.0;
-				m_shShape.Adjustments.Handles.Add(aoEdit1);
+				m_shShape.Geometry.Content.Add(aoEdit1);
 			}
 			else
 			{
 				// Uses the same divisor as the creation branch so the handle follows the
 				// recomputed inner radius.
-				m_shShape.Adjustments.Handles[0].AdjustRectangle.Value.Point1 = new PathPoint(hc/12700.0,this.handleY/12700.0,false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(hc/12700.0,this.handleY/12700.0,false);
 			}
 			// Dropped after the first use so that later rebuilds take adj from the live value.
-			m_shShape.Adjustments.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this,true,App.Geometry.AdjustKind.Fifth);
 			// Starts at the left edge and walks clockwise, alternating outer and inner points: 12
 			// of each. Changing the order breaks the alternation and makes the outline
 			// self-intersect.
 			PathPoint pt1 = NorvoZo.Drawing.SVGHelper.MoveTo(l,vc,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX1,this.innerY3,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX1,hd4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX2,this.innerY2,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,wd4,this.outerY1,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX3,this.innerY1,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,hc,t,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX4,this.innerY1,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX3,this.outerY1,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX5,this.innerY2,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX4,hd4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX6,this.innerY3,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,r,vc,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX6,this.innerY4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX4,this.outerY3,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX5,this.innerY5,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX3,this.outerY4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX4,this.innerY6,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,hc,b,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX3,this.innerY6,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,wd4,this.outerY4,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX2,this.innerY5,true,m_pthCurrentPath);
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.outerX1,this.outerY3,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX1,this.innerY3,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX1,hd4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX2,this.innerY2,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,wd4,this.outerY1,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX3,this.innerY1,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,hc,t,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX4,this.innerY1,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX3,this.outerY1,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX5,this.innerY2,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX4,hd4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX6,this.innerY3,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,r,vc,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX6,this.innerY4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX4,this.outerY3,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX5,this.innerY5,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX3,this.outerY4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX4,this.innerY6,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,hc,b,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX3,this.innerY6,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,wd4,this.outerY4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX2,this.innerY5,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.outerX1,this.outerY3,true,m_pthCurrentPath);
 			// The final inner point is just below the left axis. Close returns to the starting
 			// point at (l, vc).
-			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.X,pt1.Y,this.innerX1,this.innerY4,true,m_pthCurrentPath);
+			pt1 = NorvoZo.Drawing.SVGHelper.LnTo(pt1.EmuX,pt1.EmuY,this.innerX1,this.innerY4,true,m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -15,7 +15,7 @@ namespace ShapeGeometry
         {
             m_shShape = shShape;
             // Handles left over from a previous preset are removed so none appear on this shape.
-            shShape.ShapeData.AdjustableValues.Clear();
+            shShape.Geometry.Content.Clear();
 
         }
 
@@ -29,9 +29,9 @@ namespace ShapeGeometry
             PathPoint pntTemp;
             // The outline runs clockwise from the top-left corner; Close adds the left edge.
             pntTemp = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, r, t, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, r, b, true, m_pthCurrentPath);
-            pntTemp = SVGHelper.LnTo(pntTemp.X, pntTemp.Y, l, b, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, r, t, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, r, b, true, m_pthCurrentPath);
+            pntTemp = SVGHelper.LnTo(pntTemp.EmuX, pntTemp.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
             #endregion

@@ -18,7 +18,7 @@ namespace ShapeGeometry
 		public Round2SameRectanglePath(NorvoZo.Drawing.Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 			// Defaults: tip offset of -20833/100000 of the width from centre, 62500/100000 of the
 			// height from centre, corner radius 16667/100000 of the short side.
 			adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-20833);
@@ -92,32 +92,32 @@ namespace ShapeGeometry
 
 			// Handles are created once; later rebuilds only move the existing two handles to the
 			// new tip.
-			if (m_shShape.auh.pᜀ.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject avAdvanced;
 				// A loaded adj value is used only when the loaded list names it; otherwise the
 				// handle starts at the default.
-				double adj = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj1")) ? adj1 : -20833;
+				double adj = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : -20833;
 				// Dividing by 12700 turns EMU into points. Both handles share the tip point.
 				avAdvanced = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(tipX / 12700, tipY / 12700, false), "Adj1", -Int32.MaxValue, Int32.MaxValue,
 					adj, Shape, false);
 				avAdvanced.DefaultValue = -20833;
-				m_shShape.auh.pᜀ.ᜀ(avAdvanced);
-				adj = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj2")) ? adj2 : 62500;
+				m_shShape.Geometry.Content.Add(avAdvanced);
+				adj = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : 62500;
 				avAdvanced = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(tipX / 12700, tipY / 12700, false), "Adj2", -Int32.MaxValue, Int32.MaxValue,
 					adj, Shape, false);
 				avAdvanced.DefaultValue = 62500;
-				m_shShape.auh.pᜀ.ᜀ(avAdvanced);
+				m_shShape.Geometry.Content.Add(avAdvanced);
 			}
 			else
 			{
-				m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = 
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = 
 					new App.Geometry.PathPoint(tipX / 12700, tipY / 12700, false);
-				m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = 
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = 
 					new App.Geometry.PathPoint(tipX / 12700, tipY / 12700, false);
 			}
 			// Cleared so loaded values are read only on the first build.
-			m_shShape.auh.pᜁ = null;
+			m_shShape.Geometry.Attributes = null;
 			
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			// Path runs clockwise from the top-left corner, with each side passing through its
@@ -126,41 +126,41 @@ namespace ShapeGeometry
 				l, cornerRadius, m_pthCurrentPath);
 			ptMove = NorvoZo.Drawing.SVGHelper.ArcTo(cornerRadius, cornerRadius, cd2, cd4,
 				ptMove, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				wedgeLeftX, t, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				topTipX, topTipY, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				wedgeRightX, t, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				rightArcX, t, true, m_pthCurrentPath);
 			ptMove = NorvoZo.Drawing.SVGHelper.ArcTo(cornerRadius, cornerRadius, _3cd4, cd4, 
 				ptMove, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				r, wedgeTopY, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				rightTipX, rightTipY, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				r, wedgeBottomY, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				r, bottomArcY, true, m_pthCurrentPath);
 			ptMove = NorvoZo.Drawing.SVGHelper.ArcTo(cornerRadius, cornerRadius, 0, cd4,
 				ptMove, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				wedgeRightX, b, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				bottomTipX, bottomTipY, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				wedgeLeftX, b, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				cornerRadius, b, true, m_pthCurrentPath);
 			ptMove = NorvoZo.Drawing.SVGHelper.ArcTo(cornerRadius, cornerRadius, cd4, cd4, 
 				ptMove, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				l, wedgeBottomY, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				leftTipX, leftTipY, true, m_pthCurrentPath);
-			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.pᜁ, ptMove.pᜂ,
+			ptMove = NorvoZo.Drawing.SVGHelper.LnTo(ptMove.EmuX, ptMove.EmuY,
 				l, wedgeTopY, true, m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);

@@ -20,7 +20,7 @@ namespace ShapeGeometry {
         public RoundedCornerShape(NorvoZo.Drawing.Shape shape)
         {
             m_shShape = shape;
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
          
         }
         
@@ -50,19 +50,19 @@ namespace ShapeGeometry {
             current = NorvoZo.Drawing.SVGHelper.ArcTo(ssd6, ssd6, cd2, cd4,
                 current, true, m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, x2, t, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, x2, t, true,
                 m_pthCurrentPath);
 
             current = NorvoZo.Drawing.SVGHelper.ArcTo(ssd6, ssd6, _3cd4, cd4,
                 current, true, m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, r, y2, true,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, r, y2, true,
                 m_pthCurrentPath);
 
             current = NorvoZo.Drawing.SVGHelper.ArcTo(ssd6, ssd6, 0, cd4,
                 current, true, m_pthCurrentPath);
 
-            current = NorvoZo.Drawing.SVGHelper.LnTo(current.X, current.Y, ssd6, b,
+            current = NorvoZo.Drawing.SVGHelper.LnTo(current.EmuX, current.EmuY, ssd6, b,
                  true, m_pthCurrentPath);
 
             current = NorvoZo.Drawing.SVGHelper.ArcTo(ssd6, ssd6, cd4, cd4,

@@ -35,7 +35,7 @@ namespace ShapeGeometry
 
             // Emptying the list here guarantees that the first CreatePaths call takes the branch
             // that builds the handle.
-            shape.Geometry.AdjustValues.Clear();
+            shape.Geometry.Content.Clear();
 
             this.adj = SVGHelper.FmlaLiteralValue(16667);
 
@@ -59,56 +59,56 @@ namespace ShapeGeometry
 
             // Only the first call after construction sees an empty list and creates the handle;
             // later calls keep the existing handle and only move it to (l, x1), divided by 12700.
-            if (this.m_shShape.Geometry.AdjustValues.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 double dDefaultValue;
 
                 // A value loaded under the key adj wins over the literal default, so this check
                 // must run before SVGFormula is cleared below.
-                dDefaultValue = (this.m_shShape.Geometry.SVGFormula != null && this.m_shShape.Geometry.SVGFormula.ContainsKey("adj")) ? this.adj : 16667;
+                dDefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj")) ? this.adj : 16667;
                 AdjustObject adjValue = new AdjustHandle(new PathPoint(this.l / 12700.0, this.x1 / 12700.0, false), "Adj", 0, 50000, dDefaultValue, this.Shape, false);
                 adjValue.DefaultValue = 16667;
-                this.m_shShape.Geometry.AdjustValues.Add(adjValue);
+                this.m_shShape.Geometry.Content.Add(adjValue);
             }
             else
             {
-                this.m_shShape.Geometry.AdjustValues[0].AdjustRectangle.XAdjust.Value = new PathPoint(this.l / 12700.0, this.x1 / 12700.0, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.l / 12700.0, this.x1 / 12700.0, false);
             }
 
             // Once SVGFormula is null, later calls never consult loaded keys; they reach the else
             // branch instead.
-            this.m_shShape.Geometry.SVGFormula = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             // Path 1
 
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Outline);
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
             // Starting at (l, x1), this path puts an x1-radius arc before each straight edge along
             // the top, right and bottom, then closes back to the start, giving a full rounded
             // rectangle.
             cursorPositions = SVGHelper.MoveTo(l, this.x1, m_pthCurrentPath);
             cursorPositions = SVGHelper.ArcTo(this.x1, this.x1, cd2, cd4, cursorPositions, true, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, this.x2, t, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, this.x2, t, true, m_pthCurrentPath);
             cursorPositions = SVGHelper.ArcTo(this.x1, this.x1, _3cd4, cd4, cursorPositions, true, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, r, this.y2, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, r, this.y2, true, m_pthCurrentPath);
             cursorPositions = SVGHelper.ArcTo(this.x1, this.x1, 0, cd4, cursorPositions, true, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, this.x1, b, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, this.x1, b, true, m_pthCurrentPath);
             cursorPositions = SVGHelper.ArcTo(this.x1, this.x1, cd4, cd4, cursorPositions, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
 
             // Path 2
 
-            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fill);
+            m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             // Traces the left bracket from (x1, b) up around the top-left corner. PathEndAndMoveTo
             // then jumps to (x2, t), so the right bracket is a separate open stroke with nothing
             // drawn across the top or bottom.
             cursorPositions = SVGHelper.MoveTo(this.x1, b, m_pthCurrentPath);
             cursorPositions = SVGHelper.ArcTo(this.x1, this.x1, cd4, cd4, cursorPositions, true, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, l, this.x1, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, l, this.x1, true, m_pthCurrentPath);
             cursorPositions = SVGHelper.ArcTo(this.x1, this.x1, cd2, cd4, cursorPositions, true, m_pthCurrentPath);
             cursorPositions = SVGHelper.PathEndAndMoveTo(this.x2, t, m_pthCurrentPath);
             cursorPositions = SVGHelper.ArcTo(this.x1, this.x1, _3cd4, cd4, cursorPositions, true, m_pthCurrentPath);
-            cursorPositions = SVGHelper.LnTo(cursorPositions.TwipsX, cursorPositions.TwipsY, r, this.y2, true, m_pthCurrentPath);
+            cursorPositions = SVGHelper.LnTo(cursorPositions.EmuX, cursorPositions.EmuY, r, this.y2, true, m_pthCurrentPath);
             cursorPositions = SVGHelper.ArcTo(this.x1, this.x1, 0, cd4, cursorPositions, true, m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
         }

@@ -219,7 +219,7 @@ namespace ShapeGeometry
 		{
 			this.m_shShape = a;
 
-			this.m_shShape.auh.pᜀ.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
 			// Setting all adjusting values in a first-time generated shape
 
@@ -442,47 +442,47 @@ namespace ShapeGeometry
 			textBottom = SVGHelper.FmlaAddSubtract(this.vc, textSinY, (double)0f);
 
 
-			if (this.m_shShape.auh.pᜀ.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject adjust;
-				double adjustValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2") ? adj2 : (double)-1142319f;
+				double adjustValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : (double)-1142319f;
 				adjust = new ShapeAdjustment(new PathPoint(tipX / (double)12700f, tipY / (double)12700f, false), "Adj2", maxArrowAngle, (double)0f, adjustValue, this.Shape, false);
 				adjust.DefaultValue = (double)-1142319f;
-				this.m_shShape.auh.pᜀ.ᜀ(adjust);
-				adjustValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj4") ? adj4 : (double)10800000f;
+				this.m_shShape.Geometry.Content.Add(adjust);
+				adjustValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj4") ? adj4 : (double)10800000f;
 				adjust = new ShapeAdjustment(new PathPoint(startOuterX / (double)12700f, startOuterY / (double)12700f, false), "Adj4", (double)0f, (double)21599999, adjustValue, this.Shape, false);
 				adjust.DefaultValue = (double)10800000f;
-				this.m_shShape.auh.pᜀ.ᜀ(adjust);
-				adjustValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1") ? adj1 : (double)12500f;
+				this.m_shShape.Geometry.Content.Add(adjust);
+				adjustValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : (double)12500f;
 				adjust = new AdjustAngle(new PathPoint(outerIntersectX / (double)12700f, outerIntersectY / (double)12700f, false), "Adj1", (double)0f, maxAdj1, adjustValue, this.Shape, false);
 				adjust.DefaultValue = (double)12500f;
-				this.m_shShape.auh.pᜀ.ᜀ(adjust);
-				adjustValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3") ? adj3 : (double)1142319f;
+				this.m_shShape.Geometry.Content.Add(adjust);
+				adjustValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : (double)1142319f;
 				adjust = new ShapeAdjustment(new PathPoint(outerIntersectX / (double)12700f, outerIntersectY / (double)12700f, false), "Adj3", (double)0f, (double)21599999, adjustValue, this.Shape, false);
 				adjust.DefaultValue = (double)1142319f;
-				this.m_shShape.auh.pᜀ.ᜀ(adjust);
-				adjustValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj5") ? adj5 : (double)12500f;
+				this.m_shShape.Geometry.Content.Add(adjust);
+				adjustValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj5") ? adj5 : (double)12500f;
 				adjust = new AdjustAngle(new PathPoint(headInnerX / (double)12700f, headInnerY / (double)12700f, false), "Adj5", (double)0f, (double)25000f, adjustValue, this.Shape, true);
 				adjust.DefaultValue = (double)12500f;
-				this.m_shShape.auh.pᜀ.ᜀ(adjust);
+				this.m_shShape.Geometry.Content.Add(adjust);
 			}
 			else
 			{
-				this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(tipX / (double)12700f, tipY / (double)12700f, false);
-				this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new PathPoint(startOuterX / (double)12700f, startOuterY / (double)12700f, false);
-				this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new PathPoint(outerIntersectX / (double)12700f, outerIntersectY / (double)12700f, false);
-				this.m_shShape.auh.pᜀ[3].AdjustRectangle.pᜀ.pᜊ = new PathPoint(outerIntersectX / (double)12700f, outerIntersectY / (double)12700f, false);
-				this.m_shShape.auh.pᜀ[4].AdjustRectangle.pᜀ.pᜊ = new PathPoint(headInnerX / (double)12700f, headInnerY / (double)12700f, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(tipX / (double)12700f, tipY / (double)12700f, false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(startOuterX / (double)12700f, startOuterY / (double)12700f, false);
+				this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(outerIntersectX / (double)12700f, outerIntersectY / (double)12700f, false);
+				this.m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new PathPoint(outerIntersectX / (double)12700f, outerIntersectY / (double)12700f, false);
+				this.m_shShape.Geometry.Content[4].AdjustRectangle.Anchor.Position = new PathPoint(headInnerX / (double)12700f, headInnerY / (double)12700f, false);
 			}
-			this.m_shShape.auh.pᜁ = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			PathPoint point = SVGHelper.MoveTo(startOuterX, startOuterY, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, startInnerX, startInnerY, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, startInnerX, startInnerY, true, this.m_pthCurrentPath);
 			point = SVGHelper.ArcTo(innerRadiusX, innerRadiusY, innerArcStart, innerArcSweep, point, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, headInnerCornerX, headInnerCornerY, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, tipX, tipY, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, headOuterCornerX, headOuterCornerY, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, outerIntersectX, outerIntersectY, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, headInnerCornerX, headInnerCornerY, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, tipX, tipY, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, headOuterCornerX, headOuterCornerY, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, outerIntersectX, outerIntersectY, true, this.m_pthCurrentPath);
 			point = SVGHelper.ArcTo(outerRadiusX, outerRadiusY, outerArcStart, outerArcSweep, point, true, this.m_pthCurrentPath);
 			SVGHelper.Close(this.m_pthCurrentPath);
 			SVGHelper.PathEnd(this.m_pthCurrentPath);

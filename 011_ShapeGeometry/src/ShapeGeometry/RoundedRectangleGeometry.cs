@@ -38,7 +38,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear adjust handles
-            shShape.AdjustData.Handles.Clear();
+            shShape.Geometry.Content.Clear();
 
             // set default value
             adj1 = SVGHelper.FmlaLiteralValue(16667);
@@ -103,32 +103,32 @@ namespace ShapeGeometry
 
             // Handles are created once; later calls only move their anchors, which relies on the
             // order Adj1 then Adj2.
-            if (m_shShape.AdjustData.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 // A saved value wins over the default only when the loaded list holds that key.
-                double aflAdj = this.m_shShape.AdjustData.LoadedValues != null && this.m_shShape.AdjustData.LoadedValues.ContainsKey("adj1") ? this.adj1 : 16667;
+                double aflAdj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 16667;
                 // Positions are in EMU and divided by 12700 to give points for the handle anchor.
                 adj = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(hc / 12700, y2 / 12700, false),
                     "Adj1", 0, 33333, aflAdj, this.Shape, true);
                 adj.DefaultValue = 16667;
-                this.m_shShape.AdjustData.Handles.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 
-                aflAdj = this.m_shShape.AdjustData.LoadedValues != null && this.m_shShape.AdjustData.LoadedValues.ContainsKey("adj2") ? this.adj2 : 50000;
+                aflAdj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 50000;
                 adj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(x2 / 12700, b / 12700, false),
                     "Adj2", 25000, 75000, aflAdj, this.Shape, true);
                 adj.DefaultValue = 50000;
-                this.m_shShape.AdjustData.Handles.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
             }
             else
             {
-                this.m_shShape.AdjustData.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(hc / 12700, y2 / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(hc / 12700, y2 / 12700, false);
                 // Index 1 must remain the Adj2 handle added second above.
-                this.m_shShape.AdjustData.Handles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x2 / 12700, b / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x2 / 12700, b / 12700, false);
             }
             #endregion
 
             // discard loaded avlist values
-            this.m_shShape.AdjustData.LoadedValues = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             // First path: the filled outline of band and ends, without stroke.
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
@@ -136,28 +136,28 @@ namespace ShapeGeometry
             // start
             var l2 = SVGHelper.MoveTo(l, b, this.m_pthCurrentPath);
 
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x4, b, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x4, b, true, this.m_pthCurrentPath);
             // Curls at the bottom of the band draw the ends tucked under the band.
             l2 = SVGHelper.ArcTo(wd32, arcRadius, cd4, -10800000, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x3, y1, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x3, y1, true, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, cd4, cd2, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x8, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x8, y2, true, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, _3cd4, cd2, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x7, y1, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x7, y1, true, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, _3cd4, -10800000, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, r, b, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, r, b, true, this.m_pthCurrentPath);
 
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x10, y3, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, r, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x9, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x9, arcRadius, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x10, y3, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, r, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x9, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x9, arcRadius, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.ArcTo(wd32, arcRadius, 0, -5400000, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x3, t, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x3, t, true, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, _3cd4, -5400000, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x2, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, l, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, wd8, y3, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x2, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, l, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, wd8, y3, true, this.m_pthCurrentPath);
 
 
             SVGHelper.Close(m_pthCurrentPath);
@@ -169,16 +169,16 @@ namespace ShapeGeometry
 
             l2 = SVGHelper.MoveTo(x5, y6, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, 0, -5400000, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x3, y1, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x3, y1, true, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, cd4, cd2, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x5, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x5, y2, true, this.m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             l2 = SVGHelper.MoveTo(x6, y6, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, cd2, cd4, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x8, y1, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x8, y1, true, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, cd4, -10800000, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x6, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x6, y2, true, this.m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);
@@ -190,30 +190,30 @@ namespace ShapeGeometry
 
             l2 = SVGHelper.MoveTo(l, b, this.m_pthCurrentPath);
 
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, wd8, y3, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, l, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x2, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x2, arcRadius, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, wd8, y3, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, l, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x2, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x2, arcRadius, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.ArcTo(wd32, arcRadius, cd2, cd4, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x8, t, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x8, t, true, this.m_pthCurrentPath);
             l2 = SVGHelper.ArcTo(wd32, arcRadius, _3cd4, cd4, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x9, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x9, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, r, y4, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x10, y3, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, r, b, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x7, b, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x9, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x9, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, r, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x10, y3, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, r, b, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x7, b, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.ArcTo(wd32, arcRadius, cd4, cd2, l2, true, this.m_pthCurrentPath);
 
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x8, y1, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x8, y1, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.ArcTo(wd32, arcRadius, cd4, -10800000, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x3, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x3, y2, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.ArcTo(wd32, arcRadius, _3cd4, -10800000, l2, true, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x4, y1, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x4, y1, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.ArcTo(wd32, arcRadius, _3cd4, cd2, l2, true, this.m_pthCurrentPath);
 
@@ -222,16 +222,16 @@ namespace ShapeGeometry
             // Each PathEndAndMoveTo starts a separate open stroke, so these fold edges do not join
             // the closed outline.
             l2 = SVGHelper.PathEndAndMoveTo(x5, y2, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x5, y6, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x5, y6, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.PathEndAndMoveTo(x6, y6, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x6, y2, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x6, y2, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.PathEndAndMoveTo(x2, y7, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x2, y4, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x2, y4, true, this.m_pthCurrentPath);
 
             l2 = SVGHelper.PathEndAndMoveTo(x9, y4, this.m_pthCurrentPath);
-            l2 = SVGHelper.LnTo(l2.X, l2.Y, x9, y7, true, this.m_pthCurrentPath);
+            l2 = SVGHelper.LnTo(l2.EmuX, l2.EmuY, x9, y7, true, this.m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);
         }

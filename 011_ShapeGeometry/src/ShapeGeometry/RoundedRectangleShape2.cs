@@ -24,7 +24,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear the adjust handles so they are re-created when the paths are created
-            shShape.Adjustments.Handles.Clear();
+            shShape.Geometry.Content.Clear();
 
             // setup the adjustment values
             adj = SVGHelper.FmlaLiteralValue(16667);
@@ -59,24 +59,24 @@ namespace ShapeGeometry
             App.Geometry.PathPoint ptStart;
             // Handles are built once after the constructor cleared them; later passes only move
             // the marker.
-            if (m_shShape.Adjustments.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject aoAdjust;
-                double xDefValue = (m_shShape.Adjustments.LoadedValues != null && m_shShape.Adjustments.LoadedValues.ContainsKey("adj")) ? adj : (double)16667;
+                double xDefValue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj")) ? adj : (double)16667;
                 // The handle moves along the top edge at x equal to the radius.
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(((this.x1) / 12700), (t / 12700), false), "Adj",
                     0, 50000, xDefValue, Shape, false);
                 aoAdjust.DefaultValue = 16667;
-                m_shShape.Adjustments.Handles.Add(aoAdjust);
+                m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
-                m_shShape.Adjustments.Handles[0].AdjustRectangle.Marker.Position = new App.Geometry.PathPoint(((this.x1) / 12700), (t / 12700), false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(((this.x1) / 12700), (t / 12700), false);
             }
 
             // Once the handle holds the file's value, it takes over from the loaded values for
             // later rebuilds.
-            m_shShape.Adjustments.LoadedValues = null;
+            m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 
@@ -96,13 +96,13 @@ namespace ShapeGeometry
             // A negative sweep bends each corner inward, and that is what makes the corners
             // concave.
             ptStart = SVGHelper.ArcTo(this.x1, this.x1, cd4, -5400000, ptStart, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, x2, t, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, x2, t, true, m_pthCurrentPath);
 
             ptStart = SVGHelper.ArcTo(this.x1, this.x1, cd2, -5400000, ptStart, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, r, y2, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, r, y2, true, m_pthCurrentPath);
 
             ptStart = SVGHelper.ArcTo(this.x1, this.x1, _3cd4, -5400000, ptStart, true, m_pthCurrentPath);
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, this.x1, b, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, this.x1, b, true, m_pthCurrentPath);
 
             // The last arc ends back at l, x1, so Close adds no extra edge.
             ptStart = SVGHelper.ArcTo(this.x1, this.x1, 0, -5400000, ptStart, true, m_pthCurrentPath);

@@ -22,7 +22,7 @@ namespace ShapeGeometry
 			this.m_shShape = parent;
 			// Clearing the handles leaves this shape with nothing the user can drag. The same
 			// holds for every shape in this file.
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -62,38 +62,38 @@ namespace ShapeGeometry
 
 			// The front sheet's right edge runs up to y = 3675, the top of the front sheet in Path
 			// 3.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 18595, 3675, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 0, 3675, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 18595, 3675, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 0, 3675, true, m_pthCurrentPath);
 			SVGHelper.Close(path: this.m_pthCurrentPath);
 
 			// middle sheet
 			cp = SVGHelper.MoveTo(1532, 3675, m_pthCurrentPath);
 			// The middle sheet starts on the front sheet's top edge and is offset 1532 right and
 			// 1860 up, so only its top and right strips show.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 1532, 1815, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 20000, 1815, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 20000, 16252, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 1532, 1815, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 20000, 1815, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 20000, 16252, true, m_pthCurrentPath);
 			ipt2 = new PathPoint(19298, 16252, true);
 			// The last two points are equal, so the curl meets its end point with no tangent from
 			// that side.
 			ipt3 = new PathPoint(18595, 16352, true);
 			ipt4 = new PathPoint(18595, 16352, true);
 			cp = SVGHelper.CubicBezTo(cp, ipt2, ipt3, ipt4, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 18595, 3675, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 18595, 3675, true, m_pthCurrentPath);
 			SVGHelper.Close(path: this.m_pthCurrentPath);
 
 			// back sheet
 			cp = SVGHelper.MoveTo(2972, 1815, m_pthCurrentPath);
 			// The back sheet is offset again from the middle sheet, from (1532, 1815) to (2972,
 			// 0), and reaches the grid's top-right corner.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 2972, 0, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 21600, 0, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 21600, 14392, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 2972, 0, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 21600, 0, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 21600, 14392, true, m_pthCurrentPath);
 			ipt2 = new PathPoint(20800, 14392, true);
 			ipt3 = new PathPoint(20000, 14467, true);
 			ipt4 = new PathPoint(20000, 14467, true);
 			cp = SVGHelper.CubicBezTo(cp, ipt2, ipt3, ipt4, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 20000, 1815, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 20000, 1815, true, m_pthCurrentPath);
 			SVGHelper.Close(path: this.m_pthCurrentPath);
 			SVGHelper.PathEnd(path: this.m_pthCurrentPath);
 
@@ -111,8 +111,8 @@ namespace ShapeGeometry
 
 			// This traces the front sheet the opposite way round from Path 1, with the Bezier
 			// control points swapped, so it covers the same region.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 18595, 3675, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 18595, 18022, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 18595, 3675, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 18595, 18022, true, m_pthCurrentPath);
 			ipt2 = new PathPoint(9298, 18022, true);
 			ipt3 = new PathPoint(9298, 23542, true);
 			ipt4 = new PathPoint(0, 20782, true);
@@ -122,18 +122,18 @@ namespace ShapeGeometry
 			// The middle and back sheets are left open here and not closed. Each starts a new
 			// subpath from its offset corner.
 			cp = SVGHelper.PathEndAndMoveTo(1532, 3675, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 1532, 1815, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 20000, 1815, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 20000, 16252, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 1532, 1815, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 20000, 1815, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 20000, 16252, true, m_pthCurrentPath);
 			ipt2 = new PathPoint(19298, 16252, true);
 			ipt3 = new PathPoint(18595, 16352, true);
 			ipt4 = new PathPoint(18595, 16352, true);
 			cp = SVGHelper.CubicBezTo(cp, ipt2, ipt3, ipt4, m_pthCurrentPath);
 
 			cp = SVGHelper.PathEndAndMoveTo(2972, 1815, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 2972, 0, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 21600, 0, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 21600, 14392, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 2972, 0, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 21600, 0, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 21600, 14392, true, m_pthCurrentPath);
 			ipt2 = new PathPoint(20800, 14392, true);
 			ipt3 = new PathPoint(20000, 14467, true);
 			ipt4 = new PathPoint(20000, 14467, true);
@@ -158,7 +158,7 @@ namespace ShapeGeometry
 			ipt3 = new PathPoint(9298, 18022, true);
 			ipt4 = new PathPoint(18595, 18022, true);
 			cp = SVGHelper.CubicBezTo(cp, ipt2, ipt3, ipt4, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 18595, 16352, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 18595, 16352, true, m_pthCurrentPath);
 
 			// These control points reverse the middle-sheet curl from Path 2, so the silhouette
 			// joins it from the other end.
@@ -166,7 +166,7 @@ namespace ShapeGeometry
 			ipt3 = new PathPoint(19298, 16252, true);
 			ipt4 = new PathPoint(20000, 16252, true);
 			cp = SVGHelper.CubicBezTo(cp, ipt2, ipt3, ipt4, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 20000, 14467, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 20000, 14467, true, m_pthCurrentPath);
 
 			ipt2 = new PathPoint(20000, 14467, true);
 			ipt3 = new PathPoint(20800, 14392, true);
@@ -175,12 +175,12 @@ namespace ShapeGeometry
 
 			// The stepped top edge goes right to left, one step per sheet offset: 2972 to 1532 to
 			// 0.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 21600, 0, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 2972, 0, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 2972, 1815, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 1532, 1815, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 1532, 3675, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 0, 3675, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 21600, 0, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 2972, 0, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 2972, 1815, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 1532, 1815, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 1532, 3675, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 0, 3675, true, m_pthCurrentPath);
 
 			SVGHelper.Close(path: this.m_pthCurrentPath);
 			SVGHelper.PathEnd(path: this.m_pthCurrentPath);
@@ -200,7 +200,7 @@ namespace ShapeGeometry
 		public ThreeQuarterShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -225,12 +225,12 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the lines
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				63500,0,
 				true,
 				m_pthCurrentPath);
 			// The apex is at the horizontal middle (63500 / 2 = 31750) of the bottom edge.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				31750,63500,
 				true,
 				m_pthCurrentPath);
@@ -248,7 +248,7 @@ namespace ShapeGeometry
 
 			// At y = 50800 the triangle's sides are 6350 either side of 31750, because (63500 -
 			// 50800) / 63500 * 31750 = 6350. So this segment runs exactly from edge to edge.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 38100, 50800, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 38100, 50800, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(path: this.m_pthCurrentPath);
 
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
@@ -258,11 +258,11 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the lines
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				63500, 0,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				31750, 63500,
 				true,
 				m_pthCurrentPath);
@@ -285,7 +285,7 @@ namespace ShapeGeometry
 		public PentagonShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -311,10 +311,10 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the lines
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,127000,0,true,m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,127000,101600,true,m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,63500,127000,true,m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,0,101600,true,m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,127000,0,true,m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,127000,101600,true,m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,63500,127000,true,m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,0,101600,true,m_pthCurrentPath);
 			
 
 			SVGHelper.Close(path: this.m_pthCurrentPath);
@@ -334,7 +334,7 @@ namespace ShapeGeometry
 		public ArcBlockShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -357,7 +357,7 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the outline
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				76200,0,
 				true,
 				m_pthCurrentPath);
@@ -365,7 +365,7 @@ namespace ShapeGeometry
 			// (76200, 38100) and sweeps -180 degrees through its left side, so the right end
 			// curves in.
 			cp = SVGHelper.ArcTo(12700, 38100, _3cd4, -10800000, cp, true, m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				12700, 76200,
 				true,
 				m_pthCurrentPath);
@@ -394,7 +394,7 @@ namespace ShapeGeometry
 		public CircleShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -453,7 +453,7 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the vertical line
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				hc, b,
 				true,
 				m_pthCurrentPath);
@@ -462,7 +462,7 @@ namespace ShapeGeometry
 			cp = SVGHelper.PathEndAndMoveTo(l, vc, m_pthCurrentPath);
 			// The horizontal diameter is a separate open subpath, so it is not joined to the
 			// vertical one.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				r, vc,
 				true,
 				m_pthCurrentPath);
@@ -507,7 +507,7 @@ namespace ShapeGeometry
 		public FrameShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -532,17 +532,17 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the lines
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				101600,0,
 				true,
 				m_pthCurrentPath);
 			// The square's side is 101600. The divider lines are 12700 in from each edge, at 12700
 			// and 101600 - 12700 = 88900.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				101600, 101600,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				0, 101600,
 				true,
 				m_pthCurrentPath);
@@ -558,7 +558,7 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the line
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				12700, 101600,
 				true,
 				m_pthCurrentPath);
@@ -568,7 +568,7 @@ namespace ShapeGeometry
 			cp = SVGHelper.PathEndAndMoveTo(88900, 0, m_pthCurrentPath);
 
 			// we draw the line
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				88900, 101600,
 				true,
 				m_pthCurrentPath);
@@ -585,15 +585,15 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the lines
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				101600, 0,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				101600, 101600,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				0, 101600,
 				true,
 				m_pthCurrentPath);
@@ -616,7 +616,7 @@ namespace ShapeGeometry
 		public HexagonShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -642,26 +642,26 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the lines
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				25400, 0,
 				true,
 				m_pthCurrentPath);
 			// The top edge is inset 25400 from both sides, running from 25400 to 127000 - 25400.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				101600, 0,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				127000, 63500,
 				true,
 				m_pthCurrentPath);
 
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				101600, 127000,
 				true, 
 				m_pthCurrentPath);
 
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				25400, 127000,
 				true, 
 				m_pthCurrentPath);
@@ -680,7 +680,7 @@ namespace ShapeGeometry
 		public SmallSquareShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -701,15 +701,15 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the lines
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				12700, 0,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				12700, 12700,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				0, 12700,
 				true,
 				m_pthCurrentPath);
@@ -728,7 +728,7 @@ namespace ShapeGeometry
 		public BorderedSquareShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -750,21 +750,21 @@ namespace ShapeGeometry
 				path: this.m_pthCurrentPath);
 
 			// we draw the lines
-			cp  =SVGHelper.LnTo(cp.pX, cp.pY,
+			cp  =SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				12700, 0,
 				true,
 				m_pthCurrentPath);
 			// The cut runs diagonally from (0, 12700) to (12700, 0). The rest follows the 63500
 			// square.
-			cp =SVGHelper.LnTo(cp.pX, cp.pY,
+			cp =SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				63500, 0,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				63500, 63500,
 				true,
 				m_pthCurrentPath);
-			cp = SVGHelper.LnTo(cp.pX, cp.pY,
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY,
 				0, 63500,
 				true,
 				m_pthCurrentPath);
@@ -785,7 +785,7 @@ namespace ShapeGeometry
 		public RoundedEllipseShapeSvg(Shape parent) : base()
 		{
 			this.m_shShape = parent;
-			parent.THEME_GEOMETRY.Handles.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		#region Methods
@@ -821,7 +821,7 @@ namespace ShapeGeometry
 			cp = SVGHelper.ArcTo(63500, 25400, cd2, cd2, cp, true, this.m_pthCurrentPath);
 
 			// The straight side of the band ends at (254000, 228600), where the right end begins.
-			cp = SVGHelper.LnTo(cp.pX, cp.pY, 254000, 228600, true, m_pthCurrentPath);
+			cp = SVGHelper.LnTo(cp.EmuX, cp.EmuY, 254000, 228600, true, m_pthCurrentPath);
 
 			// right end
 			cp = SVGHelper.ArcTo(63500, 25400, 0, -10800000, cp, true, this.m_pthCurrentPath);

@@ -27,7 +27,7 @@ namespace ShapeGeometry
 			// The old paths are cleared here, once per object, and not in CreatePaths. Calling
 			// CreatePaths twice on the same instance therefore adds a second set of paths.
 			this.m_shShape = shape;
-			shape.ContentHolder.ObjectPaths.Clear();
+			shape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -59,18 +59,18 @@ namespace ShapeGeometry
 			// the example the panel runs (35,20) to (95,20) to (125,50) to (125,140) to (35,140).
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			PathPoint op = NorvoZo.Drawing.SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.t, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.b, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.l, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			// This subpath has the same outline as the stroke path below. If one is edited, edit
 			// the other so that fill and outline still line up.
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x4, third, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._y2, third, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x5, this._y3, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x5, _x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, _x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._y2, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x5, this._y3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x5, _x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, _x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -81,11 +81,11 @@ namespace ShapeGeometry
 			// triangle it fills the whole panel.
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.First);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x4, third, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._y2, third, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._y2, this._y3, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x5, this._y3, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x5, _x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, _x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._y2, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._y2, this._y3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x5, this._y3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x5, _x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, _x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -96,8 +96,8 @@ namespace ShapeGeometry
 			// (95,50), (125,50).
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Undefined);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._y2, third, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._y2, this._y3, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x5, this._y3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._y2, this._y3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x5, this._y3, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
 
@@ -107,10 +107,10 @@ namespace ShapeGeometry
 			// its clipped corner.
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x4, third, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._y2, third, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x5, this._y3, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x5, _x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, _x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._y2, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x5, this._y3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x5, _x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, _x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 
@@ -118,8 +118,8 @@ namespace ShapeGeometry
 			// This starts a new part in the same path and draws the fold's crease as an open line,
 			// not a closed shape.
 			op = NorvoZo.Drawing.SVGHelper.PathEndAndMoveTo(this._x5, this._y3, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._y2, this._y3, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._y2, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._y2, this._y3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._y2, third, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
 
 
@@ -128,9 +128,9 @@ namespace ShapeGeometry
 			// outline.
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.t, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.b, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.l, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -161,7 +161,7 @@ namespace ShapeGeometry
 		public DoubleCornerFrameSVG(NorvoZo.Drawing.Shape shape)
 		{
 			this.m_shShape = shape;
-			shape.ContentHolder.ObjectPaths.Clear();
+			shape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -193,23 +193,23 @@ namespace ShapeGeometry
 			// step.
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			PathPoint op = NorvoZo.Drawing.SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.t, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.b, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.l, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 
 			// Triangle with its tip at (_x8,vc) and its base on x=_x3, running from third to _x2.
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x8, this.vc, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x3, third, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x3, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x3, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x3, this._x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x9, third, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, third, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x9, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x9, this._x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -218,15 +218,15 @@ namespace ShapeGeometry
 
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Undefined);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x8, this.vc, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x3, third, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x3, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x3, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x3, this._x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x9, third, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, third, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x9, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x9, this._x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -237,15 +237,15 @@ namespace ShapeGeometry
 			// PathEndAndMoveTo so that the bar becomes its own part.
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x8, this.vc, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x3, this._x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x3, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x3, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x3, third, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 
 			op = NorvoZo.Drawing.SVGHelper.PathEndAndMoveTo(this._x9, third, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, third, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x9, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, third, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x9, this._x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -254,9 +254,9 @@ namespace ShapeGeometry
 
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.t, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.b, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.l, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -282,7 +282,7 @@ namespace ShapeGeometry
 		public SimpleCornerFrameSVG(NorvoZo.Drawing.Shape shape)
 		{
 			this.m_shShape = shape;
-			shape.ContentHolder.ObjectPaths.Clear();
+			shape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -302,9 +302,9 @@ namespace ShapeGeometry
 
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			PathPoint op = NorvoZo.Drawing.SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.t, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.b, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.l, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 
@@ -312,8 +312,8 @@ namespace ShapeGeometry
 			// (20,20), (20,140). With a square shape it reaches out to 3/8 of ss on every side of
 			// the centre.
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x5, this.vc, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x3, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -322,8 +322,8 @@ namespace ShapeGeometry
 
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Undefined);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x5, this.vc, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x2, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x3, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -334,8 +334,8 @@ namespace ShapeGeometry
 			// though it covers the same three points.
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this._x5, this.vc, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x3, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this._x4, this._x2, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x3, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this._x4, this._x2, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -344,9 +344,9 @@ namespace ShapeGeometry
 
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			op = NorvoZo.Drawing.SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.t, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.r, this.b, true, this.m_pthCurrentPath);
-			op = NorvoZo.Drawing.SVGHelper.LnTo(op.X, op.Y, this.l, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
+			op = NorvoZo.Drawing.SVGHelper.LnTo(op.EmuX, op.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);

@@ -33,7 +33,7 @@ namespace ShapeGeometry
 		public SevenPointStarShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			shape.GeometryInfo.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 			// hf and vf are stretch factors in 100000ths; SaveHF and SaveVF mark them to be kept
 			// with the other adjust values.
 			this.hf = SVGHelper.FmlaLiteralValue(102572.0);
@@ -76,12 +76,12 @@ namespace ShapeGeometry
 			// Points are visited in order round the outline, left side first, over the top vertex
 			// and down to the bottom pair.
 			ipt = SVGHelper.MoveTo(this.x1, this.y2, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x2, this.y1, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.hc, this.t, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x5, this.y1, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x6, this.y2, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x4, this.y3, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x3, this.y3, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x2, this.y1, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.hc, this.t, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x5, this.y1, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x6, this.y2, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x4, this.y3, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x3, this.y3, true, this.m_pthCurrentPath);
 			SVGHelper.Close(this.m_pthCurrentPath);
 			SVGHelper.PathEnd(this.m_pthCurrentPath);
 		}

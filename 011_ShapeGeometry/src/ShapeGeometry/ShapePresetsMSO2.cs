@@ -22,7 +22,7 @@ namespace ShapeGeometry
         public DiagonalLineGeometry(Shape Shape)
         {
             this.m_shShape = Shape;
-            Shape.Geometry.AdjustHandles.Clear();
+            Shape.Geometry.Content.Clear();
         }
     
         internal override void CreatePaths()
@@ -32,7 +32,7 @@ namespace ShapeGeometry
             PathPoint currentPoint;
 			
             currentPoint = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, r, b, true, m_pthCurrentPath);
+            currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, r, b, true, m_pthCurrentPath);
             // PathEnd is reached without Close, so the segment stays open, unlike the outlines
             // below.
             SVGHelper.PathEnd(m_pthCurrentPath);
@@ -47,7 +47,7 @@ namespace ShapeGeometry
         public ReverseDiagonalLineGeometry(Shape Shape)
         {
             this.m_shShape = Shape;
-            Shape.Geometry.AdjustHandles.Clear();
+            Shape.Geometry.Content.Clear();
         }
     
         internal override void CreatePaths()
@@ -57,7 +57,7 @@ namespace ShapeGeometry
             PathPoint currentPoint;
 			
             currentPoint = SVGHelper.MoveTo(l, b, m_pthCurrentPath);
-            currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, r, t, true, m_pthCurrentPath);
+            currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, r, t, true, m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
         }
     }
@@ -92,7 +92,7 @@ namespace ShapeGeometry
         public TwoBarFrameGeometry(Shape Shape)
         {
             this.m_shShape = Shape;
-            Shape.Geometry.AdjustHandles.Clear();
+            Shape.Geometry.Content.Clear();
 
             // Defaults are assigned before SetLoadedAvLstValues runs. CreatePaths uses adj1 and
             // adj2 as starting handle values only when LoadedAdjustValues holds those keys.
@@ -137,48 +137,48 @@ namespace ShapeGeometry
 			// The constructor clears the handles, so they are built on the first run, with their
 			// ranges and starting values. Later runs only move them to follow the recomputed
 			// edges.
-			if (m_shShape.Geometry.AdjustHandles.Count == 0) {
+			if (m_shShape.Geometry.Content.Count == 0) {
                 AdjustObject objAdjust;
 
                 // The starting value is adj1 only when the loaded values contain the adj1 key;
                 // otherwise it is the 23520 default.
-                double v = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1")) ? adj1 : 23520;
+                double v = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : 23520;
                 // Adj1 sits at l, level with the upper bar's top edge dblSetValue17. Handle
                 // positions here are always the guide values divided by 12700.
                 objAdjust = new AdjustHandle(new PathPoint(l / 12700, dblSetValue17 / 12700, false), "Adj1", 0, 36745, v, this.Shape, true);
                 objAdjust.DefaultValue = 23520;
-                m_shShape.Geometry.AdjustHandles.Add(objAdjust);
+                m_shShape.Geometry.Content.Add(objAdjust);
 
-                v = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj2")) ? adj2 : 11760;
+                v = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? adj2 : 11760;
                 // Adj2 sits at r, level with the upper bar's lower edge. Its upper bound is
                 // dblSetValue10 as computed on this first run, and the else branch below changes
                 // positions only, not ranges.
                 objAdjust = new AdjustHandle(new PathPoint(r / 12700, dblSetValue15 / 12700, false), "Adj2", 0, dblSetValue10, v, this.Shape, true);
                 objAdjust.DefaultValue = 11760;
-                m_shShape.Geometry.AdjustHandles.Add(objAdjust);
+                m_shShape.Geometry.Content.Add(objAdjust);
             }
             else {
-                m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Handle.Position = new PathPoint(l / 12700, dblSetValue17 / 12700, false);
-                m_shShape.Geometry.AdjustHandles[1].AdjustRectangle.Handle.Position = new PathPoint(r / 12700, dblSetValue15 / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(l / 12700, dblSetValue17 / 12700, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(r / 12700, dblSetValue15 / 12700, false);
             }
 
             // Nulled after the handles exist, so later runs see no loaded keys and go straight to
             // the else branch.
-            m_shShape.Geometry.LoadedAdjustValues = null;
+            m_shShape.Geometry.Attributes = null;
 
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// The first subpath is the upper bar, from dblSetValue17 down to dblSetValue15. The
 			// MoveTo after Close starts the lower bar, from dblSetValue16 to dblSetValue18, in the
 			// same path.
 			currentPoint = SVGHelper.MoveTo(dblSetValue19, dblSetValue17, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue20, dblSetValue17, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue20, dblSetValue15, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue19, dblSetValue15, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue20, dblSetValue17, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue20, dblSetValue15, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue19, dblSetValue15, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			currentPoint = SVGHelper.MoveTo(dblSetValue19, dblSetValue16, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue20, dblSetValue16, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue20, dblSetValue18, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue19, dblSetValue18, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue20, dblSetValue16, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue20, dblSetValue18, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue19, dblSetValue18, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
         }
@@ -201,7 +201,7 @@ namespace ShapeGeometry
         public CornerBracketGeometry2(Shape Shape)
         {
             this.m_shShape = Shape;
-            Shape.Geometry.AdjustHandles.Clear();
+            Shape.Geometry.Content.Clear();
 
             adj1 = SVGHelper.FmlaLiteralValue(23520);
             SetLoadedAvLstValues(Shape);
@@ -226,27 +226,27 @@ namespace ShapeGeometry
             PathPoint currentPoint;
             // Same first-run pattern as TwoBarFrameGeometry, with a single handle at l, level with
             // the bar's top edge dblSetValue11.
-            if (m_shShape.Geometry.AdjustHandles.Count == 0) {
+            if (m_shShape.Geometry.Content.Count == 0) {
                 AdjustObject objAdjust;
 
-                double v = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1")) ? adj1 : 23520;
+                double v = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : 23520;
                 objAdjust = new AdjustHandle(new PathPoint(l / 12700, dblSetValue11 / 12700, false), "Adj1", 0, 100000, v, this.Shape, true);
                 objAdjust.DefaultValue = 23520;
-                m_shShape.Geometry.AdjustHandles.Add(objAdjust);
+                m_shShape.Geometry.Content.Add(objAdjust);
             }
             else {
-                m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Handle.Position = new PathPoint(l / 12700, dblSetValue11 / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(l / 12700, dblSetValue11 / 12700, false);
             }
 
-            m_shShape.Geometry.LoadedAdjustValues = null;
+            m_shShape.Geometry.Attributes = null;
 
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// Traces the top edge first, then the right side, the bottom and the left side via
 			// Close.
 			currentPoint = SVGHelper.MoveTo(dblSetValue13, dblSetValue11, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue14, dblSetValue11, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue14, dblSetValue12, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue13, dblSetValue12, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue14, dblSetValue11, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue14, dblSetValue12, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue13, dblSetValue12, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
         }
@@ -293,7 +293,7 @@ namespace ShapeGeometry
         public SkewedArcGeometry(Shape Shape)
         {
             this.m_shShape = Shape;
-            Shape.Geometry.AdjustHandles.Clear();
+            Shape.Geometry.Content.Clear();
 
             adj1 = SVGHelper.FmlaLiteralValue(23520);
             SetLoadedAvLstValues(Shape);
@@ -358,36 +358,36 @@ namespace ShapeGeometry
             PathPoint currentPoint;
             // Same first-run handle pattern as the other presets, with the Adj1 handle placed at
             // (l, dblSetValue9) and a range of 0 to 51965.
-            if (m_shShape.Geometry.AdjustHandles.Count == 0) {
+            if (m_shShape.Geometry.Content.Count == 0) {
                 AdjustObject objAdjust;
 
-                double v = (m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj1")) ? adj1 : 23520;
+                double v = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? adj1 : 23520;
                 objAdjust = new AdjustHandle(new PathPoint(l / 12700, dblSetValue9 / 12700, false), "Adj1", 0, 51965, v, this.Shape, false);
                 objAdjust.DefaultValue = 23520;
-                m_shShape.Geometry.AdjustHandles.Add(objAdjust);
+                m_shShape.Geometry.Content.Add(objAdjust);
             }
             else {
-                m_shShape.Geometry.AdjustHandles[0].AdjustRectangle.Handle.Position = new PathPoint(l / 12700, dblSetValue9 / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(l / 12700, dblSetValue9 / 12700, false);
             }
 
-            m_shShape.Geometry.LoadedAdjustValues = null;
+            m_shShape.Geometry.Attributes = null;
 
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// Vertices go from the top-left cap through the meeting point on hc, the top-right
 			// cap, the point on vc, the bottom-right cap, the lower point on hc and the
 			// bottom-left cap, to the left point on vc. Close then returns to the start.
 			currentPoint = SVGHelper.MoveTo(dblSetValue21, dblSetValue22, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue23, dblSetValue24, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, hc, dblSetValue27, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue28, dblSetValue24, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue29, dblSetValue22, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue32, vc, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue29, dblSetValue34, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue28, dblSetValue35, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, hc, dblSetValue36, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue23, dblSetValue35, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue21, dblSetValue34, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, dblSetValue33, vc, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue23, dblSetValue24, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, hc, dblSetValue27, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue28, dblSetValue24, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue29, dblSetValue22, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue32, vc, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue29, dblSetValue34, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue28, dblSetValue35, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, hc, dblSetValue36, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue23, dblSetValue35, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue21, dblSetValue34, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, dblSetValue33, vc, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
         }

@@ -34,7 +34,7 @@ namespace ShapeGeometry
 		public SineWaveShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			shape.GeometryInfo.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 			this.adj = SVGHelper.FmlaLiteralValue(25000.0);
 			this.vf = SVGHelper.FmlaLiteralValue(115470.0);
 			this.SaveVF = true;
@@ -74,27 +74,27 @@ namespace ShapeGeometry
 			this.ib = SVGHelper.FmlaAddSubtract(this.b, 0.0, this.it);
 			// The handle is added once and then only repositioned, keeping any value the user has
 			// dragged to.
-			if (this.m_shShape.GeometryInfo.AdjustHandles.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
-				this.m_shShape.GeometryInfo.AdjustHandles.AddHandle(new RadialAdjustHandle(new PathPoint(this.x1 / 12700.0, this.t / 12700.0, false), "Adj", 0.0, this.maxAdj, (this.m_shShape.GeometryInfo.LoadedAdjustValues != null && this.m_shShape.GeometryInfo.LoadedAdjustValues.ContainsKey("adj")) ? this.adj : 25000.0, base.Shape, false)
+				this.m_shShape.Geometry.Content.Add(new RadialAdjustHandle(new PathPoint(this.x1 / 12700.0, this.t / 12700.0, false), "Adj", 0.0, this.maxAdj, (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj")) ? this.adj : 25000.0, base.Shape, false)
 				{
 					DefaultValue = 25000.0
 				});
 			}
 			else
 			{
-				this.m_shShape.GeometryInfo.AdjustHandles[0].AdjustRectangle.Bounds.Position = new PathPoint(this.x1 / 12700.0, this.t / 12700.0, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.x1 / 12700.0, this.t / 12700.0, false);
 			}
 			// Loaded values apply only to the first build; later rebuilds use the current adj.
-			this.m_shShape.GeometryInfo.LoadedAdjustValues = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			PathPoint ipt;
 			ipt = SVGHelper.MoveTo(this.l, this.vc, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x1, this.y1, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x2, this.y1, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.r, this.vc, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x2, this.y2, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x1, this.y2, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x1, this.y1, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x2, this.y1, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.r, this.vc, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x2, this.y2, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x1, this.y2, true, this.m_pthCurrentPath);
 			SVGHelper.Close(this.m_pthCurrentPath);
 			SVGHelper.PathEnd(this.m_pthCurrentPath);
 		}

@@ -18,7 +18,7 @@ namespace ShapeGeometry
 			this.m_shShape = shape;
 			// Emptying the list makes the first CreatePaths call create the handle rather than
 			// only move one.
-			shape.Geometry.AdjustValues.Clear();
+			shape.Geometry.Content.Clear();
 			
 			// This default is repeated as the fallback and as DefaultValue in CreatePaths.
 			adj = SVGHelper.FmlaLiteralValue(12500);
@@ -51,40 +51,40 @@ namespace ShapeGeometry
 			double fmla_0_13 = SVGHelper.FmlaAddSubtract(b, 0, fmla_x_ss_0_0_1_2);
 			
 			// On the first build the one handle is created; later builds reposition index 0.
-			if (m_shShape.Geometry.AdjustValues.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
                 // The adj field is used only when the stored values contain the key "adj";
                 // otherwise the literal default is used.
-                double f = m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj") ? adj : 12500;
+                double f = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj") ? adj : 12500;
 				// The handle sits on the left edge at height fmla_ss_0_0, divided by 12700 like
 				// the else branch, which must compute the same point.
 				handle = new AdjustHandle(new App.Geometry.PathPoint(l / 12700d, fmla_ss_0_0 / 12700d, false), "Adj", 0, 25000, f, Shape, false);
 				handle.DefaultValue = 12500;
-				m_shShape.Geometry.AdjustValues.Add(handle);
+				m_shShape.Geometry.Content.Add(handle);
 			}
 			else
 			{
-				m_shShape.Geometry.AdjustValues[0].AdjustRectangle.P0.XY = new App.Geometry.PathPoint(l / 12700d, fmla_ss_0_0 / 12700d, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(l / 12700d, fmla_ss_0_0 / 12700d, false);
 			}
 
 			// Cleared so the stored value is consulted only on the first build.
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 			
 			// The outline is the body, then a second closed piece for the upper curl. Each ArcTo
 			// continues from p and returns the new point, so the call order fixes the shape.
-			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Outline);
+			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			App.Geometry.PathPoint p = SVGHelper.MoveTo(fmla_x_ss_0_0_1_2, b, m_pthCurrentPath);
 			
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, cd4, -5400000, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_x_ss_0_0_1_2, fmla_0_13, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_x_ss_0_0_1_2, fmla_0_13, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_4, fmla_x_ss_0_0_1_4, cd4, -10800000, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_ss_0_0, fmla_0_12, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_ss_0_0, fmla_x_ss_0_0_1_2, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_ss_0_0, fmla_0_12, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_ss_0_0, fmla_x_ss_0_0_1_2, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, cd2, cd4, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_6, t, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_6, t, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, _3cd4, cd2, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_5, fmla_ss_0_0, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_5, fmla_0_13, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_5, fmla_ss_0_0, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_5, fmla_0_13, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, 0, cd4, p, true, m_pthCurrentPath);
 			
 			SVGHelper.Close(m_pthCurrentPath);
@@ -99,7 +99,7 @@ namespace ShapeGeometry
 
 			// The stroke path repeats the outline's upper curl and adds a lower curl starting at
 			// (fmla_ss_0_0, fmla_0_13). Its points must stay equal to the outline's.
-			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Stroke);
+			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Undefined);
 			p = SVGHelper.MoveTo(fmla_ss_0_2, fmla_x_ss_0_0_1_2, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, 0, cd4, p, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_4, fmla_x_ss_0_0_1_4, cd4, cd2, p, true, m_pthCurrentPath);
@@ -113,16 +113,16 @@ namespace ShapeGeometry
 
 			// The fill path starts with the closed body; each later piece begins with
 			// PathEndAndMoveTo and is left open.
-			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fill);
+			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			p = SVGHelper.MoveTo(fmla_ss_0_0, fmla_0_12, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_ss_0_0, fmla_x_ss_0_0_1_2, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_ss_0_0, fmla_x_ss_0_0_1_2, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, cd2, cd4, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_6, t, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_6, t, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, _3cd4, cd2, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_5, fmla_ss_0_0, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_0_5, fmla_0_13, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_5, fmla_ss_0_0, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_0_5, fmla_0_13, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, 0, cd4, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_x_ss_0_0_1_2, b, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_x_ss_0_0_1_2, b, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, cd4, cd2, p, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			// PathEndAndMoveTo ends the current piece and starts the next one at the given point,
@@ -130,17 +130,17 @@ namespace ShapeGeometry
 			p = SVGHelper.PathEndAndMoveTo(fmla_ss_0_1, t, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, _3cd4, cd2, p, true, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_4, fmla_x_ss_0_0_1_4, cd4, cd2, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_ss_0_2, fmla_x_ss_0_0_1_2, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_ss_0_2, fmla_x_ss_0_0_1_2, true, m_pthCurrentPath);
 			p = SVGHelper.PathEndAndMoveTo(fmla_0_5, fmla_ss_0_0, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_ss_0_1, fmla_ss_0_0, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_ss_0_1, fmla_ss_0_0, true, m_pthCurrentPath);
 			p = SVGHelper.PathEndAndMoveTo(fmla_x_ss_0_0_1_2, fmla_0_12, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_4, fmla_x_ss_0_0_1_4, _3cd4, cd2, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_ss_0_0, fmla_0_13, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_ss_0_0, fmla_0_13, true, m_pthCurrentPath);
 			// The last piece repeats the outline's first arc from (fmla_x_ss_0_0_1_2, b) with the
 			// same arc arguments.
 			p = SVGHelper.PathEndAndMoveTo(fmla_x_ss_0_0_1_2, b, m_pthCurrentPath);
 			p = SVGHelper.ArcTo(fmla_x_ss_0_0_1_2, fmla_x_ss_0_0_1_2, cd4, -5400000, p, true, m_pthCurrentPath);
-			p = SVGHelper.LnTo(p.TwipsX, p.TwipsY, fmla_ss_0_0, fmla_0_12, true, m_pthCurrentPath);
+			p = SVGHelper.LnTo(p.EmuX, p.EmuY, fmla_ss_0_0, fmla_0_12, true, m_pthCurrentPath);
 			
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

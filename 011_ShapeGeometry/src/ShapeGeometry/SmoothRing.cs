@@ -38,7 +38,7 @@ namespace ShapeGeometry
 		{
 			m_shShape = sh;
 
-			sh.Geometry.AdjustObjects.Clear();
+			sh.Geometry.Content.Clear();
 				
 			// Default adjustment, replaced by SetLoadedAvLstValues when a stored value exists.
 			adj = SVGHelper.FmlaLiteralValue(	8333.0);
@@ -73,7 +73,7 @@ namespace ShapeGeometry
 			y4 = SVGHelper.FmlaAddSubtract(b, 0.0, inset);
 
 			
-			if(m_shShape.Geometry.AdjustObjects.Count == 0)
+			if(m_shShape.Geometry.Content.Count == 0)
 			{
 				AdjustObject ao;
 				
@@ -82,19 +82,19 @@ namespace ShapeGeometry
 				ao = new App.Geometry.AdjustHandle(
 					new App.Geometry.PathPoint(l / 12700.0, x1 / 12700.0, false),
 					"Adj", 0.0, 25000.0,	
-					m_shShape.Geometry.LoadedAdjustValues != null && m_shShape.Geometry.LoadedAdjustValues.ContainsKey("adj") ? this.adj : 8333,
+					m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj") ? this.adj : 8333,
 					Shape, false);
 				ao.DefaultValue = 8333.0;
-				m_shShape.Geometry.AdjustObjects.Add(ao);
+				m_shShape.Geometry.Content.Add(ao);
 															
 			}
 			else
 			{
 				// Later calls move the one existing handle to the new x1.
-				m_shShape.Geometry.AdjustObjects[0].AdjustRectangle.Handle.Position = new App.Geometry.PathPoint(l / 12700, x1 / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(l / 12700, x1 / 12700, false);
 			}
 			
-			m_shShape.Geometry.LoadedAdjustValues = null;
+			m_shShape.Geometry.Attributes = null;
 
 
 			// BEGIN PATH
@@ -104,17 +104,17 @@ namespace ShapeGeometry
 			// and is closed.
 			var pt = SVGHelper.MoveTo(	x2,b , m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, cd4, cd4, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x1, y2 ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x1, y2 ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, 0.0, -5400000.0, pt, true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, cd4, -5400000.0, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x1, x1 ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x1, x1 ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, cd2, cd4, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x3, t ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x3, t ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, _3cd4, cd4, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x4, y1 ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x4, y1 ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, cd2, -5400000.0, pt, true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, _3cd4, -5400000.0, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x4, y3 ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x4, y3 ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, 0.0, cd4, pt, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
@@ -124,19 +124,19 @@ namespace ShapeGeometry
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 			pt = SVGHelper.MoveTo(	x2,b , m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, cd4, cd4, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x1, y2 ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x1, y2 ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, 0.0, -5400000.0, pt, true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, cd4, -5400000.0, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x1, x1 ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x1, x1 ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, cd2, cd4, pt, true, m_pthCurrentPath);
 			// Where the fill draws a line to (x3, t), the outline ends the current piece and
 			// starts a new one at that point, splitting the outline in two.
 			pt = SVGHelper.PathEndAndMoveTo(	x3, t, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, _3cd4, cd4, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x4, y1 ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x4, y1 ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, cd2, -5400000.0, pt, true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, _3cd4, -5400000.0, pt, true, m_pthCurrentPath);
-			pt = SVGHelper.LnTo(	pt.TwipsX, pt.TwipsY, x4, y3 ,true, m_pthCurrentPath);
+			pt = SVGHelper.LnTo(	pt.EmuX, pt.EmuY, x4, y3 ,true, m_pthCurrentPath);
 			pt = SVGHelper.ArcTo(	x1, x1, 0.0, cd4, pt, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 #pragma warning restore 0219

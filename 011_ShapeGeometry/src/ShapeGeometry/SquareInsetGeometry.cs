@@ -11,7 +11,7 @@ namespace ShapeGeometry
 		public SquareInsetGeometry(Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -21,9 +21,9 @@ namespace ShapeGeometry
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			
             PathPoint pt2 = SVGHelper.MoveTo(0, 12700, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 63500, 0, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 63500, 63500, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 0, 63500, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 63500, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 63500, 63500, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 0, 63500, true, m_pthCurrentPath);
             
             // Close draws the left edge back up to 0,12700.
             SVGHelper.Close(m_pthCurrentPath);

@@ -68,7 +68,7 @@ namespace ShapeGeometry
 		public Star10Shape(Shape shape)
 		{
 			m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 			// Defaults are in 1/100000 units: adj 19098 puts the inner radius at 19098/50000,
 			// about 38% of the outer radius.
 			base.adj = SVGHelper.FmlaLiteralValue(19098.0);
@@ -117,34 +117,34 @@ namespace ShapeGeometry
 			PathPoint point;
 			// The handle is created only once; later passes just move it so the user's drag state
 			// is kept.
-			if (m_shShape.auh.pᜀ.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				// Coordinates are divided by 12700 to turn EMU into points; the stored adj is used
 				// only when the loaded values contained "adj".
-				m_shShape.auh.pᜀ.ᜀ(new AdjustHandle(new PathPoint(hc / 12700.0, yAdj / 12700.0, false), "Adj", 0.0, 50000.0, (m_shShape.auh.pᜁ == null || !m_shShape.auh.pᜁ.ContainsKey("adj")) ? 19098.0 : base.adj, base.Shape, true)
+				m_shShape.Geometry.Content.Add(new AdjustHandle(new PathPoint(hc / 12700.0, yAdj / 12700.0, false), "Adj", 0.0, 50000.0, (m_shShape.Geometry.Attributes == null || !m_shShape.Geometry.Attributes.ContainsKey("adj")) ? 19098.0 : base.adj, base.Shape, true)
 				{
 					DefaultValue = 19098.0
 				});
 			}
 			else
 			{
-				m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(hc / 12700.0, yAdj / 12700.0, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(hc / 12700.0, yAdj / 12700.0, false);
 			}
 			// Loaded values are used once, so later rebuilds take the live adj.
-			m_shShape.auh.pᜁ = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// Alternates outer and inner points clockwise from the upper left, and Close joins the
 			// last inner point back to x1,y1.
 			point = SVGHelper.MoveTo(x1, y1, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx2, sy1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx3, sy1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x4, y1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx4, sy2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x3, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, sy3, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x2, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx1, sy2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx2, sy1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx3, sy1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x4, y1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx4, sy2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x3, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, sy3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x2, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx1, sy2, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

@@ -88,7 +88,7 @@ namespace ShapeGeometry
 		public Star12Shape(Shape shape)
 		{
 			m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 			// adj 34601 makes the inner radius about 69% of the outer radius.
 			base.adj = SVGHelper.FmlaLiteralValue(34601.0);
 			// hf and vf stretch the half width and half height so the outer points reach the
@@ -152,38 +152,38 @@ namespace ShapeGeometry
 			yAdj = SVGHelper.FmlaAddSubtract(svc, 0.0, ihd2);
 			PathPoint point;
 			// Adds the handle only when none exists; on a rebuild only its location is updated.
-			if (m_shShape.auh.pᜀ.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				// The default is used unless the loaded values hold "adj"; the division by 12700
 				// converts EMU to points.
-				m_shShape.auh.pᜀ.ᜀ(new AdjustHandle(new PathPoint(hc / 12700.0, yAdj / 12700.0, false), "Adj", 0.0, 50000.0, (m_shShape.auh.pᜁ == null || !m_shShape.auh.pᜁ.ContainsKey("adj")) ? 34601.0 : base.adj, base.Shape, true)
+				m_shShape.Geometry.Content.Add(new AdjustHandle(new PathPoint(hc / 12700.0, yAdj / 12700.0, false), "Adj", 0.0, 50000.0, (m_shShape.Geometry.Attributes == null || !m_shShape.Geometry.Attributes.ContainsKey("adj")) ? 34601.0 : base.adj, base.Shape, true)
 				{
 					DefaultValue = 34601.0
 				});
 			}
 			else
 			{
-				m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(hc / 12700.0, yAdj / 12700.0, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(hc / 12700.0, yAdj / 12700.0, false);
 			}
 			// Reset after use so the loaded value is read only on the first build.
-			m_shShape.auh.pᜁ = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// Alternates outer and inner points clockwise from the left outer point; Close returns
 			// from sx2,sy3 to the start.
 			point = SVGHelper.MoveTo(x1, y2, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx1, sy2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x2, y1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx3, sy1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx4, sy1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x5, y1, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx6, sy2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x6, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx5, sy3, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x4, y3, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, sy4, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x3, y3, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, sx2, sy3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx1, sy2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x2, y1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx3, sy1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx4, sy1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x5, y1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx6, sy2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x6, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx5, sy3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x4, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, sy4, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x3, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, sx2, sy3, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

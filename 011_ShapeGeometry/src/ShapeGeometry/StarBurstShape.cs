@@ -43,7 +43,7 @@ namespace ShapeGeometry
         public StarBurstShape(Shape a)
         {
             m_shShape = a;
-            a.auh.pᜀ.Clear();
+            a.Geometry.Content.Clear();
 
         }
         internal override void CreatePaths()
@@ -87,91 +87,91 @@ namespace ShapeGeometry
             wallRightX = SVGHelper.FmlaAddSubtract(iconLeft, sevenEighths, 0.0);
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
             App.Geometry.PathPoint a = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, r, t, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, r, b, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, l, b, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, t, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, b, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             // The roof peak is at (hc, iconTop) and its eaves are at vc on the icon's outer edges.
             // The walls are inset to wallLeftX and wallRightX, so the roof overhangs them.
             a = SVGHelper.MoveTo(hc, iconTop, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, iconLeft, vc, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallLeftX, vc, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallLeftX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallRightX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallRightX, vc, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, iconRight, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, iconLeft, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallLeftX, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallLeftX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallRightX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallRightX, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, iconRight, vc, true, m_pthCurrentPath);
             // The chimney is traced into the outline from the right roof slope. Its corner points
             // must stay on the slope lines to avoid a visible notch.
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyRightX, chimneyBottomY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyRightX, chimneyTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyLeftX, chimneyTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyLeftX, chimneyRoofY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyRightX, chimneyBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyRightX, chimneyTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyLeftX, chimneyTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyLeftX, chimneyRoofY, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
             // The chimney and the walls form a separately filled segment. The door is cut from the
             // bottom edge of the wall polygon, so it stays unfilled here.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.First);
             a = SVGHelper.MoveTo(chimneyRightX, chimneyBottomY, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyRightX, chimneyTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyLeftX, chimneyTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyLeftX, chimneyRoofY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyRightX, chimneyTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyLeftX, chimneyTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyLeftX, chimneyRoofY, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             a = SVGHelper.MoveTo(wallLeftX, vc, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallLeftX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorLeftX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorLeftX, doorTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorRightX, doorTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorRightX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallRightX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallRightX, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallLeftX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorLeftX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorLeftX, doorTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorRightX, doorTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorRightX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallRightX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallRightX, vc, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
             // The roof triangle and the door are filled as another segment, separate from the
             // walls.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Undefined);
             a = SVGHelper.MoveTo(hc, iconTop, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, iconLeft, vc, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, iconRight, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, iconLeft, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, iconRight, vc, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             a = SVGHelper.MoveTo(doorLeftX, doorTopY, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorRightX, doorTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorRightX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorLeftX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorRightX, doorTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorRightX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorLeftX, iconBottom, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
             // The outline traces the silhouette of the house: peak, chimney, right eave, walls and
             // left eave.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             a = SVGHelper.MoveTo(hc, iconTop, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyLeftX, chimneyRoofY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyLeftX, chimneyTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyRightX, chimneyTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyRightX, chimneyBottomY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, iconRight, vc, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallRightX, vc, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallRightX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallLeftX, iconBottom, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallLeftX, vc, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, iconLeft, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyLeftX, chimneyRoofY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyLeftX, chimneyTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyRightX, chimneyTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyRightX, chimneyBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, iconRight, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallRightX, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallRightX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallLeftX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallLeftX, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, iconLeft, vc, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             // The interior stroke lines are open subpaths started with PathEndAndMoveTo and never
             // closed: the chimney base along the slope, the eave line across the walls, and the
             // door frame.
             a = SVGHelper.PathEndAndMoveTo(chimneyLeftX, chimneyRoofY, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, chimneyRightX, chimneyBottomY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, chimneyRightX, chimneyBottomY, true, m_pthCurrentPath);
             a = SVGHelper.PathEndAndMoveTo(wallRightX, vc, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, wallLeftX, vc, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, wallLeftX, vc, true, m_pthCurrentPath);
             a = SVGHelper.PathEndAndMoveTo(doorLeftX, iconBottom, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorLeftX, doorTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorRightX, doorTopY, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, doorRightX, iconBottom, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorLeftX, doorTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorRightX, doorTopY, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, doorRightX, iconBottom, true, m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
             // The square's outline is emitted last, so it is drawn over the house.
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
             a = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, r, t, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, r, b, true, m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.pᜁ, a.pᜂ, l, b, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, t, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, b, true, m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, l, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
             SVGHelper.PathEnd(m_pthCurrentPath);
         }

@@ -55,7 +55,7 @@ namespace ShapeGeometry
 		{
 			this.m_shShape = parent;
 			// Clears the parent's path list, so this object alone supplies the Shape's paths.
-			parent.pal.path.Clear();
+			parent.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -116,56 +116,56 @@ namespace ShapeGeometry
 			// The rectangle over the shape box is added before the band, so this path's extent
 			// matches the full box.
 			App.Geometry.PathPoint pp = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, r, t, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, r, b, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, l, b, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, r, t, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, r, b, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, l, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			// The band starts on the left edge between y1 and y6. It steps right and down through
 			// x3,y9 and x5,y7, and it ends on the right edge between y3 and y8. It then returns
 			// along the upper edge through x5,y4 and x2,y2.
 			pp = SVGHelper.MoveTo(left, y1, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, left, y6, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y6, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y9, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y9, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y7, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x6, y7, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x8, y8, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, right, y8, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, right, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x8, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x7, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y2, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y2, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y1, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, left, y6, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y6, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y9, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y9, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y7, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x6, y7, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x8, y8, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, right, y8, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, right, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x8, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x7, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y1, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
 			// Path 1
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Undefined);
 			pp = SVGHelper.MoveTo(left, y1, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, left, y6, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y6, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y9, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y9, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y7, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x6, y7, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x8, y8, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, right, y8, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, right, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x8, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x7, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y2, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y2, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y1, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, left, y6, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y6, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y9, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y9, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y7, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x6, y7, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x8, y8, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, right, y8, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, right, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x8, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x7, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y1, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -173,33 +173,33 @@ namespace ShapeGeometry
 			// Path 4
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			pp = SVGHelper.MoveTo(left, y1, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y1, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y2, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x4, y2, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x7, y4, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x8, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, right, y3, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, right, y8, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x8, y8, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x6, y7, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y7, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x5, y9, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y9, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x3, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x2, y5, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, x1, y6, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, left, y6, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y1, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x4, y2, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x7, y4, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x8, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, right, y3, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, right, y8, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x8, y8, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x6, y7, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y7, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x5, y9, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y9, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x3, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x2, y5, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, x1, y6, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, left, y6, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
 			// Path 5
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			pp = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, r, t, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, r, b, true, m_pthCurrentPath);
-			pp = SVGHelper.LnTo(pp.x, pp.y, l, b, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, r, t, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, r, b, true, m_pthCurrentPath);
+			pp = SVGHelper.LnTo(pp.EmuX, pp.EmuY, l, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}

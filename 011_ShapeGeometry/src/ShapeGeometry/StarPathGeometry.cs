@@ -38,7 +38,7 @@ namespace ShapeGeometry
 		public StarPathGeometry(Shape Shape)
 		{
 			this.m_shShape = Shape;
-			Shape.Geometry.AdjustHandles.Clear();
+			Shape.Geometry.Content.Clear();
 		}
 	
 		internal override void CreatePaths()
@@ -86,16 +86,16 @@ namespace ShapeGeometry
 			// Each LnTo draws from the TwipsX and TwipsY of the PathPoint returned by the call
 			// before it, so these calls must stay in this order.
 			currentPoint = SVGHelper.MoveTo(8472, 0, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 12860, 6080, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 11050, 6797, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 16577, 12007, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 14767, 12877, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 21600, 21600, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 10012, 14915, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 12222, 13987, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 5022, 9705, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 7602, 8382, true, m_pthCurrentPath);
-			currentPoint = SVGHelper.LnTo(currentPoint.TwipsX, currentPoint.TwipsY, 0, 3890, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 12860, 6080, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 11050, 6797, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 16577, 12007, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 14767, 12877, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 21600, 21600, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 10012, 14915, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 12222, 13987, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 5022, 9705, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 7602, 8382, true, m_pthCurrentPath);
+			currentPoint = SVGHelper.LnTo(currentPoint.EmuX, currentPoint.EmuY, 0, 3890, true, m_pthCurrentPath);
 			// Close joins the last point (0, 3890) back to the start (8472, 0), and then PathEnd
 			// finishes the path.
 			SVGHelper.Close(m_pthCurrentPath);

@@ -47,7 +47,7 @@ namespace ShapeGeometry
   public StepPlate(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 			this.adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
 			this.adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
 			this.adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
@@ -87,52 +87,52 @@ namespace ShapeGeometry
 			// arl (the plate's vertical midpoint) is computed but the path does not read it.
 			this.arl = NorvoZo.Drawing.SVGHelper.FmlaAddDivide(this.y2, (double)this.b, 2.0);
 			App.Geometry.PathPoint ipt;
-			if (this.m_shShape.auh.pᜀ.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject adjObj;
-				double DefaultValue = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1")) ? this.adj1 : 25000.0;
+				double DefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? this.adj1 : 25000.0;
 				// The handles are ordered Adj1 through Adj4 at indices 0 to 3, and the else branch
 				// updates them by those same indices.
 				adjObj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((double)(this.x2 / 12700.0), (double)(this.dy3 / 12700.0), false), "Adj1", 0.0, this.maxAdj1, DefaultValue, this.Shape, true);
 				adjObj.DefaultValue = 25000.0;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				DefaultValue = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2")) ? this.adj2 : 25000.0;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				DefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? this.adj2 : 25000.0;
 				adjObj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.t / 12700.0), false), "Adj2", 0.0, this.maxAdj2, DefaultValue, this.Shape, true);
 				adjObj.DefaultValue = 25000.0;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				DefaultValue = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3")) ? this.adj3 : 25000.0;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				DefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3")) ? this.adj3 : 25000.0;
 				adjObj = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint((double)(this.r / 12700.0), (double)(this.dy3 / 12700.0), false), "Adj3", 0.0, this.maxAdj3, DefaultValue, this.Shape, false);
 				adjObj.DefaultValue = 25000.0;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
+				this.m_shShape.Geometry.Content.Add(adjObj);
 				// The default 64977 is stored unchanged. CreatePaths may still clamp it lower
 				// through maxAdj4.
-				DefaultValue = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj4")) ? this.adj4 : 64977.0;
+				DefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj4")) ? this.adj4 : 64977.0;
 				adjObj = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint((double)(this.l / 12700.0), (double)(this.y2 / 12700.0), false), "Adj4", 0.0, this.maxAdj4, DefaultValue, this.Shape, true);
 				adjObj.DefaultValue = 64977.0;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
+				this.m_shShape.Geometry.Content.Add(adjObj);
 			}
 			else
 			{
-				this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)(this.x2 / 12700.0), (double)(this.dy3 / 12700.0), false);
-				this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.t / 12700.0), false);
-				this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)(this.r / 12700.0), (double)(this.dy3 / 12700.0), false);
-				this.m_shShape.auh.pᜀ[3].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)(this.l / 12700.0), (double)(this.y2 / 12700.0), false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)(this.x2 / 12700.0), (double)(this.dy3 / 12700.0), false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.t / 12700.0), false);
+				this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)(this.r / 12700.0), (double)(this.dy3 / 12700.0), false);
+				this.m_shShape.Geometry.Content[3].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)(this.l / 12700.0), (double)(this.y2 / 12700.0), false);
 			}
-			this.m_shShape.auh.pᜁ = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			// The path traces the plate's top-left, the shaft, the head with its apex at (hc, t),
 			// the shaft back down, then the plate's right side and bottom.
 			ipt = NorvoZo.Drawing.SVGHelper.MoveTo((double)this.l, (double)this.y2, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x2, (double)this.y2, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x2, (double)this.dy3, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x1, (double)this.dy3, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.hc, (double)this.t, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x4, (double)this.dy3, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x3, (double)this.dy3, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x3, (double)this.y2, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.r, (double)this.y2, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.r, (double)this.b, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.l, (double)this.b, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x2, (double)this.y2, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x2, (double)this.dy3, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x1, (double)this.dy3, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.hc, (double)this.t, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x4, (double)this.dy3, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x3, (double)this.dy3, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x3, (double)this.y2, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.r, (double)this.y2, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.r, (double)this.b, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.l, (double)this.b, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
 		}

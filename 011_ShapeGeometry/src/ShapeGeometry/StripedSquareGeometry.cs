@@ -12,7 +12,7 @@ namespace ShapeGeometry
 		public StripedSquareGeometry(Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -24,9 +24,9 @@ namespace ShapeGeometry
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			
             PathPoint pt2 = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 101600, 0, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 101600, 101600, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 0, 101600, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 101600, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 101600, 101600, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 0, 101600, true, m_pthCurrentPath);
             
             SVGHelper.Close(m_pthCurrentPath);
 
@@ -35,11 +35,11 @@ namespace ShapeGeometry
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			
             pt2 = SVGHelper.MoveTo(12700, 0, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 12700, 101600, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 12700, 101600, true, m_pthCurrentPath);
             // Ends the vertical stripe and starts the horizontal one in the same path, so the two
             // lines are never joined.
             pt2 = SVGHelper.PathEndAndMoveTo(0, 12700, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 101600, 12700, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 101600, 12700, true, m_pthCurrentPath);
             
             // The stripes are left open with no Close, so only the two lines are drawn.
             SVGHelper.PathEnd(m_pthCurrentPath);
@@ -48,9 +48,9 @@ namespace ShapeGeometry
 			
             // Repeats the first square's points so this path gets its own settings.
             pt2 = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 101600, 0, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 101600, 101600, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 0, 101600, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 101600, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 101600, 101600, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 0, 101600, true, m_pthCurrentPath);
             
             SVGHelper.Close(m_pthCurrentPath);
 

@@ -45,7 +45,7 @@ namespace ShapeGeometry
   public Teardrop(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 			// Adjust values are in 1/100000 units; 100000 is the default, and CreatePaths clamps
 			// the value to 0..200000.
 			this.adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(100000.0);
@@ -87,25 +87,25 @@ namespace ShapeGeometry
 			App.Geometry.PathPoint ipt3;
 			// Handles are built only on the first pass. Later passes just move the existing
 			// handle, so its index 0 must stay in step with this order.
-			if (this.m_shShape.auh.pᜀ.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject adjObj;
 				// A value read from the file becomes the handle's current value. Otherwise the
 				// preset default is used.
-				double DefaultValue = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj")) ? this.adj : 100000.0;
+				double DefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj")) ? this.adj : 100000.0;
 				// Handle coordinates are divided by 12700, the EMU-per-point factor, while path
 				// coordinates stay in EMUs.
 				adjObj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.t / 12700.0), false), "Adj", 0.0, 200000.0, DefaultValue, this.Shape, false);
 				adjObj.DefaultValue = 100000.0;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
+				this.m_shShape.Geometry.Content.Add(adjObj);
 			}
 			else
 			{
-				this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.t / 12700.0), false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)(this.x1 / 12700.0), (double)(this.t / 12700.0), false);
 			}
 			// The loaded-values map is cleared, so later passes never re-read file values over
 			// user edits.
-			this.m_shShape.auh.pᜁ = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			ipt = NorvoZo.Drawing.SVGHelper.MoveTo((double)this.l, (double)this.vc, this.m_pthCurrentPath);
 			// The path starts at the left middle and sweeps through the bottom-left quarter, then

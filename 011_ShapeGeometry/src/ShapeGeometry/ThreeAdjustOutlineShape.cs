@@ -68,7 +68,7 @@ namespace ShapeGeometry
         public ThreeAdjustOutlineShape(NorvoZo.Drawing.Shape shShape)
         {
             m_shShape = shShape;
-            shShape.auh.pᜀ.Clear();
+            shShape.Geometry.Content.Clear();
             // Defaults match the fallbacks used when the handles are created: 23520, 6600000 and
             // 11760.
             adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(23520);
@@ -218,14 +218,14 @@ namespace ShapeGeometry
             global::App.Geometry.PathPoint shStart;
             // An empty handle list means the shape is being laid out for the first time, so the
             // handles are created. Otherwise only their positions are moved.
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 // default adjust points are defined
                 NorvoZo.Drawing.AdjustObject aaoAdjust;
                 // A saved value is used only when the loaded list holds this key. Otherwise the
                 // default is used.
-                double dValue = (m_shShape.auh.pᜁ != null &&
-                    m_shShape.auh.pᜁ.ContainsKey("adj1")) ?
+                double dValue = (m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj1")) ?
                     adj1 : 23520;
 
                 // Handle coordinates are divided by 12700 to turn EMUs into points.
@@ -233,67 +233,67 @@ namespace ShapeGeometry
                     new global::App.Geometry.PathPoint((l / 12700.0), (outerTop / 12700.0), false),
                     "Adj1", 0, 50000, dValue, Shape, true);
                 aaoAdjust.DefaultValue = 23520;
-                m_shShape.auh.pᜀ.ᜀ(aaoAdjust);
+                m_shShape.Geometry.Content.Add(aaoAdjust);
 
-                dValue = (m_shShape.auh.pᜁ != null &&
-                    m_shShape.auh.pᜁ.ContainsKey("adj2")) ?
+                dValue = (m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj2")) ?
                     adj2 : 6600000;
 
                 aaoAdjust = new global::App.Geometry.ShapeAdjustment(
                     new global::App.Geometry.PathPoint((this.tipX2 / 12700.0), (t / 12700.0), false),
                     "Adj2", 4200000, 6600000, dValue, Shape, true);
                 aaoAdjust.DefaultValue = 6600000;
-                m_shShape.auh.pᜀ.ᜀ(aaoAdjust);
+                m_shShape.Geometry.Content.Add(aaoAdjust);
 
-                dValue = (m_shShape.auh.pᜁ != null &&
-                    m_shShape.auh.pᜁ.ContainsKey("adj3")) ?
+                dValue = (m_shShape.Geometry.Attributes != null &&
+                    m_shShape.Geometry.Attributes.ContainsKey("adj3")) ?
                     adj3 : 11760;
 
                 aaoAdjust = new global::App.Geometry.AdjustHandle(
                     new global::App.Geometry.PathPoint((r / 12700.0), (bodyTop / 12700.0), false),
                     "Adj3", 0, maxAdjust3, dValue, Shape, true);
                 aaoAdjust.DefaultValue = 11760;
-                m_shShape.auh.pᜀ.ᜀ(aaoAdjust);
+                m_shShape.Geometry.Content.Add(aaoAdjust);
 
 
             }
             else
             {
                 // adjust values exist
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ 
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position 
                     = new global::App.Geometry.PathPoint((l / 12700.0), (outerTop / 12700.0), false);
-                m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ 
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position 
                     = new global::App.Geometry.PathPoint((this.tipX2 / 12700.0), (t / 12700.0), false);
-                m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ 
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position 
                     = new global::App.Geometry.PathPoint((r / 12700.0), (bodyTop / 12700.0), false);
             }
 
             // clear adjust value list (old adjust values)
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
             m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, global::App.Geometry.AdjustKind.Fifth);
             // The outline goes clockwise from the top-left of the flange, through the top tips,
             // down the right side, through the mirrored bottom tips, and back along the left. It
             // steps in to the strip at the body band on each side.
             shStart = NorvoZo.Drawing.SVGHelper.MoveTo(bodyLeft, outerTop, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, outerTopX, outerTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, this.tipX2, this.tipY2, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, this.tipX1, this.tipY1, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, this.outerTopRightX, outerTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyRight, outerTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyRight, bodyTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, this.bodyTopRightX, bodyTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, this.bodyBottomRightX, bodyBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyRight, bodyBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyRight, outerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, this.outerBottomRightX, outerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, this.mirroredTipX2, this.mirroredTipY2, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, this.mirroredTipX1, this.mirroredTipY1, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, outerBottomX, outerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyLeft, outerBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyLeft, bodyBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyBottomX, bodyBottom, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyTopX, bodyTop, true, m_pthCurrentPath);
-            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.pᜁ, shStart.pᜂ, bodyLeft, bodyTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, outerTopX, outerTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, this.tipX2, this.tipY2, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, this.tipX1, this.tipY1, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, this.outerTopRightX, outerTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyRight, outerTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyRight, bodyTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, this.bodyTopRightX, bodyTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, this.bodyBottomRightX, bodyBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyRight, bodyBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyRight, outerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, this.outerBottomRightX, outerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, this.mirroredTipX2, this.mirroredTipY2, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, this.mirroredTipX1, this.mirroredTipY1, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, outerBottomX, outerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyLeft, outerBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyLeft, bodyBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyBottomX, bodyBottom, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyTopX, bodyTop, true, m_pthCurrentPath);
+            shStart = NorvoZo.Drawing.SVGHelper.LnTo(shStart.EmuX, shStart.EmuY, bodyLeft, bodyTop, true, m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
             NorvoZo.Drawing.SVGHelper.PathEnd(m_pthCurrentPath);
         }

@@ -19,7 +19,7 @@ namespace ShapeGeometry
         public ThreeHandleStepShape(Shape shShape)
         {
             this.m_shShape = shShape;
-            shShape.auh.pᜀ.Clear();
+            shShape.Geometry.Content.Clear();
             this.adj1 = SVGHelper.FmlaLiteralValue(50000D);
             this.adj2 = SVGHelper.FmlaLiteralValue(50000D);
             this.adj3 = SVGHelper.FmlaLiteralValue(50000D);
@@ -43,44 +43,44 @@ namespace ShapeGeometry
 
             // The three handles are created once, in path order. The else branch moves them by
             // index 0 to 2.
-            if (this.m_shShape.auh.pᜀ.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject aoAdjust;
 
-                double acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1") ? this.adj1 : 50000D;
+                double acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 50000D;
                 // No limits are applied, so dragging may place the runs outside the box.
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(this.firstX / 12700, this.firstHandleY / 12700, false), "Adj1", -int.MaxValue, int.MaxValue, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 50000D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
 
-                acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2") ? this.adj2 : 50000D;
+                acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 50000D;
                 aoAdjust = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(this.middleX / 12700, this.stepY / 12700, false), "Adj2", -int.MaxValue, int.MaxValue, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 50000D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
 
-                acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3") ? this.adj3 : 50000D;
+                acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? this.adj3 : 50000D;
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(this.secondX / 12700, this.secondHandleY / 12700, false), "Adj3", -int.MaxValue, int.MaxValue, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 50000D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
-                this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint(this.firstX / 12700, this.firstHandleY / 12700, false);
-                this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint(this.middleX / 12700, this.stepY / 12700, false);
-                this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint(this.secondX / 12700, this.secondHandleY / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this.firstX / 12700, this.firstHandleY / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this.middleX / 12700, this.stepY / 12700, false);
+                this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this.secondX / 12700, this.secondHandleY / 12700, false);
             }
  
-            this.m_shShape.auh.pᜁ = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             // The open path runs along the top to firstX, down to stepY, across to secondX, down
             // to the bottom, then along the bottom to the right edge.
             this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
             App.Geometry.PathPoint blockXY = SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.firstX, this.t, true, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.firstX, this.stepY, true, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.secondX, this.stepY, true, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.secondX, this.b, true, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.r, this.b, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.firstX, this.t, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.firstX, this.stepY, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.secondX, this.stepY, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.secondX, this.b, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
             SVGHelper.PathEnd(this.m_pthCurrentPath);
         }
     }

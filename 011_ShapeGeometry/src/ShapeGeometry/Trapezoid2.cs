@@ -25,7 +25,7 @@ namespace ShapeGeometry
             m_shShape = Shape;
 
             // clear preset guides
-            Shape.AdjustData.Handles.Clear();
+            Shape.Geometry.Content.Clear();
             
             // add preset guides
 			adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(0);
@@ -72,33 +72,33 @@ namespace ShapeGeometry
             App.Geometry.PathPoint ipt1;
 
             // check whether adjust values exist - or create new ones
-            if (m_shShape.AdjustData.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 NorvoZo.Drawing.AdjustObject AdBox;
                 // adj1 defaults to 0, so a new shape shows only the adj2 cuts.
-                double valueStr = m_shShape.AdjustData.Guides != null && m_shShape.AdjustData.Guides.ContainsKey("adj1") ? adj1 : 0; 
+                double valueStr = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 0; 
                 // Handle order matters: index 0 is adj1 and index 1 is adj2. The else branch
                 // repositions them by that order.
                 AdBox = new App.Geometry.RadialAdjustHandle(
                     new App.Geometry.PathPoint(corner1 / 12700, t / 12700, false),
                     "Adj1", 0, 50000, valueStr, Shape, false);
                 AdBox.DefaultValue = 0;
-                m_shShape.AdjustData.Handles.Add(AdBox);
+                m_shShape.Geometry.Content.Add(AdBox);
             	
-            	valueStr = m_shShape.AdjustData.Guides != null && m_shShape.AdjustData.Guides.ContainsKey("adj2") ? adj2 : 16667; 
+            	valueStr = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 16667; 
                 AdBox = new App.Geometry.RadialAdjustHandle(
                     new App.Geometry.PathPoint(corner2Right / 12700, t / 12700, false),
                     "Adj2", 0, 50000, valueStr, Shape, true);
                 AdBox.DefaultValue = 16667;
-                m_shShape.AdjustData.Handles.Add(AdBox);
+                m_shShape.Geometry.Content.Add(AdBox);
             }
             else
             {
-                m_shShape.AdjustData.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(corner1 / 12700, t / 12700, false);
-                m_shShape.AdjustData.Handles[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(corner2Right / 12700, t / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(corner1 / 12700, t / 12700, false);
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(corner2Right / 12700, t / 12700, false);
             }
             // remove guides
-            m_shShape.AdjustData.Guides = null;
+            m_shShape.Geometry.Attributes = null;
 
             // Custom Shape
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
@@ -107,21 +107,21 @@ namespace ShapeGeometry
             // zero length. The path is still valid.
             ipt1 = NorvoZo.Drawing.SVGHelper.MoveTo(corner1, t, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, corner2Right, t, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, corner2Right, t, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, corner2, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, corner2, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, corner1Bottom, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, corner1Bottom, true, m_pthCurrentPath);
 
             // The bottom-right cut uses corner1, mirroring the top-left cut.
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, corner1Right, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, corner1Right, b, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, corner2, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, corner2, b, true, m_pthCurrentPath);
 
             // The bottom-left cut uses corner2, mirroring the top-right cut.
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, corner2Bottom, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, corner2Bottom, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, corner1, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, corner1, true, m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 

@@ -14,7 +14,7 @@ namespace ShapeGeometry
 		public TrapezoidGeometry(Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -28,9 +28,9 @@ namespace ShapeGeometry
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 
             PathPoint pt2 = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 63500, 0, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 50800, 63500, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 12700, 63500, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 63500, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 50800, 63500, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 12700, 63500, true, m_pthCurrentPath);
             
             SVGHelper.Close(m_pthCurrentPath);
 

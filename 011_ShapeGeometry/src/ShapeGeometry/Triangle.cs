@@ -17,7 +17,7 @@ namespace ShapeGeometry
   public Triangle(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 			this.adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 			SetLoadedAvLstValues(shape);
 		}
@@ -33,25 +33,25 @@ namespace ShapeGeometry
 			// x3 is computed, but the path below does not read it.
 			this.x3 = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(this.x1, (double)this.wd2, 0.0);
 			App.Geometry.PathPoint ipt;
-			if (this.m_shShape.auh.pᜀ.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject adjObj;
-				double DefaultValue = (this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj")) ? this.adj : 50000.0;
+				double DefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj")) ? this.adj : 50000.0;
 				// Handle 0 sits on the apex at (x2, t). Its range 0..100000 matches the clamp
 				// above.
 				adjObj = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint((double)(this.x2 / 12700.0), (double)(this.t / 12700.0), false), "Adj", 0.0, 100000.0, DefaultValue, this.Shape, false);
 				adjObj.DefaultValue = 50000.0;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
+				this.m_shShape.Geometry.Content.Add(adjObj);
 			}
 			else
 			{
-				this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint((double)(this.x2 / 12700.0), (double)(this.t / 12700.0), false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint((double)(this.x2 / 12700.0), (double)(this.t / 12700.0), false);
 			}
-			this.m_shShape.auh.pᜁ = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			ipt = NorvoZo.Drawing.SVGHelper.MoveTo((double)this.l, (double)this.b, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.x2, (double)this.t, true, this.m_pthCurrentPath);
-			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.pᜁ, ipt.pᜂ, (double)this.r, (double)this.b, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.x2, (double)this.t, true, this.m_pthCurrentPath);
+			ipt = NorvoZo.Drawing.SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, (double)this.r, (double)this.b, true, this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.Close(this.m_pthCurrentPath);
 			NorvoZo.Drawing.SVGHelper.PathEnd(this.m_pthCurrentPath);
 		}

@@ -17,7 +17,7 @@ namespace ShapeGeometry
             m_shShape = Shape;
 
             // clear preset guides
-            Shape.AdjustData.Handles.Clear();
+            Shape.Geometry.Content.Clear();
             
             // add preset guides
 			adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(16667);
@@ -46,24 +46,24 @@ namespace ShapeGeometry
             App.Geometry.PathPoint ipt1;
 
             // check whether adjust values exist - or create new ones
-            if (m_shShape.AdjustData.Handles.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
                 NorvoZo.Drawing.AdjustObject AdBox;
-                double valueStr = m_shShape.AdjustData.Guides != null && m_shShape.AdjustData.Guides.ContainsKey("adj") ? adj : 16667; 
+                double valueStr = m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj") ? adj : 16667; 
                 // The handle sits where the cut meets the top edge, at the point that moves as adj
                 // changes.
                 AdBox = new App.Geometry.RadialAdjustHandle(
                     new App.Geometry.PathPoint(cornerLeft / 12700, t / 12700, false),
                     "Adj", 0, 50000, valueStr, Shape, true);
                 AdBox.DefaultValue = 16667;
-                m_shShape.AdjustData.Handles.Add(AdBox);
+                m_shShape.Geometry.Content.Add(AdBox);
             }
             else
             {
-                m_shShape.AdjustData.Handles[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(cornerLeft / 12700, t / 12700, false);
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(cornerLeft / 12700, t / 12700, false);
             }
             // remove guides
-            m_shShape.AdjustData.Guides = null;
+            m_shShape.Geometry.Attributes = null;
 
             // Custom Shape
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
@@ -72,13 +72,13 @@ namespace ShapeGeometry
             // ends the diagonal cut.
             ipt1 = NorvoZo.Drawing.SVGHelper.MoveTo(l, t, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, cornerLeft, t, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, cornerLeft, t, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, cornerSize, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, cornerSize, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, r, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, r, b, true, m_pthCurrentPath);
 
-            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.X, ipt1.Y, l, b, true, m_pthCurrentPath);
+            ipt1 = NorvoZo.Drawing.SVGHelper.LnTo(ipt1.EmuX, ipt1.EmuY, l, b, true, m_pthCurrentPath);
             
             NorvoZo.Drawing.SVGHelper.Close(m_pthCurrentPath);
 

@@ -27,7 +27,7 @@ namespace ShapeGeometry
         {
             m_shShape = shaShape;
 
-            shaShape.auh.pᜀ.Clear();
+            shaShape.Geometry.Content.Clear();
 
             adj1 = SVGHelper.FmlaLiteralValue(50000);
             adj2 = SVGHelper.FmlaLiteralValue(50000);
@@ -69,9 +69,9 @@ namespace ShapeGeometry
 
             // Three handles are added in the order adj1, adj2, adj3. The rebuild branch relies on
             // this, indexing 0..2 without checking the count.
-            if (m_shShape.auh.pᜀ.Count == 0)
+            if (m_shShape.Geometry.Content.Count == 0)
             {
-                if ((m_shShape.auh.pᜁ != null) && (m_shShape.auh.pᜁ.ContainsKey("adj1")))
+                if ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj1")))
                 {
                     fltDefaultAdj = adj1;
                 }
@@ -80,11 +80,11 @@ namespace ShapeGeometry
                     "Adj1", -2147483647, 2147483647, fltDefaultAdj, Shape, false);
 
                 objAdo.DefaultValue = 50000;
-                m_shShape.auh.pᜀ.ᜀ(objAdo);
+                m_shShape.Geometry.Content.Add(objAdo);
 
                 fltDefaultAdj = 50000;
 
-                if ((m_shShape.auh.pᜁ != null) && (m_shShape.auh.pᜁ.ContainsKey("adj2")))
+                if ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj2")))
                 {
                     fltDefaultAdj = adj2;
                 }
@@ -93,11 +93,11 @@ namespace ShapeGeometry
                     "Adj2", -2147483647, 2147483647, fltDefaultAdj, Shape, false);
 
                 objAdo.DefaultValue = 50000;
-                m_shShape.auh.pᜀ.ᜀ(objAdo);
+                m_shShape.Geometry.Content.Add(objAdo);
 
                 fltDefaultAdj = 50000;
 
-                if ((m_shShape.auh.pᜁ != null) && (m_shShape.auh.pᜁ.ContainsKey("adj3")))
+                if ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj3")))
                 {
                     fltDefaultAdj = adj3;
                 }
@@ -108,21 +108,21 @@ namespace ShapeGeometry
                     "Adj3", -2147483647, 2147483647, fltDefaultAdj, Shape, false);
 
                 objAdo.DefaultValue = 50000;
-                m_shShape.auh.pᜀ.ᜀ(objAdo);
+                m_shShape.Geometry.Content.Add(objAdo);
             }
             else
             {
-                m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ =
+                m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint((this.firstX / 12700), (this.firstY / 12700), false);
-                m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ =
+                m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint((this.secondX / 12700), (this.secondY / 12700), false);
-                m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ =
+                m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position =
                     new App.Geometry.PathPoint((this.thirdX / 12700), (this.thirdY / 12700), false);
             }
 
             // The loaded list is dropped here, so the key checks above only ever apply on the
             // first build.
-            m_shShape.auh.pᜁ = null;
+            m_shShape.Geometry.Attributes = null;
 
             m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 

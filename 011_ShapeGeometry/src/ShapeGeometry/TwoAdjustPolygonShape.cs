@@ -30,7 +30,7 @@ namespace ShapeGeometry
 		public TwoAdjustPolygonShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			shape.GeometryInfo.AdjustHandles.Clear();
+			shape.Geometry.Content.Clear();
 			this.adj1 = SVGHelper.FmlaLiteralValue(33333.0);
 			this.adj2 = SVGHelper.FmlaLiteralValue(33333.0);
 			base.SetLoadedAvLstValues(shape);
@@ -65,35 +65,35 @@ namespace ShapeGeometry
 			this.cy2 = SVGHelper.FmlaMultiplyDivide(this.y1, 1.0, 2.0);
 			// Handles are created once and only moved afterwards, so the order here (Adj1 at index
 			// 0, Adj2 at index 1) must match the indexes used in the else branch.
-			if (this.m_shShape.GeometryInfo.AdjustHandles.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
 				// A loaded adj1 value is used as the handle's starting value; without one the
 				// handle starts at the default 33333.
-				this.m_shShape.GeometryInfo.AdjustHandles.AddHandle(new AdjustHandle(new PathPoint(this.l / 12700.0, this.y1 / 12700.0, false), "Adj1", 0.0, this.maxAdj1, (this.m_shShape.GeometryInfo.LoadedAdjustValues != null && this.m_shShape.GeometryInfo.LoadedAdjustValues.ContainsKey("adj1")) ? this.adj1 : 33333.0, base.Shape, false)
+				this.m_shShape.Geometry.Content.Add(new AdjustHandle(new PathPoint(this.l / 12700.0, this.y1 / 12700.0, false), "Adj1", 0.0, this.maxAdj1, (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? this.adj1 : 33333.0, base.Shape, false)
 				{
 					DefaultValue = 33333.0
 				});
-				this.m_shShape.GeometryInfo.AdjustHandles.AddHandle(new RadialAdjustHandle(new PathPoint(this.x1 / 12700.0, this.t / 12700.0, false), "Adj2", 0.0, this.maxAdj2, (this.m_shShape.GeometryInfo.LoadedAdjustValues != null && this.m_shShape.GeometryInfo.LoadedAdjustValues.ContainsKey("adj2")) ? this.adj2 : 33333.0, base.Shape, false)
+				this.m_shShape.Geometry.Content.Add(new RadialAdjustHandle(new PathPoint(this.x1 / 12700.0, this.t / 12700.0, false), "Adj2", 0.0, this.maxAdj2, (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? this.adj2 : 33333.0, base.Shape, false)
 				{
 					DefaultValue = 33333.0
 				});
 			}
 			else
 			{
-				this.m_shShape.GeometryInfo.AdjustHandles[0].AdjustRectangle.Bounds.Position = new PathPoint(this.l / 12700.0, this.y1 / 12700.0, false);
-				this.m_shShape.GeometryInfo.AdjustHandles[1].AdjustRectangle.Bounds.Position = new PathPoint(this.x1 / 12700.0, this.t / 12700.0, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.l / 12700.0, this.y1 / 12700.0, false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.x1 / 12700.0, this.t / 12700.0, false);
 			}
 			// Loaded values are only consulted on the first build; clearing them keeps later
 			// rebuilds on the live adjust values.
-			this.m_shShape.GeometryInfo.LoadedAdjustValues = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			PathPoint ipt;
 			ipt = SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.r, this.t, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x2, this.y1, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x1, this.y1, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.x1, this.y2, true, this.m_pthCurrentPath);
-			ipt = SVGHelper.LnTo(ipt.X, ipt.Y, this.l, this.b, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.r, this.t, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x2, this.y1, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x1, this.y1, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.x1, this.y2, true, this.m_pthCurrentPath);
+			ipt = SVGHelper.LnTo(ipt.EmuX, ipt.EmuY, this.l, this.b, true, this.m_pthCurrentPath);
 			SVGHelper.Close(this.m_pthCurrentPath);
 			SVGHelper.PathEnd(this.m_pthCurrentPath);
 		}

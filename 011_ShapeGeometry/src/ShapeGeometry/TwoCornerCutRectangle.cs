@@ -33,7 +33,7 @@ namespace ShapeGeometry
 		public TwoCornerCutRectangle(Shape p_shSP)
 		{
 			this.m_shShape = p_shSP;
-			p_shSP.auh.Handles.Clear();
+			p_shSP.Geometry.Content.Clear();
 			this.adj1 = SVGHelper.FmlaLiteralValue(50000.0);
 			this.adj2 = SVGHelper.FmlaLiteralValue(20000.0);
 			this.SetLoadedAvLstValues(p_shSP);
@@ -61,42 +61,42 @@ namespace ShapeGeometry
 			this.rightTextInset = SVGHelper.FmlaAddSubtract(this.rightHeadStart, this.headOffset, 0.0);
 			// Handles are created once and only moved on later passes; index 0 is adj1 and index 1
 			// is adj2.
-			if (this.m_shShape.auh.Handles.Count == 0)
+			if (this.m_shShape.Geometry.Content.Count == 0)
 			{
-				double aDefaultValue = (this.m_shShape.auh.AdjustValues != null && this.m_shShape.auh.AdjustValues.ContainsKey("adj1")) ? this.adj1 : 50000.0;
+				double aDefaultValue = (this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1")) ? this.adj1 : 50000.0;
 				AdjustObject item = new AdjustHandle(new PathPoint(this.rightHeadStart / 12700.0, this.shaftTop / 12700.0, false), "Adj1", 0.0, 100000.0, aDefaultValue, this.Shape, true)
 				{
 					DefaultValue = 50000.0
 				};
-				this.m_shShape.auh.Handles.Add(item);
-				aDefaultValue = (((this.m_shShape.auh.AdjustValues != null && this.m_shShape.auh.AdjustValues.ContainsKey("adj2")) ? this.adj2 : 20000.0));
+				this.m_shShape.Geometry.Content.Add(item);
+				aDefaultValue = (((this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2")) ? this.adj2 : 20000.0));
 				item = new RadialAdjustHandle(new PathPoint(this.headLength / 12700.0, this.t / 12700.0, false), "Adj2", 0.0, this.maxAdj2, aDefaultValue, this.Shape, false)
 				{
 					DefaultValue = 20000.0
 				};
-				this.m_shShape.auh.Handles.Add(item);
+				this.m_shShape.Geometry.Content.Add(item);
 			}
 			else
 			{
-				this.m_shShape.auh.Handles[0].AdjustRectangle.Bounds.Origin = new PathPoint(this.rightHeadStart / 12700.0, this.shaftTop / 12700.0, false);
-				this.m_shShape.auh.Handles[1].AdjustRectangle.Bounds.Origin = new PathPoint(this.headLength / 12700.0, this.t / 12700.0, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(this.rightHeadStart / 12700.0, this.shaftTop / 12700.0, false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(this.headLength / 12700.0, this.t / 12700.0, false);
 			}
 			// Dropping the loaded values after the first pass makes later layouts use the pinned
 			// adjust values.
-			this.m_shShape.auh.AdjustValues = null;
+			this.m_shShape.Geometry.Attributes = null;
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			// Traced clockwise from the left tip, through the top of both heads, to the right tip
 			// and back along the bottom.
 			PathPoint point = SVGHelper.MoveTo(this.l, this.vc, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.headLength, this.t, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.headLength, this.shaftTop, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.rightHeadStart, this.shaftTop, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.rightHeadStart, this.t, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.r, this.vc, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.rightHeadStart, this.b, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.rightHeadStart, this.shaftBottom, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.headLength, this.shaftBottom, true, this.m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.X, point.Y, this.headLength, this.b, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.headLength, this.t, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.headLength, this.shaftTop, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.rightHeadStart, this.shaftTop, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.rightHeadStart, this.t, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.r, this.vc, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.rightHeadStart, this.b, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.rightHeadStart, this.shaftBottom, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.headLength, this.shaftBottom, true, this.m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, this.headLength, this.b, true, this.m_pthCurrentPath);
 			SVGHelper.Close(this.m_pthCurrentPath);
 			SVGHelper.PathEnd(this.m_pthCurrentPath);
 		}

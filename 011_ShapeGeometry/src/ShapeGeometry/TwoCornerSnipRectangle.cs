@@ -20,7 +20,7 @@ namespace ShapeGeometry
 
             // An empty list is the signal CreatePaths uses to create handles rather than only
             // reposition them.
-            shShape.GeometryData.AVLst.Clear();
+            shShape.Geometry.Content.Clear();
 
             // original formula
             this.adj1 = SVGHelper.FmlaLiteralValue(25000);
@@ -77,11 +77,11 @@ namespace ShapeGeometry
 			double x11 = SVGHelper.FmlaAddSubtract(r, 0, dx3);
 
 			// add handles
-			if(this.m_shShape.GeometryData.AVLst.Count == 0)
+			if(this.m_shShape.Geometry.Content.Count == 0)
 			{
 				// A loaded style value for adj1 seeds the handle; without one the handle starts at
 				// the 25000 default.
-				double dDefaultValue = this.m_shShape.GeometryData.m_dtaStyles != null && this.m_shShape.GeometryData.m_dtaStyles.ContainsKey("adj1") ? this.adj1 : 25000;
+				double dDefaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 25000;
 
 				// Handle positions are divided by 12700, converting geometry units to points
 				// (12700 per point).
@@ -89,27 +89,27 @@ namespace ShapeGeometry
                 // DefaultValue stays at 25000 even when the starting value came from a loaded
                 // style, so a reset returns to the preset.
                 adj.DefaultValue = 25000;
-                this.m_shShape.GeometryData.AVLst.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 
-				dDefaultValue = this.m_shShape.GeometryData.m_dtaStyles != null && this.m_shShape.GeometryData.m_dtaStyles.ContainsKey("adj2") ? this.adj2 : 25000;
+				dDefaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 25000;
 
 				// The second handle sits at x6 on the top edge and shares the same pinned range as
 				// the first.
 				adj = new RadialAdjustHandle(new PathPoint(x6 / 12700, t / 12700, false), "Adj2", 0, gdRefAdj1, dDefaultValue, this.Shape, true);
                 adj.DefaultValue = 25000;
-                this.m_shShape.GeometryData.AVLst.Add(adj);
+                this.m_shShape.Geometry.Content.Add(adj);
 			}
 			else
 			{
 				// update handles
-                this.m_shShape.GeometryData.AVLst[0].AdjustRectangle.Origin.pPos = new PathPoint(x4 / 12700, t / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(x4 / 12700, t / 12700, false);
                 // Handles are matched by index, so the order adj1 then adj2 from the creation
                 // branch must be kept.
-                this.m_shShape.GeometryData.AVLst[1].AdjustRectangle.Origin.pPos = new PathPoint(x6 / 12700, t / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(x6 / 12700, t / 12700, false);
 			}
             // Loaded styles are cleared after first use so later rebuilds keep the current handle
             // values.
-            this.m_shShape.GeometryData.m_dtaStyles = null;
+            this.m_shShape.Geometry.Attributes = null;
 
 			// create path area
 			this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);	
@@ -118,16 +118,16 @@ namespace ShapeGeometry
 			PathPoint spCurrent = SVGHelper.MoveTo(l, b, this.m_pthCurrentPath);
 			
 			// add connection point lines
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x4, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x4, 
                 t, true, this.m_pthCurrentPath);
 
 			// From (x4, t) to (x6, t): the top edge between the two inset points.
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, x6, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, x6, 
                 t, true, this.m_pthCurrentPath);
 
 			// The final edge returns to the bottom right before Close joins back to the bottom
 			// left.
-			spCurrent = SVGHelper.LnTo(spCurrent.x, spCurrent.y, r, 
+			spCurrent = SVGHelper.LnTo(spCurrent.EmuX, spCurrent.EmuY, r, 
                 b, true, this.m_pthCurrentPath);
 			
 			// close the path

@@ -18,7 +18,7 @@ namespace ShapeGeometry
         public TwoHandleStepShape(Shape shShape)
         {
             this.m_shShape = shShape;
-            shShape.auh.pᜀ.Clear();
+            shShape.Geometry.Content.Clear();
             this.adj1 = SVGHelper.FmlaLiteralValue(50000D);
             this.adj2 = SVGHelper.FmlaLiteralValue(50000D);
             this.SetLoadedAvLstValues(shShape);
@@ -35,35 +35,35 @@ namespace ShapeGeometry
             this.handleY = SVGHelper.FmlaAddDivide(this.t, this.stepY, 2D);
             // Handle order (x handle, then y handle) must match the indexes used when
             // repositioning.
-            if (this.m_shShape.auh.pᜀ.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject aoAdjust;
    
-                double acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1") ? this.adj1 : 50000D;
+                double acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 50000D;
                 aoAdjust = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(this.stepX / 12700, this.handleY / 12700, false), "Adj1", -int.MaxValue, int.MaxValue, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 50000D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
 
-                acp_value = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2") ? this.adj2 : 50000D;
+                acp_value = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 50000D;
                 aoAdjust = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(this.handleX / 12700, this.stepY / 12700, false), "Adj2", -int.MaxValue, int.MaxValue, acp_value, this.Shape, false);
                 aoAdjust.DefaultValue = 50000D;
-                this.m_shShape.auh.pᜀ.ᜀ(aoAdjust);
+                this.m_shShape.Geometry.Content.Add(aoAdjust);
             }
             else
             {
-                this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint(this.stepX / 12700, this.handleY / 12700, false);
-                this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint(this.handleX / 12700, this.stepY / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this.stepX / 12700, this.handleY / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(this.handleX / 12700, this.stepY / 12700, false);
             }            
-            this.m_shShape.auh.pᜁ = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             // Path: top edge to stepX, down to stepY, across to the right edge, then down to the
             // bottom. It is left open.
             this.m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
             App.Geometry.PathPoint blockXY = SVGHelper.MoveTo(this.l, this.t, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.stepX, this.t, true, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.stepX, this.stepY, true, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.r, this.stepY, true, this.m_pthCurrentPath);
-            blockXY = SVGHelper.LnTo(blockXY.pᜁ, blockXY.pᜂ, this.r, this.b, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.stepX, this.t, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.stepX, this.stepY, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.r, this.stepY, true, this.m_pthCurrentPath);
+            blockXY = SVGHelper.LnTo(blockXY.EmuX, blockXY.EmuY, this.r, this.b, true, this.m_pthCurrentPath);
             SVGHelper.PathEnd(this.m_pthCurrentPath);
         }
     }

@@ -15,7 +15,7 @@ namespace ShapeGeometry
 		public WaveFlagGeometry(Shape shShape)
 		{
 			m_shShape = shShape;
-			shShape.auh.pᜀ.Clear();
+			shShape.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths()
@@ -31,8 +31,8 @@ namespace ShapeGeometry
             m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			
             PathPoint pt2 = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 21600, 0, true, m_pthCurrentPath);
-            pt2 = SVGHelper.LnTo(pt2.x, pt2.y, 21600, 17322, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 21600, 0, true, m_pthCurrentPath);
+            pt2 = SVGHelper.LnTo(pt2.EmuX, pt2.EmuY, 21600, 17322, true, m_pthCurrentPath);
             
             PathPoint ipt2 = new PathPoint(10800, 17322, true);
             // This control point's y of 23922 lies past 21600, below the grid's bottom, so the

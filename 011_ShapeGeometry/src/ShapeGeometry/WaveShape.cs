@@ -26,7 +26,7 @@ namespace ShapeGeometry
         public WaveShape(Shape shape)
         {
             this.m_shShape = shape;
-            shape.auh.pᜀ.Clear();
+            shape.Geometry.Content.Clear();
             // Vertical stretch factor, 100000 meaning no stretch; it is saved with the shape since
             // SaveVF is set.
             this.vf = SVGHelper.FmlaLiteralValue(105146.0);
@@ -58,15 +58,15 @@ namespace ShapeGeometry
             // right middle and back along the bottom.
             this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
             PathPoint value2d = SVGHelper.MoveTo(this.l, this.vc, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val3, this.fmla_val10, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val4, this.fmla_val9, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val5, this.fmla_val9, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val6, this.fmla_val10, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.r, this.vc, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val6, this.fmla_val11, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val5, this.fmla_val12, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val4, this.fmla_val12, true, this.m_pthCurrentPath);
-            value2d = SVGHelper.LnTo(value2d.pᜁ, value2d.pᜂ, this.fmla_val3, this.fmla_val11, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val3, this.fmla_val10, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val4, this.fmla_val9, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val5, this.fmla_val9, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val6, this.fmla_val10, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.r, this.vc, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val6, this.fmla_val11, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val5, this.fmla_val12, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val4, this.fmla_val12, true, this.m_pthCurrentPath);
+            value2d = SVGHelper.LnTo(value2d.EmuX, value2d.EmuY, this.fmla_val3, this.fmla_val11, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
             SVGHelper.PathEnd(this.m_pthCurrentPath);
         }

@@ -45,7 +45,7 @@ namespace ShapeGeometry
 		public WaveShape2(NorvoZo.Drawing.Shape shape)
 		{
 			m_shShape = shape;
-			shape.AdjustData.Handles.Clear();
+			shape.Geometry.Content.Clear();
 			adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(6250.0);
 			adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(0.0);
 			SetLoadedAvLstValues(shape);
@@ -105,10 +105,10 @@ namespace ShapeGeometry
 			doubleWaveHeight = NorvoZo.Drawing.SVGHelper.FmlaMultiplyDivide(h, heightAdjust, 50000.0);
 			textBottomY = NorvoZo.Drawing.SVGHelper.FmlaAddSubtract(b, 0.0, doubleWaveHeight);
 			App.Geometry.PathPoint point;
-			if (m_shShape.AdjustData.Handles.Count == 0)
+			if (m_shShape.Geometry.Content.Count == 0)
 			{
 				NorvoZo.Drawing.AdjustObject handle;
-				if (m_shShape.AdjustData.LoadedValues != null && m_shShape.AdjustData.LoadedValues.ContainsKey("adj1"))
+				if (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1"))
 				{
 					double value = adj1;
 					handle = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(l / 12700.0, waveHeight / 12700.0, false), "Adj1", 0.0, 12500.0, value, Shape, false);
@@ -119,10 +119,10 @@ namespace ShapeGeometry
 					handle = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(l / 12700.0, waveHeight / 12700.0, false), "Adj1", 0.0, 12500.0, value, Shape, false);
 				}
 				handle.DefaultValue = 6250.0;
-				m_shShape.AdjustData.Handles.AddHandle(handle);
+				m_shShape.Geometry.Content.Add(handle);
 				// The second handle must be added after the first, because the else branch
 				// addresses them by index 0 and 1.
-				if (m_shShape.AdjustData.LoadedValues != null && m_shShape.AdjustData.LoadedValues.ContainsKey("adj2"))
+				if (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj2"))
 				{
 					double value = adj2;
 					handle = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(shiftHandleX / 12700.0, b / 12700.0, false), "Adj2", -10000.0, 10000.0, value, Shape, false);
@@ -133,14 +133,14 @@ namespace ShapeGeometry
 					handle = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(shiftHandleX / 12700.0, b / 12700.0, false), "Adj2", -10000.0, 10000.0, value, Shape, false);
 				}
 				handle.DefaultValue = 0.0;
-				m_shShape.AdjustData.Handles.AddHandle(handle);
+				m_shShape.Geometry.Content.Add(handle);
 			}
 			else
 			{
-				m_shShape.AdjustData.Handles[0].AdjustRectangle.Bounds.Position = new App.Geometry.PathPoint(l / 12700.0, waveHeight / 12700.0, false);
-				m_shShape.AdjustData.Handles[1].AdjustRectangle.Bounds.Position = new App.Geometry.PathPoint(shiftHandleX / 12700.0, b / 12700.0, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(l / 12700.0, waveHeight / 12700.0, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(shiftHandleX / 12700.0, b / 12700.0, false);
 			}
-			m_shShape.AdjustData.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, global::App.Geometry.AdjustKind.Fifth);
 			point = NorvoZo.Drawing.SVGHelper.MoveTo(topLeftX, waveHeight, m_pthCurrentPath);
 			ipt2 = new App.Geometry.PathPoint(topControlX1, topControlY1, true);
@@ -151,7 +151,7 @@ namespace ShapeGeometry
 			ipt3 = new App.Geometry.PathPoint(topControlX4, topControlY2, true);
 			ipt4 = new App.Geometry.PathPoint(topRightX, waveHeight, true);
 			point = NorvoZo.Drawing.SVGHelper.CubicBezTo(point, ipt2, ipt3, ipt4, m_pthCurrentPath);
-			point = NorvoZo.Drawing.SVGHelper.LnTo(point.X, point.Y, bottomRightX, bottomBaseY, true, m_pthCurrentPath);
+			point = NorvoZo.Drawing.SVGHelper.LnTo(point.EmuX, point.EmuY, bottomRightX, bottomBaseY, true, m_pthCurrentPath);
 			// On the bottom wave, Y controls swap order relative to the top wave, which keeps the
 			// wave phase matching as it runs in reverse.
 			ipt2 = new App.Geometry.PathPoint(bottomControlX1, bottomControlY2, true);

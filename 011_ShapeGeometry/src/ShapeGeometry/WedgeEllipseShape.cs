@@ -23,7 +23,7 @@ namespace ShapeGeometry
             m_shShape = shShape;
 
             // clear the adjust handles so they are re-created when the paths are created
-            shShape.Adjustments.Handles.Clear();
+            shShape.Geometry.Content.Clear();
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace ShapeGeometry
             // of the bounds, so its centre is the right-bottom corner.
             ptStart = SVGHelper.ArcTo(w, h, cd2, cd4, ptStart, true, m_pthCurrentPath);
             // Closing back to the corner at r, b makes the quarter-ellipse a filled wedge.
-            ptStart = SVGHelper.LnTo(ptStart.X, ptStart.Y, r, b, true, m_pthCurrentPath);
+            ptStart = SVGHelper.LnTo(ptStart.EmuX, ptStart.EmuY, r, b, true, m_pthCurrentPath);
             SVGHelper.Close(m_pthCurrentPath);
 
             SVGHelper.PathEnd(m_pthCurrentPath);

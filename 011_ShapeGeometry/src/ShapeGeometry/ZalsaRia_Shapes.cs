@@ -10,7 +10,7 @@ namespace ShapeGeometry
 		public DiamondGeometry(Shape a)
 		{
 			m_shShape = a;
-			m_shShape.auh.pᜀ.Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 
 	internal override void CreatePaths()
@@ -20,27 +20,27 @@ namespace ShapeGeometry
 			x1 = SVGHelper.FmlaMultiplyDivide(this.w, 3.0, 4.0);
 			y1 = SVGHelper.FmlaMultiplyDivide(this.h, 3.0, 4.0);
 
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Outline);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
 			// Coordinates are fixed on a 0 to 25400 grid; the outline is the diamond through the
 			// four edge midpoints.
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(0d, 12700d, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 12700d, 0d, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 25400d, 12700d, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 12700d, 25400d, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 12700d, 0d, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 25400d, 12700d, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 12700d, 25400d, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fill);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 			// This path holds only the horizontal centre line from left to right point.
 			point = SVGHelper.MoveTo(0d, 12700d, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 25400d, 12700d, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 25400d, 12700d, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fill);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 			point = SVGHelper.MoveTo(0d, 12700d, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 12700d, 0d, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 25400d, 12700d, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 12700d, 25400d, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 12700d, 0d, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 25400d, 12700d, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 12700d, 25400d, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -59,7 +59,7 @@ namespace ShapeGeometry
 		public ArcSectorGeometry(Shape a)
 		{
 			m_shShape = a;
-			m_shShape.auh.pᜀ.Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 
 	internal override void CreatePaths()
@@ -74,7 +74,7 @@ namespace ShapeGeometry
 			x8 = SVGHelper.FmlaAddSubtract(hc, x1, 0.0); //  hc + x1
 			y7 = SVGHelper.FmlaAddSubtract(vc, 0.0, y1); //  vc - y1
 			y8 = SVGHelper.FmlaAddSubtract(vc, y1, 0.0); //  vc + y1
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Outline);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(l, vc, m_pthCurrentPath);
 			// Four quarter arcs, each sweeping cd4, starting from the left point at angle cd2, so
 			// the circle closes where it began.
@@ -87,14 +87,14 @@ namespace ShapeGeometry
 
 			// Both strokes of the cross go in one path; PathEndAndMoveTo starts the second stroke
 			// without joining it to the first.
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fill);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 			point = SVGHelper.MoveTo(x7, y7, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x8, y8, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x8, y8, true, m_pthCurrentPath);
 			point = SVGHelper.PathEndAndMoveTo(x8, y7, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x7, y8, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x7, y8, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fill);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 			point = SVGHelper.MoveTo(l, vc, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd2, hd2, cd2, cd4, point, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd2, hd2, _3cd4, cd4, point, true, m_pthCurrentPath);
@@ -116,7 +116,7 @@ namespace ShapeGeometry
 		public ScrollGeometry(Shape a)
 		{
 			m_shShape = a;
-			m_shShape.auh.pᜀ.Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 
 	internal override void CreatePaths()
@@ -127,15 +127,15 @@ namespace ShapeGeometry
 			x4 = SVGHelper.FmlaMultiplyDivide(w, 20582.0, 21600.0); //  w *20582 / 21600
 			y3 = SVGHelper.FmlaMultiplyDivide(h, 3163.0, 21600.0); //  h * 3163 / 21600
 			y4 = SVGHelper.FmlaMultiplyDivide(h, 18437.0, 21600.0); //  h *18437 / 21600
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Outline);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			// Fixed 21600 grid: the straight edges run from 3475 to 18125 (21600 - 3475), so each
 			// half-ellipse of radius 3475 meets the edges exactly.
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(3475.0, 0.0, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 18125.0, 0.0, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 18125.0, 0.0, true, m_pthCurrentPath);
 			// Half-ellipse sweeping cd2 from the top, forming the rounded right end; the later one
 			// from cd4 forms the left end.
 			point = SVGHelper.ArcTo(3475.0, 10800.0, _3cd4, cd2, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, 3475.0, 21600.0, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, 3475.0, 21600.0, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(3475.0, 10800.0, cd4, cd2, point, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
@@ -156,7 +156,7 @@ namespace ShapeGeometry
 		public FrameGeometry(Shape s)
 		{
 			m_shShape = s;
-			m_shShape.auh.pᜀ.Clear();
+			m_shShape.Geometry.Content.Clear();
 			adj = SVGHelper.FmlaLiteralValue(16667.0);
           SetLoadedAvLstValues(s);
 		}
@@ -181,12 +181,12 @@ namespace ShapeGeometry
 		// The handle is created only when the handle list is empty, which the constructor
 		// guarantees on first use; later calls only move the existing handle so a drag in progress
 		// keeps its object.
-		if (m_shShape.auh.pᜀ.Count == 0)
+		if (m_shShape.Geometry.Content.Count == 0)
 		{
 			AdjustObject ao;
 			// The loaded adj value is used only when the loaded-values map names it; otherwise the
 			// handle starts from the 16667 default.
-			double newvalue = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj"))
+			double newvalue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj"))
 				// set adj handle here
 				? this.adj
 				// default
@@ -197,24 +197,24 @@ namespace ShapeGeometry
 			// below.
 			ao = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(x4/12700, b/12700, false), "Adj", 0, 50000, newvalue, Shape, true);
 			ao.DefaultValue = 16667;
-			m_shShape.auh.pᜀ.ᜀ(ao);
+			m_shShape.Geometry.Content.Add(ao);
 		}
 		else
 		{
-			m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint(x4/12700, b/12700, false);
+			m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x4/12700, b/12700, false);
 		}
 		// Cleared after the first pass so the loaded values are not consulted again; later calls
 		// take the else branch anyway.
-		m_shShape.auh.pᜁ = null;
+		m_shShape.Geometry.Attributes = null;
 
 			// Outer outline: a rectangle with the bottom-right corner cut off between (r, y3) and
 			// (x4, b).
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Outline);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
 			point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, y3, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x4, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, l, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x4, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, l, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -222,22 +222,22 @@ namespace ShapeGeometry
 			// the body.
 			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.First);
 			point = SVGHelper.MoveTo(x4, b, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x3, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x3, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, y3, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
 			// The fill path walks the flap first and then the body, ending back at (r, y3), so
 			// both regions are covered by one fill.
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fill);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
 			point = SVGHelper.MoveTo(x4, b, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x3, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, y3, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x4, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, l, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, l, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x3, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x4, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, l, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, l, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, y3, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
 	}
@@ -253,7 +253,7 @@ namespace ShapeGeometry
 		public CornerBracketGeometry(Shape s)
 		{
 			m_shShape = s;
-			m_shShape.auh.pᜀ.Clear();
+			m_shShape.Geometry.Content.Clear();
 			adj1 = SVGHelper.FmlaLiteralValue(12500.0);
           SetLoadedAvLstValues(s);
 		}
@@ -270,10 +270,10 @@ namespace ShapeGeometry
 
       App.Geometry.PathPoint point;
 		// Same handle rule as the frame: create once, afterwards only reposition at (x1, t).
-		if (m_shShape.auh.pᜀ.Count == 0)
+		if (m_shShape.Geometry.Content.Count == 0)
 		{
 			AdjustObject ao;
-			double newvalue = (m_shShape.auh.pᜁ != null && m_shShape.auh.pᜁ.ContainsKey("adj1"))
+			double newvalue = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj1"))
 				// set adj handle here
 				? adj1
 				// default
@@ -281,26 +281,26 @@ namespace ShapeGeometry
 
 			ao = new App.Geometry.RadialAdjustHandle(new App.Geometry.PathPoint(x1/12700, t/12700, false), "Adj1", 0, 50000, newvalue, Shape, false);
 			ao.DefaultValue = 12500;
-			m_shShape.auh.pᜀ.ᜀ(ao);
+			m_shShape.Geometry.Content.Add(ao);
 		}
 		else
 		{
-			m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new App.Geometry.PathPoint(x1/12700, t/12700, false);
+			m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(x1/12700, t/12700, false);
 		}
-		m_shShape.auh.pᜁ = null;
+		m_shShape.Geometry.Attributes = null;
 
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Outline);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, l, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, l, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			// Second closed subpath inset by x1 from each side inside the same path, so the outer
 			// and inner rectangles together form the bracket ring.
 			point = SVGHelper.MoveTo(x1, x1, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x1, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x2, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x2, x1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x1, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x2, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x2, x1, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -344,7 +344,7 @@ namespace ShapeGeometry
 		public CurvedArcGeometry(Shape a)
 		{
 			m_shShape = a;
-			m_shShape.auh.pᜀ.Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 
 	internal override void CreatePaths()
@@ -393,10 +393,10 @@ namespace ShapeGeometry
 			x12 = SVGHelper.FmlaAddSubtract(wd2, 0.0, dx1); //  wd2 - dx1
 			m7 = SVGHelper.FmlaMultiplyDivide(cd2, 2.0, 1.0); //  cd2 * 2
 
-			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Outline);
+			m_pthCurrentPath = new global::App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fifth);
 			App.Geometry.PathPoint point = SVGHelper.MoveTo(x1c, y1c, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd2, hd4, m5, dy4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, x13, y15, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, x13, y15, true, m_pthCurrentPath);
 			// The inner arc sweeps cd2 - 2*dy2 back toward the start, closing the band between the
 			// two arcs.
 			point = SVGHelper.ArcTo(y14, m6, dy2, x14, point, true, m_pthCurrentPath);

@@ -43,7 +43,7 @@ namespace ShapeGeometry
 			this.m_shShape = shape;
 			// Emptying the handle list here makes the first CreatePaths call create the three
 			// handles. Later calls only move them.
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 
 			// These literals are the preset values. SetLoadedAvLstValues runs afterwards, so
 			// values saved on the shape replace them.
@@ -94,58 +94,58 @@ namespace ShapeGeometry
 			PathPoint point;
 			// Handles are only created while the list is empty. Afterwards, indexes 0..2 are
 			// assumed to hold Adj1..Adj3 in the order they were added here.
-			if(this.m_shShape.auh.pᜀ.Count == 0)
+			if(this.m_shShape.Geometry.Content.Count == 0)
 			{
 				// A value read from the shape is kept only if its key was loaded. Otherwise the
 				// preset literal is used as the starting value.
-				double defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1") ? adj1 : 50000;
+				double defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 50000;
 				// The range maximum is guideA2, so the Adj1 handle stops where adj3 already pins
 				// adj1.
 				AdjustObject adjObj= new AdjustHandle(new PathPoint(il/12700, yb/12700, false), "Adj1", 0, guideA2, defaultValue, this.Shape, true);
 				adjObj.DefaultValue = 50000;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2") ? adj2 : 25000;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 25000;
 				adjObj = new RadialAdjustHandle(new PathPoint(dy1 / 12700, t / 12700, false), "Adj2", 0, dx1, defaultValue, this.Shape, false);
 				adjObj.DefaultValue = 25000;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3") ? adj3 : 16667;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : 16667;
 				adjObj = new AdjustHandle(new PathPoint(iry / 12700, yb / 12700, false), "Adj3", 0, 33333, defaultValue, this.Shape, false);
 				adjObj.DefaultValue = 16667;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
+				this.m_shShape.Geometry.Content.Add(adjObj);
 			}
 			else
 			{
 				// Only positions are refreshed here. Ranges stay as they were when the handles
 				// were created.
-				this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(il/12700, yb/12700, false);
-				this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new PathPoint(dy1 / 12700, t / 12700, false);
-				this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new PathPoint(iry / 12700, yb/12700, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(il/12700, yb/12700, false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(dy1 / 12700, t / 12700, false);
+				this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(iry / 12700, yb/12700, false);
 			}
 			// Cleared after use. Any later rebuild of an empty handle list then starts from the
 			// preset literals, not the loaded values.
-			this.m_shShape.auh.pᜁ = null;
+			this.m_shShape.Geometry.Attributes = null;
 
 			// The main outline. It must trace the same points as the third path below, which
 			// repeats it.
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			point = SVGHelper.MoveTo(l, ib, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dy1, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dy1, y3, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dy1, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dy1, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, y3, true, m_pthCurrentPath);
 			// Two arcs on the same wd32 by chw ellipse turn the band at the top before it runs
 			// down to il, yb.
 			point = SVGHelper.ArcTo(wd32, chw, _3cd4, cd2, point, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd32, chw, _3cd4, -10800000, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, yb, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, q2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, y6, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, y6, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, yb, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, q2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, y6, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, y6, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd32, chw, cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, ilx, y5, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dy1, y5, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dy1, y1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, ilx, y5, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dy1, y5, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dy1, y1, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -155,7 +155,7 @@ namespace ShapeGeometry
 			point = SVGHelper.MoveTo(iry, bottomY, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd32, chw, 0, cd4, point, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd32, chw, _3cd4, -10800000, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, iry, yb, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, iry, yb, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
@@ -163,28 +163,28 @@ namespace ShapeGeometry
 			// ilx. Any change to the first path must be mirrored here.
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			point = SVGHelper.MoveTo(l, ib, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dy1, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dy1, y3, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dy1, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dy1, y3, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, y3, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd32, chw, _3cd4, cd2, point, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd32, chw, _3cd4, -10800000, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, yb, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, q2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, y2, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, y6, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, y6, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, yb, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, q2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, y2, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, y6, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, y6, true, m_pthCurrentPath);
 			point = SVGHelper.ArcTo(wd32, chw, cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, ilx, y5, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dy1, y5, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dy1, y1, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, ilx, y5, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dy1, y5, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dy1, y1, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			// Each PathEndAndMoveTo starts a separate segment, so these lines are not joined to
 			// the closed outline.
 			point = SVGHelper.PathEndAndMoveTo(iry, bottomY, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, iry, yb, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, iry, yb, true, m_pthCurrentPath);
 			point = SVGHelper.PathEndAndMoveTo(ilx, topY, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, ilx, y5, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, ilx, y5, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}	
 	}

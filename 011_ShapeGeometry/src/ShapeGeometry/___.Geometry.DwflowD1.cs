@@ -38,7 +38,7 @@ namespace ShapeGeometry
 		public NotchedFrameShape2(Shape shape)
 		{
 			this.m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 
 			adj1 = SVGHelper.FmlaLiteralValue(25000);
 			adj2 = SVGHelper.FmlaLiteralValue(25000);
@@ -83,55 +83,55 @@ namespace ShapeGeometry
             PathPoint point;
 			// Handles are created only when the list is empty, and later calls index them 0..2, so
 			// the add order Adj1, Adj2, Adj3 must not change.
-			if(this.m_shShape.auh.pᜀ.Count == 0)
+			if(this.m_shShape.Geometry.Content.Count == 0)
 			{
-				double defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1") ? adj1 : 25000;
+				double defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 25000;
 				// The range maximum guideA2 matches the pin applied to adj1 above.
 				AdjustObject adjObj = new RadialAdjustHandle(new PathPoint(yt / 12700, y7 / 12700, false), "Adj1", 0, guideA2, defaultValue, this.Shape, true);
 				adjObj.DefaultValue = 25000;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2") ? adj2 : 25000;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 25000;
 				adjObj = new RadialAdjustHandle(new PathPoint(xr / 12700, t / 12700, false), "Adj2", 0, 50000, defaultValue, this.Shape, true);
 				adjObj.DefaultValue = 25000;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3") ? adj3 : 25000;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : 25000;
 				// The range maximum is ib, the same bound used when pinning adj3, so the Adj3
 				// handle cannot go past where the outline clamps.
 				adjObj = new AdjustHandle(new PathPoint(r / 12700, y7 / 12700, false), "Adj3", 0, ib, defaultValue, this.Shape, false);
 				adjObj.DefaultValue = 25000;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
+				this.m_shShape.Geometry.Content.Add(adjObj);
 			}
 			else
 			{
-				this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(yt / 12700, y7 / 12700, false);
-				this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new PathPoint(xr / 12700, t / 12700, false);
-				this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new PathPoint(r / 12700, y7 / 12700, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(yt / 12700, y7 / 12700, false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(xr / 12700, t / 12700, false);
+				this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(r / 12700, y7 / 12700, false);
 			}
 			// Cleared after the handles are set up, so loaded values are consulted only while the
 			// list is first being filled.
-			this.m_shShape.auh.pᜁ = null;
+			this.m_shShape.Geometry.Attributes = null;
 
 
 			// A single closed outline. The coordinates are used in the pairs shown and must stay
 			// in this order for the outline to close on itself.
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true , AdjustKind.Fifth);
 			point = SVGHelper.MoveTo(l, y6, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, y7, xt, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, y7, yb, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, yt, yb, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, yt, y7, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xr, y7, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, hc, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xl, y7, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dx, y7, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, dx, yb, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xs, yb, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xs, xt, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, y6, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xs, b, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xs, y5, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, y7, y5, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, y7, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, y7, xt, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, y7, yb, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, yt, yb, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, yt, y7, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xr, y7, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, hc, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xl, y7, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dx, y7, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, dx, yb, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xs, yb, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xs, xt, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, y6, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xs, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xs, y5, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, y7, y5, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, y7, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}	

@@ -37,7 +37,7 @@ namespace ShapeGeometry
 		public BevelStripShape(Shape shape)
 		{
 			this.m_shShape = shape;
-			shape.auh.pᜀ.Clear();
+			shape.Geometry.Content.Clear();
 
 			adj1 = SVGHelper.FmlaLiteralValue(25000);
 			adj2 = SVGHelper.FmlaLiteralValue(25000);
@@ -81,47 +81,47 @@ namespace ShapeGeometry
             PathPoint point;
 			// Handles are created only on the first pass after the constructor clears the list.
 			// Later passes move handles 0..2 by index.
-			if(this.m_shShape.auh.pᜀ.Count == 0)
+			if(this.m_shShape.Geometry.Content.Count == 0)
 			{
-				double defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj1") ? adj1 : 25000;
+				double defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? adj1 : 25000;
 				// The range maximum guideA2 matches the pin on adj1.
 				AdjustObject adjObj = new AdjustHandle(new PathPoint(xsq / 12700, xth / 12700, false), "Adj1", 0, guideA2, defaultValue, this.Shape, true);
 				adjObj.DefaultValue = 25000;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj2") ? adj2 : 25000;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? adj2 : 25000;
 				adjObj = new RadialAdjustHandle(new PathPoint(xt / 12700, t / 12700, false), "Adj2", 0, 50000, defaultValue, this.Shape, true);
 				adjObj.DefaultValue = 25000;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
-				defaultValue = this.m_shShape.auh.pᜁ != null && this.m_shShape.auh.pᜁ.ContainsKey("adj3") ? adj3 : 25000;
+				this.m_shShape.Geometry.Content.Add(adjObj);
+				defaultValue = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj3") ? adj3 : 25000;
 				// The range maximum is ib3, the same bound used to pin adj3.
 				adjObj = new AdjustHandle(new PathPoint(xsq / 12700, il / 12700, false), "Adj3", 0, ib3, defaultValue, this.Shape, false);
 				adjObj.DefaultValue = 25000;
-				this.m_shShape.auh.pᜀ.ᜀ(adjObj);
+				this.m_shShape.Geometry.Content.Add(adjObj);
 			}
 			else
 			{
-				this.m_shShape.auh.pᜀ[0].AdjustRectangle.pᜀ.pᜊ = new PathPoint(xsq / 12700, xth / 12700, false);
-				this.m_shShape.auh.pᜀ[1].AdjustRectangle.pᜀ.pᜊ = new PathPoint(xt / 12700, t / 12700, false);
-				this.m_shShape.auh.pᜀ[2].AdjustRectangle.pᜀ.pᜊ = new PathPoint(xsq / 12700, il / 12700, false);
+				this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(xsq / 12700, xth / 12700, false);
+				this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(xt / 12700, t / 12700, false);
+				this.m_shShape.Geometry.Content[2].AdjustRectangle.Anchor.Position = new PathPoint(xsq / 12700, il / 12700, false);
 			}
 			// Reset after use, so loaded values apply only while the handles are first created.
-			this.m_shShape.auh.pᜁ = null;
+			this.m_shShape.Geometry.Attributes = null;
 
 			// A single closed outline. Each corner reuses the derived values above, so changing
 			// one guide moves several vertices.
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			point = SVGHelper.MoveTo(l, yb, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, yt, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, xth, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xsq, xth, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xsq, il, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xt, il, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xr, t, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, r, il, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xcen, il, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, xcen, ybh, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, ybh, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.pᜁ, point.pᜂ, il, b, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, yt, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, xth, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xsq, xth, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xsq, il, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xt, il, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xr, t, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, il, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xcen, il, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, xcen, ybh, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, ybh, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, il, b, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}	

@@ -30,7 +30,7 @@ namespace ShapeGeometry
         {
             this.m_shShape = shape;
 
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
             this.adj1 = SVGHelper.FmlaLiteralValue(50000);
             this.adj2 = SVGHelper.FmlaLiteralValue(50000);
             this.SetLoadedAvLstValues(shape);
@@ -71,57 +71,57 @@ namespace ShapeGeometry
 
             // Handles exist only after the first run, because the constructor clears them. Index 0
             // is always adj1 and index 1 is always adj2, which the else branch relies on.
-            if (this.m_shShape.Adjustments.Handles.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject ao;
                 // A loaded adj1 is used only when the file supplied it. Otherwise the handle
                 // starts at the preset 50000.
-                double adj1 = this.m_shShape.Adjustments.LoadedValues != null && this.m_shShape.Adjustments.LoadedValues.ContainsKey("adj1") ? this.adj1 : 50000;
+                double adj1 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 50000;
                 // Guide coordinates are divided by 12700 to give handle positions, the same
                 // conversion used for every handle in this file.
                 ao = new AdjustHandle(new PathPoint((double)this.l / 12700, (double)this.x4 / 12700, false), "Adj1", 0d, 100000d, adj1, this.Shape, true); ao.DefaultValue = 50000d;
-                this.m_shShape.Adjustments.Handles.Add(ao);
-                double adj2 = this.m_shShape.Adjustments.LoadedValues != null && this.m_shShape.Adjustments.LoadedValues.ContainsKey("adj2") ? this.adj2 : 50000;
+                this.m_shShape.Geometry.Content.Add(ao);
+                double adj2 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 50000;
                 // The handle's range uses dx, so it follows the current aspect ratio rather than a
                 // fixed maximum.
                 ao = new RadialAdjustHandle(new PathPoint((double)this.tx2 / 12700, (double)this.t / 12700, false), "Adj2", 0d, this.dx, adj2, this.Shape, true); ao.DefaultValue = 50000d;
-                this.m_shShape.Adjustments.Handles.Add(ao);
+                this.m_shShape.Geometry.Content.Add(ao);
 
             }
             else
             {
-                this.m_shShape.Adjustments.Handles[0].AdjustRectangle.Bounds.Location = new PathPoint((double)this.l / 12700, (double)this.x4 / 12700, false);
-                this.m_shShape.Adjustments.Handles[1].AdjustRectangle.Bounds.Location = new PathPoint((double)this.tx2 / 12700, (double)this.t / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint((double)this.l / 12700, (double)this.x4 / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint((double)this.tx2 / 12700, (double)this.t / 12700, false);
             }
             // Cleared so that loaded values affect only the first handle creation. Any later
             // creation falls back to the defaults.
-            this.m_shShape.Adjustments.LoadedValues = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 
             // The outline has three closed subpaths, drawn in this order: two thin stripes, then
             // the arrow body with its head.
             a = SVGHelper.MoveTo(this.l, this.x4, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.ssd32, this.x4, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.ssd32, this.x5, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.l, this.x5, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.ssd32, this.x4, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.ssd32, this.x5, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.l, this.x5, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.ssd16, this.x4, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.ssd8, this.x4, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.ssd8, this.x5, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.ssd16, this.x5, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.ssd8, this.x4, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.ssd8, this.x5, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.ssd16, this.x5, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             // The body starts at _1cm (ss * 5 / 32), just right of the second stripe, which ends
             // at ssd8.
             a = SVGHelper.MoveTo(this._1cm, this.x4, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.tx2, this.x4, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.tx2, this.t, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.r, this.vc, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.tx2, this.b, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.tx2, this.x5, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this._1cm, this.x5, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.tx2, this.x4, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.tx2, this.t, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.r, this.vc, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.tx2, this.b, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.tx2, this.x5, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this._1cm, this.x5, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             SVGHelper.PathEnd(this.m_pthCurrentPath);
@@ -189,7 +189,7 @@ namespace ShapeGeometry
         {
             this.m_shShape = shape;
 
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
             this.adj = SVGHelper.FmlaLiteralValue(25000);
             this.SetLoadedAvLstValues(shape);
         }
@@ -264,62 +264,62 @@ namespace ShapeGeometry
 
             PathPoint a;
 
-            if (this.m_shShape.Adjustments.Handles.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 // The range 12500..46875 matches the pin above, so dragging cannot leave the
                 // drawable range.
-                double adj = this.m_shShape.Adjustments.LoadedValues != null && this.m_shShape.Adjustments.LoadedValues.ContainsKey("adj") ? this.adj : 25000;
+                double adj = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj") ? this.adj : 25000;
                 AdjustObject ao = new RadialAdjustHandle(new PathPoint((double)this.x7a / 12700, (double)this.vc / 12700, false), "Adj", 12500d, 46875d, adj, this.Shape, false); ao.DefaultValue = 25000d;
-                this.m_shShape.Adjustments.Handles.Add(ao);
+                this.m_shShape.Geometry.Content.Add(ao);
             }
             else
             {
-                this.m_shShape.Adjustments.Handles[0].AdjustRectangle.Bounds.Location = new PathPoint((double)this.x7a / 12700, (double)this.vc / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint((double)this.x7a / 12700, (double)this.vc / 12700, false);
             }
-            this.m_shShape.Adjustments.LoadedValues = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 
             // Eight closed triangles, one per ray, going counter-clockwise from the right ray.
             // Each one starts at its tip on the bounding box or diagonal.
             a = SVGHelper.MoveTo(this.r, this.vc, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wx3o9, this.hy9o9, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wx3o9, this.hy3o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wx3o9, this.hy9o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wx3o9, this.hy3o9, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.ox1, this.oy1, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wx9, this.hy2o9, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wy8o9, this.hx7p1, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wx9, this.hy2o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wy8o9, this.hx7p1, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.hc, this.t, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wy9o9, this.hx6o9, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.x, this.hx6o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wy9o9, this.hx6o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x, this.hx6o9, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.ox2, this.oy1, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.x6a, this.hx7p1, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.x3, this.hy2o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x6a, this.hx7p1, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x3, this.hy2o9, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.l, this.vc, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wx6o9, this.hy3o9, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wx6o9, this.hy9o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wx6o9, this.hy3o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wx6o9, this.hy9o9, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.ox2, this.oy2, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.x3, this.hy8o9, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.x6a, this.hx9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x3, this.hy8o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x6a, this.hx9, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.hc, this.b, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.x, this.hx3o9, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wy9o9, this.hx3o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x, this.hx3o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wy9o9, this.hx3o9, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.ox1, this.oy2, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wy8o9, this.hx9, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.wx9, this.hy8o9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wy8o9, this.hx9, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.wx9, this.hy8o9, true, this.m_pthCurrentPath);
             SVGHelper.Close(this.m_pthCurrentPath);
 
             a = SVGHelper.MoveTo(this.x7a, this.vc, this.m_pthCurrentPath);
@@ -371,7 +371,7 @@ namespace ShapeGeometry
         {
             this.m_shShape = shape;
 
-            shape.Adjustments.Handles.Clear();
+            shape.Geometry.Content.Clear();
             this.adj1 = SVGHelper.FmlaLiteralValue(25000);
             this.adj2 = SVGHelper.FmlaLiteralValue(16667);
             this.SetLoadedAvLstValues(shape);
@@ -422,25 +422,25 @@ namespace ShapeGeometry
 
             PathPoint a;
 
-            if (this.m_shShape.Adjustments.Handles.Count == 0)
+            if (this.m_shShape.Geometry.Content.Count == 0)
             {
                 AdjustObject ao;
-                double adj1 = this.m_shShape.Adjustments.LoadedValues != null && this.m_shShape.Adjustments.LoadedValues.ContainsKey("adj1") ? this.adj1 : 25000;
+                double adj1 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj1") ? this.adj1 : 25000;
                 // Range 1..75000 matches the pin on vf1.
                 ao = new AdjustHandle(new PathPoint((double)this.x3 / 12700, (double)this.y2 / 12700, false), "Adj1", 1d, 75000d, adj1, this.Shape, false); ao.DefaultValue = 25000d;
-                this.m_shShape.Adjustments.Handles.Add(ao);
-                double adj2 = this.m_shShape.Adjustments.LoadedValues != null && this.m_shShape.Adjustments.LoadedValues.ContainsKey("adj2") ? this.adj2 : 16667;
+                this.m_shShape.Geometry.Content.Add(ao);
+                double adj2 = this.m_shShape.Geometry.Attributes != null && this.m_shShape.Geometry.Attributes.ContainsKey("adj2") ? this.adj2 : 16667;
                 // The upper bound vf2 depends on the current aspect ratio, as in the pin above.
                 ao = new RadialAdjustHandle(new PathPoint((double)this.c1 / 12700, (double)this.c2 / 12700, false), "Adj2", 0d, this.vf2, adj2, this.Shape, true); ao.DefaultValue = 16667d;
-                this.m_shShape.Adjustments.Handles.Add(ao);
+                this.m_shShape.Geometry.Content.Add(ao);
 
             }
             else
             {
-                this.m_shShape.Adjustments.Handles[0].AdjustRectangle.Bounds.Location = new PathPoint((double)this.x3 / 12700, (double)this.y2 / 12700, false);
-                this.m_shShape.Adjustments.Handles[1].AdjustRectangle.Bounds.Location = new PathPoint((double)this.c1 / 12700, (double)this.c2 / 12700, false);
+                this.m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint((double)this.x3 / 12700, (double)this.y2 / 12700, false);
+                this.m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint((double)this.c1 / 12700, (double)this.c2 / 12700, false);
             }
-            this.m_shShape.Adjustments.LoadedValues = null;
+            this.m_shShape.Geometry.Attributes = null;
 
             this.m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 
@@ -451,11 +451,11 @@ namespace ShapeGeometry
             this.ipt3 = new PathPoint(this.c1, this.c2, true);
             // Ends exactly at the Adj2 handle point (c1, c2), so the handle stays on the outline.
             a = SVGHelper.QuadBezTo(a, this.ipt2, this.ipt3, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.x2, this.t, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.r, this.yTip, true, this.m_pthCurrentPath);
-            a = SVGHelper.LnTo(a.X, a.Y, this.x4, this.y3, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x2, this.t, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.r, this.yTip, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x4, this.y3, true, this.m_pthCurrentPath);
             // Ends at the Adj1 handle point (x3, y2) before the return curve.
-            a = SVGHelper.LnTo(a.X, a.Y, this.x3, this.y2, true, this.m_pthCurrentPath);
+            a = SVGHelper.LnTo(a.EmuX, a.EmuY, this.x3, this.y2, true, this.m_pthCurrentPath);
             this.ipt2 = new PathPoint(this.cx2, this.cy4, true);
             this.ipt3 = new PathPoint(this.l, this.b, true);
             a = SVGHelper.QuadBezTo(a, this.ipt2, this.ipt3, this.m_pthCurrentPath);

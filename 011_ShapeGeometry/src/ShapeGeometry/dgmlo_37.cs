@@ -11,7 +11,7 @@ namespace ShapeGeometry {
 
 		public CylinderShape(Shape a) {
 			m_shShape = a;
-			a.Adjustments.Handles.Clear();
+			a.Geometry.Content.Clear();
 			adj = SVGHelper.FmlaLiteralValue(25000);
 			SetLoadedAvLstValues(a);
 		}
@@ -31,31 +31,31 @@ namespace ShapeGeometry {
 			y3 = SVGHelper.FmlaAddSubtract(b, 0, y1);
 			PathPoint a;
 
-			if ((m_shShape.Adjustments.Handles.Count == 0)) {
+			if ((m_shShape.Geometry.Content.Count == 0)) {
 				AdjustObject e;
 				// A value read from the file is used only when the key "adj" was loaded; otherwise
 				// the handle starts at the 25000 default.
-				double adjustValue = ((m_shShape.Adjustments.LoadedValues != null) && (m_shShape.Adjustments.LoadedValues.ContainsKey("adj"))) ? adj : 25000;
+				double adjustValue = ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj"))) ? adj : 25000;
 				// Handle positions divide by 12700 to turn shape units into the handle's point
 				// units.
 				e = new AdjustHandle(new PathPoint((hc / 12700), (y2 / 12700), false), "Adj", 0, maxAdj, adjustValue, Shape, false);
 				e.DefaultValue = 25000;
-				m_shShape.Adjustments.Handles.Add(e);
+				m_shShape.Geometry.Content.Add(e);
 			} else {
 				// Handles already exist after the first build, so only the anchor moves; re-adding
 				// would duplicate the handle.
-				m_shShape.Adjustments.Handles[0].AdjustRectangle.Anchor.Position = new PathPoint(hc / 12700, y2 / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(hc / 12700, y2 / 12700, false);
 			}
 
 			// Loaded values are cleared after the first pass, so later rebuilds take the handle's
 			// live value instead of the file's.
-			m_shShape.Adjustments.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			// The first path is the fill only and the last is the outline only, so the body is not
 			// stroked twice.
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			a = SVGHelper.MoveTo(l, y1, m_pthCurrentPath);
 			a = SVGHelper.ArcTo(wd2, y1, cd2, -10800000, a, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, r, y3, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, y3, true, m_pthCurrentPath);
 			a = SVGHelper.ArcTo(wd2, y1, 0, cd2, a, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
@@ -71,9 +71,9 @@ namespace ShapeGeometry {
 			a = SVGHelper.MoveTo(r, y1, m_pthCurrentPath);
 			a = SVGHelper.ArcTo(wd2, y1, 0, cd2, a, true, m_pthCurrentPath);
 			a = SVGHelper.ArcTo(wd2, y1, cd2, cd2, a, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, r, y3, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, y3, true, m_pthCurrentPath);
 			a = SVGHelper.ArcTo(wd2, y1, 0, cd2, a, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, l, y1, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, l, y1, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
 	}
@@ -81,7 +81,7 @@ namespace ShapeGeometry {
 	internal class CrossLinesShape: ShapeObjectSVG {
 		public CrossLinesShape(Shape a) {
 			m_shShape = a;
-			a.Adjustments.Handles.Clear();
+			a.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths() {
@@ -90,15 +90,15 @@ namespace ShapeGeometry {
 			// Fixed coordinates on a 127000 square, so the shape carries no adjustable value and
 			// creates no handles.
 			PathPoint a = SVGHelper.MoveTo(63500, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 63500, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 63500, 127000, true, m_pthCurrentPath);
 			a = SVGHelper.PathEndAndMoveTo(0, 63500, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 63500, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 63500, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 0, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 0, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 0, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
@@ -107,24 +107,24 @@ namespace ShapeGeometry {
 	internal class BowTieShape: ShapeObjectSVG {
 		public BowTieShape(Shape a) {
 			m_shShape = a;
-			a.Adjustments.Handles.Clear();
+			a.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths() {
 			CreateBaseVariables(m_shShape);
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			PathPoint a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
 			a = SVGHelper.PathEndAndMoveTo(0, 127000, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 0, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			a = SVGHelper.PathEndAndMoveTo(63500, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 63500, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 63500, 127000, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 0, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 0, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 0, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
@@ -133,22 +133,22 @@ namespace ShapeGeometry {
 	internal class DiagonalSquareShape: ShapeObjectSVG {
 		public DiagonalSquareShape(Shape a) {
 			m_shShape = a;
-			a.Adjustments.Handles.Clear();
+			a.Geometry.Content.Clear();
 		}
 
 		internal override void CreatePaths() {
 			CreateBaseVariables(m_shShape);
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			PathPoint a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
 			a = SVGHelper.PathEndAndMoveTo(0, 127000, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 0, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 0, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, 127000, 0, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 0, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
@@ -166,7 +166,7 @@ namespace ShapeGeometry {
 
 		public HexagonShape(Shape a) {
 			m_shShape = a;
-			a.Adjustments.Handles.Clear();
+			a.Geometry.Content.Clear();
 			adj = SVGHelper.FmlaLiteralValue(50000);
 			SetLoadedAvLstValues(a);
 		}
@@ -189,25 +189,25 @@ namespace ShapeGeometry {
 			textRight = SVGHelper.FmlaIfElse(diffX, x2, r);
 			PathPoint a;
 
-			if ((m_shShape.Adjustments.Handles.Count == 0)) {
+			if ((m_shShape.Geometry.Content.Count == 0)) {
 				AdjustObject e;
-				double adjustValue = ((m_shShape.Adjustments.LoadedValues != null) && (m_shShape.Adjustments.LoadedValues.ContainsKey("adj"))) ? adj : 50000;
+				double adjustValue = ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj"))) ? adj : 50000;
 				// The handle sits on the top edge at x2 so dragging it moves that corner.
 				e = new RadialAdjustHandle(new PathPoint((x2 / 12700), (t / 12700), false), "Adj", 0, maxAdj, adjustValue, Shape, true);
 				e.DefaultValue = 50000;
-				m_shShape.Adjustments.Handles.Add(e);
+				m_shShape.Geometry.Content.Add(e);
 			} else {
-				m_shShape.Adjustments.Handles[0].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, t / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, t / 12700, false);
 			}
 
-			m_shShape.Adjustments.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			a = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, x2, t, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, r, vc, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, x2, b, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, l, b, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.X, a.Y, x1, vc, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, x2, t, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, r, vc, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, x2, b, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, l, b, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, x1, vc, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
@@ -244,7 +244,7 @@ namespace ShapeGeometry {
 
 		public ArcChordShape(Shape a) {
 			m_shShape = a;
-			a.Adjustments.Handles.Clear();
+			a.Geometry.Content.Clear();
 			adj1 = SVGHelper.FmlaLiteralValue(2700000);
 			adj2 = SVGHelper.FmlaLiteralValue(16200000);
 			SetLoadedAvLstValues(a);
@@ -288,25 +288,25 @@ namespace ShapeGeometry {
 			insetBottom = SVGHelper.FmlaAddSubtract(vc, insetY, 0);
 			PathPoint a;
 
-			if ((m_shShape.Adjustments.Handles.Count == 0)) {
+			if ((m_shShape.Geometry.Content.Count == 0)) {
 				AdjustObject e;
 				// Each angle takes a file value only when its own key was loaded.
-				double adjustValue = ((m_shShape.Adjustments.LoadedValues != null) && (m_shShape.Adjustments.LoadedValues.ContainsKey("adj1"))) ? adj1 : 2700000;
+				double adjustValue = ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj1"))) ? adj1 : 2700000;
 				e = new ShapeAdjustment(new PathPoint((x1 / 12700), (y1 / 12700), false), "Adj1", 0, 21599999, adjustValue, Shape, false);
 				e.DefaultValue = 2700000;
-				m_shShape.Adjustments.Handles.Add(e);
-				adjustValue = ((m_shShape.Adjustments.LoadedValues != null) && (m_shShape.Adjustments.LoadedValues.ContainsKey("adj2"))) ? adj2 : 16200000;
+				m_shShape.Geometry.Content.Add(e);
+				adjustValue = ((m_shShape.Geometry.Attributes != null) && (m_shShape.Geometry.Attributes.ContainsKey("adj2"))) ? adj2 : 16200000;
 				e = new ShapeAdjustment(new PathPoint((x2 / 12700), (y2 / 12700), false), "Adj2", 0, 21599999, adjustValue, Shape, false);
 				e.DefaultValue = 16200000;
-				m_shShape.Adjustments.Handles.Add(e);
+				m_shShape.Geometry.Content.Add(e);
 			} else {
 				// Handles keep the same order as built: index 0 is the start angle, index 1 the
 				// end angle.
-				m_shShape.Adjustments.Handles[0].AdjustRectangle.Anchor.Position = new PathPoint(x1 / 12700, y1 / 12700, false);
-				m_shShape.Adjustments.Handles[1].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, y2 / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new PathPoint(x1 / 12700, y1 / 12700, false);
+				m_shShape.Geometry.Content[1].AdjustRectangle.Anchor.Position = new PathPoint(x2 / 12700, y2 / 12700, false);
 			}
 
-			m_shShape.Adjustments.LoadedValues = null;
+			m_shShape.Geometry.Attributes = null;
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fifth);
 			a = SVGHelper.MoveTo(x1, y1, m_pthCurrentPath);
 			a = SVGHelper.ArcTo(wd2, hd2, startAngle, sweepAngle, a, true, m_pthCurrentPath);

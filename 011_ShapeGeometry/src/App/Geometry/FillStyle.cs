@@ -40,27 +40,27 @@ namespace App.Geometry
           {
             // Third and Second go through ᜁ with 0.4 and 0.81, while Undefined and First go
             // through auf with -0.1 and -0.2.
-            shaded = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color).ᜁ(0.4f);
+            shaded = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color).Lighten(0.4f);
             break;
           }
         case AdjustKind.Second:
           {
-            shaded = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color).ᜁ(0.81f);
+            shaded = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color).Lighten(0.81f);
             break;
           }
         case AdjustKind.Undefined:
           {
-            shaded = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color).auf(-0.1f);
+            shaded = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color).Darken(-0.1f);
             break;
           }
         case AdjustKind.First:
           {
-            shaded = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color).auf(-0.2f);
+            shaded = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color).Darken(-0.2f);
             break;
           }
         case AdjustKind.Fifth:
           {
-            shaded = new byte[] { color.pᜃ, color.pᜂ, color.pᜁ };
+            shaded = new byte[] { color.Red, color.Green, color.Blue };
             break;
           }
         // Any other mode produces no color, so the attribute becomes "none".
@@ -76,11 +76,11 @@ namespace App.Geometry
         // pᜀ is copied unchanged from the base color; only the three shaded channels are replaced.
         return new NorvoZo.Drawing.InternalColor()
         {
-          pᜀ = color.pᜀ,
-          pᜃ = shaded[0],
-          pᜂ = shaded[1],
-          pᜁ = shaded[2]
-        }.ᜀ(0, null);
+          Alpha = color.Alpha,
+          Red = shaded[0],
+          Green = shaded[1],
+          Blue = shaded[2]
+        }.ToSvgString(0, null);
       }
       else
       {

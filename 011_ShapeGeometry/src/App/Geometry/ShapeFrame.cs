@@ -9,7 +9,7 @@ namespace App.Geometry
     {
         internal void ClearCaches()
         {
-            Content.pᜀ.Clear();
+            Content.LayoutCache.Clear();
             Content.Clear();
         }
 
@@ -156,35 +156,35 @@ namespace App.Geometry
         {
             BoundsRect realBounds;
 
-            var gRect = GetRotatedBounds(rect.pᜀ, rect.pᜁ, rect.pᜃ, rect.pᜂ);
+            var gRect = GetRotatedBounds(rect.X, rect.Y, rect.Width, rect.Height);
 
             PathPoint[] points;
 
             // The center is first taken in absolute coordinates for the rotation, then made
             // relative to the rotated rectangle's origin, because the inset query expects an
             // offset from that origin.
-            var center = new PathPoint(gRect.pᜀ + (gRect.pᜃ / 2), gRect.pᜁ + (gRect.pᜂ / 2), false);
-            var maxBounds = Helper.GetRealBounds(gRect, center, TargetShape.Angle, out points);
+            var center = new PathPoint(gRect.X + (gRect.Width / 2), gRect.Y + (gRect.Height / 2), false);
+            var maxBounds = SVGHelper.GetRealBounds(gRect, center, TargetShape.Angle, out points);
 
-            center = new PathPoint(center.pᜁ - gRect.pᜀ, center.pᜂ - gRect.pᜁ, false);
-            var sizeTwips = GetInsets(gRect.pᜉ, center);
+            center = new PathPoint(center.TwipsX - gRect.X, center.TwipsY - gRect.Y, false);
+            var sizeTwips = GetInsets(gRect.Size, center);
 
             var innerbounds = GetTextBounds(gRect, sizeTwips);
 
             // The smallest left/top and largest right/bottom of the rotated shape and its text
             // area give their common enclosing rectangle, which is then compared with the target
             // bounds.
-            var minlocation = new PathPoint(Math.Min(maxBounds.pᜎ, innerbounds.pᜎ), Math.Min(maxBounds.pᜐ, innerbounds.pᜐ), false);
-            var maxlocation = new PathPoint(Math.Max(maxBounds.pᜏ, innerbounds.pᜏ), Math.Max(maxBounds.pᜍ, innerbounds.pᜍ), false);
+            var minlocation = new PathPoint(Math.Min(maxBounds.Left, innerbounds.Left), Math.Min(maxBounds.Top, innerbounds.Top), false);
+            var maxlocation = new PathPoint(Math.Max(maxBounds.Right, innerbounds.Right), Math.Max(maxBounds.Bottom, innerbounds.Bottom), false);
 
-            var width = maxlocation.pᜁ - minlocation.pᜁ;
-            var height = maxlocation.pᜂ - minlocation.pᜂ;
+            var width = maxlocation.TwipsX - minlocation.TwipsX;
+            var height = maxlocation.TwipsY - minlocation.TwipsY;
 
-            realBounds = new BoundsRect(minlocation.pᜁ, minlocation.pᜂ, width, height, false);
+            realBounds = new BoundsRect(minlocation.TwipsX, minlocation.TwipsY, width, height, false);
 
             // The comparison has three outcomes, with a tolerance argument of 3. When it returns
             // null, no refinement is attempted and the rotated rectangle is returned as is.
-            Nullable<bool> equal = realBounds.ᜀ(bounds, 3);
+            Nullable<bool> equal = realBounds.IsSameBounds(bounds, 3);
 
             if (equal.HasValue)
 
@@ -198,13 +198,13 @@ namespace App.Geometry
                         // Each side of the input rectangle moves against its own overshoot. With
                         // rect left 100, computed left 90 and target left 100, diffx is -10, so
                         // the next pass starts at left 110 and is 10 narrower on that side.
-                        var diffx = realBounds.pᜎ - bounds.pᜎ;
-                        var diffy = realBounds.pᜐ - bounds.pᜐ;
-                        var diffxx = realBounds.pᜏ - bounds.pᜏ;
-                        var diffyy = realBounds.pᜍ - bounds.pᜍ;
+                        var diffx = realBounds.Left - bounds.Left;
+                        var diffy = realBounds.Top - bounds.Top;
+                        var diffxx = realBounds.Right - bounds.Right;
+                        var diffyy = realBounds.Bottom - bounds.Bottom;
 
-                        var rect2 = new BoundsRect(rect.pᜀ - diffx, rect.pᜁ -
-                            diffy, rect.pᜃ + diffx - diffxx, rect.pᜂ + diffy - diffyy, false);
+                        var rect2 = new BoundsRect(rect.X - diffx, rect.Y -
+                            diffy, rect.Width + diffx - diffxx, rect.Height + diffy - diffyy, false);
 
                         return ComputeFittedBounds(rect2, bounds, maxiterations - 1);
                     }
@@ -355,7 +355,7 @@ namespace App.Geometry
         #region internal bool IsSizeChanged(InternalSize oldSize, InternalSize newSize)
         internal bool IsSizeChanged(InternalSize oldSize, InternalSize newSize)
         {
-            if (!oldSize.ᜀ(newSize)) return true;
+            if (!oldSize.IsSameSize(newSize)) return true;
 
             return false;
         }
@@ -366,8 +366,8 @@ namespace App.Geometry
         {
             // The shorter side of the drawing becomes massS and the longer one massL, regardless
             // of orientation.
-            double xmm1 = Math.Min(drawing.pᜒ.pᜃ, drawing.pᜒ.pᜂ);
-            double ymm1 = Math.Max(drawing.pᜒ.pᜃ, drawing.pᜒ.pᜂ);
+            double xmm1 = Math.Min(drawing.clientBounds.Width, drawing.clientBounds.Height);
+            double ymm1 = Math.Max(drawing.clientBounds.Width, drawing.clientBounds.Height);
 
             double xmm = angle;
 
@@ -380,10 +380,10 @@ namespace App.Geometry
 
             // The inner rectangle is centered on the drawing rectangle. Its size components are
             // used in the order they are stored in InternalSize.
-            double left = drawing.pᜒ.pᜀ + (drawing.pᜒ.pᜃ / 2) - s.pᜁ / 2;
-            double top = drawing.pᜒ.pᜁ + (drawing.pᜒ.pᜂ / 2) - s.pᜀ / 2;
+            double left = drawing.clientBounds.X + (drawing.clientBounds.Width / 2) - s.TwipsWidth / 2;
+            double top = drawing.clientBounds.Y + (drawing.clientBounds.Height / 2) - s.TwipsHeight / 2;
 
-            return new BoundsRect(left, top, s.pᜁ, s.pᜀ, false);
+            return new BoundsRect(left, top, s.TwipsWidth, s.TwipsHeight, false);
         }
         #endregion
 
@@ -395,16 +395,16 @@ namespace App.Geometry
         /// </summary>
         internal bool TrySetBounds(BoundsRect bounds, bool value, UpdateFlags flags, bool undoable)
         {
-            this.SetBounds(new BoundsRect(bounds.pᜀ,
-                bounds.pᜁ,
-                bounds.pᜃ,
-                bounds.pᜂ,
+            this.SetBounds(new BoundsRect(bounds.X,
+                bounds.Y,
+                bounds.Width,
+                bounds.Height,
                 false), flags);
 
             if ((value) && (isAttached))
             {
-                bool locationChanged = IsPointChanged(LastLocation, bounds.pᜈ) == true;
-                bool sizeChanged = IsSizeChanged(LastSize, bounds.pᜉ) == true;
+                bool locationChanged = IsPointChanged(LastLocation, bounds.Location) == true;
+                bool sizeChanged = IsSizeChanged(LastSize, bounds.Size) == true;
 
                 // A non-short-circuit OR is used, but both flags are already computed, so the
                 // result is the same either way.
@@ -413,20 +413,20 @@ namespace App.Geometry
                     if (undoable)
                     {
                         if (locationChanged)
-                            TargetShape.ᜀ("Location");
+                            TargetShape.OnPropertyChanged("Location");
                         if (sizeChanged)
-                            TargetShape.ᜀ("Size");
+                            TargetShape.OnPropertyChanged("Size");
 
                         // "Bounds" is recorded after the specific "Location"/"Size" entries, and
                         // only for undoable changes.
-                        TargetShape.ᜀ("Bounds");
+                        TargetShape.OnPropertyChanged("Bounds");
                     }
                     // Storing the new location and size makes the next call compare against this
                     // change. Without this, every later call would report a change again.
-                    LastLocation = bounds.pᜈ;
-                    LastSize = bounds.pᜉ;
+                    LastLocation = bounds.Location;
+                    LastSize = bounds.Size;
 
-                    TargetShape.aui.awn();
+                    TargetShape.Paths.RefreshShape();
 
                     return true;
                 }
@@ -440,7 +440,7 @@ namespace App.Geometry
         /// </summary>
         internal bool TrySetLocation(PathPoint location, bool value, UpdateFlags flags, bool undoable)
         {
-            this.SetBounds(new BoundsRect(location.pᜁ, location.pᜂ, layoutBounds.pᜃ, layoutBounds.pᜂ, false), flags);
+            this.SetBounds(new BoundsRect(location.TwipsX, location.TwipsY, layoutBounds.Width, layoutBounds.Height, false), flags);
             if (isAttached)
             {
                 bool proceed;
@@ -451,14 +451,14 @@ namespace App.Geometry
                 {
                     if ((proceed) && (undoable))
                     {
-                        TargetShape.ᜀ("Location");
-                        TargetShape.ᜀ("Bounds");
+                        TargetShape.OnPropertyChanged("Location");
+                        TargetShape.OnPropertyChanged("Bounds");
                     }
                     if (value)
                     {
                         LastLocation = location;
 
-                        TargetShape.aui.awn();
+                        TargetShape.Paths.RefreshShape();
                     }
                     return true;
                 }
@@ -471,7 +471,7 @@ namespace App.Geometry
         #region private bool IsPointChanged(PathPoint oldPoint, PathPoint newPoint)
         private bool IsPointChanged(PathPoint oldPoint, PathPoint newPoint)
         {
-            if (!oldPoint.ᜀ(newPoint)) return true;
+            if (!oldPoint.IsSamePosition(newPoint)) return true;
 
             return false;
         }
@@ -483,17 +483,17 @@ namespace App.Geometry
         /// </summary>
         internal bool TrySetSize(InternalSize value, UpdateFlags flags)
         {
-            this.SetBounds(new BoundsRect(layoutBounds.pᜀ,
-                layoutBounds.pᜁ,
-                value.pᜁ,
-                value.pᜀ,
+            this.SetBounds(new BoundsRect(layoutBounds.X,
+                layoutBounds.Y,
+                value.TwipsWidth,
+                value.TwipsHeight,
                 false), flags);
 
             if ((isAttached) && (IsSizeChanged(LastSize, value)))
             {
                 LastSize = value;
 
-                TargetShape.aui.awn();
+                TargetShape.Paths.RefreshShape();
 
                 return true;
             }
@@ -509,21 +509,21 @@ namespace App.Geometry
         /// </summary>
         internal ResizeHandle GetHandleAt(PathPoint point)
         {
-            if (cornerHitAreas[0].awe(point))
+            if (cornerHitAreas[0].Contains(point))
                 return ResizeHandle.TopLeft;
-            if (cornerHitAreas[1].awe(point))
+            if (cornerHitAreas[1].Contains(point))
                 return ResizeHandle.TopRight;
-            if (cornerHitAreas[2].awe(point))
+            if (cornerHitAreas[2].Contains(point))
                 return ResizeHandle.BottomLeft;
-            if (cornerHitAreas[3].awe(point))
+            if (cornerHitAreas[3].Contains(point))
                 return ResizeHandle.BottomRight;
-            if (edgeHitAreas[0].awe(point))
+            if (edgeHitAreas[0].Contains(point))
                 return ResizeHandle.TopCenter;
-            if (edgeHitAreas[1].awe(point))
+            if (edgeHitAreas[1].Contains(point))
                 return ResizeHandle.BottomCenter;
-            if (edgeHitAreas[2].awe(point))
+            if (edgeHitAreas[2].Contains(point))
                 return ResizeHandle.LeftCenter;
-            if (edgeHitAreas[3].awe(point))
+            if (edgeHitAreas[3].Contains(point))
                 return ResizeHandle.RightCenter;
 
             return ResizeHandle.None;
@@ -538,7 +538,7 @@ namespace App.Geometry
         {
             layoutBounds = bounds;
 
-            if (TargetShape.aug != null)
+            if (TargetShape.OwnerDrawing != null)
                 this.ApplyUpdates(flags);
         }
 
@@ -559,11 +559,11 @@ namespace App.Geometry
                 UpdateHandles();
 
             if ((reason & UpdateFlags.TextOffset) == UpdateFlags.TextOffset)
-                insets = GetInsets(LayoutBounds.pᜉ, new PathPoint(TargetShape.auh.pᜏ.pᜁ - layoutBounds.pᜀ,
-                    TargetShape.auh.pᜏ.pᜂ - layoutBounds.pᜁ, false));
+                insets = GetInsets(LayoutBounds.Size, new PathPoint(TargetShape.Geometry.CenterPoint.TwipsX - layoutBounds.X,
+                    TargetShape.Geometry.CenterPoint.TwipsY - layoutBounds.Y, false));
 
             if ((reason & UpdateFlags.Bounds) == UpdateFlags.Bounds)
-                textBounds = GetTextBounds(TargetShape.auh.pᜄ, insets);
+                textBounds = GetTextBounds(TargetShape.Geometry.LayoutBounds, insets);
 
             if ((reason & UpdateFlags.Frame) == UpdateFlags.Frame)
                 baseBounds = ComputeBaseBounds();
@@ -596,7 +596,16 @@ namespace App.Geometry
             Position = 0x0020,
             Rotation = 0x0040,
             Visibility = 0x0080,
-            AutoSize = 0x0100
+            AutoSize = 0x0100,
+            // composite reasons used by Shape
+            Resize = Center | Handles | TextOffset | Bounds | Frame | Position | Rotation | Visibility | AutoSize,
+            Replace = Resize,
+            FitToCanvas = Resize,
+            Bind = Resize,
+            Rotate = Center | Handles | Rotation | Visibility,
+            Flip = Rotation,
+            ChangeType = TextOffset | Bounds | Frame | Rotation | Visibility,
+            OutlineWidth = Rotation | Visibility
         }
 
         /// <summary>
@@ -628,8 +637,8 @@ namespace App.Geometry
         private PathPoint GetCenter(BoundsRect center)
         {
             // create the center point
-            return new PathPoint(center.pᜀ + center.pᜃ / 2,
-                center.pᜁ + center.pᜂ / 2, false);
+            return new PathPoint(center.X + center.Width / 2,
+                center.Y + center.Height / 2, false);
         }
         #endregion
         #region private void UpdateHandles()
@@ -664,12 +673,12 @@ namespace App.Geometry
 
             // Handle positions are scaled by drawing.pᜋ / 100. With 150, a left of 1000 becomes
             // 1500, and in auto size mode 1500 is also the handle's left edge.
-            double ofdy1 = LayoutBounds.pᜀ * drawing.pᜋ / 100 - ofx4;
-            double ofdy2 = LayoutBounds.pᜁ * drawing.pᜋ / 100 - ofy4;
-            double ofdy3 = (LayoutBounds.pᜀ + LayoutBounds.pᜃ) * drawing.pᜋ / 100 - ofx3;
-            double ofdy4 = (LayoutBounds.pᜁ + LayoutBounds.pᜂ) * drawing.pᜋ / 100 - ofy4comp;
-            double ofdy5 = (LayoutBounds.pᜀ + (LayoutBounds.pᜃ / 2)) * drawing.pᜋ / 100 - ofx2;
-            double ofdy6 = (LayoutBounds.pᜁ + (LayoutBounds.pᜂ / 2)) * drawing.pᜋ / 100 - ofy1;
+            double ofdy1 = LayoutBounds.X * drawing.zoomFactor / 100 - ofx4;
+            double ofdy2 = LayoutBounds.Y * drawing.zoomFactor / 100 - ofy4;
+            double ofdy3 = (LayoutBounds.X + LayoutBounds.Width) * drawing.zoomFactor / 100 - ofx3;
+            double ofdy4 = (LayoutBounds.Y + LayoutBounds.Height) * drawing.zoomFactor / 100 - ofy4comp;
+            double ofdy5 = (LayoutBounds.X + (LayoutBounds.Width / 2)) * drawing.zoomFactor / 100 - ofx2;
+            double ofdy6 = (LayoutBounds.Y + (LayoutBounds.Height / 2)) * drawing.zoomFactor / 100 - ofy1;
 
             // drag points
             var p1 = new BoundsRect(ofdy1, ofdy2, HandleSize, HandleSize, false);
@@ -694,31 +703,31 @@ namespace App.Geometry
 
                 cornerHitAreas = new BoundsRect[4];
 
-                cornerHitAreas[0] = new BoundsRect(p1.pᜀ, p1.pᜁ, p1.pᜃ + (shiftoffset),
-                    p1.pᜂ + (shiftoffset), false);
+                cornerHitAreas[0] = new BoundsRect(p1.X, p1.Y, p1.Width + (shiftoffset),
+                    p1.Height + (shiftoffset), false);
 
-                cornerHitAreas[1] = new BoundsRect(p2.pᜀ - (shiftoffset), p2.pᜁ, p2.pᜃ + (HandleSize),
-                    p2.pᜂ + (shiftoffset), false);
+                cornerHitAreas[1] = new BoundsRect(p2.X - (shiftoffset), p2.Y, p2.Width + (HandleSize),
+                    p2.Height + (shiftoffset), false);
 
-                cornerHitAreas[2] = new BoundsRect(p3.pᜀ, p3.pᜁ - (shiftoffset), p3.pᜃ + (shiftoffset),
-                    p3.pᜂ + (HandleSize), false);
+                cornerHitAreas[2] = new BoundsRect(p3.X, p3.Y - (shiftoffset), p3.Width + (shiftoffset),
+                    p3.Height + (HandleSize), false);
 
-                cornerHitAreas[3] = new BoundsRect(p4.pᜀ - (shiftoffset), p4.pᜁ - (shiftoffset), p4.pᜃ + (HandleSize),
-                     p4.pᜂ + (HandleSize), false);
+                cornerHitAreas[3] = new BoundsRect(p4.X - (shiftoffset), p4.Y - (shiftoffset), p4.Width + (HandleSize),
+                     p4.Height + (HandleSize), false);
 
                 edgeHitAreas = new BoundsRect[4];
 
-                edgeHitAreas[0] = new BoundsRect(p5.pᜀ - (shiftoffset), p5.pᜁ, p5.pᜃ + (HandleSize),
-                    p5.pᜂ + (shiftoffset), false);
+                edgeHitAreas[0] = new BoundsRect(p5.X - (shiftoffset), p5.Y, p5.Width + (HandleSize),
+                    p5.Height + (shiftoffset), false);
 
-                edgeHitAreas[1] = new BoundsRect(p6.pᜀ - (shiftoffset), p6.pᜁ - (shiftoffset), p6.pᜃ + (HandleSize),
-                    p6.pᜂ + (shiftoffset), false);
+                edgeHitAreas[1] = new BoundsRect(p6.X - (shiftoffset), p6.Y - (shiftoffset), p6.Width + (HandleSize),
+                    p6.Height + (shiftoffset), false);
 
-                edgeHitAreas[2] = new BoundsRect(p7.pᜀ, p7.pᜁ - (shiftoffset), p7.pᜃ + (shiftoffset),
-                        p7.pᜂ + (HandleSize), false);
+                edgeHitAreas[2] = new BoundsRect(p7.X, p7.Y - (shiftoffset), p7.Width + (shiftoffset),
+                        p7.Height + (HandleSize), false);
 
-                edgeHitAreas[3] = new BoundsRect(p8.pᜀ - (shiftoffset), p8.pᜁ - (shiftoffset), p8.pᜃ + (HandleSize),
-                     p8.pᜂ + (HandleSize), false);
+                edgeHitAreas[3] = new BoundsRect(p8.X - (shiftoffset), p8.Y - (shiftoffset), p8.Width + (HandleSize),
+                     p8.Height + (HandleSize), false);
             }
             else
             {
@@ -731,12 +740,12 @@ namespace App.Geometry
 
             // client area
 
-            ofdy1 = LayoutBounds.pᜀ - ofx4;
-            ofdy2 = LayoutBounds.pᜁ - ofy4;
-            ofdy3 = LayoutBounds.pᜀ + LayoutBounds.pᜃ - ofx3;
-            ofdy4 = LayoutBounds.pᜁ + LayoutBounds.pᜂ - ofy4comp;
-            ofdy5 = LayoutBounds.pᜀ + (LayoutBounds.pᜃ / 2) - ofx2;
-            ofdy6 = LayoutBounds.pᜁ + (LayoutBounds.pᜂ / 2) - ofy1;
+            ofdy1 = LayoutBounds.X - ofx4;
+            ofdy2 = LayoutBounds.Y - ofy4;
+            ofdy3 = LayoutBounds.X + LayoutBounds.Width - ofx3;
+            ofdy4 = LayoutBounds.Y + LayoutBounds.Height - ofy4comp;
+            ofdy5 = LayoutBounds.X + (LayoutBounds.Width / 2) - ofx2;
+            ofdy6 = LayoutBounds.Y + (LayoutBounds.Height / 2) - ofy1;
 
             // drag points
             p1 = new BoundsRect(ofdy1, ofdy2, HandleSize, HandleSize, false);
@@ -757,7 +766,7 @@ namespace App.Geometry
 		
         private double[] GetInsets(InternalSize size, PathPoint centerpoint)
         {
-            return TargetShape.aug.ᜀ(TargetShape, size, centerpoint);
+            return TargetShape.OwnerDrawing.GetInsets(TargetShape, size, centerpoint);
         }
         #endregion
 
@@ -766,10 +775,10 @@ namespace App.Geometry
         {
             // insets are in twips and converted before they are added. The width and height change
             // by the difference of opposite insets, for example insets[2] - insets[0].
-            double left = Helper.GetX(bounds.pᜈ.pᜃ, bounds.pᜉ.pᜃ) + MeasuringHelper.Twips2EMU(insets[0]);
-            double top = Helper.GetY(bounds.pᜈ.pᜄ, bounds.pᜉ.pᜂ) + MeasuringHelper.Twips2EMU(insets[1]);
-            double width = Helper.GetWidth(bounds.pᜉ.pᜃ) + MeasuringHelper.Twips2EMU(-insets[0] + insets[2]);
-            double height = Helper.GetHeight(bounds.pᜉ.pᜂ) + MeasuringHelper.Twips2EMU(-insets[1] + insets[3]);
+            double left = SVGHelper.GetX(bounds.Location.EmuX, bounds.Size.EmuWidth) + MeasuringHelper.Twips2EMU(insets[0]);
+            double top = SVGHelper.GetY(bounds.Location.EmuY, bounds.Size.EmuHeight) + MeasuringHelper.Twips2EMU(insets[1]);
+            double width = SVGHelper.GetWidth(bounds.Size.EmuWidth) + MeasuringHelper.Twips2EMU(-insets[0] + insets[2]);
+            double height = SVGHelper.GetHeight(bounds.Size.EmuHeight) + MeasuringHelper.Twips2EMU(-insets[1] + insets[3]);
 
             return new BoundsRect(left, top, width, height, true);
         }
@@ -782,22 +791,22 @@ namespace App.Geometry
         private BoundsRect ComputeBaseBounds()
         {
             // Fits the drawing rectangle against itself, with at most 100 refinement passes.
-            return ComputeFittedBounds(drawing.pᜒ,
-                drawing.pᜒ, 100);
+            return ComputeFittedBounds(drawing.clientBounds,
+                drawing.clientBounds, 100);
         }
         #endregion
         #region internal void UpdateRotatedBounds()
         internal void UpdateRotatedBounds()
         {
             // Shape bounds
-            realBounds = Helper.GetRealBounds(layoutBounds, centerPoint, TargetShape.Angle, out boundsPoints);
+            realBounds = SVGHelper.GetRealBounds(layoutBounds, centerPoint, TargetShape.Angle, out boundsPoints);
 
             // fitBounds is the union of the rotated shape and its text area.
-            double left = realBounds.pᜎ < textBounds.pᜎ ? realBounds.pᜎ : textBounds.pᜎ;
-            double top = realBounds.pᜐ < textBounds.pᜐ ? realBounds.pᜐ : textBounds.pᜐ;
+            double left = realBounds.Left < textBounds.Left ? realBounds.Left : textBounds.Left;
+            double top = realBounds.Top < textBounds.Top ? realBounds.Top : textBounds.Top;
 
-            double right = realBounds.pᜏ > textBounds.pᜏ ? realBounds.pᜏ : textBounds.pᜏ;
-            double bottom = realBounds.pᜍ > textBounds.pᜍ ? realBounds.pᜍ : textBounds.pᜍ;
+            double right = realBounds.Right > textBounds.Right ? realBounds.Right : textBounds.Right;
+            double bottom = realBounds.Bottom > textBounds.Bottom ? realBounds.Bottom : textBounds.Bottom;
 
             double width = right - left;
             double height = bottom - top;
@@ -807,15 +816,15 @@ namespace App.Geometry
 
             // calculate the maximum offsets
 
-            maxOffsets = MeasuringHelper.GetMaxBoundsOffset(boundsPoints, TargetShape.aug.pᜒ, TargetShape.Angle);
+            maxOffsets = MeasuringHelper.GetMaxBoundsOffset(boundsPoints, TargetShape.OwnerDrawing.clientBounds, TargetShape.Angle);
 
             // widthSize and heightSize grow by the opposite offset pairs, 0+2 and 1+3. leftPoint
             // and topPoint move out by offsets 0 and 1 only.
-            widthSize = new InternalSize(layoutBounds.pᜃ + maxOffsets[0] + maxOffsets[2], layoutBounds.pᜂ, false);
-            heightSize = new InternalSize(layoutBounds.pᜃ, layoutBounds.pᜂ + maxOffsets[1] + maxOffsets[3], false);
+            widthSize = new InternalSize(layoutBounds.Width + maxOffsets[0] + maxOffsets[2], layoutBounds.Height, false);
+            heightSize = new InternalSize(layoutBounds.Width, layoutBounds.Height + maxOffsets[1] + maxOffsets[3], false);
 
-            leftPoint = new PathPoint(layoutBounds.pᜀ - maxOffsets[0], layoutBounds.pᜁ, false);
-            topPoint = new PathPoint(layoutBounds.pᜀ, layoutBounds.pᜁ - maxOffsets[1], false);
+            leftPoint = new PathPoint(layoutBounds.X - maxOffsets[0], layoutBounds.Y, false);
+            topPoint = new PathPoint(layoutBounds.X, layoutBounds.Y - maxOffsets[1], false);
         }
         #endregion
         #region private bool UpdateVisibility()
@@ -840,7 +849,7 @@ namespace App.Geometry
             BoundsRect innerBounds = fitBounds;
 
             // A null comparison result counts as fitting, the same as equal.
-            Nullable<bool> equal = drawing.pᜒ.ᜀ(innerBounds, 3);
+            Nullable<bool> equal = drawing.clientBounds.IsSameBounds(innerBounds, 3);
 
             if ((equal == null) || (equal == true))
             {
@@ -859,13 +868,13 @@ namespace App.Geometry
             {
 
 
-                if ((drawing.pᜈ) &&
-                   (drawing.pᜊ.Count == 1) && (TargetShape.AutoSize)
+                if ((drawing.checkWasAClick) &&
+                   (drawing.lstPoints.Count == 1) && (TargetShape.AutoSize)
 
-                    && (drawing.pᜃ == 0))
+                    && (drawing.index == 0))
                
                 {
-                    drawing.pᜈ = false;
+                    drawing.checkWasAClick = false;
 
                     return;
                 }
@@ -873,9 +882,9 @@ namespace App.Geometry
             else
             {
                 // When visible is true, auto size is always switched on.
-                if (drawing.pᜈ == false)
+                if (drawing.checkWasAClick == false)
                 {
-                    drawing.pᜈ = true;
+                    drawing.checkWasAClick = true;
                 }
             }
         }

@@ -24,7 +24,7 @@ namespace App.Geometry
 		internal ShapeGeometry2(ShapeType shapeType, Shape shape)
 		{
 			OwnerShape = shape;
-			SizeValue = Helper.GetPathSize(shapeType);
+			SizeValue = SVGHelper.GetPathSize(shapeType);
 			// Computed once here; ResetPathSize later replaces SizeValue but leaves this centre
 			// unchanged.
 			this.centerPoint = new PathPoint(SizeValue.EmuWidth / 2d, SizeValue.EmuHeight / 2d, true);
@@ -82,7 +82,7 @@ namespace App.Geometry
 
 		internal void ResetPathSize(ShapeType shapeType)
 		{
-			SizeValue = Helper.GetPathSize(shapeType);
+			SizeValue = SVGHelper.GetPathSize(shapeType);
 		}
 
 		internal void RefreshShape()
@@ -90,7 +90,7 @@ namespace App.Geometry
 			OwnerShape.OwnerDrawing.RefreshShape(OwnerShape);
 		}
 
-		internal void CreateShapeObjects(ZalsaRia drawing)
+		internal void CreateShapeObjects(TXDrawing drawing)
 		{
 			// In SVG-only mode the primary object is itself an SVG object and svgShapeObject stays
 			// null, so SvgShapeObject must not be read in that mode.

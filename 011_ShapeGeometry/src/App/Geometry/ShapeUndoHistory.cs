@@ -68,7 +68,7 @@ namespace App.Geometry
         {
             MemoryStream inputStream = new MemoryStream();
 
-            Serializer.Save(this.drawing, inputStream, SerializationFormat.Xml, this.drawing.ShapeList.GetShapeArray(),
+            Serializer.Save(this.drawing, inputStream, SerializationFormat.Xml, this.drawing.Shapes.GetShapeArray(),
                 this.drawing.DrawingSettings, 0);
 
             // With a capacity of 10, the eleventh record moves the index to 10, equal to the
@@ -199,7 +199,7 @@ namespace App.Geometry
             // on just before the single layout refresh.
             this.drawing.UpdatesEnabled = false;
 
-            this.drawing.ShapeList.Clear();
+            this.drawing.Shapes.Clear();
 
             List<Shape> alShapeListeners = new List<Shape>();
             
@@ -210,22 +210,22 @@ namespace App.Geometry
 
                 // Each shape's layout values are taken from its adjust handles as they came out of
                 // the snapshot.
-                shapes[q].LayoutValues = shapes[q].Geometry.AdjustHandles.LayoutValues;
+                shapes[q].LayoutValues = shapes[q].Geometry.Content.LayoutValues;
 
-                this.drawing.ShapeList.AddShape(shapes[q], ShapeCollection.AddStyle.None);
+                this.drawing.Shapes.AddShape(shapes[q], ShapeCollection.AddStyle.None);
 
                 if (shapes[q].IsListener)
                 {
                     alShapeListeners.Add(shape);
                 }
 
-                if (shapes[q].FitToCanvas == true)
+                if (shapes[q].FitToCanvasPending == true)
                 {
                     shapes[q].TryFitToCanvas();
                 }
             }
 
-            this.drawing.ShapeList.ReorderShapes();
+            this.drawing.Shapes.ReorderShapes();
 
 
             // Listener shapes are registered together, only after every shape has been added and

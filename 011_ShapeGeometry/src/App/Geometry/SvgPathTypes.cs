@@ -24,7 +24,7 @@ namespace App.Geometry
 				this.m_clEndPoint = clEndPoint;
 			}
 
-			internal override PathDataElement Transform(AffineMatrix matrix)
+			internal override PathDataElement Transform(PathTransform matrix)
 			{
 				PathPoint start = NorvoZo.Drawing.SVGHelper.Transform(m_clStartPoint, matrix);
 				PathPoint end = NorvoZo.Drawing.SVGHelper.Transform(m_clRelativeControlPoint2, matrix);
@@ -41,38 +41,38 @@ namespace App.Geometry
 			{
 				return string.Format(
 					"C{0} {1} {2}",
-					m_clRelativeControlPoint2.awc(scaleFactor),
-					m_clRelativeControlPoint3.awc(scaleFactor),
-					m_clEndPoint.awc(scaleFactor)
+					m_clRelativeControlPoint2.ToScaledSvgPair(scaleFactor),
+					m_clRelativeControlPoint3.ToScaledSvgPair(scaleFactor),
+					m_clEndPoint.ToScaledSvgPair(scaleFactor)
 				);
 			}
 
 			internal override BoundsRect GetBounds()
 			{
-				float[] xValues = new float[] { (float)m_clStartPoint.pᜃ, (float)m_clRelativeControlPoint2.pᜃ, (float)m_clRelativeControlPoint3.pᜃ, (float)m_clEndPoint.pᜃ };
-				float[] yValues = new float[] { (float)m_clStartPoint.pᜄ, (float)m_clRelativeControlPoint2.pᜄ, (float)m_clRelativeControlPoint3.pᜄ, (float)m_clEndPoint.pᜄ };
+				float[] xValues = new float[] { (float)m_clStartPoint.EmuX, (float)m_clRelativeControlPoint2.EmuX, (float)m_clRelativeControlPoint3.EmuX, (float)m_clEndPoint.EmuX };
+				float[] yValues = new float[] { (float)m_clStartPoint.EmuY, (float)m_clRelativeControlPoint2.EmuY, (float)m_clRelativeControlPoint3.EmuY, (float)m_clEndPoint.EmuY };
 				// Cubic extremes come from the zero of the derivative: a·t² + b·t + c = 0 with a =
 				// 3(P3−3C2+3C1−P0), b = 6(P0−2C1+C2), c = 3(C1−P0). E.g. x = 0,1,0,1 gives a = 6,
 				// b = −6, c = 3, discriminant −36, so no interior extreme and only the endpoints
 				// count.
-				float num = ((float)(3.0 * m_clEndPoint.pᜃ - 9.0 * m_clRelativeControlPoint3.pᜃ + 9.0 * m_clRelativeControlPoint2.pᜃ - 3.0 * m_clStartPoint.pᜃ));
-				float num2 = ((float)(6.0 * m_clStartPoint.pᜃ - 12.0 * m_clRelativeControlPoint2.pᜃ + 6.0 * m_clRelativeControlPoint3.pᜃ));
-				float num3 = ((float)(3.0 * m_clRelativeControlPoint2.pᜃ - 3.0 * m_clStartPoint.pᜃ));
+				float num = ((float)(3.0 * m_clEndPoint.EmuX - 9.0 * m_clRelativeControlPoint3.EmuX + 9.0 * m_clRelativeControlPoint2.EmuX - 3.0 * m_clStartPoint.EmuX));
+				float num2 = ((float)(6.0 * m_clStartPoint.EmuX - 12.0 * m_clRelativeControlPoint2.EmuX + 6.0 * m_clRelativeControlPoint3.EmuX));
+				float num3 = ((float)(3.0 * m_clRelativeControlPoint2.EmuX - 3.0 * m_clStartPoint.EmuX));
 				float num4 = num2 * num2 - 4f * num * num3;
-				float num5 = (float)m_clStartPoint.pᜃ;
-				float num6 = (float)m_clStartPoint.pᜃ;
+				float num5 = (float)m_clStartPoint.EmuX;
+				float num6 = (float)m_clStartPoint.EmuX;
 				List<PathPoint> list = new List<PathPoint>
 			{
 				m_clStartPoint,
 				m_clEndPoint
 			};
-				if (m_clEndPoint.pᜃ < num5)
+				if (m_clEndPoint.EmuX < num5)
 				{
-					num5 = (float)m_clEndPoint.pᜃ;
+					num5 = (float)m_clEndPoint.EmuX;
 				}
-				if (m_clEndPoint.pᜃ > num6)
+				if (m_clEndPoint.EmuX > num6)
 				{
-					num6 = (float)m_clEndPoint.pᜃ;
+					num6 = (float)m_clEndPoint.EmuX;
 				}
 				// A negative discriminant means the derivative never crosses zero, so the
 				// endpoints alone bound this axis. When a is zero the division yields infinity or
@@ -96,7 +96,7 @@ namespace App.Geometry
 						}
 						// Each interior extreme is also kept as a point of the bounds, next to the
 						// start and end.
-						list.Add(new PathPoint(num8, num9, clip: true));
+						list.Add(new PathPoint(num8, num9, emu: true));
 					}
 					float num10 = (float)(-num2 - System.Math.Sqrt(num4)) / (2f * num);
 					float num11 = EvaluateBezier(xValues, num10);
@@ -111,24 +111,24 @@ namespace App.Geometry
 						{
 							num6 = num11;
 						}
-						list.Add(new PathPoint(num11, num12, clip: true));
+						list.Add(new PathPoint(num11, num12, emu: true));
 					}
 				}
 				// The same root search is repeated on the y values; the x extremes found above do
 				// not limit y.
-				num = ((float)(3.0 * m_clEndPoint.pᜄ - 9.0 * m_clRelativeControlPoint3.pᜄ + 9.0 * m_clRelativeControlPoint2.pᜄ - 3.0 * m_clStartPoint.pᜄ));
-				num2 = ((float)(6.0 * m_clStartPoint.pᜄ - 12.0 * m_clRelativeControlPoint2.pᜄ + 6.0 * m_clRelativeControlPoint3.pᜄ));
-				num3 = ((float)(3.0 * m_clRelativeControlPoint2.pᜄ - 3.0 * m_clStartPoint.pᜄ));
+				num = ((float)(3.0 * m_clEndPoint.EmuY - 9.0 * m_clRelativeControlPoint3.EmuY + 9.0 * m_clRelativeControlPoint2.EmuY - 3.0 * m_clStartPoint.EmuY));
+				num2 = ((float)(6.0 * m_clStartPoint.EmuY - 12.0 * m_clRelativeControlPoint2.EmuY + 6.0 * m_clRelativeControlPoint3.EmuY));
+				num3 = ((float)(3.0 * m_clRelativeControlPoint2.EmuY - 3.0 * m_clStartPoint.EmuY));
 				num4 = num2 * num2 - 4f * num * num3;
-				float num13 = (float)m_clStartPoint.pᜄ;
-				float num14 = (float)m_clStartPoint.pᜄ;
-				if (m_clEndPoint.pᜄ < num13)
+				float num13 = (float)m_clStartPoint.EmuY;
+				float num14 = (float)m_clStartPoint.EmuY;
+				if (m_clEndPoint.EmuY < num13)
 				{
-					num13 = (float)m_clEndPoint.pᜄ;
+					num13 = (float)m_clEndPoint.EmuY;
 				}
-				if (m_clEndPoint.pᜄ > num14)
+				if (m_clEndPoint.EmuY > num14)
 				{
-					num14 = (float)m_clEndPoint.pᜄ;
+					num14 = (float)m_clEndPoint.EmuY;
 				}
 				if (num4 >= 0f)
 				{
@@ -145,7 +145,7 @@ namespace App.Geometry
 						{
 							num14 = num17;
 						}
-						list.Add(new PathPoint(num16, num17, clip: true));
+						list.Add(new PathPoint(num16, num17, emu: true));
 					}
 					float num18 = (float)(-num2 - System.Math.Sqrt(num4)) / (2f * num);
 					float num19 = EvaluateBezier(xValues, num18);
@@ -160,12 +160,12 @@ namespace App.Geometry
 						{
 							num14 = num20;
 						}
-						list.Add(new PathPoint(num19, num20, clip: true));
+						list.Add(new PathPoint(num19, num20, emu: true));
 					}
 				}
 				// Width and height are max minus min, so they are never negative, and zero for a
 				// flat curve.
-				return new BoundsRect(num5, num13, num6 - num5, num14 - num13, fixed8Bit: true, list.ToArray());
+				return new BoundsRect(num5, num13, num6 - num5, num14 - num13, emu: true, list.ToArray());
 			}
 
 			/// <summary>
@@ -287,7 +287,7 @@ namespace App.Geometry
 				byte[] array;
 				if (!fill)
 				{
-					array = new byte[3] { color.pᜃ, color.pᜂ, color.pᜁ };
+					array = new byte[3] { color.Red, color.Green, color.Blue };
 				}
 				else
 				{
@@ -299,32 +299,32 @@ namespace App.Geometry
 							{
 								NorvoZo.Drawing.Kernel.DrawHelper.ColorShader obj3 = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color);
 								float fact = 0.4f;
-								array = obj3.ᜁ(fact);
+								array = obj3.Lighten(fact);
 								break;
 							}
 						case AdjustKind.Second:
 							{
 								NorvoZo.Drawing.Kernel.DrawHelper.ColorShader obj = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color);
 								float fact = 0.81f;
-								array = obj.ᜁ(fact);
+								array = obj.Lighten(fact);
 								break;
 							}
 						case AdjustKind.Undefined:
 							{
 								NorvoZo.Drawing.Kernel.DrawHelper.ColorShader obj2 = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color);
 								float num = -0.1f;
-								array = obj2.auf(num);
+								array = obj2.Darken(num);
 								break;
 							}
 						case AdjustKind.First:
 							{
 								NorvoZo.Drawing.Kernel.DrawHelper.ColorShader obj4 = new NorvoZo.Drawing.Kernel.DrawHelper.ColorShader(color);
 								float num = -0.2f;
-								array = obj4.auf(num);
+								array = obj4.Darken(num);
 								break;
 							}
 						case AdjustKind.Fifth:
-							array = new byte[3] { color.pᜃ, color.pᜂ, color.pᜁ };
+							array = new byte[3] { color.Red, color.Green, color.Blue };
 							break;
 						// Any other shade kind yields no colour, which falls through to a "none"
 						// attribute below.
@@ -338,13 +338,13 @@ namespace App.Geometry
 					// The first component is copied from the input colour unchanged; only the
 					// other three take the shaded values.
 					NorvoZo.Drawing.InternalColor obj5 = new NorvoZo.Drawing.InternalColor();
-					obj5.pᜀ = color.pᜀ;
-					obj5.pᜃ = array[0];
-					obj5.pᜂ = array[1];
-					obj5.pᜁ = array[2];
+					obj5.Alpha = color.Alpha;
+					obj5.Red = array[0];
+					obj5.Green = array[1];
+					obj5.Blue = array[2];
 					// Line width goes only to stroke attributes; fill always passes zero.
 					double num2 = (fill ? 0.0 : lineWidth);
-					return obj5.ᜀ((float)num2, null);
+					return obj5.ToSvgString((float)num2, null);
 				}
 				if (fill)
 				{
@@ -374,12 +374,12 @@ namespace App.Geometry
 
 			internal abstract BoundsRect GetBounds();
 
-			internal abstract PathDataElement Transform(AffineMatrix matrix);
+			internal abstract PathDataElement Transform(PathTransform matrix);
 		}
 
 		internal class ClosePathElement : PathDataElement
 		{
-			internal override PathDataElement Transform(AffineMatrix matrix)
+			internal override PathDataElement Transform(PathTransform matrix)
 			{
 				return new ClosePathElement();
 			}
@@ -401,7 +401,7 @@ namespace App.Geometry
 
 		internal class EndPathElement : PathDataElement
 		{
-			internal override PathDataElement Transform(AffineMatrix matrix)
+			internal override PathDataElement Transform(PathTransform matrix)
 			{
 				return new EndPathElement();
 			}
@@ -455,14 +455,14 @@ namespace App.Geometry
 				m_ptStart = start;
 				m_ptEnd = end;
 				// The two extra coordinate ranges are computed here but not used by GetBounds.
-				m_dMinA = Math.Min(m_ptStart.pᜁ, m_ptEnd.pᜁ);
-				m_dMaxA = Math.Max(m_ptStart.pᜁ, m_ptEnd.pᜁ);
-				m_dMinB = Math.Min(m_ptStart.pᜂ, m_ptEnd.pᜂ);
-				m_dMaxB = Math.Max(m_ptStart.pᜂ, m_ptEnd.pᜂ);
-				m_dLeft = Math.Min(m_ptStart.pᜃ, m_ptEnd.pᜃ);
-				m_dTop = Math.Min(m_ptStart.pᜄ, m_ptEnd.pᜄ);
-				m_dRight = Math.Max(m_ptStart.pᜃ, m_ptEnd.pᜃ);
-				m_dBottom = Math.Max(m_ptStart.pᜄ, m_ptEnd.pᜄ);
+				m_dMinA = Math.Min(m_ptStart.TwipsX, m_ptEnd.TwipsX);
+				m_dMaxA = Math.Max(m_ptStart.TwipsX, m_ptEnd.TwipsX);
+				m_dMinB = Math.Min(m_ptStart.TwipsY, m_ptEnd.TwipsY);
+				m_dMaxB = Math.Max(m_ptStart.TwipsY, m_ptEnd.TwipsY);
+				m_dLeft = Math.Min(m_ptStart.EmuX, m_ptEnd.EmuX);
+				m_dTop = Math.Min(m_ptStart.EmuY, m_ptEnd.EmuY);
+				m_dRight = Math.Max(m_ptStart.EmuX, m_ptEnd.EmuX);
+				m_dBottom = Math.Max(m_ptStart.EmuY, m_ptEnd.EmuY);
 				m_dWidth = m_dRight - m_dLeft;
 				m_dHeight = m_dBottom - m_dTop;
 				m_dSpanA = m_dMaxA - m_dMinA;
@@ -474,7 +474,7 @@ namespace App.Geometry
 			/// A transform recomputes every cached range through the constructor instead of moving
 			/// the old ones.
 			/// </summary>
-			internal override PathDataElement Transform(AffineMatrix matrix)
+			internal override PathDataElement Transform(PathTransform matrix)
 			{
 				PathPoint pₘ = NorvoZo.Drawing.SVGHelper.Transform(m_ptStart, matrix);
 				PathPoint pₘ2 = NorvoZo.Drawing.SVGHelper.Transform(m_ptEnd, matrix);
@@ -487,14 +487,14 @@ namespace App.Geometry
 				// SVG's implicit repetition of the previous command.
 				if (!m_bLineCommand)
 				{
-					return string.Format(" {0}", m_ptEnd.awc(scaleFactor));
+					return string.Format(" {0}", m_ptEnd.ToScaledSvgPair(scaleFactor));
 				}
-				return string.Format("L{0}", m_ptEnd.awc(scaleFactor));
+				return string.Format("L{0}", m_ptEnd.ToScaledSvgPair(scaleFactor));
 			}
 
 			internal override BoundsRect GetBounds()
 			{
-				return new BoundsRect(m_dLeft, m_dTop, m_dWidth, m_dHeight, fixed8Bit: true, m_ptStart, m_ptEnd);
+				return new BoundsRect(m_dLeft, m_dTop, m_dWidth, m_dHeight, emu: true, m_ptStart, m_ptEnd);
 			}
 		}
 
@@ -507,20 +507,20 @@ namespace App.Geometry
 				m_ptMoveTo = moveTo;
 			}
 
-			internal override PathDataElement Transform(AffineMatrix matrix)
+			internal override PathDataElement Transform(PathTransform matrix)
 			{
 				return new MoveToElement(NorvoZo.Drawing.SVGHelper.Transform(m_ptMoveTo, matrix));
 			}
 
 			internal override string ToSVGPathData(double scaleFactor = 1.0)
 			{
-				return "M" + m_ptMoveTo.awc(scaleFactor);
+				return "M" + m_ptMoveTo.ToScaledSvgPair(scaleFactor);
 			}
 
 			internal override BoundsRect GetBounds()
 			{
 				// A move has zero width and height, anchored at its single point.
-				return new BoundsRect(m_ptMoveTo.pᜃ, m_ptMoveTo.pᜄ, 0.0, 0.0, fixed8Bit: true, m_ptMoveTo);
+				return new BoundsRect(m_ptMoveTo.EmuX, m_ptMoveTo.EmuY, 0.0, 0.0, emu: true, m_ptMoveTo);
 			}
 		}
 
@@ -539,7 +539,7 @@ namespace App.Geometry
 			/// Start, close and end elements hold no coordinates, so a transform just builds a
 			/// fresh element.
 			/// </summary>
-			internal override PathDataElement Transform(AffineMatrix matrix)
+			internal override PathDataElement Transform(PathTransform matrix)
 			{
 				return new StartPathElement(m_clParentBrush);
 			}

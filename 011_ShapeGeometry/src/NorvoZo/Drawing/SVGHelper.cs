@@ -12,7 +12,7 @@ using App.Geometry;
 
 namespace NorvoZo.Drawing
 {
-	internal static class SVGHelper
+	internal static partial class SVGHelper
 	{
 		internal const double m_dEmuToTwipsMultiplicator = 0.0015748031496062992;
 		/// <summary>
@@ -280,9 +280,9 @@ namespace NorvoZo.Drawing
 				var point = bezierData[i];
 				// Each unit-circle point is stretched by the radii, rotated by the ellipse angle
 				// and moved to the centre.
-				point = Helper.Scale(point, radiusX, radiusY);
-				point = Helper.Rotate(point, angle, null);
-				point = Helper.Translate(point, new PathPoint(centerX, centerY, true));
+				point = SVGHelper.Scale(point, radiusX, radiusY);
+				point = SVGHelper.Rotate(point, angle, null);
+				point = SVGHelper.Translate(point, new PathPoint(centerX, centerY, true));
 
 				bezierData[i] = point;
 			}
@@ -361,10 +361,10 @@ namespace NorvoZo.Drawing
 			return points;
 		}
 
-		internal static void Close(SvgPathTypes.SvgPath currentPath)
+		internal static void Close(SvgPathTypes.SvgPath path)
 		{
 			SvgPathTypes.PathDataElement element = new SvgPathTypes.ClosePathElement();
-			currentPath.AddElement(element);
+			path.AddElement(element);
 		}
 
 		internal static PathPoint CubicBezTo(PathPoint point1, PathPoint point2, PathPoint point3, PathPoint point4, SvgPathTypes.SvgPath currentPath)
@@ -385,11 +385,11 @@ namespace NorvoZo.Drawing
 			return p1;
 		}
 
-		internal static PathPoint MoveTo(double x, double y, SvgPathTypes.SvgPath currentPath)
+		internal static PathPoint MoveTo(double minX, double minY, SvgPathTypes.SvgPath path)
 		{
-			var point = new PathPoint(x, y, true);
+			var point = new PathPoint(minX, minY, true);
 			SvgPathTypes.MoveToElement element = new SvgPathTypes.MoveToElement(point);
-			currentPath.AddElement(element);
+			path.AddElement(element);
 			return point;
 		}
 
@@ -405,9 +405,9 @@ namespace NorvoZo.Drawing
 			return point;
 		}
 
-		internal static void PathEnd(SvgPathTypes.SvgPath currentPath)
+		internal static void PathEnd(SvgPathTypes.SvgPath path)
 		{
-			currentPath.AddElement(new SvgPathTypes.EndPathElement());
+			path.AddElement(new SvgPathTypes.EndPathElement());
 		}
 
 		internal static PathPoint QuadBezTo(PathPoint startPoint, PathPoint controlPoint, PathPoint endPoint, SvgPathTypes.SvgPath currentPath)

@@ -22,7 +22,7 @@ namespace NorvoZo.Drawing
     /// Every constructor leaves geometry, paths, fill and outline non-null, and the rest of the
     /// class uses them without null checks.
     /// </summary>
-    public class Shape : INotifyPropertyChanged
+    public partial class Shape : INotifyPropertyChanged
     {
         /// <summary>
         /// Snapshot fields that SaveState fills together; ApplyAngle also uses savedCanFitFlag as
@@ -62,7 +62,7 @@ namespace NorvoZo.Drawing
         private Outline outline;
         private ShapeFrame geometry;
         private ShapeGeometry2 paths;
-        private ZalsaRia canvas;
+        private TXDrawing canvas;
 
         /// <summary>
         /// These defaults match the DefaultValue(true) attributes on Movable and Sizable, so
@@ -259,7 +259,7 @@ namespace NorvoZo.Drawing
 
             // The point content starts empty; only the frame's attribute dictionary is carried
             // over from the source.
-            geometry.Content = new PointCollection();
+            geometry.Content = new ContentHolder();
 
             // Each entry is copied into a new dictionary, so later edits to either shape's
             // attributes do not affect the other; when the source has none, Attributes is left
@@ -277,6 +277,7 @@ namespace NorvoZo.Drawing
             // From now on the source's change events drive OnChildPropertyChanged, so this shape
             // mirrors the source for as long as the subscription lasts.
             shape.PropertyChanged += new PropertyChangedEventHandler(OnChildPropertyChanged);
+            IsListener = true;
         }
 
         /// <summary>
@@ -325,7 +326,7 @@ namespace NorvoZo.Drawing
                     {
                         // When the shape is detached, the size goes into LayoutBounds with the
                         // current X and Y kept, ready for Attach to replay.
-                        this.geometry.LayoutBounds = new ShapeBounds(this.Geometry.LayoutBounds.X, this.Geometry.LayoutBounds.Y, shape.Size.Width, shape.Size.Height, false, new PathPoint[0]);
+                        this.geometry.LayoutBounds = new BoundsRect(this.Geometry.LayoutBounds.X, this.Geometry.LayoutBounds.Y, shape.Size.Width, shape.Size.Height, false, new PathPoint[0]);
                     }
 
                     break;
@@ -340,14 +341,14 @@ namespace NorvoZo.Drawing
 
                     if (this.isInDocument)
                     {
-                        if (this.Geometry.TrySetBounds(new ShapeBounds(r.X, r.Y, r.Width, r.Height, false, new PathPoint[0]), true, ShapeFrame.UpdateFlags.Resize, false))
+                        if (this.Geometry.TrySetBounds(new BoundsRect(r.X, r.Y, r.Width, r.Height, false, new PathPoint[0]), true, ShapeFrame.UpdateFlags.Resize, false))
                         {
                             this.canvas.ForceRedraw(true, true, true, true);
                         }
                     }
                     else
                     {
-                        this.geometry.LayoutBounds = new ShapeBounds(r.X, r.Y, r.Width, r.Height, false, new PathPoint[0]);
+                        this.geometry.LayoutBounds = new BoundsRect(r.X, r.Y, r.Width, r.Height, false, new PathPoint[0]);
                     }
 
                     break;
@@ -369,7 +370,7 @@ namespace NorvoZo.Drawing
                     {
                         // Only the position changes here; the current width and height are carried
                         // into the new bounds.
-                        this.geometry.LayoutBounds = new ShapeBounds(p.X, p.Y, this.Geometry.LayoutBounds.Width, this.Geometry.LayoutBounds.Height, false, new PathPoint[0]);
+                        this.geometry.LayoutBounds = new BoundsRect(p.X, p.Y, this.Geometry.LayoutBounds.Width, this.Geometry.LayoutBounds.Height, false, new PathPoint[0]);
                     }
 
                     break;
@@ -407,7 +408,7 @@ namespace NorvoZo.Drawing
             outline = new Outline(Color.Black, 20, this);
             geometry = new ShapeFrame(shapetype, this);
             paths = new ShapeGeometry2(shapetype, this);
-            geometry.Content = new PointCollection();
+            geometry.Content = new ContentHolder();
         }
 
         /// <summary>
@@ -437,7 +438,7 @@ namespace NorvoZo.Drawing
         /// <summary>
         /// Connects the shape to a canvas; this is the only place where isInDocument becomes true.
         /// </summary>
-        internal void Attach(ZalsaRia zalsaRia, bool fitToCanvas)
+        internal void Attach(TXDrawing zalsaRia, bool fitToCanvas)
         {
             // These two are set first because TryFitToCanvas and the frame updates below depend on
             // isInDocument and canvas.
@@ -623,14 +624,14 @@ namespace NorvoZo.Drawing
                     this.canvas.Editor.ResetSelectedShapes();
                     // Bounds arrive as whole numbers; the frame is updated and redrawn only if
                     // TrySetBounds accepts them.
-                    if (this.Geometry.TrySetBounds(new ShapeBounds(value.X, value.Y, value.Width, value.Height, false, new PathPoint[0]), true, ShapeFrame.UpdateFlags.Resize, false))
+                    if (this.Geometry.TrySetBounds(new BoundsRect(value.X, value.Y, value.Width, value.Height, false, new PathPoint[0]), true, ShapeFrame.UpdateFlags.Resize, false))
                     {
                         this.canvas.ForceRedraw(true, true, true, true);
                     }
                 }
                 else
                 {
-                    this.geometry.LayoutBounds = new ShapeBounds(value.X, value.Y, value.Width, value.Height, false, new PathPoint[0]);
+                    this.geometry.LayoutBounds = new BoundsRect(value.X, value.Y, value.Width, value.Height, false, new PathPoint[0]);
                 }
             }
         }
@@ -715,7 +716,7 @@ namespace NorvoZo.Drawing
                 {
                     // When the shape is detached, the size is kept and only X and Y are replaced
                     // in LayoutBounds.
-                    this.geometry.LayoutBounds = new ShapeBounds(value.X, value.Y, this.Geometry.LayoutBounds.Width, this.Geometry.LayoutBounds.Height, false, new PathPoint[0]);
+                    this.geometry.LayoutBounds = new BoundsRect(value.X, value.Y, this.Geometry.LayoutBounds.Width, this.Geometry.LayoutBounds.Height, false, new PathPoint[0]);
                 }
             }
         }
@@ -811,7 +812,7 @@ namespace NorvoZo.Drawing
                 }
                 else
                 {
-                    this.geometry.LayoutBounds = new ShapeBounds(this.Geometry.LayoutBounds.X, this.Geometry.LayoutBounds.Y, value.Width, value.Height, false, new PathPoint[0]);
+                    this.geometry.LayoutBounds = new BoundsRect(this.Geometry.LayoutBounds.X, this.Geometry.LayoutBounds.Y, value.Width, value.Height, false, new PathPoint[0]);
                 }
             }
         }
@@ -954,7 +955,7 @@ namespace NorvoZo.Drawing
         /// <summary>
         /// Null until Attach supplies the canvas.
         /// </summary>
-        internal ZalsaRia OwnerDrawing
+        internal TXDrawing OwnerDrawing
         {
             get { return canvas; }
         }

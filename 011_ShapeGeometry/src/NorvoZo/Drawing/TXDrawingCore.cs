@@ -283,7 +283,7 @@ namespace NorvoZo.Drawing
 		/// The clip bounds are passed to ViewChangedEventArgs together with the fixed arguments -1
 		/// and false.
 		/// </summary>
-		internal bool RaiseViewChanged(ShapeBounds clipBounds)
+		internal bool RaiseViewChanged(BoundsRect clipBounds)
 		{
 			if (this.ViewChanged != null)
 			{
@@ -675,10 +675,10 @@ namespace NorvoZo.Drawing
 			try
 			{
 				// determine flip variables
-				float scaleX = (float)(shapeSize.EmuWidth / shape.Paths.library.EmuWidth);
+				float scaleX = (float)(shapeSize.EmuWidth / shape.Paths.PathSize.EmuWidth);
 				// Scales the library path, defined at the library's EMU size, to the requested EMU
 				// size; for example 12700 over 6350 gives 2.
-				float scaleY = (float)(shapeSize.EmuHeight / shape.Paths.library.EmuHeight);
+				float scaleY = (float)(shapeSize.EmuHeight / shape.Paths.PathSize.EmuHeight);
 
 				bool flipHorizontal = ((shape.Flip & Flip.Horizontal) == Flip.Horizontal);
 				bool flipVertical = ((shape.Flip & Flip.Vertical) == Flip.Vertical);
@@ -692,7 +692,7 @@ namespace NorvoZo.Drawing
 				float offsetX = flipHorizontal ? (float)shapeSize.EmuWidth : 0;
 				float offsetY = flipVertical ? (float)shapeSize.EmuHeight : 0;
 
-				PathTransform rotationMatrix = new PathTransform(shape.Paths.position, shape.Angle, factorX * scaleX, factorY * scaleY,
+				PathTransform rotationMatrix = new PathTransform(shape.Paths.CenterPoint, shape.Angle, factorX * scaleX, factorY * scaleY,
 					new PathPoint(offsetX, offsetY, true));
 
 				double[] result = new double[4];
@@ -708,12 +708,12 @@ namespace NorvoZo.Drawing
 				double outlineWidth = shape.ShapeOutline.Width * 635 / 2d;
 
 				// transform each point into final form
-				for (SvgPathTypes.SvgPath pathInfo = shape.Paths.points.FirstPath; pathInfo != null; pathInfo = pathInfo.NextPath)
+				for (SvgPathTypes.SvgPath pathInfo = (shape.OwnerDrawing.IsSvgOnly ? shape.Paths.PrimaryShapeObject : shape.Paths.SvgShapeObject).FirstPath; pathInfo != null; pathInfo = pathInfo.NextPath)
 				{
 					for (SvgPathTypes.PathDataElement dataElement = pathInfo.FirstElement; dataElement != null; dataElement = dataElement.Next)
 					{
 						// transform the element into drawing dimensions
-						ShapeBounds bounds = dataElement.Transform(rotationMatrix).GetBounds();
+						BoundsRect bounds = dataElement.Transform(rotationMatrix).GetBounds();
 
 						// add bounds of this element to result
 						if (bounds != null)
@@ -748,7 +748,7 @@ namespace NorvoZo.Drawing
 		}
 
 		// calculates bounding box for the whole array
-		internal static ShapeBounds UnionBounds(ShapeBounds[] queue)
+		internal static BoundsRect UnionBounds(BoundsRect[] queue)
 		{
 			// Starts from extreme values so that the first box sets every side. With an empty
 			// array the result keeps left and top at Int32.MaxValue and gets a negative width and
@@ -758,7 +758,7 @@ namespace NorvoZo.Drawing
 			double x2 = Int32.MinValue;
 			double y2 = Int32.MinValue;
 
-			foreach (ShapeBounds bounds in queue)
+			foreach (BoundsRect bounds in queue)
 			{
 				if (bounds.Left < x1)
 				{
@@ -780,11 +780,11 @@ namespace NorvoZo.Drawing
 			}
 			// Width and height are derived from the combined edges, for example lefts 10 and 40
 			// with rights 50 and 90 give x 10 and width 80.
-			return new ShapeBounds(x1, y1, x2 - x1, y2 - y1, false, new PathPoint[0]);
+			return new BoundsRect(x1, y1, x2 - x1, y2 - y1, false, new PathPoint[0]);
 		}
 
 		// calculate bounding box for points
-		private ShapeBounds GetBox(PathPoint[] points, double border)
+		private BoundsRect GetBox(PathPoint[] points, double border)
 		{
 			double x1 = Int32.MaxValue;
 			double y1 = Int32.MaxValue;
@@ -816,11 +816,11 @@ namespace NorvoZo.Drawing
 
 			// Widens the point box by half the border on each side; for points spanning x from 0
 			// to 100 with border 10, left becomes -5 and width 110.
-			return new ShapeBounds(x1 - border2, y1 - border2, x2 - x1 + border, y2 - y1 + border, false, new PathPoint[0]);
+			return new BoundsRect(x1 - border2, y1 - border2, x2 - x1 + border, y2 - y1 + border, false, new PathPoint[0]);
 		}
 
 		// adds the bounds to exisiting results and expand if needed
-		private void UpdateBounds(double[] result, ShapeBounds bounds, double addBorder)
+		private void UpdateBounds(double[] result, BoundsRect bounds, double addBorder)
 		{
 			// Each side is replaced only by a more extreme edge, and the stored value is pushed
 			// out further by addBorder.
@@ -854,7 +854,7 @@ namespace NorvoZo.Drawing
 			
 			// Finishes editing first, so that SelectionBox reflects the final shape geometry.
 			this.drawing.Shapes.FinishAllEditing();
-			ShapeBounds selectionBox = this.drawing.Shapes.SelectionBox;
+			BoundsRect selectionBox = this.drawing.Shapes.SelectionBox;
 
 			if (selectionBox != null)
 			{
