@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using VELROVIK.Codex.CodexListBox;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
@@ -39,10 +40,10 @@ namespace Codex365.Tests
                 string word = all.DocumetListDataView[0].Caption.Split(' ')[0];
 
                 var list = Search(form, word);
-                Assert.NotEmpty(list.DocumetListDataView);
-                Assert.All(list.DocumetListDataView, d => Assert.Contains(word, d.Caption));
+                Assert.True(list.DocumetListDataView.Count > 0);
+                Assert.True(list.DocumetListDataView.All(d => d.Caption.Contains(word)));
                 Assert.Equal(list.DocumetListDataView.Count, list.listBox1.Items.Count);
-                Assert.Contains(visited, list.Visited);
+                Assert.True(list.Visited.Contains(visited));
                 form.ForceExit = true;
                 form.Close();
             });
@@ -63,7 +64,7 @@ namespace Codex365.Tests
                 MainWindowHarness.Pump(() => form.AppCodexNav.NavigationPosition == 2 && form.AppCodexNav.Docs != null);
 
                 Assert.Equal(id, app.state.Codex.CurrentDocument.DocumentId);
-                Assert.Contains(id, app.state.Codex.VisitedDocuments);
+                Assert.True(app.state.Codex.VisitedDocuments.Contains(id));
                 form.ForceExit = true;
                 form.Close();
             });

@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Codex.Codex365.Caller;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
@@ -30,20 +31,35 @@ namespace Codex365.Tests
             return $"http://127.0.0.1:{port}/";
         }
 
-        /// <summary>Runs a test body on an STA thread, as the program's UI thread.</summary>
+        /// <summary>
+        /// Runs a test body on the one UI thread of the test run (STA, with a WinForms
+        /// synchronization context), as the program runs all its windows on one thread; Mono's
+        /// WinForms ties posted continuations to the first thread that made a window.
+        /// </summary>
         public static void OnUiThread(Action body)
         {
             Exception failure = null;
+            var done = new ManualResetEventSlim();
+            Work.Add(() => { try { body(); } catch (Exception ex) { failure = ex; } done.Set(); });
+            done.Wait();
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+        }
+
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = StartUiThread();
+
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
+        {
+            var work = new System.Collections.Concurrent.BlockingCollection<Action>();
             var t = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                try { body(); } catch (Exception ex) { failure = ex; }
-            });
+                foreach (var action in work.GetConsumingEnumerable())
+                    action();
+            }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
-            t.Join();
-            if (failure != null)
-                throw new Exception(failure.Message, failure);
+            return work;
         }
 
         public static void Pump(Func<bool> until, int ms = 30000)
@@ -102,7 +118,7 @@ namespace Codex365.Tests
                 Assert.IsType<CodexFindPage>(page);
                 int count = app.state.Codex.Document_Count_MainDB;
                 Assert.True(count > 0);
-                Assert.Contains(MainWindowHarness.All(page), c => c.Text.Contains(count.ToString()));
+                Assert.True(MainWindowHarness.All(page).Any(c => c.Text.Contains(count.ToString())));
                 form.ForceExit = true;
                 form.Close();
             });
