@@ -572,7 +572,7 @@ namespace NorvoZo.Drawing
 
                 // Brings the value into 0–359 range; for example, 725 becomes 5, and -90 gives -90
                 // % 360 = -90, which becomes 360 - 90 = 270.
-                int __ang = (value >= 0 ? value % 360 : 360 - Math.Abs(value % 360));
+                int __ang = (value >= 0 ? value % 360 : (360 - Math.Abs(value % 360)) % 360);
 
                 if (this.ApplyAngle(__ang))
                 {
@@ -878,7 +878,7 @@ namespace NorvoZo.Drawing
             }
             set
             {
-                this.angle = (value >= 0 ? value % 360 : 360 - Math.Abs(value % 360));
+                this.angle = (value >= 0 ? value % 360 : (360 - Math.Abs(value % 360)) % 360);
             }
         }
 

@@ -692,7 +692,9 @@ namespace NorvoZo.Drawing
 				float offsetX = flipHorizontal ? (float)shapeSize.EmuWidth : 0;
 				float offsetY = flipVertical ? (float)shapeSize.EmuHeight : 0;
 
-				PathTransform rotationMatrix = new PathTransform(shape.Paths.CenterPoint, shape.Angle, factorX * scaleX, factorY * scaleY,
+				// Transform subtracts the centre after scaling, so the path box centre is scaled
+				// (and mirrored) the same way, keeping the rotation about the shape's centre.
+				PathTransform rotationMatrix = new PathTransform(new PathPoint(shape.Paths.CenterPoint.EmuX * factorX * scaleX, shape.Paths.CenterPoint.EmuY * factorY * scaleY, true), shape.Angle, factorX * scaleX, factorY * scaleY,
 					new PathPoint(offsetX, offsetY, true));
 
 				double[] result = new double[4];
