@@ -32,7 +32,7 @@ namespace ShapePresets
 			// This shape has no adjustment handles, so it only clears formulas. Nothing loaded
 			// from the document is applied here.
 			m_shShape = shShape;
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}
 }

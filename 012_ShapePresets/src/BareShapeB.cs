@@ -29,7 +29,7 @@ namespace ShapePresets
 			// the formulas are cleared.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 
 		}		
 	}    

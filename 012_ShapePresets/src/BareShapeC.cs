@@ -25,7 +25,7 @@ namespace ShapePresets
 			// empties its formulas.
 			m_shShape = shShape;
 
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}    
 }

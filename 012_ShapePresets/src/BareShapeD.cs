@@ -26,7 +26,7 @@ namespace ShapePresets
 			// shape.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}    
 }

@@ -30,7 +30,7 @@ namespace ShapePresets
 			// No handle values are set or loaded here; only the formulas are cleared.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}    
 }

@@ -30,7 +30,7 @@ namespace ShapePresets
 			// applied.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}
 }

@@ -26,7 +26,7 @@ namespace ShapePresets
 			// Only the formulas are cleared. No handles are set and none are loaded.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}    
 }

@@ -28,7 +28,7 @@ namespace ShapePresets
 			// There is no handle setup; construction ends after the formulas are emptied.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}    
 }

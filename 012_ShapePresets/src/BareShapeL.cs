@@ -24,7 +24,7 @@ namespace ShapePresets
 			// The formulas are cleared, and no handle values are set or read from the document.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace ShapePresets
 			// This shape has no handles, so the constructor only clears its formulas.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}
 }

@@ -24,7 +24,7 @@ namespace ShapePresets
 			// Only the formulas are emptied; no document handle values are applied.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}
 }

@@ -27,7 +27,7 @@ namespace ShapePresets
 			// There are no defaults and no loaded values here; only the formulas are cleared.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}    
 }

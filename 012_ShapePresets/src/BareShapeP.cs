@@ -24,7 +24,7 @@ namespace ShapePresets
 			// clears its formulas.
 			m_shShape = shShape;
 
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 
 		}
 

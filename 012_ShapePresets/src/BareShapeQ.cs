@@ -24,7 +24,7 @@ namespace ShapePresets
 			// Only the formulas are cleared; there are no handle defaults to set.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		}
 	}
 }

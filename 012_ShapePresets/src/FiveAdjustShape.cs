@@ -219,20 +219,20 @@ namespace ShapePresets
 			// affects any other holder of the same shape.
 			m_shShape = shShape;
 
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// Five handles get defaults here. The first and fifth share one value and the second
 			// and third another pair, so keep them matched when changing one.
-			adj1 = Helper.FmlaLiteralValue(12500);
+			adj1 = SVGHelper.FmlaLiteralValue(12500);
 			// The second and third defaults are a pair: added together they give 21600000. A
 			// change to one without the other breaks that sum.
-			adj2 = Helper.FmlaLiteralValue(1142319);
-			adj3 = Helper.FmlaLiteralValue(20457681);
+			adj2 = SVGHelper.FmlaLiteralValue(1142319);
+			adj3 = SVGHelper.FmlaLiteralValue(20457681);
 			// The fourth default is 10800000, half of the 21600000 sum of the second and third.
 			// Keep that ratio if the pair changes.
-			adj4 = Helper.FmlaLiteralValue(10800000);
+			adj4 = SVGHelper.FmlaLiteralValue(10800000);
 			// The fifth default equals the first; both are 12500.
-			adj5 = Helper.FmlaLiteralValue(12500);
+			adj5 = SVGHelper.FmlaLiteralValue(12500);
 
 			// Loaded values are applied only after all five defaults are in place, so any handle
 			// the document omits keeps its default from above. Reordering these lines would make

@@ -42,14 +42,14 @@ namespace ShapePresets
 			// The formulas are cleared before four defaults are assigned.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// The first three handles share a default of 25000.
-			adj1 = Helper.FmlaLiteralValue(25000);
-			adj2 = Helper.FmlaLiteralValue(25000);
-			adj3 = Helper.FmlaLiteralValue(25000);
+			adj1 = SVGHelper.FmlaLiteralValue(25000);
+			adj2 = SVGHelper.FmlaLiteralValue(25000);
+			adj3 = SVGHelper.FmlaLiteralValue(25000);
 			// Only the fourth handle differs, with a default of 64977.
-			adj4 = Helper.FmlaLiteralValue(64977);
+			adj4 = SVGHelper.FmlaLiteralValue(64977);
 
 			// Applied after all four defaults; any handle the document omits keeps its value from
 			// above.

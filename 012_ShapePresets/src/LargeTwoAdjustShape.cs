@@ -52,12 +52,12 @@ namespace ShapePresets
 			// seen here. The stored formulas are cleared before any handle value is set.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// Defaults come before the loaded handle values, so a value stored in the document
 			// replaces them and a missing one keeps them.
-			adj1 = Helper.FmlaLiteralValue(2700000.0);
-			adj2 = Helper.FmlaLiteralValue(16200000.0);
+			adj1 = SVGHelper.FmlaLiteralValue(2700000.0);
+			adj2 = SVGHelper.FmlaLiteralValue(16200000.0);
 
 			// This must stay last; moving it above the defaults would let them overwrite the
 			// values read from the document.

@@ -15,11 +15,11 @@ public FourAdjustShapeA2(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
 // Cleared before any adjustment is set, so nothing left in this collection from a previous use of
 // the shape mixes with what this type sets up.
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112500.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-38333.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112500.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-38333.0);
 // Defaults are assigned before this call so that adjustment values loaded with the shape take
 // precedence; calling it earlier would let the defaults overwrite them.
 base.SetLoadedAvLstValues(m_shShape);
@@ -39,13 +39,13 @@ private double guide5;
 private double guide6;
 public SixAdjustShapeA(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj5 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112500.0);
-adj6 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-46667.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj5 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112500.0);
+adj6 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-46667.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -65,17 +65,17 @@ private double guide7;
 private double guide8;
 public EightAdjustShapeA(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj5 = NorvoZo.Drawing.Helper.FmlaLiteralValue(100000.0);
-adj6 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj5 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(100000.0);
+adj6 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
 // Unlike the other presets, which use rounded values such as 112500, this default is 112963. Keep
 // it unchanged when copying values between these classes.
-adj7 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112963.0);
-adj8 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
+adj7 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112963.0);
+adj8 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -91,11 +91,11 @@ private double guide3;
 private double guide4;
 public FourAdjustShapeB(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112500.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-38333.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112500.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-38333.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -112,13 +112,13 @@ private double guide5;
 private double guide6;
 public SixAdjustShapeB(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj5 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112500.0);
-adj6 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-46667.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj5 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112500.0);
+adj6 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-46667.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -137,15 +137,15 @@ private double guide7;
 private double guide8;
 public EightAdjustShapeB(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj5 = NorvoZo.Drawing.Helper.FmlaLiteralValue(100000.0);
-adj6 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj7 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112963.0);
-adj8 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj5 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(100000.0);
+adj6 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj7 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112963.0);
+adj8 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -163,7 +163,7 @@ private double guide5;
 public PlainShapeA(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
 // No adjustments follow, so this clear is the whole setup for this type.
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeB:NorvoZo.Drawing.ShapeObjectGDI
@@ -180,7 +180,7 @@ private double guide9;
 private double guide10;
 public PlainShapeB(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 /// <summary>
@@ -190,7 +190,7 @@ internal class PlainShapeC:NorvoZo.Drawing.ShapeObjectGDI
 {
 public PlainShapeC(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeD:NorvoZo.Drawing.ShapeObjectGDI
@@ -206,7 +206,7 @@ private double guide8;
 private double guide9;
 public PlainShapeD(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeE:NorvoZo.Drawing.ShapeObjectGDI
@@ -223,7 +223,7 @@ private double guide9;
 private double guide10;
 public PlainShapeE(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeF:NorvoZo.Drawing.ShapeObjectGDI
@@ -235,7 +235,7 @@ private double guide4;
 private double guide5;
 public PlainShapeF(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeG:NorvoZo.Drawing.ShapeObjectGDI
@@ -263,7 +263,7 @@ private double guide20;
 private double guide21;
 public PlainShapeG(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeH:NorvoZo.Drawing.ShapeObjectGDI
@@ -296,7 +296,7 @@ private double guide25;
 private double guide26;
 public PlainShapeH(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeI:NorvoZo.Drawing.ShapeObjectGDI
@@ -325,7 +325,7 @@ private double guide21;
 private double guide22;
 public PlainShapeI(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeJ:NorvoZo.Drawing.ShapeObjectGDI
@@ -373,7 +373,7 @@ private double guide40;
 private double guide41;
 public PlainShapeJ(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeK:NorvoZo.Drawing.ShapeObjectGDI
@@ -400,7 +400,7 @@ private double guide19;
 private double guide20;
 public PlainShapeK(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 internal class PlainShapeL:NorvoZo.Drawing.ShapeObjectGDI
@@ -426,7 +426,7 @@ private double guide18;
 private double guide19;
 public PlainShapeL(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 /// <summary>
@@ -479,11 +479,11 @@ private double guide41;
 private double guide42;
 public TwoAdjustShapeA(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 // Stored as a literal formula value. Loaded values for adj1 replace it.
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(16200000.0);
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(16200000.0);
 // Zero is a real default here, not an unset marker. It is still overridden if a value was loaded.
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(0.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(0.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -517,11 +517,11 @@ private double guide22;
 private double guide23;
 public FourAdjustShapeC(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(43750.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(43750.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -531,7 +531,7 @@ base.SetLoadedAvLstValues(m_shShape);
 internal class PlainShapeM:NorvoZo.Drawing.ShapeObjectGDI
 {public PlainShapeM(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 /// <summary>
@@ -543,8 +543,8 @@ internal class OneAdjustShapeA:NorvoZo.Drawing.ShapeObjectGDI
 private double guide1;
 public OneAdjustShapeA(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -559,9 +559,9 @@ private double guide3;
 private double guide4;
 public TwoAdjustShapeB2(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -578,10 +578,10 @@ private double guide5;
 private double guide6;
 public ThreeAdjustShapeA(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -608,10 +608,10 @@ private double guide15;
 private double guide16;
 public ThreeAdjustShapeB2(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -627,8 +627,8 @@ private double guide3;
 private double guide4;
 public OneAdjustShapeB(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(12500.0);
+m_shShape.Geometry.Content.Clear();
+adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(12500.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -711,12 +711,12 @@ private double guide70;
 private double guide71;
 public ThreeAdjustShapeC2(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 // Here the default is 10800000, half of TwoAdjustShapeA's 16200000 plus... no shared scaling is
 // assumed. Set it independently.
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(10800000.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(0.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000.0);
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(10800000.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(0.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -731,11 +731,11 @@ private double guide3;
 private double guide4;
 public FourAdjustShapeD(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112500.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-38333.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112500.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-38333.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -752,13 +752,13 @@ private double guide5;
 private double guide6;
 public SixAdjustShapeC(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj5 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112500.0);
-adj6 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-46667.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj5 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112500.0);
+adj6 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-46667.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -777,15 +777,15 @@ private double guide7;
 private double guide8;
 public EightAdjustShapeC(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj5 = NorvoZo.Drawing.Helper.FmlaLiteralValue(100000.0);
-adj6 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj7 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112963.0);
-adj8 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj5 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(100000.0);
+adj6 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj7 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112963.0);
+adj8 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -808,8 +808,8 @@ private double guide11;
 private double guide12;
 public OneAdjustShapeC2(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(8333.0);
+m_shShape.Geometry.Content.Clear();
+adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(8333.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -828,8 +828,8 @@ private double guide6;
 private double guide7;
 public OneAdjustShapeD2(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(16667.0);
+m_shShape.Geometry.Content.Clear();
+adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(16667.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -844,11 +844,11 @@ private double guide3;
 private double guide4;
 public FourAdjustShapeE(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112500.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-38333.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112500.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-38333.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -865,13 +865,13 @@ private double guide5;
 private double guide6;
 public SixAdjustShapeD(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj5 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112500.0);
-adj6 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-46667.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj5 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112500.0);
+adj6 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-46667.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -890,15 +890,15 @@ private double guide7;
 private double guide8;
 public EightAdjustShapeD(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj1 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj2 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
-adj3 = NorvoZo.Drawing.Helper.FmlaLiteralValue(18750.0);
-adj4 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj5 = NorvoZo.Drawing.Helper.FmlaLiteralValue(100000.0);
-adj6 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-16667.0);
-adj7 = NorvoZo.Drawing.Helper.FmlaLiteralValue(112963.0);
-adj8 = NorvoZo.Drawing.Helper.FmlaLiteralValue(-8333.0);
+m_shShape.Geometry.Content.Clear();
+adj1 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj2 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
+adj3 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(18750.0);
+adj4 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj5 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(100000.0);
+adj6 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-16667.0);
+adj7 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(112963.0);
+adj8 = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(-8333.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -914,8 +914,8 @@ private double guide4;
 private double guide5;
 public OneAdjustShapeE(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(25000.0);
+m_shShape.Geometry.Content.Clear();
+adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(25000.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }
@@ -925,7 +925,7 @@ base.SetLoadedAvLstValues(m_shShape);
 internal class PlainShapeN:NorvoZo.Drawing.ShapeObjectGDI
 {public PlainShapeN(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 /// <summary>
@@ -934,7 +934,7 @@ m_shShape.ᜀ().ᜀ().Clear();
 internal class PlainShapeO:NorvoZo.Drawing.ShapeObjectGDI
 {public PlainShapeO(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 /// <summary>
@@ -943,7 +943,7 @@ m_shShape.ᜀ().ᜀ().Clear();
 internal class PlainShapeP:NorvoZo.Drawing.ShapeObjectGDI
 {public PlainShapeP(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
+m_shShape.Geometry.Content.Clear();
 }
 }
 /// <summary>
@@ -962,8 +962,8 @@ private double guide7;
 private double guide8;
 public OneAdjustShapeF(NorvoZo.Drawing.Shape e)
 {m_shShape = e;
-m_shShape.ᜀ().ᜀ().Clear();
-adj = NorvoZo.Drawing.Helper.FmlaLiteralValue(50000.0);
+m_shShape.Geometry.Content.Clear();
+adj = NorvoZo.Drawing.SVGHelper.FmlaLiteralValue(50000.0);
 base.SetLoadedAvLstValues(m_shShape);
 }
 }

@@ -32,10 +32,10 @@ namespace ShapePresets
 			// The formulas are cleared before the single handle default is set.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// This shape has one handle, named adj rather than adj1, and it defaults to 25000.
-			adj = Helper.FmlaLiteralValue(25000);
+			adj = SVGHelper.FmlaLiteralValue(25000);
 
 			// The loaded value, if present, replaces the 25000 default.
 			SetLoadedAvLstValues(m_shShape);

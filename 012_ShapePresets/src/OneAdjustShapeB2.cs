@@ -28,9 +28,9 @@ namespace ShapePresets
 			// The formulas are cleared before the single handle default is assigned.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 			// There is one handle, adj1, with a default of 50000.
-			adj1 = Helper.FmlaLiteralValue(50000);
+			adj1 = SVGHelper.FmlaLiteralValue(50000);
 
 			// Runs after the default so the value stored in the document wins.
 			SetLoadedAvLstValues(m_shShape);

@@ -30,9 +30,9 @@ namespace ShapePresets
 			// The formulas are emptied before the single default is set.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 			// The one handle, adj, defaults to 50000.
-			adj = Helper.FmlaLiteralValue(50000);
+			adj = SVGHelper.FmlaLiteralValue(50000);
 
 			// Any value loaded from the document overrides the 50000 default.
 			SetLoadedAvLstValues(m_shShape);

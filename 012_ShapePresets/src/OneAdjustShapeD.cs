@@ -33,9 +33,9 @@ namespace ShapePresets
 			// The formulas are cleared before the single handle default is assigned.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 			// The one handle, adj, defaults to 25000.
-			adj = Helper.FmlaLiteralValue(25000);
+			adj = SVGHelper.FmlaLiteralValue(25000);
 
 			// Must follow the default, or the 25000 would overwrite the stored value.
 			SetLoadedAvLstValues(m_shShape);

@@ -18,12 +18,12 @@ namespace ShapePresets
 		public ShapeGdiAdjustVfSaved25000(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment value
 			// from the "Adjustment values" member
-			this.adj = Helper.FmlaLiteralValue(25000.0);
-			this.vf = Helper.FmlaLiteralValue(115470.0);
+			this.adj = SVGHelper.FmlaLiteralValue(25000.0);
+			this.vf = SVGHelper.FmlaLiteralValue(115470.0);
 			// This flag marks vf for keeping; hf is left without one in this class.
 			this.SaveVF = true;
 			// Runs last so that saved values override both adj and vf.

@@ -21,7 +21,7 @@ namespace ShapePresets
 		public ShapeGdiBare1Epsilon(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 		#endregion
 	}

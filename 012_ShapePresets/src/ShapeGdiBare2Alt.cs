@@ -16,7 +16,7 @@ namespace ShapePresets
 		public ShapeGdiBare2Alt(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace ShapePresets
 		public ShapeGdiBare30(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace ShapePresets
 		public ShapeGdiBare7(Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 	}
 }

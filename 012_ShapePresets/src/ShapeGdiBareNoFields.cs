@@ -13,7 +13,7 @@ namespace ShapePresets
 		public ShapeGdiBareNoFields(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 		}
 	}
 }

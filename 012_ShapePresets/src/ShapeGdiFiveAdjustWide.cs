@@ -29,18 +29,18 @@ namespace ShapePresets
 			// Stored first, since both the clearing and the loading of saved values reach the
 			// shape through m_shShape.
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment values
 			// from the "Adjustment values" member
-			this.adj1 = Helper.FmlaLiteralValue(12500.0);
+			this.adj1 = SVGHelper.FmlaLiteralValue(12500.0);
 			// adj2 and adj3 are equal in size and opposite in sign, -1142319 and 1142319; only
 			// their sign differs.
-			this.adj2 = Helper.FmlaLiteralValue(-1142319.0);
-			this.adj3 = Helper.FmlaLiteralValue(1142319.0);
+			this.adj2 = SVGHelper.FmlaLiteralValue(-1142319.0);
+			this.adj3 = SVGHelper.FmlaLiteralValue(1142319.0);
 			// adj4 is 10800000, far larger than the other defaults.
-			this.adj4 = Helper.FmlaLiteralValue(10800000.0);
-			this.adj5 = Helper.FmlaLiteralValue(12500.0);
+			this.adj4 = SVGHelper.FmlaLiteralValue(10800000.0);
+			this.adj5 = SVGHelper.FmlaLiteralValue(12500.0);
 			// Must run after all five defaults so that saved values override them. Reordering
 			// would let the defaults overwrite what was loaded.
 			this.SetLoadedAvLstValues(m_shShape);

@@ -18,16 +18,16 @@ namespace ShapePresets
 		public ShapeGdiFourAdjust25000(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment values
 			// from the "Adjustment values" member
-			this.adj1 = Helper.FmlaLiteralValue(25000.0);
-			this.adj2 = Helper.FmlaLiteralValue(25000.0);
-			this.adj3 = Helper.FmlaLiteralValue(25000.0);
+			this.adj1 = SVGHelper.FmlaLiteralValue(25000.0);
+			this.adj2 = SVGHelper.FmlaLiteralValue(25000.0);
+			this.adj3 = SVGHelper.FmlaLiteralValue(25000.0);
 			// adj4 differs from the other three, so it cannot be set with them in one shared
 			// value.
-			this.adj4 = Helper.FmlaLiteralValue(64977.0);
+			this.adj4 = SVGHelper.FmlaLiteralValue(64977.0);
 			// Must run after all four defaults, so that each saved value overrides its own default
 			// and the ones not saved keep theirs.
 			this.SetLoadedAvLstValues(m_shShape);

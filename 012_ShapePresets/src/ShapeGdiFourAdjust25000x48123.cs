@@ -25,15 +25,15 @@ namespace ShapePresets
 		{
 			// Stored first, because both calls after it use m_shShape.
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment values
 			// from the "Adjustment values" member
-			this.adj1 = Helper.FmlaLiteralValue(25000.0);
-			this.adj2 = Helper.FmlaLiteralValue(25000.0);
-			this.adj3 = Helper.FmlaLiteralValue(12500.0);
+			this.adj1 = SVGHelper.FmlaLiteralValue(25000.0);
+			this.adj2 = SVGHelper.FmlaLiteralValue(25000.0);
+			this.adj3 = SVGHelper.FmlaLiteralValue(12500.0);
 			// adj4 is 48123, not a round figure like the other three defaults.
-			this.adj4 = Helper.FmlaLiteralValue(48123.0);
+			this.adj4 = SVGHelper.FmlaLiteralValue(48123.0);
 			// Must run after all four defaults, so that each saved value overrides its own default
 			// and the ones not saved keep theirs.
 			this.SetLoadedAvLstValues(m_shShape);

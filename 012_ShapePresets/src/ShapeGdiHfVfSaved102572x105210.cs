@@ -18,15 +18,15 @@ namespace ShapePresets
 		public ShapeGdiHfVfSaved102572x105210(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default formula values
 			// from the "Adjustment values" member
-			this.hf = Helper.FmlaLiteralValue(102572.0);
+			this.hf = SVGHelper.FmlaLiteralValue(102572.0);
 			// Marks hf as one to keep, set right after its value so the flag and the value stay
 			// together.
 			this.SaveHF = true;
-			this.vf = Helper.FmlaLiteralValue(105210.0);
+			this.vf = SVGHelper.FmlaLiteralValue(105210.0);
 			// Marks vf as one to keep, in the same way as hf.
 			this.SaveVF = true;
 

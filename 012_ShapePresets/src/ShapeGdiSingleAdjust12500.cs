@@ -16,11 +16,11 @@ namespace ShapePresets
 		public ShapeGdiSingleAdjust12500(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment values
 			// from the "Adjustment values" member
-			this.adj1 = Helper.FmlaLiteralValue(12500.0);
+			this.adj1 = SVGHelper.FmlaLiteralValue(12500.0);
 			// Runs after the default so a saved adj1 replaces 12500 instead of being reset to it.
 			this.SetLoadedAvLstValues(m_shShape);
 		}

@@ -16,11 +16,11 @@ namespace ShapePresets
 		public ShapeGdiSingleAdjust16667(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment value
 			// from the "Adjustment values" member
-			this.adj = Helper.FmlaLiteralValue(16667.0);
+			this.adj = SVGHelper.FmlaLiteralValue(16667.0);
 			// Runs after the default so that a value saved with the shape replaces 16667 rather
 			// than being overwritten by it.
 			this.SetLoadedAvLstValues(m_shShape);

@@ -16,11 +16,11 @@ namespace ShapePresets
 		public ShapeGdiSingleAdjust8333(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment value
 			// from the "Adjustment values" member
-			this.adj = Helper.FmlaLiteralValue(8333.0);
+			this.adj = SVGHelper.FmlaLiteralValue(8333.0);
 			// Runs after the default so a saved adj replaces 8333.
 			this.SetLoadedAvLstValues(m_shShape);
 		}

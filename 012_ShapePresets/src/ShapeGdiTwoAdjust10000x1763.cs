@@ -31,14 +31,14 @@ namespace ShapePresets
 			// through m_shShape.
 			this.m_shShape = e;
 			// Clearing comes before the defaults, so the shape starts with an empty guide list.
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment values
 			// from the "Adjustment values" member
-			this.adj1 = Helper.FmlaLiteralValue(10000.0);
+			this.adj1 = SVGHelper.FmlaLiteralValue(10000.0);
 			// The two defaults differ, so mixing them up changes the drawn shape: adj1 is 10000
 			// and adj2 is 1763.
-			this.adj2 = Helper.FmlaLiteralValue(1763.0);
+			this.adj2 = SVGHelper.FmlaLiteralValue(1763.0);
 			// Must run after both defaults. A shape saved with its own adj1 or adj2 keeps those
 			// values, and any adjustment it lacks keeps the default set above.
 			this.SetLoadedAvLstValues(m_shShape);

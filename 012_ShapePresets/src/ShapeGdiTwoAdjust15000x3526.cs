@@ -26,12 +26,12 @@ namespace ShapePresets
 			this.m_shShape = e;
 			// The guide list is cleared before the defaults go in, so no guides left from earlier
 			// remain on the shape.
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment values
 			// from the "Adjustment values" member
-			this.adj1 = Helper.FmlaLiteralValue(15000.0);
-			this.adj2 = Helper.FmlaLiteralValue(3526.0);
+			this.adj1 = SVGHelper.FmlaLiteralValue(15000.0);
+			this.adj2 = SVGHelper.FmlaLiteralValue(3526.0);
 			// This must come last, so that values saved with the shape override both defaults; if
 			// it ran first, the defaults would replace what was loaded.
 			this.SetLoadedAvLstValues(m_shShape);

@@ -16,12 +16,12 @@ namespace ShapePresets
 		public ShapeGdiTwoAdjust50000x20000(NorvoZo.Drawing.Shape e)
 		{
 			this.m_shShape = e;
-			m_shShape.ᜀ().ᜀ().Clear();
+			m_shShape.Geometry.Content.Clear();
 
 			// setting the default adjustment values
 			// from the "Adjustment values" member
-			this.adj1 = Helper.FmlaLiteralValue(50000.0);
-			this.adj2 = Helper.FmlaLiteralValue(20000.0);
+			this.adj1 = SVGHelper.FmlaLiteralValue(50000.0);
+			this.adj2 = SVGHelper.FmlaLiteralValue(20000.0);
 			// Runs after both defaults so that saved values override them.
 			this.SetLoadedAvLstValues(m_shShape);
 		}

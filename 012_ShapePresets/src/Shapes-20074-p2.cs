@@ -261,20 +261,20 @@ namespace ShapePresets
             m_shShape = e;
             
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
 			
-            adj1 = Helper.FmlaLiteralValue(12500);
+            adj1 = SVGHelper.FmlaLiteralValue(12500);
             // The defaults must be set before SetLoadedAvLstValues runs. Values loaded with the
             // document then replace them, and any adjustment the document leaves out keeps the
             // value set here.
-            adj2 = Helper.FmlaLiteralValue(1142319);
+            adj2 = SVGHelper.FmlaLiteralValue(1142319);
             // adj2, adj3 and adj4 are set as three separate literals. Changing one does not change
             // the others, so keep them in step by hand if they have to match.
-            adj3 = Helper.FmlaLiteralValue(20457681);
-            adj4 = Helper.FmlaLiteralValue(11942319);
-            adj5 = Helper.FmlaLiteralValue(12500); 
+            adj3 = SVGHelper.FmlaLiteralValue(20457681);
+            adj4 = SVGHelper.FmlaLiteralValue(11942319);
+            adj5 = SVGHelper.FmlaLiteralValue(12500); 
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -319,13 +319,13 @@ namespace ShapePresets
             m_shShape = e;
             
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
             
-            adj1 = Helper.FmlaLiteralValue(50000);
-            adj2 = Helper.FmlaLiteralValue(25000);
-            adj3 = Helper.FmlaLiteralValue(16667);
+            adj1 = SVGHelper.FmlaLiteralValue(50000);
+            adj2 = SVGHelper.FmlaLiteralValue(25000);
+            adj3 = SVGHelper.FmlaLiteralValue(16667);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -365,13 +365,13 @@ namespace ShapePresets
             m_shShape = e;
             
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
             
-            adj1 = Helper.FmlaLiteralValue(25000);
-            adj2 = Helper.FmlaLiteralValue(25000);
-            adj3 = Helper.FmlaLiteralValue(25000);			
+            adj1 = SVGHelper.FmlaLiteralValue(25000);
+            adj2 = SVGHelper.FmlaLiteralValue(25000);
+            adj3 = SVGHelper.FmlaLiteralValue(25000);			
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -410,13 +410,13 @@ namespace ShapePresets
             m_shShape = e;
             
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
             
-            adj1 = Helper.FmlaLiteralValue(25000);
-            adj2 = Helper.FmlaLiteralValue(25000);
-            adj3 = Helper.FmlaLiteralValue(25000);			
+            adj1 = SVGHelper.FmlaLiteralValue(25000);
+            adj2 = SVGHelper.FmlaLiteralValue(25000);
+            adj3 = SVGHelper.FmlaLiteralValue(25000);			
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -453,7 +453,7 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
         }
     }
     /// <summary>
@@ -467,7 +467,7 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
         }
     }
     /// <summary>
@@ -481,7 +481,7 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
         }
     }
     /// <summary>
@@ -522,12 +522,12 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(23520);
-            adj2 = Helper.FmlaLiteralValue(5880);
-            adj3 = Helper.FmlaLiteralValue(11760);
+            adj1 = SVGHelper.FmlaLiteralValue(23520);
+            adj2 = SVGHelper.FmlaLiteralValue(5880);
+            adj3 = SVGHelper.FmlaLiteralValue(11760);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -560,11 +560,11 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(23520);
-            adj2 = Helper.FmlaLiteralValue(11760);
+            adj1 = SVGHelper.FmlaLiteralValue(23520);
+            adj2 = SVGHelper.FmlaLiteralValue(11760);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -588,11 +588,11 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
             
-            adj1 = Helper.FmlaLiteralValue(23520);
+            adj1 = SVGHelper.FmlaLiteralValue(23520);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -643,10 +643,10 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(23520);
+            adj1 = SVGHelper.FmlaLiteralValue(23520);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -722,14 +722,14 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(23520);
+            adj1 = SVGHelper.FmlaLiteralValue(23520);
             // adj2 is far larger than the other two defaults, so it is on a different scale from
             // them. Do not rescale it to match adj1 or adj3.
-            adj2 = Helper.FmlaLiteralValue(6600000);
-            adj3 = Helper.FmlaLiteralValue(11760);			
+            adj2 = SVGHelper.FmlaLiteralValue(6600000);
+            adj3 = SVGHelper.FmlaLiteralValue(11760);			
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -758,10 +758,10 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(23520);
+            adj1 = SVGHelper.FmlaLiteralValue(23520);
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
         }
@@ -818,10 +818,10 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj = Helper.FmlaLiteralValue(50000);
+            adj = SVGHelper.FmlaLiteralValue(50000);
 
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -852,13 +852,13 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
             
-            adj1 = Helper.FmlaLiteralValue(25000);
+            adj1 = SVGHelper.FmlaLiteralValue(25000);
 			
-            adj2 = Helper.FmlaLiteralValue(25000);
+            adj2 = SVGHelper.FmlaLiteralValue(25000);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -911,11 +911,11 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
             
-            adj = Helper.FmlaLiteralValue(18750);
+            adj = SVGHelper.FmlaLiteralValue(18750);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -942,11 +942,11 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(50000);
-            adj2 = Helper.FmlaLiteralValue(50000);
+            adj1 = SVGHelper.FmlaLiteralValue(50000);
+            adj2 = SVGHelper.FmlaLiteralValue(50000);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -970,11 +970,11 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
             
-            adj = Helper.FmlaLiteralValue(29289);
+            adj = SVGHelper.FmlaLiteralValue(29289);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -1009,11 +1009,11 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
 			
-            adj = Helper.FmlaLiteralValue(25000);
+            adj = SVGHelper.FmlaLiteralValue(25000);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -1046,10 +1046,10 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            hf = Helper.FmlaLiteralValue(105146);
+            hf = SVGHelper.FmlaLiteralValue(105146);
             // SaveHF is raised next to hf, and SaveVF next to vf, so the scale factor set here is
             // kept. Setting a factor without its flag would leave the flag in whatever state it
             // was in before.
@@ -1057,7 +1057,7 @@ namespace ShapePresets
 
             // vf is set separately from hf, so the two factors can differ. Keep them as separate
             // literals.
-            vf = Helper.FmlaLiteralValue(110557);
+            vf = SVGHelper.FmlaLiteralValue(110557);
             SaveVF = true;
 			
             // load avLst values, when they are not loaded already
@@ -1100,13 +1100,13 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(0);
+            adj1 = SVGHelper.FmlaLiteralValue(0);
 			
             // adj2 is on a different scale from adj1. Keep the two as separate literals.
-            adj2 = Helper.FmlaLiteralValue(16200000);
+            adj2 = SVGHelper.FmlaLiteralValue(16200000);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -1128,7 +1128,7 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
         }
     }
     /// <summary>
@@ -1149,10 +1149,10 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-			adj = Helper.FmlaLiteralValue(16667);
+			adj = SVGHelper.FmlaLiteralValue(16667);
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
         }
@@ -1172,7 +1172,7 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
         }
     }
     /// <summary>
@@ -1195,10 +1195,10 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-			adj = Helper.FmlaLiteralValue(25000);
+			adj = SVGHelper.FmlaLiteralValue(25000);
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
         }
@@ -1237,12 +1237,12 @@ namespace ShapePresets
                 m_shShape = e;
 			
                 // remove avLst list
-                m_shShape.ᜀ().ᜀ().Clear();
+                m_shShape.Geometry.Content.Clear();
 
                 // load default values, when they are not loaded already
-                adj1 = Helper.FmlaLiteralValue(22500);
-                adj2 = Helper.FmlaLiteralValue(22500);
-                adj3 = Helper.FmlaLiteralValue(22500);
+                adj1 = SVGHelper.FmlaLiteralValue(22500);
+                adj2 = SVGHelper.FmlaLiteralValue(22500);
+                adj3 = SVGHelper.FmlaLiteralValue(22500);
 			
                 // load avLst values, when they are not loaded already
                 SetLoadedAvLstValues(m_shShape);
@@ -1288,14 +1288,14 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(18515);            
-            adj2 = Helper.FmlaLiteralValue(18515);        
-            adj3 = Helper.FmlaLiteralValue(18515);            
+            adj1 = SVGHelper.FmlaLiteralValue(18515);            
+            adj2 = SVGHelper.FmlaLiteralValue(18515);        
+            adj3 = SVGHelper.FmlaLiteralValue(18515);            
             // adj4 is the only one of the four that differs from 18515. Change it on its own.
-            adj4 = Helper.FmlaLiteralValue(48123);
+            adj4 = SVGHelper.FmlaLiteralValue(48123);
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
         }
@@ -1310,7 +1310,7 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
         }
     }
     /// <summary>
@@ -1345,12 +1345,12 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(16667);
+            adj1 = SVGHelper.FmlaLiteralValue(16667);
             
-            adj2 = Helper.FmlaLiteralValue(50000);
+            adj2 = SVGHelper.FmlaLiteralValue(50000);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -1389,12 +1389,12 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(16667);
+            adj1 = SVGHelper.FmlaLiteralValue(16667);
         
-            adj2 = Helper.FmlaLiteralValue(50000);
+            adj2 = SVGHelper.FmlaLiteralValue(50000);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -1421,11 +1421,11 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(50000);
-            adj2 = Helper.FmlaLiteralValue(50000);
+            adj1 = SVGHelper.FmlaLiteralValue(50000);
+            adj2 = SVGHelper.FmlaLiteralValue(50000);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);
@@ -1463,17 +1463,17 @@ namespace ShapePresets
             m_shShape = e;
 			
             // remove avLst list
-            m_shShape.ᜀ().ᜀ().Clear();
+            m_shShape.Geometry.Content.Clear();
 
             // load default values, when they are not loaded already
-            adj1 = Helper.FmlaLiteralValue(25000);
+            adj1 = SVGHelper.FmlaLiteralValue(25000);
 			
-            adj2 = Helper.FmlaLiteralValue(25000);
+            adj2 = SVGHelper.FmlaLiteralValue(25000);
 			
-            adj3 = Helper.FmlaLiteralValue(25000);
+            adj3 = SVGHelper.FmlaLiteralValue(25000);
 			
             // adj4 is the only default here that is not 25000.
-            adj4 = Helper.FmlaLiteralValue(64977);
+            adj4 = SVGHelper.FmlaLiteralValue(64977);
 			
             // load avLst values, when they are not loaded already
             SetLoadedAvLstValues(m_shShape);

@@ -39,12 +39,12 @@ namespace ShapePresets
 			// values are applied.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// All three handles start at 50000.
-			adj1 = Helper.FmlaLiteralValue(50000);
-			adj2 = Helper.FmlaLiteralValue(50000);
-			adj3 = Helper.FmlaLiteralValue(50000);
+			adj1 = SVGHelper.FmlaLiteralValue(50000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
+			adj3 = SVGHelper.FmlaLiteralValue(50000);
 
 			// Any handle the document supplies replaces its 50000 default; this call must follow
 			// the assignments above.

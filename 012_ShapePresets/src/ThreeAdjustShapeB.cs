@@ -66,12 +66,12 @@ namespace ShapePresets
 			// shape.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// The defaults are 25000, 50000 and 25000; the first and third match.
-			adj1 = Helper.FmlaLiteralValue(25000);
-			adj2 = Helper.FmlaLiteralValue(50000);
-			adj3 = Helper.FmlaLiteralValue(25000);
+			adj1 = SVGHelper.FmlaLiteralValue(25000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
+			adj3 = SVGHelper.FmlaLiteralValue(25000);
 
 			// Loaded values are applied last so they override the defaults. Moving this call
 			// earlier would make the document's handle values ineffective.

@@ -65,13 +65,13 @@ namespace ShapePresets
 			// set defaults, apply loaded values.
 			m_shShape = shShape;
 
-			((CollectionBase)m_shShape.Formulas.Items).Clear();			
+			((CollectionBase)m_shShape.Geometry.Content).Clear();			
 
 			// The defaults are 25000, 50000 and 25000, identical to the other presets that use
 			// this pattern.
-			adj1 = Helper.FmlaLiteralValue(25000);
-			adj2 = Helper.FmlaLiteralValue(50000);
-			adj3 = Helper.FmlaLiteralValue(25000);
+			adj1 = SVGHelper.FmlaLiteralValue(25000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
+			adj3 = SVGHelper.FmlaLiteralValue(25000);
 
 			// This must come after the defaults, otherwise the defaults would replace the handle
 			// values read from the document.

@@ -66,12 +66,12 @@ namespace ShapePresets
 			// on this shape.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// The defaults are 25000, 50000 and 25000; the first and third are equal.
-			adj1 = Helper.FmlaLiteralValue(25000);
-			adj2 = Helper.FmlaLiteralValue(50000);
-			adj3 = Helper.FmlaLiteralValue(25000);
+			adj1 = SVGHelper.FmlaLiteralValue(25000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
+			adj3 = SVGHelper.FmlaLiteralValue(25000);
 
 			// Document values override the defaults here. Handles left out of the document keep
 			// the values set above.

@@ -65,12 +65,12 @@ namespace ShapePresets
 		{			
 			// The formulas are cleared right after binding and before any handle is set.
 			m_shShape = shShape;
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 						
 			// Three handles get defaults of 25000, 50000 and 25000.
-			adj1 = Helper.FmlaLiteralValue(25000);
-			adj2 = Helper.FmlaLiteralValue(50000);
-			adj3 = Helper.FmlaLiteralValue(25000);
+			adj1 = SVGHelper.FmlaLiteralValue(25000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
+			adj3 = SVGHelper.FmlaLiteralValue(25000);
 
 			// Keep this as the last step so the stored handle values take precedence over the
 			// defaults.

@@ -66,12 +66,12 @@ namespace ShapePresets
 			// The formulas are cleared first so nothing earlier carries into this preset.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// The defaults are 25000, 50000 and 12500; the third is half the first.
-			adj1 = Helper.FmlaLiteralValue(25000);
-			adj2 = Helper.FmlaLiteralValue(50000);
-			adj3 = Helper.FmlaLiteralValue(12500);
+			adj1 = SVGHelper.FmlaLiteralValue(25000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
+			adj3 = SVGHelper.FmlaLiteralValue(12500);
 
 			// This must follow the defaults so that handle values from the document take
 			// precedence.

@@ -76,12 +76,12 @@ namespace ShapePresets
 			// The shape is bound and its formulas are emptied before the defaults are set.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 			// The defaults are 25000, 50000 and 12500, matching the other preset that uses this
 			// pattern.
-			adj1 = Helper.FmlaLiteralValue(25000);
-			adj2 = Helper.FmlaLiteralValue(50000);
-			adj3 = Helper.FmlaLiteralValue(12500);
+			adj1 = SVGHelper.FmlaLiteralValue(25000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
+			adj3 = SVGHelper.FmlaLiteralValue(12500);
 
 			// Keep this after the three assignments. If it ran earlier, the defaults would
 			// overwrite the loaded values.

@@ -37,10 +37,10 @@ namespace ShapePresets
 			m_shShape = shShape;
 			
 
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 			// Both handles default to 50000. Values loaded next override either one.
-			adj1 = Helper.FmlaLiteralValue(50000);
-			adj2 = Helper.FmlaLiteralValue(50000);
+			adj1 = SVGHelper.FmlaLiteralValue(50000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
 
 			// Keep this after the defaults, or they would overwrite what the document stored.
 			SetLoadedAvLstValues(m_shShape);

@@ -67,13 +67,13 @@ namespace ShapePresets
 			// Formulas are cleared first so no earlier formula survives into this preset.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// The first default is negative, so code that reads these handles must not assume a
 			// value of zero or more. The second is 62500, three times the magnitude of the first
 			// (20833 × 3 = 62499, within rounding).
-			adj1 = Helper.FmlaLiteralValue(-20833);
-			adj2 = Helper.FmlaLiteralValue(62500);
+			adj1 = SVGHelper.FmlaLiteralValue(-20833);
+			adj2 = SVGHelper.FmlaLiteralValue(62500);
 
 			// Applied after the defaults so the document's values take precedence; handles it
 			// omits keep -20833 and 62500.

@@ -33,10 +33,10 @@ namespace ShapePresets
 			// The shape is bound and its formulas emptied before the defaults are set.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 			// Both handles default to 50000.
-			adj1 = Helper.FmlaLiteralValue(50000);
-			adj2 = Helper.FmlaLiteralValue(50000);
+			adj1 = SVGHelper.FmlaLiteralValue(50000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
 
 			// Placed last so the loaded handle values override both defaults; a handle that is
 			// absent keeps 50000.

@@ -59,12 +59,12 @@ namespace ShapePresets
 			// Clearing comes first so that only this preset's setup remains on the shape.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 		
 			// The first default is 6250. The second is zero, so a document that omits the second
 			// handle leaves it at zero.
-			adj1 = Helper.FmlaLiteralValue(6250);
-			adj2 = Helper.FmlaLiteralValue(0);
+			adj1 = SVGHelper.FmlaLiteralValue(6250);
+			adj2 = SVGHelper.FmlaLiteralValue(0);
 			
 			// The loaded values replace these defaults. Keep this after the assignments so the
 			// document's values win.

@@ -33,10 +33,10 @@ namespace ShapePresets
 			// The formulas are emptied before the two defaults are set.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 			// Both handles default to 50000.
-			adj1 = Helper.FmlaLiteralValue(50000);
-			adj2 = Helper.FmlaLiteralValue(50000);
+			adj1 = SVGHelper.FmlaLiteralValue(50000);
+			adj2 = SVGHelper.FmlaLiteralValue(50000);
 
 			// Runs last so the stored values override the defaults.
 			SetLoadedAvLstValues(m_shShape);

@@ -37,9 +37,9 @@ namespace ShapePresets
 			// The formulas are cleared before the vf value is set.
 			m_shShape = shShape;
 			
-			((CollectionBase)m_shShape.Formulas.Items).Clear();
+			((CollectionBase)m_shShape.Geometry.Content).Clear();
 			// This preset sets vf instead of adjN handles, with a default of 105146.
-			vf = Helper.FmlaLiteralValue(105146);
+			vf = SVGHelper.FmlaLiteralValue(105146);
 			
 			// SaveVF is set before the loaded values are applied, and only this preset sets it.
 			SaveVF = true;

@@ -34,10 +34,10 @@ namespace ShapePresets
 
 			// The custom outline path is cleared first so that no path carried in from the passed
 			// shape is left behind for this preset to draw over.
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)8333);
-			this.adj2 = Helper.FmlaLiteralValue((double)50000);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)8333);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)50000);
 
 			// Defaults are assigned first so that this call, which runs last, can replace them
 			// with any adjustment values stored with the shape; moving it above the two
@@ -66,9 +66,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)8333);
+			this.adj = SVGHelper.FmlaLiteralValue((double)8333);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -90,9 +90,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)16667);
+			this.adj = SVGHelper.FmlaLiteralValue((double)16667);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -122,12 +122,12 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)16667);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)16667);
 			// A zero default is still assigned explicitly, so the value does not depend on what
 			// the base class leaves in adj2.
-			this.adj2 = Helper.FmlaLiteralValue((double)0);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)0);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -157,10 +157,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)16667);
-			this.adj2 = Helper.FmlaLiteralValue((double)0);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)16667);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)0);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -184,9 +184,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)16667);
+			this.adj = SVGHelper.FmlaLiteralValue((double)16667);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -208,7 +208,7 @@ namespace ShapePresets
 
 			// This shape sets no adjustment defaults and never calls SetLoadedAvLstValues, so any
 			// adjustment values stored with the shape are not applied here.
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
 
 		}
@@ -244,9 +244,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)4653);
+			this.adj = SVGHelper.FmlaLiteralValue((double)4653);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -268,9 +268,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)16667);
+			this.adj = SVGHelper.FmlaLiteralValue((double)16667);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -300,10 +300,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)0);
-			this.adj2 = Helper.FmlaLiteralValue((double)16667);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)0);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)16667);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -333,10 +333,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)16667);
-			this.adj2 = Helper.FmlaLiteralValue((double)0);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)16667);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)0);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -360,10 +360,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)16667);
-			this.adj2 = Helper.FmlaLiteralValue((double)16667);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)16667);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)16667);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -386,7 +386,7 @@ namespace ShapePresets
 
 			// As with RectangleShape, only the path is cleared. No adjustment defaults are set and
 			// no stored values are loaded.
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
 
 		}
@@ -433,10 +433,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)42533);
-			this.hf = Helper.FmlaLiteralValue((double)105146);
+			this.adj = SVGHelper.FmlaLiteralValue((double)42533);
+			this.hf = SVGHelper.FmlaLiteralValue((double)105146);
 			// SaveHF is set together with hf. The flag is raised here only, so only this default
 			// hf is marked to be kept alongside the shape's values.
 			this.SaveHF = true;
@@ -486,9 +486,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)37500);
+			this.adj = SVGHelper.FmlaLiteralValue((double)37500);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -556,9 +556,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)37500);
+			this.adj = SVGHelper.FmlaLiteralValue((double)37500);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -652,9 +652,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)37500);
+			this.adj = SVGHelper.FmlaLiteralValue((double)37500);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -771,9 +771,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)37500);
+			this.adj = SVGHelper.FmlaLiteralValue((double)37500);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -800,9 +800,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)12500);
+			this.adj = SVGHelper.FmlaLiteralValue((double)12500);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -847,11 +847,11 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)19098);
-			this.hf = Helper.FmlaLiteralValue((double)105146);
-			this.vf = Helper.FmlaLiteralValue((double)110557);
+			this.adj = SVGHelper.FmlaLiteralValue((double)19098);
+			this.hf = SVGHelper.FmlaLiteralValue((double)105146);
+			this.vf = SVGHelper.FmlaLiteralValue((double)110557);
 			// Both hf and vf are given defaults here, and both Save flags are raised before the
 			// stored values are applied, so the stored values can still replace either factor.
 			this.SaveHF = true;
@@ -889,10 +889,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)28868);
-			this.hf = Helper.FmlaLiteralValue((double)115470);
+			this.adj = SVGHelper.FmlaLiteralValue((double)28868);
+			this.hf = SVGHelper.FmlaLiteralValue((double)115470);
 			// Only hf has a default in this shape, so only SaveHF is raised and vf keeps whatever
 			// the base class holds.
 			this.SaveHF = true;
@@ -948,11 +948,11 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)34601);
-			this.hf = Helper.FmlaLiteralValue((double)102572);
-			this.vf = Helper.FmlaLiteralValue((double)105210);
+			this.adj = SVGHelper.FmlaLiteralValue((double)34601);
+			this.hf = SVGHelper.FmlaLiteralValue((double)102572);
+			this.vf = SVGHelper.FmlaLiteralValue((double)105210);
 			// The Save flags pair with the hf and vf defaults just above. A shape that sets a
 			// factor without raising its flag would differ from the other shapes in this set.
 			this.SaveHF = true;
@@ -996,9 +996,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)37500);
+			this.adj = SVGHelper.FmlaLiteralValue((double)37500);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1017,7 +1017,7 @@ namespace ShapePresets
 
 			// The ellipse takes no adjustments. Clearing the path is its only setup, and no stored
 			// adjustment values are read.
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
 		}
 
@@ -1043,10 +1043,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)50000);
-			this.adj2 = Helper.FmlaLiteralValue((double)50000);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)50000);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)50000);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1110,9 +1110,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)25000);
+			this.adj = SVGHelper.FmlaLiteralValue((double)25000);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1154,10 +1154,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)25000);
-			this.adj2 = Helper.FmlaLiteralValue((double)16667);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)25000);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)16667);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1192,9 +1192,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)100000);
+			this.adj = SVGHelper.FmlaLiteralValue((double)100000);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1220,9 +1220,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)25000);
+			this.adj = SVGHelper.FmlaLiteralValue((double)25000);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1243,9 +1243,9 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj = Helper.FmlaLiteralValue((double)50000);
+			this.adj = SVGHelper.FmlaLiteralValue((double)50000);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1272,10 +1272,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)50000);
-			this.adj2 = Helper.FmlaLiteralValue((double)50000);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)50000);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)50000);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1311,14 +1311,14 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)25000);
-			this.adj2 = Helper.FmlaLiteralValue((double)25000);
-			this.adj3 = Helper.FmlaLiteralValue((double)25000);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)25000);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)25000);
+			this.adj3 = SVGHelper.FmlaLiteralValue((double)25000);
 			// Four defaults are set before loading. The fourth differs from the other three, so
 			// these four lines cannot be merged into one value.
-			this.adj4 = Helper.FmlaLiteralValue((double)64977);
+			this.adj4 = SVGHelper.FmlaLiteralValue((double)64977);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1346,10 +1346,10 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)50000);
-			this.adj2 = Helper.FmlaLiteralValue((double)20000);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)50000);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)20000);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 
@@ -1386,14 +1386,14 @@ namespace ShapePresets
 		{
 			this.m_shShape = e;
 
-			this.m_shShape.CustomGeometryCollection.dPath.Clear();
+			this.m_shShape.Geometry.Content.Clear();
 
-			this.adj1 = Helper.FmlaLiteralValue((double)25000);
-			this.adj2 = Helper.FmlaLiteralValue((double)25000);
-			this.adj3 = Helper.FmlaLiteralValue((double)12500);
+			this.adj1 = SVGHelper.FmlaLiteralValue((double)25000);
+			this.adj2 = SVGHelper.FmlaLiteralValue((double)25000);
+			this.adj3 = SVGHelper.FmlaLiteralValue((double)12500);
 			// adj1 to adj4 are all assigned before loading. A stored list that supplies fewer
 			// values leaves the rest at these defaults.
-			this.adj4 = Helper.FmlaLiteralValue((double)48123);
+			this.adj4 = SVGHelper.FmlaLiteralValue((double)48123);
 
 			this.SetLoadedAvLstValues(this.m_shShape);
 

@@ -350,7 +350,7 @@ namespace App.Geometry
 				{
 					return " fill=\"none\"";
 				}
-				return " stroke=\"none\"\"";
+				return " stroke=\"none\"";
 			}
 		}
 

@@ -1,7 +1,8 @@
 /*
  * The canvas's factory from a ShapeType to the class that builds its paths. The table follows
  * the adjust defaults and path forms of the classes (no table of the original is in the tree);
- * a type without a class of its own is drawn as a rectangle.
+ * a type without a class of its own is drawn as a rectangle. Outside SVG-only mode the shape
+ * also gets its GDI preset object (012), matched to the type by the adjust defaults.
  */
 using App.Geometry;
 using ShapeGeometry;
@@ -16,11 +17,187 @@ namespace NorvoZo.Drawing
 		}
 
 		/// <summary>
-		/// The object that draws the shape outside SVG-only mode.
+		/// The GDI object of a shape outside SVG-only mode: the preset (012) that holds the adjust
+		/// defaults of the type, chosen by the same defaults as the type's SVG class; a type whose
+		/// defaults no preset holds gets a preset without defaults.
 		/// </summary>
 		internal ShapeObject CreateShapeObject(object shape, ShapeType type)
 		{
-			return CreateSvgShapeObject((Shape)shape, type, false);
+			Shape gdiShape = (Shape)shape;
+			switch (type)
+			{
+				case ShapeType.Line: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.StraightConnector1: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.LineInverse: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.BentConnector2: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.BentConnector3: return new ShapePresets.OneAdjustShapeA(gdiShape);
+				case ShapeType.BentConnector4: return new ShapePresets.CrossShape(gdiShape);
+				case ShapeType.BentConnector5: return new ShapePresets.ThreeAdjustShapeA(gdiShape);
+				case ShapeType.CurvedConnector2: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.CurvedConnector3: return new ShapePresets.OneAdjustShapeA(gdiShape);
+				case ShapeType.CurvedConnector4: return new ShapePresets.CrossShape(gdiShape);
+				case ShapeType.CurvedConnector5: return new ShapePresets.ThreeAdjustShapeA(gdiShape);
+				case ShapeType.Triangle: return new ShapePresets.OneAdjustShapeC(gdiShape);
+				case ShapeType.RightTriangle: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Rectangle: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartProcess: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Diamond: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Parallelogram: return new ShapePresets.OneAdjustShapeA2(gdiShape);
+				case ShapeType.Trapezoid: return new ShapePresets.OneAdjustShapeA2(gdiShape);
+				case ShapeType.NonIsoscelesTrapezoid: return new ShapePresets.PresetShapeTwoAdjustsQuarter(gdiShape);
+				case ShapeType.Pentagon: return new ShapePresets.PresetShapeSaveHandles(gdiShape);
+				case ShapeType.Hexagon: return new ShapePresets.ShapeGdiAdjustVfSaved25000(gdiShape);
+				case ShapeType.Heptagon: return new ShapePresets.ShapeGdiHfVfSaved102572x105210(gdiShape);
+				case ShapeType.Octagon: return new ShapePresets.PresetShapeOneAdjustRounded(gdiShape);
+				case ShapeType.Decagon: return new ShapePresets.VfShape(gdiShape);
+				case ShapeType.Dodecagon: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Star4: return new ShapePresets.NotchedShape(gdiShape);
+				case ShapeType.Star5: return new ShapePresets.BevelShape(gdiShape);
+				case ShapeType.Star6: return new ShapePresets.ParallelogramShape(gdiShape);
+				case ShapeType.Star7: return new ShapePresets.TrapezoidShape(gdiShape);
+				case ShapeType.Star8: return new ShapePresets.CanShape(gdiShape);
+				case ShapeType.Star10: return new ShapePresets.SpeechBubbleShape(gdiShape);
+				case ShapeType.Star12: return new ShapePresets.CanShape(gdiShape);
+				case ShapeType.Star16: return new ShapePresets.CanShape(gdiShape);
+				case ShapeType.Star24: return new ShapePresets.CanShape(gdiShape);
+				case ShapeType.Star32: return new ShapePresets.CanShape(gdiShape);
+				case ShapeType.RoundRectangle: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Round1Rectangle: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Round2SameRectangle: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Round2DiagonalRectangle: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.SnipRoundRectangle: return new ShapePresets.PieShape(gdiShape);
+				case ShapeType.Snip1Rectangle: return new ShapePresets.CircleShape(gdiShape);
+				case ShapeType.Snip2SameRectangle: return new ShapePresets.ChordShape(gdiShape);
+				case ShapeType.Snip2DiagonalRectangle: return new ShapePresets.ArrowShape(gdiShape);
+				case ShapeType.Plaque: return new ShapePresets.CircleShape(gdiShape);
+				case ShapeType.Ellipse: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartConnector: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Teardrop: return new ShapePresets.MoonShape(gdiShape);
+				case ShapeType.HomePlate: return new ShapePresets.OneAdjustShapeC(gdiShape);
+				case ShapeType.Chevron: return new ShapePresets.OneAdjustShapeC(gdiShape);
+				case ShapeType.PieWedge: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Pie: return new ShapePresets.PresetShapeTwoAdjustsMixed(gdiShape);
+				case ShapeType.BlockArc: return new ShapePresets.ThreeAdjustShapeC2(gdiShape);
+				case ShapeType.Donut: return new ShapePresets.OneAdjustShapeA2(gdiShape);
+				case ShapeType.NoSmoking: return new ShapePresets.PresetShapeOneAdjustEighth(gdiShape);
+				case ShapeType.Chord: return new ShapePresets.LargeTwoAdjustShape(gdiShape);
+				case ShapeType.Can: return new ShapePresets.OneAdjustShapeA2(gdiShape);
+				case ShapeType.Cube: return new ShapePresets.OneAdjustShapeA2(gdiShape);
+				case ShapeType.Heart: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.LightningBolt: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Sun: return new ShapePresets.OneAdjustShapeA2(gdiShape);
+				case ShapeType.Moon: return new ShapePresets.OneAdjustShapeC(gdiShape);
+				case ShapeType.SmileyFace: return new ShapePresets.HeartShape(gdiShape);
+				case ShapeType.IrregularSeal1: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.IrregularSeal2: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FoldedCorner: return new ShapePresets.CircleShape(gdiShape);
+				case ShapeType.Frame: return new ShapePresets.ShapeGdiSingleAdjust12500(gdiShape);
+				case ShapeType.HalfFrame: return new ShapePresets.ShapeGdiTwoAdjust33333(gdiShape);
+				case ShapeType.DiagonalStripe: return new ShapePresets.OneAdjustShapeC(gdiShape);
+				case ShapeType.Plus: return new ShapePresets.OneAdjustShapeA2(gdiShape);
+				case ShapeType.LeftBracket: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.BracketPair: return new ShapePresets.CircleShape(gdiShape);
+				case ShapeType.RightArrow: return new ShapePresets.CrossShape(gdiShape);
+				case ShapeType.LeftArrow: return new ShapePresets.CrossShape(gdiShape);
+				case ShapeType.UpArrow: return new ShapePresets.CrossShape(gdiShape);
+				case ShapeType.DownArrow: return new ShapePresets.CrossShape(gdiShape);
+				case ShapeType.StripedRightArrow: return new ShapePresets.CrossShape(gdiShape);
+				case ShapeType.NotchedRightArrow: return new ShapePresets.CrossShape(gdiShape);
+				case ShapeType.BentUpArrow: return new ShapePresets.PresetShapeThreeAdjustsQuarter(gdiShape);
+				case ShapeType.LeftRightArrow: return new ShapePresets.RingShape(gdiShape);
+				case ShapeType.UpDownArrow: return new ShapePresets.RingShape(gdiShape);
+				case ShapeType.LeftUpArrow: return new ShapePresets.PresetShapeThreeAdjustsQuarter(gdiShape);
+				case ShapeType.LeftRightUpArrow: return new ShapePresets.PresetShapeThreeAdjustsQuarter(gdiShape);
+				case ShapeType.QuadArrow: return new ShapePresets.PresetShapeThreeAdjustsUniform(gdiShape);
+				case ShapeType.RightArrowCallout: return new ShapePresets.ChevronBoxShape(gdiShape);
+				case ShapeType.UpArrowCallout: return new ShapePresets.ChevronBoxShape(gdiShape);
+				case ShapeType.DownArrowCallout: return new ShapePresets.ChevronBoxShape(gdiShape);
+				case ShapeType.LeftRightArrowCallout: return new ShapePresets.GaugeShape(gdiShape);
+				case ShapeType.UpDownArrowCallout: return new ShapePresets.GaugeShape(gdiShape);
+				case ShapeType.QuadArrowCallout: return new ShapePresets.PresetShapeFourAdjusts(gdiShape);
+				case ShapeType.BentArrow: return new ShapePresets.FourAdjustShapeC(gdiShape);
+				case ShapeType.CircularArrow: return new ShapePresets.PresetShapeFiveAdjusts(gdiShape);
+				case ShapeType.LeftCircularArrow: return new ShapePresets.FiveAdjustShape(gdiShape);
+				case ShapeType.LeftRightCircularArrow: return new ShapePresets.ShapeGdiFiveAdjustWide(gdiShape);
+				case ShapeType.CurvedRightArrow: return new ShapePresets.ThreeAdjustShapeB(gdiShape);
+				case ShapeType.CurvedLeftArrow: return new ShapePresets.ThreeAdjustShapeB(gdiShape);
+				case ShapeType.CurvedUpArrow: return new ShapePresets.ThreeAdjustShapeB(gdiShape);
+				case ShapeType.CurvedDownArrow: return new ShapePresets.ThreeAdjustShapeB(gdiShape);
+				case ShapeType.SwooshArrow: return new ShapePresets.HexagonShape(gdiShape);
+				case ShapeType.Callout1: return new ShapePresets.FourAdjustShapeA2(gdiShape);
+				case ShapeType.BorderCallout1: return new ShapePresets.FourAdjustShapeA2(gdiShape);
+				case ShapeType.AccentCallout1: return new ShapePresets.FourAdjustShapeA2(gdiShape);
+				case ShapeType.AccentBorderCallout1: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Callout3: return new ShapePresets.EightAdjustShapeA(gdiShape);
+				case ShapeType.BorderCallout3: return new ShapePresets.EightAdjustShapeA(gdiShape);
+				case ShapeType.AccentCallout3: return new ShapePresets.EightAdjustShapeA(gdiShape);
+				case ShapeType.AccentBorderCallout3: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.WedgeRectangleCallout: return new ShapePresets.TwoAdjustNegativeShape(gdiShape);
+				case ShapeType.WedgeEllipseCallout: return new ShapePresets.TwoAdjustNegativeShape(gdiShape);
+				case ShapeType.CloudCallout: return new ShapePresets.TwoAdjustNegativeShape(gdiShape);
+				case ShapeType.Cloud: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Ribbon: return new ShapePresets.PresetShapeTwoAdjustsSkewed(gdiShape);
+				case ShapeType.Ribbon2: return new ShapePresets.PresetShapeTwoAdjustsSkewed(gdiShape);
+				case ShapeType.EllipseRibbon: return new ShapePresets.ThreeAdjustShapeF(gdiShape);
+				case ShapeType.EllipseRibbon2: return new ShapePresets.ThreeAdjustShapeF(gdiShape);
+				case ShapeType.LeftRightRibbon: return new ShapePresets.PresetShapeThreeAdjustsHalf(gdiShape);
+				case ShapeType.VerticalScroll: return new ShapePresets.NotchedShape(gdiShape);
+				case ShapeType.HorizontalScroll: return new ShapePresets.NotchedShape(gdiShape);
+				case ShapeType.DoubleWave: return new ShapePresets.TwoAdjustShapeB(gdiShape);
+				case ShapeType.FlowChartDecision: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartInputOutput: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartPredefinedProcess: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartInternalStorage: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartDocument: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartMultidocument: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartTerminator: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartPreparation: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartManualInput: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartManualOperation: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartPunchedCard: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartPunchedTape: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartSummingJunction: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartOr: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartCollate: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartSort: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartExtract: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartMerge: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartOfflineStorage: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartOnlineStorage: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartMagneticTape: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartMagneticDisk: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartMagneticDrum: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartDisplay: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartDelay: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartAlternateProcess: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.FlowChartOffpageConnector: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Bevel: return new ShapePresets.NotchedShape(gdiShape);
+				case ShapeType.ActionButtonHome: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonHelp: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonInformation: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonForwardNext: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonBackPrevious: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonEnd: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonBeginning: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonReturn: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonDocument: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonSound: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ActionButtonMovie: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.Gear6: return new ShapePresets.ShapeGdiTwoAdjust15000x3526(gdiShape);
+				case ShapeType.Gear9: return new ShapePresets.ShapeGdiTwoAdjust10000x1763(gdiShape);
+				case ShapeType.MathPlus: return new ShapePresets.PresetShapeOneAdjustScaled(gdiShape);
+				case ShapeType.MathMinus: return new ShapePresets.PresetShapeOneAdjustScaled(gdiShape);
+				case ShapeType.MathMultiply: return new ShapePresets.PresetShapeOneAdjustScaled(gdiShape);
+				case ShapeType.MathEqual: return new ShapePresets.PresetShapeTwoAdjustsScaled(gdiShape);
+				case ShapeType.MathNotEqual: return new ShapePresets.PresetShapeThreeAdjustsLarge(gdiShape);
+				case ShapeType.CornerTabs: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.SquareTabs: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.PlaqueTabs: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ChartX: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ChartStar: return new ShapePresets.BareShapeA(gdiShape);
+				case ShapeType.ChartPlus: return new ShapePresets.BareShapeA(gdiShape);
+				default: return new ShapePresets.BareShapeA(gdiShape);
+			}
 		}
 
 		internal ShapeObjectSVG CreateSvgShapeObject(Shape shape, ShapeType type, bool svgOnly)
