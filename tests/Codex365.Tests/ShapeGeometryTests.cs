@@ -100,7 +100,7 @@ namespace Codex365.Tests
         [Fact]
         public void SaveAndLoadKeepShapesAndColours()
         {
-            var (d, s) = Drawing(ShapeType.Octagon, 30);
+            var (d, s) = Drawing(ShapeType.Star5, 30);
             s.ShapeFill.Color = Color.FromArgb(255, 10, 20, 30);
             d.BackColor = Color.Red;
             var stream = new MemoryStream();
@@ -109,7 +109,8 @@ namespace Codex365.Tests
             stream.Position = 0;
             copy.Load(stream);
             Shape loaded = Assert.Single(copy.Shapes);
-            Assert.Equal((ShapeType.Octagon, 30, new Rectangle(0, 0, 1440, 1440)), (loaded.Type, loaded.Angle, loaded.Bounds));
+            Assert.Equal((ShapeType.Star5, 30, new Rectangle(0, 0, 1440, 1440)), (loaded.Type, loaded.Angle, loaded.Bounds));
+            Assert.Equal(105146, loaded.Paths.PrimaryShapeObject.hf);
             Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), loaded.ShapeFill.Color.ToArgb());
             Assert.Equal(new Size(2880, 1440), copy.Size);
             Assert.Equal(Color.Red.ToArgb(), copy.BackColor.ToArgb());

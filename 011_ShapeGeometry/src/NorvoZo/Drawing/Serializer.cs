@@ -94,6 +94,13 @@ namespace NorvoZo.Drawing
 				foreach (KeyValuePair<string, string> pair in shape.Geometry.Attributes)
 					values[pair.Key] = pair.Value;
 			}
+
+			// the stretch factors a class marks to be kept (SaveHF/SaveVF)
+			ShapeObject drawn = shape.Paths.PrimaryShapeObject;
+			if (drawn != null && drawn.SaveHF)
+				values["hf"] = drawn.hf.ToString("R", inv);
+			if (drawn != null && drawn.SaveVF)
+				values["vf"] = drawn.vf.ToString("R", inv);
 			return values;
 		}
 
@@ -145,7 +152,8 @@ namespace NorvoZo.Drawing
 					foreach (XmlElement adjust in adjusts)
 					{
 						shape.Geometry.Attributes[adjust.GetAttribute("name")] = adjust.GetAttribute("value");
-						shape.Geometry.Content.LayoutCache.Add(Number(adjust, "value"));
+						if (adjust.GetAttribute("name").StartsWith("adj"))
+							shape.Geometry.Content.LayoutCache.Add(Number(adjust, "value"));
 					}
 				}
 				result.Add(shape);
