@@ -167,6 +167,10 @@ namespace Codex365.Tests
             s.Flip = Flip.Horizontal;
             Assert.NotEqual(before, PathData(s));
             Assert.Equal(new Rectangle(0, 0, 1440, 1440), s.Bounds);
+            s.Size = new Size(720, 360);
+            s.Type = ShapeType.Octagon;
+            Assert.IsType<ShapeGeometry.Cross>(s.Paths.PrimaryShapeObject);
+            Assert.Contains("M720 ", PathData(s));
         }
 
         [Fact]
