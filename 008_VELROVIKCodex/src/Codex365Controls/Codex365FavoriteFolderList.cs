@@ -246,7 +246,6 @@ namespace VELROVIK.Codex.Codex365Controls
             // + 4 = 58 at 96 DPI.
             e.ItemHeight = this.LogicalToDeviceUnits(_VerticalTopMargin_) + Math.Max(textHeight, imageHeight) + this.LogicalToDeviceUnits(_VerticalBottomMargin_);
 
-            formGraph.Dispose();
         }
 
 		protected override void OnDrawItem(DrawItemEventArgs e)
@@ -368,7 +367,6 @@ namespace VELROVIK.Codex.Codex365Controls
 
             e.Graphics.DrawLine(new Pen(Codex365FavoriteListBoxColors.CL_LineGray, this.LogicalToDeviceUnits(1)), lineStartX, lineStartY, lineEndX, lineEndY);
 
-            formGraph.Dispose();
         }
 
         /// <summary>

@@ -401,7 +401,6 @@ namespace VELROVIK.Codex.CodexListBox
             e.ItemHeight = LogicalToDeviceUnits(_VerticalTopMargin_) + Math.Max(TextHeight, IconHeight) + LogicalToDeviceUnits(_VerticalBottomMargin_);
 
 
-            g.Dispose();
         }
 
 

@@ -230,7 +230,7 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
                     sellectionGrid.Columns[f].Visible = false;
             }
 
-            sellectionGrid.Columns["CAPTION"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            sellectionGrid.Columns["Caption"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
             sellectionGrid.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(253, 253, 253); ;
 
@@ -412,11 +412,11 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
 
             if (sellectionGrid.SelectedRows.Count == 1)
             {
-                int ID = (int)sellectionGrid.SelectedRows[0].Cells["ID"].Value;
+                int ID = (int)sellectionGrid.SelectedRows[0].Cells["Id"].Value;
                 string Caption = sellectionGrid.SelectedRows[0].Cells["Caption"].Value.ToString();
 
                 model.SelectedAttributeItems.Add(
-                     (int)sellectionGrid.SelectedRows[0].Cells["ID"].Value,
+                     (int)sellectionGrid.SelectedRows[0].Cells["Id"].Value,
                      sellectionGrid.SelectedRows[0].Cells["Caption"].Value.ToString()
                     );
 

@@ -479,7 +479,7 @@ namespace VELROVIK.Codex.Windows.Forms
         [Category("Font"), Description("Calendar View Font")]
         public override Font Font  
         {
-            get { return _calendarFont; }          
+            get { return _calendarFont ?? base.Font; }          
             set
             {
                 _calendarFont = value;

@@ -22,6 +22,8 @@ namespace VELROVIK.Codex.Windows.Forms
         private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, string lp);
 
         private const int WM_NCPAINT = 0x85;
+        // user32 exists only on Windows; elsewhere (Mono) the stock border and no cue banner stay.
+        private static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
         private const int WA_ACTIVE = 6;
         private const uint RDW_INVALIDATE = 0x1;
         private const uint RDW_IUPDATENOW = 0x100;
@@ -52,7 +54,7 @@ namespace VELROVIK.Codex.Windows.Forms
                 borderColor = value;
                 // Reading Handle creates the window if it does not exist yet. RDW_FRAME is needed
                 // so the non-client border is painted again, not only the client area.
-                RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
+                if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
             }
         }
 
@@ -62,7 +64,7 @@ namespace VELROVIK.Codex.Windows.Forms
             set
             {
                 activeBorderColor = value;
-                RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
+                if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
             }
         }
 
@@ -94,7 +96,7 @@ namespace VELROVIK.Codex.Windows.Forms
             // The border is drawn only for the Fixed3D style, because with the other styles the
             // non-client frame has a different size. A Transparent BorderColor leaves the standard
             // frame as it is.
-            if (m.Msg == WM_NCPAINT && BorderColor != System.Drawing.Color.Transparent && BorderStyle == System.Windows.Forms.BorderStyle.Fixed3D)
+            if (IsWindows && m.Msg == WM_NCPAINT && BorderColor != System.Drawing.Color.Transparent && BorderStyle == System.Windows.Forms.BorderStyle.Fixed3D)
             {
                 // GetWindowDC returns a device context for the whole window, frame included, so
                 // point (0,0) is the outer corner. It must be released with ReleaseDC.
@@ -121,7 +123,7 @@ namespace VELROVIK.Codex.Windows.Forms
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
+            if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
         }
 
         public String NullText
@@ -145,7 +147,7 @@ namespace VELROVIK.Codex.Windows.Forms
         /// </summary>
         protected void updateWhaterMark()
         {
-            if (IsHandleCreated && nullText != null)
+            if (IsWindows && IsHandleCreated && nullText != null)
             {
                 // The wParam of 1 asks for the placeholder to stay visible while the box has
                 // focus.

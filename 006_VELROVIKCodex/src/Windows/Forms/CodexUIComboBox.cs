@@ -42,6 +42,8 @@ namespace VELROVIK.Codex.Windows.Forms
 
 		const int WM_PAINT = 0x000F;
 		const int WM_NCPAINT = 0x0085;
+		// user32 exists only on Windows; elsewhere (Mono) the stock frame stays.
+		static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
 
 		// Rdw_invalidate, Rdw_updatenow, Rdw_frame
 		const uint RDW_INVALIDATE = 0x0001;
@@ -99,7 +101,7 @@ namespace VELROVIK.Codex.Windows.Forms
 			base.WndProc(ref m);
 
 			// The border is drawn only in Flat style and only when BorderColor is not Transparent.
-			if (m.Msg == WM_NCPAINT && BorderColor != Color.Transparent && FlatStyle == FlatStyle.Flat)
+			if (IsWindows && m.Msg == WM_NCPAINT && BorderColor != Color.Transparent && FlatStyle == FlatStyle.Flat)
 			{
 				IntPtr hdc = GetWindowDC(Handle);
 				// The DC from GetWindowDC covers the whole window, frame included, so (0,0) is the
@@ -120,7 +122,7 @@ namespace VELROVIK.Codex.Windows.Forms
 			base.OnSizeChanged(e);
 			// Resizing alone does not repaint the frame. RDW_FRAME sends a fresh WM_NCPAINT, and
 			// RDW_IUPDATENOW makes it draw straight away.
-			RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
+			if (IsWindows) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 		}
 
 		protected override void OnPaintBackground(PaintEventArgs e)

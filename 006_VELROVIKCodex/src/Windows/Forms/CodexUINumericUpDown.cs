@@ -16,6 +16,8 @@ namespace VELROVIK.Codex.Windows.Forms
 		{
 			const int WM_PAINT = 0x000F;
 			const int WM_NCPAINT = 0x0085;
+			// user32 exists only on Windows; elsewhere (Mono) the stock frame and spin buttons stay.
+			static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
 
 			// Rdw_invalidate, Rdw_updatenow, Rdw_frame
 			const uint RDW_INVALIDATE = 0x0001;
@@ -50,7 +52,7 @@ namespace VELROVIK.Codex.Windows.Forms
 
 				// Controls[0] is the child window that holds the spin buttons. The renderer
 				// subclasses that window and is kept alive by its handle, not by a field.
-				new UpDownButtonRenderer(Controls[0]);
+				if (IsWindows) new UpDownButtonRenderer(Controls[0]);
 			}
 
 			[DefaultValue(typeof(Color), "102, 102, 102")]
@@ -142,7 +144,7 @@ namespace VELROVIK.Codex.Windows.Forms
 			{
 				base.WndProc(ref m);
 				// The border is left undrawn in Fixed3D style and when BorderColor is Transparent.
-				if (m.Msg == WM_NCPAINT && BorderColor != Color.Transparent && BorderStyle != BorderStyle.Fixed3D)
+				if (IsWindows && m.Msg == WM_NCPAINT && BorderColor != Color.Transparent && BorderStyle != BorderStyle.Fixed3D)
 				{
 					IntPtr hdc = GetWindowDC(Handle);
 					// A whole-window DC lets the rectangle cover the frame area, not only the
@@ -162,7 +164,7 @@ namespace VELROVIK.Codex.Windows.Forms
 			base.OnSizeChanged(e);
 			// The frame has to be repainted after a resize, or the old border stays at its former
 			// size.
-			RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
+			if (IsWindows) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 		}
 
 		/// <summary>

@@ -100,6 +100,7 @@ namespace VELROVIK.Codex.Windows.Forms
             // 
             codexUINumbericUpDown.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             codexUINumbericUpDown.BackColor = System.Drawing.Color.White;
+            codexUINumbericUpDown.ForeColor = System.Drawing.Color.Black;
             codexUINumbericUpDown.BorderColor = System.Drawing.Color.White;
             codexUINumbericUpDown.BorderColorActive = System.Drawing.Color.White;
             codexUINumbericUpDown.BorderStyle = System.Windows.Forms.BorderStyle.None;

@@ -271,7 +271,6 @@ namespace VELROVIK.Codex.Codex365Controls
 
          e.ItemHeight = LogicalToDeviceUnits(_VerticalTopMargin_) + Math.Max((int)LStringSize.Height, (int)LIconSize.Height) + LogicalToDeviceUnits(_VerticalBottomMargin_);
 
-         LG.Dispose();
       }
 
       /// <summary>

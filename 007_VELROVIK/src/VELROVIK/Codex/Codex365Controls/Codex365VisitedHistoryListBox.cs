@@ -391,7 +391,6 @@ namespace VELROVIK.Codex.Codex365Controls
 
             e.ItemHeight = this.LogicalToDeviceUnits(_VerticalTopMargin_) * 2 + (int)size.Height + this.LogicalToDeviceUnits(_VerticalBottomMargin_) * 2;
 
-            g.Dispose();
         }
 
 

@@ -1,0 +1,284 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Codex365Domain.Attributes;
+using DalroZa.Codex365DataAccessClient.Models;
+using VELROVIK.Codex.Codex365.CommonDialogs;
+using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
+using VELROVIK.Codex.Codex365Controls;
+using VELROVIK.Codex.CodexListBox;
+using VELROVIK.Codex.HistoryListBox;
+using VELROVIK.Codex.Windows.Forms;
+using VELROVIK.Windows.Forms;
+using VELROVIK.Windows.Forms.AttachementListItemViewModel;
+using VELROVIK.Windows.Forms.FavoriteListItemViewModel;
+using VELROVIK.Windows.Forms.LinkListItemViewModel;
+using Xunit;
+
+namespace Codex365.Tests
+{
+    /// <summary>The controls of parts 003-009, each created as its caller creates it, on a shown form.</summary>
+    public class ControlsTests
+    {
+        static T Host<T>(T c) where T : Control
+        {
+            var f = new Form { Width = 500, Height = 400 };
+            c.Width = 450;
+            f.Controls.Add(c);
+            f.Show();
+            Application.DoEvents();
+            return c;
+        }
+
+        /// <summary>Enter released on the list, which opens the selected row as a double-click does.</summary>
+        static void Enter(Control c) =>
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new KeyEventArgs(Keys.Enter) });
+
+        static T Child<T>(Control c, string name) where T : class =>
+            (c.Controls.Find(name, true).FirstOrDefault() as T) ??
+            (T)c.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+
+        [Fact]
+        public void HistoryListClickGivesTheHistoryId()
+        {
+            var list = Host(new CodexHistoryLinkListBox());
+            list.DataSource = new List<HistoryItemViewModel> {
+                new() { HistoryId = 11, DateTimeCaption = new DateTime(2021, 3, 7) },
+                new() { HistoryId = 12, DateTimeCaption = new DateTime(2015, 1, 1) },
+                new() { HistoryId = null } };
+            list.InitializeVarialbles();
+            list.FillGrid();
+            int clicked = 0;
+            list.DocumentClick += (s, e) => clicked = e._LinkTo;
+
+            Assert.Equal(3, list.listBox1.Items.Count);
+            Enter(list.listBox1);
+            Assert.Equal(-255, clicked);
+            list.listBox1.SelectedIndex = 1;
+            Assert.Equal(11, list.Active_LinkTo);
+            Enter(list.listBox1);
+            Assert.Equal(11, clicked);
+            Assert.Equal("2019 წ. 7 მარტი", list.HistoryListDateTimetoGString(new DateTime(2019, 3, 7)));
+        }
+
+        [Fact]
+        public void ResultListFiltersAndOpensADocument()
+        {
+            var list = Host(new CodexListBoxV2());
+            list.DataSource = new DocumentSearchResultViewModel();
+            list.DataSource.Items.Add(new() { Id = 7, Caption = "Tax Code", TopTitle = "2020 Parliament", PlainText = "" });
+            list.DataSource.Items.Add(new() { Id = 8, Caption = "Civil Code", TopTitle = "1997 Parliament", PlainText = "" });
+            list.InitializeVarialbles(1);
+            list.FillGrid();
+            int clicked = 0;
+            list.DocumentClick += (s, e) => clicked = e._ID;
+
+            Assert.False(list.Filtering("code"));
+            Assert.True(list.Filtering("Civil"));
+            Assert.Equal(1, list.listBox1.Items.Count);
+            Assert.Equal(8, list.Active_ID);
+            Enter(list.listBox1);
+            Assert.Equal(8, clicked);
+            Assert.True(list.Visited.Contains(8));
+        }
+
+        [Fact]
+        public void AddressBarButtonClickCarriesItsId()
+        {
+            var bar = Host(new CodexAddressBar());
+            bar.CodexAddressBarText = "Codex > Doc 1";
+            bar.AddressBarLeftButton1.Text = "<";
+            string id = null;
+            bar.AdressBarButtonClicked += (s, e) => id = e.Id;
+            var button = bar.Controls.Find("LeftButton1", true).OfType<Button>().Single();
+            button.PerformClick();
+            Assert.Equal("L1", id);
+        }
+
+        [Fact]
+        public void EditBoxAndNumberBoxKeepTheirValues()
+        {
+            var edit = Host(new CodexWinUIEditBox());
+            edit.Text = "abc";
+            edit.NullText = "type";
+            Assert.Equal("abc", edit.Text);
+
+            var number = Host(new CodexWinUINumberEditBox());
+            number.MaxValue = 100;
+            number.Value = 5;
+            Assert.Equal(5, number.Value);
+        }
+
+        [Fact]
+        public void DatePickerFormatsAndStepsAcrossAMonthEnd()
+        {
+            var picker = new CodexDateTimePicker(new DateTime(2020, 3, 7), CodexDateTimeLanaguage.Georgian);
+            picker.Show();
+            Application.DoEvents();
+            Assert.Equal("7 მარტი 2020", picker.ToString());
+            picker.Close();
+
+            var calendar = Host(new CodexDateTimeControl());
+            calendar.SelectedDate = new DateTime(2020, 1, 31);
+            calendar.NextMonth();
+            Assert.Equal(new DateTime(2020, 2, 29), calendar.SelectedDate);
+            Assert.Equal(CodexMonth.February, calendar.Month);
+        }
+
+        [Fact]
+        public void SelectionPickerReturnsTheChosenItemsAndTheInverseFlag()
+        {
+            var items = new List<Codex365AttribureItemModel> {
+                new() { Id = 1, Caption = "Tax", DisplayOrder = 2 },
+                new() { Id = 2, Caption = "Civil", DisplayOrder = 1 } };
+            var picker = new CodexSellectionPicker(items, "Types", "all", 10, 300, 300, "");
+            picker.Show();
+            Application.DoEvents();
+            var grid = Child<DataGridView>(picker, "sellectionGrid");
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Child<Button>(picker, "Button_OK").PerformClick();
+            Assert.False(picker.canceled);
+            Assert.Equal("Tax", picker.ToString());
+            Assert.Equal("Tax", picker.model.SelectedAttributeItems[1]);
+            Assert.False(picker.model.IsInverseMode);
+
+            picker = new CodexSellectionPicker(items, "Types", "all", 10, 300, 300, "");
+            picker.Show();
+            Application.DoEvents();
+            Child<ToolStripMenuItem>(picker, "InverserSelectionMenuItem").PerformClick();
+            Assert.True(picker.model.IsInverseMode);
+            Assert.Equal("Civil", picker.ToString());
+        }
+
+        [Fact]
+        public void FavouriteAndFolderListsFillAndOpen()
+        {
+            var list = Host(new Codex365FavoriteListBox());
+            list.FillGrid(new List<Codex365FavoriteListBoxItemViewModel> {
+                new() { favorite_id = 3, application_id = 1, document_id = 30, document_title = "t3", document_caption = "ორგანული კანონი", display_order = 2 },
+                new() { favorite_id = 4, application_id = 2, document_id = 40, document_title = "t4", document_caption = "შეთანხმება", display_order = 1 } });
+            Codex365FavoriteListEventArgs opened = null;
+            list.DocumentClick += (s, e) => opened = e;
+            Assert.True(list.Filtering("ორგანულ"));
+            Assert.Equal(1, list.Items.Count);
+            Enter(list);
+            Assert.Equal(3, opened.favorite_id);
+            Assert.Equal(30, opened.document_id);
+
+            var folders = Host(new Codex365FavoriteFolderList());
+            folders.FillGrid(new List<Codex365FavoriteFoldersListBoxItemViewModel> {
+                new() { folder_id = 1, folder_name = "ფავორიტები", display_order = 1 },
+                new() { folder_id = 5, folder_name = "საგადასახადო", display_order = 2 } });
+            folders.SelectedIndex = 1;
+            Assert.Equal("საგადასახადო", folders.ActiveRow.folder_name);
+            Assert.Equal(5, folders.GetFolderIdByPosition(1));
+        }
+
+        [Fact]
+        public void VisitedListOpensADocumentRowNotAHeading()
+        {
+            var list = Host(new Codex365VisitedHistoryListBox());
+            list.FillData(new List<CodexVisitedHistoryListBoxItemViewModel> {
+                new() { item_type = 1, group_date = new DateTime(2021, 5, 3) },
+                new() { item_type = 0, application_id = 2, document_id = 77, document_title = "Tax Code", access_timestamp = new DateTime(2021, 5, 3, 10, 0, 0) } });
+            Codex365VisitedHistoryListBoxEventArgs opened = null;
+            list.DocumentClick += (s, e) => opened = e;
+            var inner = list.Controls[0];
+            Enter(inner);
+            Assert.Null(opened);
+            ((ListBox)inner).ClearSelected();
+            list.SelectedIndex = 1;
+            Enter(inner);
+            Assert.Equal(77, opened.documentId);
+            Assert.Equal(2, opened.applicationId);
+        }
+
+        [Fact]
+        public void LinkListShowsVisibleLinksInOrderAndOpensOne()
+        {
+            var list = Host(new Codex365LinkListBox());
+            list.Visited = new List<int>();
+            list.DataSource = new List<Codex365LinkListItemViewModel> {
+                new() { LinkedTo = 4, LinkCaption = "Hidden", LinkVisible = 1, DisplayOrder = 1, AppId = 2 },
+                new() { LinkedTo = 5, LinkCaption = "Second ,law", DisplayOrder = 3, AppId = 2 },
+                new() { LinkedTo = 6, LinkCaption = "First", DisplayOrder = 2, AppId = 1 } };
+            list.UpdateListView(true);
+            Assert.Equal(3, list.listBox1.Items.Count);
+            list.UpdateListView(false);
+            Assert.Equal(2, list.listBox1.Items.Count);
+            CodexLinkList365EventArgs opened = null;
+            list.DocumentClick += (s, e) => opened = e;
+            list.listBox1.SelectedIndex = 1;
+            Enter(list.listBox1);
+            Assert.Equal(5, opened.LinkToDocumentId);
+            Assert.True(list.Visited.Contains(5));
+            Assert.Equal("Second, law", CodexLinlkStringUtil.FixGramar(" Second ,law "));
+        }
+
+        [Fact]
+        public void AttachmentListSortsAndRaisesItsEvent()
+        {
+            var list = Host(new Codex365AttachmentListBox());
+            list.DataSource = new List<Codex365AttachementListItemViewModel> {
+                new() { Caption = "Annex 2", FileName = "b.pdf", DisplayOrder = 2, AttachementType = 5 },
+                new() { Caption = "Annex 1", FileName = "a.docx", DisplayOrder = 1, AttachementType = 1 } };
+            string opened = null;
+            list.DocumentClick += (s, e) => opened = e.FileName;
+            list.UpdateListView(true);
+            Assert.Equal("a.docx", list.ActiveRow.FileName);
+            list.listBox1.SelectedIndex = 1;
+            Enter(list.listBox1);
+            Assert.Equal("b.pdf", opened);
+        }
+
+        [Fact]
+        public void DropDownPicksItemsFromItsList()
+        {
+            var drop = Host(new CodexWinUIDrowDown());
+            drop.Readonly = true;
+            drop.PopupMaxHeight = 400;
+            drop.DropDownPopUpPosition = CodexDropDownPopUpPosition.Bottom;
+            drop.CodexTextBoxRightButton1.TextColor = System.Drawing.Color.Black;
+            drop.Items.Add("by date");
+            drop.Items.Add("by number");
+            Assert.Equal(-1, drop.SelectedIndex);
+            drop.SelectedIndex = 1;
+            Assert.Equal("by number", drop.Text);
+
+            drop.ShowPopup();
+            Application.DoEvents();
+            var popupList = Child<ListBox>(drop, "PopupList");
+            popupList.SelectedIndex = 0;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(popupList, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(0, drop.SelectedIndex);
+            Assert.Equal("by date", drop.Text);
+            drop.Items.Clear();
+            Assert.Equal(-1, drop.SelectedIndex);
+        }
+
+        [Fact]
+        public void MessageBoxIsShownAndClosedByItsButton()
+        {
+            var owner = new Form();
+            owner.Show();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            bool seen = false;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f != owner && f.Text == "Codex")
+                    {
+                        seen = true;
+                        timer.Stop();
+                        f.Controls.OfType<Button>().First().PerformClick();
+                    }
+            };
+            timer.Start();
+            Assert.Equal(DialogResult.OK, VELROVIKMessageBox.Show(owner, "Saved", "Codex"));
+            Assert.True(seen);
+            owner.Close();
+        }
+    }
+}
