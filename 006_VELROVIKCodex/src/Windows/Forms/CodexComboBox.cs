@@ -11,6 +11,8 @@ namespace VELROVIK.Codex.Windows.Forms
     public class CodexComboBox : ComboBox
     {
         private Color borderColor = Color.Blue;         // The border color.
+        // user32 exists only on Windows; elsewhere (Mono) the stock frame stays.
+        private static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
         private const Int32 WM_NCPAINT = 0x85;          // The border needs to be painted message.
         private const UInt32 RDW_INVALIDATE = 0x1;      // The RDW_INVALIDATE flag invalidates the region identified by hrgnUpdate
                                                         // (if NULL, the entire client area) or hrclUpdate (if NULL, the entire window)
@@ -29,7 +31,7 @@ namespace VELROVIK.Codex.Windows.Forms
                 borderColor = value;
                 // Needs a window handle; reading Handle creates one if the control has none yet.
                 // RDW_FRAME is what produces the WM_NCPAINT that repaints the frame.
-                RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_INVALIDATE | RDW_FRAME | RDW_IUPDATENOW);
+                if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_INVALIDATE | RDW_FRAME | RDW_IUPDATENOW);
             }
         }
 
@@ -39,7 +41,7 @@ namespace VELROVIK.Codex.Windows.Forms
             // it.
             base.WndProc(ref m);
             // Transparent means keep the system border; other flat styles are left untouched.
-            if (m.Msg == WM_NCPAINT && BorderColor != Color.Transparent && FlatStyle == FlatStyle.Standard)
+            if (IsWindows && m.Msg == WM_NCPAINT && BorderColor != Color.Transparent && FlatStyle == FlatStyle.Standard)
             {
                 // The window DC covers the whole window including the border, so (0,0) is the
                 // outer corner.
@@ -63,7 +65,7 @@ namespace VELROVIK.Codex.Windows.Forms
             base.OnSizeChanged(e);
             // Resizing must also repaint the frame, otherwise the old border stays at the old
             // size.
-            RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_INVALIDATE | RDW_FRAME | RDW_IUPDATENOW);
+            if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_INVALIDATE | RDW_FRAME | RDW_IUPDATENOW);
         }
 
         // Windows API calls

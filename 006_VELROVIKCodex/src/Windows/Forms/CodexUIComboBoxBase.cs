@@ -36,6 +36,8 @@ namespace VELROVIK.Codex.Windows.Forms
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         private static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprc, IntPtr hrgn, uint flags);
         const int WM_PAINT = 0xF;
+        // user32 exists only on Windows; elsewhere (Mono) the stock frame stays.
+        static readonly bool IsWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
         const int WM_NCPAINT = 0x85;
         const UInt32 RDW_INVALIDATE = 0x0001;
         const UInt32 RDW_IUPDATENOW = 0x0100;
@@ -106,6 +108,7 @@ namespace VELROVIK.Codex.Windows.Forms
             // The frame is drawn after the base handling of every message, through a window DC
             // that includes the non-client area.
             base.WndProc(ref m);
+            if (!IsWindows) return;
 
             IntPtr hdc = GetWindowDC(Handle);
             using (Graphics g = Graphics.FromHdcInternal(hdc))
@@ -129,7 +132,7 @@ namespace VELROVIK.Codex.Windows.Forms
 
             // The frame flag includes the non-client area, and the immediate update repaints it
             // now, so the WndProc frame matches the new size.
-            RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, (RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE));
+            if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, (RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE));
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

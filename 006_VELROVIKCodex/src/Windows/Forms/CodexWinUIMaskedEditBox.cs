@@ -880,6 +880,7 @@ namespace VELROVIK.Codex.Windows.Forms {
             // 
             this.codexTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.codexTextBox.BackColor = System.Drawing.Color.White;
+            this.codexTextBox.ForeColor = System.Drawing.Color.Black;
             this.codexTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.codexTextBox.ContextMenuStrip = this.EmptyMenu;
             this.codexTextBox.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
