@@ -1,0 +1,147 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using Codex.Codex365.Caller;
+using Codex.Codex365.CodexDocumetPackage;
+using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
+using VELROVIK.Codex.Codex365.DocumentQuery;
+using VELROVIK.Codex.Cryptography.CodexSafeModule;
+using Xunit;
+
+namespace Codex365.Tests
+{
+    /// <summary>Starts stubs/DataService on a free loopback port with its data file.</summary>
+    public sealed class DataServiceFixture : IDisposable
+    {
+        readonly Process _process;
+        public string Uri { get; }
+
+        public DataServiceFixture()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Codex365.sln"))) root = Path.GetDirectoryName(root);
+            string dir = Path.Combine(root, "stubs", "DataService");
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            _process = Process.Start(new ProcessStartInfo("mono",
+                $"\"{Path.Combine(dir, "bin", "Debug", "net48", "DataService.exe")}\" {port} \"{Path.Combine(dir, "data", "documents.json")}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            _process.StandardOutput.ReadLine(); // "data service stand-in on ..." once it listens
+            new Thread(() => { while (_process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            Uri = $"http://127.0.0.1:{port}/";
+        }
+
+        public void Dispose()
+        {
+            _process.Kill();
+            _process.WaitForExit(5000);
+        }
+    }
+
+    /// <summary>The three service callers against the data-service stand-in.</summary>
+    public class DataServiceTests : IClassFixture<DataServiceFixture>
+    {
+        public DataServiceTests(DataServiceFixture service)
+        {
+            CodexServiceCaller.instance.InitializeConnectionToService(service.Uri, CodexServiceConnectionType.REST);
+            CodexServiceExternalCaller.instance.InitializeConnectionToService(service.Uri, CodexServiceConnectionType.REST);
+            CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(service.Uri, CodexServiceConnectionType.REST);
+        }
+
+        [Fact]
+        public async Task SearchByTextAndDateRangeReturnsTheMatchingDocuments()
+        {
+            var result = await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(new Codex365DocumentSearchModel
+            {
+                Search = "კანონი", InText = false, Status = 0, OrderBy = 0,
+                BeginDate = new DateTime(2010, 1, 1), EndDate = new DateTime(2022, 12, 31),
+            });
+            Assert.Equal(new[] { 101, 102 }, result.Items.Select(i => i.Id));
+            Assert.Equal(2, result.Totals);
+        }
+
+        [Fact]
+        public async Task SearchFiltersByStatusNumbersAndInverseAuthorsAndSortsByNumber()
+        {
+            var search = new Codex365DocumentSearchModel { Status = 2, Number = "200-1000", OrderBy = 4,
+                Authors = new SelectionSimplePickerModel { SelectedItems = { 1 }, IsInverseMode = true } };
+            var result = await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search);
+            Assert.Equal(new[] { 103, 104 }, result.Items.Select(i => i.Id));
+        }
+
+        [Fact]
+        public async Task IcgSearchKeepsUndatedDocumentsOnlyWhenAsked()
+        {
+            var search = new Codex365DocumentSearchModel { BeginDate = new DateTime(1900, 1, 1), EndDate = new DateTime(2000, 1, 1),
+                WithDateRange = true, WithUnknowDates = true, OrderBy = 1 };
+            Assert.Equal(new[] { 303, 301, 302 }, (await DocumentQueryManger.ICG_GetResultCallFromServiceModelAsync(search)).Items.Select(i => i.Id));
+            search.WithUnknowDates = false;
+            Assert.Equal(new[] { 301, 302 }, (await DocumentQueryManger.ICG_GetResultCallFromServiceModelAsync(search)).Items.Select(i => i.Id));
+        }
+
+        [Fact]
+        public async Task OpenByIdGivesTheDocumentWhoseBodyDecryptsAndUnzipsToRtf()
+        {
+            var doc = await CodexServiceCaller.instance.GetCGLDocumentAsync(201);
+            Assert.Equal(201, doc.Id);
+            byte[] zip = new CodexCryptoIDEAEncryption().IDEADecrypt(doc.CodexCDS, "CDS_KEY_CODIFICATION_PLACEHOLDER");
+            string rtf = System.Text.Encoding.ASCII.GetString(CodexZip.UnZip(zip, "D.RTF"));
+            Assert.StartsWith(@"{\rtf1", rtf);
+            Assert.Contains(@"\u4332?", rtf, StringComparison.Ordinal); // Georgian letters as RTF \u escapes
+        }
+
+        [Fact]
+        public async Task AttachmentsPackageExtractsToTheZipWithItsListing()
+        {
+            var doc = await CodexServiceCaller.instance.GetCodexDocumentAsync(101);
+            string dir = Path.Combine(Path.GetTempPath(), "codex-att-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllBytes(Path.Combine(dir, "a.cdpcat"), doc.CodexAttachmentsLinks);
+                new CodexAttachementPackage().ExtractAttachements(Path.Combine(dir, "a.cdpcat"), Path.Combine(dir, "a.zip"));
+                Assert.True(CodexZip.IsEntryExists(Path.Combine(dir, "a.zip"), "ATTACHEMENTSV1.JSON", true));
+                Assert.Contains("danarti-1.txt", CodexZip.UnZipString(Path.Combine(dir, "a.zip"), "attachementsv1.json"), StringComparison.Ordinal);
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public async Task AttributesHeaderCountsAndHistoryLoad()
+        {
+            var attributes = await CodexServiceCaller.instance.GetCodex365MainDBAttributesAsync(1);
+            Assert.Equal("კოდექსი", attributes.Types.Single(t => t.Id == 1).Caption);
+            var state = await CodexServiceCaller.instance.GetMainDBStateFromHeaderAsync();
+            Assert.Equal(new int?[] { 5, 3, 3, 4 }, new[] { state.Codex_Main_DocumentCount, state.CGL_Main_DocumentCount, state.ICG_Main_DocumentCount, state.Codex_History_DocumentCount });
+            Assert.Equal(5, (await CodexServiceCaller.instance.GlobalCodex365CurrentDatabaseStageAsync()).CodexDocumentQuantity);
+            var history = await CodexServiceCaller.instance.GetCodex365DocumentHistoryListForAsync(101);
+            Assert.Equal(new int?[] { 5002, 5001 }, history.Select(h => h.HistoryId));
+            Assert.Equal(101, (await CodexServiceCaller.instance.GetCodexHistoryDocumentAsync(5001)).MotherDocumentIdentificator);
+        }
+
+        [Fact]
+        public async Task MissingDocumentGivesNull()
+        {
+            Assert.Null(await CodexServiceCaller.instance.GetICGDocumentAsync(999));
+        }
+
+        [Fact]
+        public async Task CopyToUpdateAnswersDoneThenAlreadyThere()
+        {
+            Assert.Equal(0, await CodexServiceExternalCaller.instance.DocumentCopyFromMainToUpdate(0, 302, 0));
+            Assert.Equal(1, await CodexServiceExternalCaller.instance.DocumentCopyFromMainToUpdate(0, 302, 0));
+        }
+
+        [Fact]
+        public async Task LocalUpdateServiceRefusesEveryPackage()
+        {
+            Assert.Equal(0, await CodexLocalUpdateServiceCaller.instance.GetCurrentStatus());
+            string file = Path.GetTempFileName();
+            try { Assert.Equal(-4001, await CodexLocalUpdateServiceCaller.instance.ProcessManual(file, 0, "x")); }
+            finally { File.Delete(file); }
+        }
+    }
+}
