@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Builds the program and runs what is asked:
 #   ./build.sh test   build everything and run all tests under Mono (and Xvfb when there is no DISPLAY)
-#   ./build.sh run    build and start the program under Mono
+#   ./build.sh run    build and start the program under Mono, with the data-service stand-in
+#                     (stubs/DataService) running in the background until the program ends
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all TEMP="${TEMP:-/tmp}" DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
@@ -15,6 +16,13 @@ case "${1:-test}" in
     ;;
   run)
     dotnet build 001_VELROVIK/Codex365.csproj -c Debug -v q -nologo
+    dotnet build stubs/DataService/DataService.csproj -c Debug -v q -nologo
+    # the data-service stand-in on the client's default port, in the background while the program runs
+    log="$TEMP/codex365-dataservice.log"
+    mono stubs/DataService/bin/Debug/net48/DataService.exe "${DATA_SERVICE_PORT:-7770}" >"$log" 2>&1 &
+    ds=$!
+    trap 'kill $ds 2>/dev/null' EXIT
+    until grep -q "stand-in on" "$log" 2>/dev/null; do kill -0 $ds || { cat "$log"; exit 1; }; sleep 0.2; done
     cd 001_VELROVIK/bin/Debug/net48
     xrun mono codex365.exe "${@:2}"
     ;;
