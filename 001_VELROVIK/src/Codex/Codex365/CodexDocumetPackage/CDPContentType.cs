@@ -8,6 +8,7 @@ namespace Codex.Codex365.CodexDocumetPackage
         DOCX=1,
         PDF=2,
         RTFCDS=3,
-        ODF=4
+        ODF=4,
+        Attachemets=5
     }
 }

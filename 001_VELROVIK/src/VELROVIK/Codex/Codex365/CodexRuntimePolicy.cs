@@ -112,6 +112,14 @@ namespace VELROVIK.Codex.Codex365
             // writes all five values.
             isConfigured = true;
         }
+
+        /// <summary>
+        /// The mode in which the viewer offers the internal copy and delete commands.
+        /// </summary>
+        public static class RunningMode
+        {
+            public const int FullMode = CodexConfiguationModeEnum.LIC_INTERNAL;
+        }
     }
 
     /// <summary>

@@ -22,7 +22,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using NorvoZo;
-using NorvoZo.Windows.Forms;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using StandardLibrary.CodexWord;

@@ -20,6 +20,7 @@ using Codex365DataAccessClient.Models;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.ViewModels;
+using VELROVIK.Codex.XML;
 using Serilog;
 using VELROVIK.Windows.Forms;
 using VELROVIK.Codex.Codex365.AppStateManagement;
