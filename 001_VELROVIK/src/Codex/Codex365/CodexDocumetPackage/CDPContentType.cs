@@ -1,5 +1,5 @@
 /*
- * Content formats a document package can carry, numbered from 1.
+ * Content formats a document package can carry, numbered from 1 (5: an attachment zip).
  */
 namespace Codex.Codex365.CodexDocumetPackage
 {
