@@ -699,7 +699,7 @@ namespace VELROVIK.Codex.Codex365
                 // type instead of starting it as an executable.
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo()
                 {
-                    FileName = "file:\\\\" + filen,
+                    FileName = filen,
                     UseShellExecute = true
                 });
             }
@@ -820,7 +820,7 @@ namespace VELROVIK.Codex.Codex365
 
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo()
                 {
-                    FileName = "file:\\\\" + filenwordproc,
+                    FileName = filenwordproc,
                     UseShellExecute = true
                 });
 

@@ -275,8 +275,8 @@ namespace VELROVIK.Codex.Codex365
                     return 0;
 
             // Regex.Escape makes characters such as '.' or '(' match literally; for example "a.b"
-            // then matches only "a.b" and not "axb".
-            var regex = new Regex(Regex.Escape(Str), RegexOptions.IgnoreCase);
+            // then matches only "a.b" and not "axb". Case counts, as it does for the hits below.
+            var regex = new Regex(Regex.Escape(Str));
             var FullCount = regex.Matches(obteZo.Text).Count;
 
             // Reset on every search and set only when the user accepts a capped result. FindClick

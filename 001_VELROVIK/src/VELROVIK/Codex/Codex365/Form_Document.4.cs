@@ -89,10 +89,10 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
 
             }
             if (File.Exists(SLDialog.FileName)) {
-                // When the file already exists, only the question is shown and nothing is saved on
-                // this path, whichever answer is given.
-                VELROVIK.Windows.Forms.VELROVIKMessageBox.Show(this,"თქვენს მიერ მითითებული ფაილი "+global::System.IO.Path.GetFileName(SLDialog.FileName)+Environment.NewLine+
-                                "უკვე არსებობს, გადავაწერო ?","",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
+                // When the file already exists, it is overwritten only after the answer Yes.
+                if (VELROVIK.Windows.Forms.VELROVIKMessageBox.Show(this,"თქვენს მიერ მითითებული ფაილი "+global::System.IO.Path.GetFileName(SLDialog.FileName)+Environment.NewLine+
+                                "უკვე არსებობს, გადავაწერო ?","",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
+                    obteZo.Save(SLDialog.FileName,stream_type,saveSettings);
             } else {
                 obteZo.Save(SLDialog.FileName,stream_type,saveSettings);
             }
@@ -411,11 +411,11 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
 
                 var cpackage=new global::Codex.Codex365.CodexDocumetPackage.CodexAttachementPackage();
 
-                string tempName = CodexClientDocument.GetTempFileName(CodexAppHelper.GetApplicationNameString(app.state.ActiveProgram),currentApp.CurrentDocument.FullDocumentModel.Id);
+                string tempName = CodexClientDocument.GetTempFileName(CodexAppHelper.GetApplicationNameString(app.state.ActiveProgram),currentApp.CurrentDocument.ActiveHistoryDocument.FullHistoryDocumentModel.Id);
                 string cdatFile = tempName+".cdpcat";
                 string zipfile = tempName+".ZIP";
 
-                var currentDocumentModel = currentApp.CurrentDocument.FullDocumentModel;
+                var currentDocumentModel = currentApp.CurrentDocument.ActiveHistoryDocument.FullHistoryDocumentModel;
 
                 CodexFile.DeleteIfExists(cdatFile);
 
@@ -1013,6 +1013,11 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
         CodexTextInSearchButton.Enabled=true;
     } 
 
+
+    private void NotificationButton_Click(object sender,EventArgs e) {
+        // The button is shown only when the open document has a reminder; it opens the reminder list.
+        new DocumentReminder(app.state.ActiveProgram).ShowDialog(this);
+    }
 
     public void SetNotificationButton(bool notificaiton_exists) {
         // One flag drives both visibility and enabling, so the button is never shown disabled.

@@ -21,7 +21,6 @@ namespace VELROVIK.Codex.Codex365 {
 
 		#region
 
-		public VELROVIK.Codex.DocumentBLL.ReviewDocumentService _DocumentView;
 
 		#endregion
 
@@ -130,7 +129,6 @@ namespace VELROVIK.Codex.Codex365 {
             PrintcontextMenu = new ContextMenuStrip(components);
             MenuItemPrintDocument = new ToolStripMenuItem();
             MenuItemPrintSellection = new ToolStripMenuItem();
-            linkListBox1 = new VELROVIK.Codex.LinkListBox.LinkListBox();
             contextMenuOnLinks.SuspendLayout();
             DocumentcontextMenuStrip1.SuspendLayout();
             ((ISupportInitialize)CodexSplitterPanel).BeginInit();
@@ -1786,16 +1784,6 @@ namespace VELROVIK.Codex.Codex365 {
             MenuItemPrintSellection.Size = new Size(198, 22);
             MenuItemPrintSellection.Text = "ფრაგმენტის ბეჭდვა";
             MenuItemPrintSellection.Click += MenuItemPrintSellection_Click;
-            // 
-            // linkListBox1
-            // 
-            linkListBox1.ContextMenuStrip = contextMenuStrip3;
-            linkListBox1.Dock = DockStyle.Fill;
-            linkListBox1.Location = new Point(0, 0);
-            linkListBox1.Margin = new Padding(3, 5, 3, 5);
-            linkListBox1.Name = "linkListBox1";
-            linkListBox1.Size = new Size(474, 194);
-            linkListBox1.TabIndex = 6;
             // 
             // Form_Document
             // 

@@ -99,7 +99,6 @@ namespace VELROVIK.Codex.Codex365
         private ContextMenuStrip contextMenuOnLinks;
         private ContextMenuStrip contextMenuStrip3;
         private ContextMenuStrip DocumentcontextMenuStrip1;
-        public VELROVIK.Codex.LinkListBox.LinkListBox linkListBox1;
         private SplitContainer DocumentLinkSplitContainer;
         private SplitContainer CodexSplitterPanel;
         private Panel CodexDocumentStatusBar;
@@ -507,6 +506,7 @@ namespace VELROVIK.Codex.Codex365
             SearchResultLabel.Text = "";
             Previous_Index = -1;
             this.ilTextListControl_list.ClearItems();
+            FindinDocResult = null;
             // StreamType.RichTextFormat makes ObteZo parse the file as RTF.
             this.obteZo.Load(FullFileName, StreamType.RichTextFormat);
             this.obteZo.EditMode = EditMode.ReadOnly;
