@@ -8,11 +8,14 @@
  * handle the search box's clipboard menu.
  */
 using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.CodexLicense;
 using VELROVIK.Codex.Codex365.Configurations.Serials;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentQuery;
 using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
+using VELROVIK.CodexR4.Strings;
+using System.Net.Http;
 using System.Diagnostics;
 using System.Security.Cryptography.X509Certificates;
 
@@ -247,13 +250,11 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         private void CGLFindPage_ResizeBegin(object sender, EventArgs e)
         {
             SuspendLayout();
-            base.OnResizeBegin(e);
         }
         private void CGLFindPage_ResizeEnd(object sender, EventArgs e)
         {
             ResumeLayout(false);
             PerformLayout();
-            base.OnResizeEnd(e);
         }
         private void CodexLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {

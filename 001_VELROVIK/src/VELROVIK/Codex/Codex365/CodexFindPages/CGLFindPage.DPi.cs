@@ -14,6 +14,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
+using VELROVIK.Codex.Codex365.CodexLicense;
 using VELROVIK.Codex.Codex365.Properties;
 using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
@@ -52,8 +53,8 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             CGL_ID_Edit.Set_CodexIdEditBehavioir();
             // Starts in mode 0 until DisplayParameters or DefaultSearchParameters sets it again.
             SearchMode = 0;
-            dateTimePicker1 = new CodexDateTimePicker(app.state.CGL.Selected_Date1, CodexDateTimeLanaguage.Geo, false);
-            dateTimePicker2 = new CodexDateTimePicker(app.state.CGL.Selected_Date2, CodexDateTimeLanaguage.Geo, false);
+            dateTimePicker1 = new CodexDateTimePicker(app.state.CGL.Selected_Date1, CodexDateTimeLanaguage.Georgian, false);
+            dateTimePicker2 = new CodexDateTimePicker(app.state.CGL.Selected_Date2, CodexDateTimeLanaguage.Georgian, false);
 
             BuldLabel.Text = "Build: " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
@@ -337,8 +338,8 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             CGL_info_Label1.Text = countersText1;
             CGL_info_Label2.Text = countersText2;
 
-            CGL_info_Date.Text = " ბოლო განახლება (" + app.state.Codex.DataBaseState.DateToString() + ")";
-            CGL_Info_State.Text = " ბაზა არის (" + app.state.CGL.DataBaseState.DateToString() + ") მდგომარეობით";
+            CGL_info_Date.Text = " ბოლო განახლება (" + CodexDateTime.DateToString(app.state.Codex.DataBaseState) + ")";
+            CGL_Info_State.Text = " ბაზა არის (" + CodexDateTime.DateToString(app.state.CGL.DataBaseState) + ") მდგომარეობით";
 
 
             // The server label is reset to its connecting text in gray each time the counters are
@@ -358,7 +359,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
 
         public void DisplayServerInfo(string message)
         {
-            Codex_ServerInfo.Text = "Connecting to Codex Server ...";
+            Codex_ServerInfo.Text = message;
             Codex_ServerInfo.ForeColor = Color.DarkGray;
         }
 

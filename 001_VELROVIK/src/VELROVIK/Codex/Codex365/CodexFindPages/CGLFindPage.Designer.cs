@@ -83,7 +83,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             toolStripSeparator3=new ToolStripSeparator();
             clearToolStripMenuItem=new ToolStripMenuItem();
             toolStripSeparator4=new ToolStripSeparator();
-            menuItem1=new NorvoZo.Drawing.MenuItem();
+            menuItem1=new ToolStripMenuItem();
             MenuWindowsKeyboard=new ToolStripMenuItem();
             GeorgianKeyboardEng=new ToolStripMenuItem();
             GeorgianKeyboardRus=new ToolStripMenuItem();
@@ -1298,6 +1298,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             CodexSearchMenu.Items.AddRange(new ToolStripItem[] { copyToolStripMenuItem,pasteToolStripMenuItem,toolStripSeparator3,clearToolStripMenuItem,toolStripSeparator4,menuItem1 });
             CodexSearchMenu.Name="CodexSettingMenu";
             CodexSearchMenu.Size=new Size(229, 104);
+            CodexSearchMenu.Opening+=CodexSearchMenu_Opening;
             // 
             // copyToolStripMenuItem
             // 
@@ -1672,7 +1673,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         private VELROVIK.Codex.Windows.Forms.CodexWinUIEditBox CGL_Number_Edit;
         private VELROVIK.Codex.Windows.Forms.CodexWinUIEditBox CGL_Date_EditBox1;
         private System.Windows.Forms.Panel panel1;
-        private NorvoZo.Drawing.MenuItem menuItem1;
+        private System.Windows.Forms.ToolStripMenuItem menuItem1;
         private System.Windows.Forms.ToolStripMenuItem MenuWindowsKeyboard;
         private System.Windows.Forms.ToolStripMenuItem GeorgianKeyboardEng;
         private System.Windows.Forms.ToolStripMenuItem GeorgianKeyboardRus;

@@ -131,8 +131,8 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
                 app.state.CGL.Selected_Date2 = new DateTime(app.state.CGL.Selected_Date1.Year, app.state.CGL.Selected_Date1.Month, app.state.CGL.Selected_Date1.Day);
             }
             // Both boxes are rewritten from state, including the one whose date did not change.
-            CGL_Date_EditBox1.Text = app.state.CGL.Selected_Date1.DateToString();
-            CGL_Date_EditBox2.Text = app.state.CGL.Selected_Date2.DateToString();
+            CGL_Date_EditBox1.Text = CodexDateTime.DateToString(app.state.CGL.Selected_Date1);
+            CGL_Date_EditBox2.Text = CodexDateTime.DateToString(app.state.CGL.Selected_Date2);
         }
 
     }

@@ -229,11 +229,10 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
 
         private void codexWinUIEditBox1_CodexWinUITextBoxKeyPress_1(object sender, KeyPressEventArgs e)
         {
-            // The press is ignored while Escape or Enter is held, so those keys reach the KeyUp
-            // handler to clear or search instead of opening the picker. WPF's Keyboard.IsKeyDown
-            // reads the live key state.
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape)) return;
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter)) return;
+            // An Escape or Enter press is ignored, so those keys reach the KeyUp handler to clear
+            // or search instead of opening the picker.
+            if (e.KeyChar == (char)Keys.Escape) return;
+            if (e.KeyChar == (char)Keys.Enter) return;
             if (KeyBoard.Layout.IsActive)
                 e.KeyChar = KeyBoard.Layout.U[e.KeyChar];
 
@@ -264,8 +263,8 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         {
             // Same guard as the author box: Escape and Enter are left to KeyUp, and other keys
             // open the type picker.
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape)) return;
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter)) return;
+            if (e.KeyChar == (char)Keys.Escape) return;
+            if (e.KeyChar == (char)Keys.Enter) return;
             if (KeyBoard.Layout.IsActive)
                 e.KeyChar = KeyBoard.Layout.U[e.KeyChar];
 
@@ -293,8 +292,8 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
 
         private void CGL_Subject_EditBox_CodexWinUITextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape)) return;
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter)) return;
+            if (e.KeyChar == (char)Keys.Escape) return;
+            if (e.KeyChar == (char)Keys.Enter) return;
             if (KeyBoard.Layout.IsActive)
                 e.KeyChar = KeyBoard.Layout.U[e.KeyChar];
 
@@ -481,10 +480,10 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         private void Do_CGL_Subject_List(KeyPressEventArgs e)
         {
 
-            if (app.state.CGL.Words == null)
+            if (app.state.CGL.Subjects == null)
                 return;
 
-            if (app.state.CGL.Words.Items.Count == 0)
+            if (app.state.CGL.Subjects.Items.Count == 0)
                 return;
 
             var pp = AuthorAndTypePannel.PointToScreen(new System.Drawing.Point(0, 0));
@@ -492,7 +491,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             string t = "";
             if (e != null) t = e.KeyChar.ToString();
 
-            var csp = new CodexSellectionPicker(app.state.CGL.Words.Items, "თემატიკა",
+            var csp = new CodexSellectionPicker(app.state.CGL.Subjects.Items, "თემატიკა",
                 "თემატიკა",
                 pp.X, pp.Y, CGL_Subject_EditBox.Width, t, false, false);
             csp.ShowDialog();

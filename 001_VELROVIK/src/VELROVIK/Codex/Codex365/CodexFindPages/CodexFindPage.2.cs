@@ -20,14 +20,13 @@ using VELROVIK.Windows.Forms;
 using VELROVIK.Codex.Windows.Forms;
 using System.Net.Http.Headers;
 using static System.Windows.Forms.LinkLabel;
-using static VELROVIK.Codex.Codex365.CodexFindPages.CodexFindPageLib.IFindPage;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.KeyBoard;
 
 
 namespace VELROVIK.Codex.Codex365.CodexFindPages
 {
-    public partial class CodexFindPage : Form, CodexFindPageLib.IFindPage
+    public partial class CodexFindPage : Form, IFindPage
     {
         #region CodexSearch Context Menu
 
@@ -400,14 +399,13 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         }
         /// <summary>
         /// Any printable key typed in the box opens the author picker with that key as its filter
-        /// prefix. Escape and Enter are skipped here because the KeyUp handler owns them. The check
-        /// reads the live key state rather than e.KeyChar, so these keys do not also open the
-        /// picker.
+        /// prefix. Escape and Enter are skipped here because the KeyUp handler owns them, so these
+        /// keys do not also open the picker.
         /// </summary>
         private void Codex_Autor_EditBox_TextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape)) { return; }
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter)) { return; }
+            if (e.KeyChar == (char)Keys.Escape) { return; }
+            if (e.KeyChar == (char)Keys.Enter) { return; }
             if (Codex365.KeyBoard.Layout.IsActive)
             {
                 // When the layout is active, the typed character is replaced by its entry in
@@ -449,8 +447,8 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         /// </summary>
         private void Codex_Type_EditBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape)) { return; }
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter)) { return; }
+            if (e.KeyChar == (char)Keys.Escape) { return; }
+            if (e.KeyChar == (char)Keys.Enter) { return; }
             if (Codex365.KeyBoard.Layout.IsActive)
             {
                 e.KeyChar = Codex365.KeyBoard.Layout.U[e.KeyChar];
@@ -465,8 +463,8 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         /// </summary>
         private void CGL_Subject_EditBox_CodexWinUITextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape)) { return; }
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter)) { return; }
+            if (e.KeyChar == (char)Keys.Escape) { return; }
+            if (e.KeyChar == (char)Keys.Enter) { return; }
             if (Codex365.KeyBoard.Layout.IsActive)
             {
                 e.KeyChar = Codex365.KeyBoard.Layout.U[e.KeyChar];
@@ -508,8 +506,8 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         /// </summary>
         private void Codex_Word_EditBox_CodexWinUITextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape)) { return; }
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter)) { return; }
+            if (e.KeyChar == (char)Keys.Escape) { return; }
+            if (e.KeyChar == (char)Keys.Enter) { return; }
             if (Codex365.KeyBoard.Layout.IsActive)
             {
                 e.KeyChar = Codex365.KeyBoard.Layout.U[e.KeyChar];

@@ -8,7 +8,9 @@
  * handlers toggle title-only or full-text mode, filter keystrokes, keep the panel centred, and
  * refresh database-update and licence warnings.
  */
+using VELROVIK.CodexR4.Strings;
 using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.CodexLicense;
 using VELROVIK.Codex.Codex365.Configurations.Serials;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentQuery;
@@ -481,14 +483,10 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         private void CodexFindPage_ResizeBegin(object? sender, EventArgs e)
         {
             SuspendLayout();
-
-            base.OnResizeBegin(e);
         }
         private void CodexFindPage_ResizeEnd(object? sender, EventArgs e)
         {
             ResumeLayout();
-
-            base.OnResizeEnd(e);
         }
 
 

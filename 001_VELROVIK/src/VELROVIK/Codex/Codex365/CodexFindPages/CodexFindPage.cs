@@ -139,7 +139,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem clearToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-        private NorvoZo.Drawing.MenuItem menuItem1;
+        private System.Windows.Forms.ToolStripMenuItem menuItem1;
         private System.Windows.Forms.ToolStripMenuItem MenuWindowsKeyboard;
         private System.Windows.Forms.ToolStripMenuItem GeorgianKeyboardEng;
         private System.Windows.Forms.ToolStripMenuItem GeorgianKeyboardRus;
@@ -499,7 +499,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         {
             ValidationPanel.Enabled = false;
             ValidationPanel.Visible = false;
-            int Status = AppStateManagement.Codex365ActivationLicenseState.state.Should_Warn();
+            int Status = CodexLicense.Codex365ActivationLicenseState.state.Should_Warn();
 
             // The value 4095 is excluded before the sign check, so it never shows the panel even
             // though it is positive.

@@ -16,7 +16,10 @@ using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentQuery;
 using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
+using VELROVIK.Codex.Codex365.CodexLicense;
+using VELROVIK.Codex.Codex365.Configurations.Serials;
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Net.Http;
 using System.Windows.Forms;
@@ -343,16 +346,15 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         }
 
         /// <summary>
-        /// Escape and Enter are left to the KeyUp handler: while either is held down, the key press
-        /// does not open the picker. Keyboard.IsKeyDown reads the live key state through WPF
-        /// instead of from e.
+        /// Escape and Enter are left to the KeyUp handler: their key press does not open the
+        /// picker.
         /// </summary>
         private void ICG_Autor_EditBox_CodexWinUITextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape))
+            if (e.KeyChar == (char)Keys.Escape)
                 return;
 
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter))
+            if (e.KeyChar == (char)Keys.Enter)
                 return;
 
             // When KeyBoard.Layout is active, the character is replaced by its KeyBoard.Layout.U
@@ -369,10 +371,10 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         /// </summary>
         private void ICG_Type_EditBox_CodexWinUITextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Escape))
+            if (e.KeyChar == (char)Keys.Escape)
                 return;
 
-            if (System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.Enter))
+            if (e.KeyChar == (char)Keys.Enter)
                 return;
 
             if (KeyBoard.Layout.IsActive)
@@ -429,7 +431,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             parameters.WithDateRange = ICG_WithDateRange_Check.Checked;
             parameters.WithUnknowDates = ICG_WithUnknowDate_Check3.Checked;
 
-            parameters.Language = null;
+            parameters.Language = ICG_Language_Filer_Combo.SelectedIndex > 0 ? ICG_Language_Filer_Combo.SelectedIndex : null;
 
             // Author and type filters are sent only when at least one item is selected, and only
             // the item keys travel, together with the inverse flag. A null or empty selection
@@ -672,13 +674,11 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         private void ICGFindPage_ResizeBegin(object sender, EventArgs e)
         {
             SuspendLayout();
-            OnResizeBegin(e);
         }
 
         private void ICGFindPage_ResizeEnd(object sender, EventArgs e)
         {
             ResumeLayout();
-            OnResizeEnd(e);
         }
 
         /// <summary>
@@ -847,7 +847,67 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
 
         private void codexWinUICheckBox1_CheckedChanged(object sender, EventArgs e)
         {
-            app.state.ICG.WithUnknowDate = !ICG_WithUnknowDate_Check3.Checked;
+            app.state.ICG.WithUnknowDate = ICG_WithUnknowDate_Check3.Checked;
+        }
+
+        /// <summary>
+        /// Opens the activation wizard as a modal dialog and redraws the licence warning only when
+        /// it reports that validation went ahead.
+        /// </summary>
+        private void ValidationLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            CodexActivationWizard wizard = new CodexActivationWizard(0);
+            wizard.ShowDialog();
+            if (wizard.ValidationProcced == true)
+                DisplayLicenseWarrning();
+        }
+
+        /// <summary>
+        /// Reloads the licence state, then redraws the licence warning from it.
+        /// </summary>
+        private void label2_Click(object sender, EventArgs e)
+        {
+            Codex365ActivationLicenseState.state.ReadLicenseInformaiton();
+            DisplayLicenseWarrning();
+        }
+
+        private void CodexLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // UseShellExecute lets the shell open the web address in the default browser.
+            Process.Start(new ProcessStartInfo { FileName = "https://www.legal-library.example", UseShellExecute = true });
+        }
+
+        private void DefaultParametersLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            DefaultSearchParameters();
+        }
+
+        /// <summary>
+        /// The copy, paste and clear menu items act on the query box.
+        /// </summary>
+        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ICG_Search_EditBox.CodexTextBox_CopyToClipboard();
+        }
+
+        private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ICG_Search_EditBox.CodexTextBox_PasteFromClipboardV2();
+        }
+
+        private void clearToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ICG_Search_EditBox.Text = string.Empty;
+        }
+
+        /// <summary>
+        /// Lets only digits and control characters below 31, such as backspace, into the ID box.
+        /// </summary>
+        private void ICG_ID_Edit_CodexWinUITextBoxKeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar < 31)
+                e.Handled = false;
         }
     }
 }

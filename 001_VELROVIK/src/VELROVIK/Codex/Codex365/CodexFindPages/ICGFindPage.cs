@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.CodexFindPages;
+using VELROVIK.Codex.Codex365.CodexLicense;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.CommonDialogs;
 using VELROVIK.Codex.Codex365.DataServiceLayer;
@@ -144,7 +145,7 @@ public partial class ICGFindPage : Form, IFindPage
     private ToolStripSeparator toolStripSeparator3;
     private ToolStripMenuItem clearToolStripMenuItem;
     private ToolStripSeparator toolStripSeparator4;
-    private NorvoZo.Drawing.MenuItem menuItem1;
+    private ToolStripMenuItem menuItem1;
     private ToolStripMenuItem MenuWindowsKeyboard;
     private ToolStripMenuItem GeorgianKeyboardEng;
     private ToolStripMenuItem GeorgianKeyboardRus;

@@ -10,7 +10,6 @@
 using System;
 using System.Linq;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
-using VELROVIK.Codex.Codex365.Telemetry;
 using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 
