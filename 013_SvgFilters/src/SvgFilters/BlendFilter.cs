@@ -92,7 +92,7 @@ namespace SvgFilters
 			default:
 				// Normal mode is handed to a separate composite routine with a fixed factor of 1
 				// and the scaled clip bounds.
-				return CompositeFilter.ᜀ(first, second, background_BaseSVGSpace, clipBounds);
+				return CompositeFilter.ApplyOver(first, second, background_BaseSVGSpace, clipBounds);
 			}
 		}
 
@@ -102,14 +102,13 @@ namespace SvgFilters
 		/// </summary>
 		private Bitmap BlendMultiply(Bitmap first, Bitmap second)
 		{
-			byte[] firstBytes = FilterUtilities.ᜀ(first);
-			byte[] secondBytes = FilterUtilities.ᜀ(second);
+			byte[] firstBytes = FilterUtilities.UnmanagedBitmapToByteArray(first);
+			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			// The result length follows the second layer, while the rebuilt bitmap takes the first
 			// layer's width and height, so both layers are expected to share one size.
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
-			// The bound length - 4 stops before the last pixel, so its four bytes stay zero.
-			for (int i = 0; i < length - 4; i += 4)
+			for (int i = 0; i < length; i += 4)
 			{
 				float firstBlue = (float)firstBytes[i] / 255f;
 				float firstGreen = (float)firstBytes[i + 1] / 255f;
@@ -127,16 +126,16 @@ namespace SvgFilters
 				result[i + 2] = (byte)(255f * ((1f - firstAlpha) * secondRed + (1f - secondAlpha) * firstRed + firstRed * secondRed));
 				result[i + 3] = alpha;
 			}
-			return FilterUtilities.ᜀ(result, first.Width, first.Height);
+			return FilterUtilities.ByteArrayToBitmap(result, first.Width, first.Height);
 		}
 
 		private Bitmap BlendScreen(Bitmap first, Bitmap second)
 		{
-			byte[] firstBytes = FilterUtilities.ᜀ(first);
-			byte[] secondBytes = FilterUtilities.ᜀ(second);
+			byte[] firstBytes = FilterUtilities.UnmanagedBitmapToByteArray(first);
+			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
-			for (int i = 0; i < length - 4; i += 4)
+			for (int i = 0; i < length; i += 4)
 			{
 				float firstBlue = (float)firstBytes[i] / 255f;
 				float firstGreen = (float)firstBytes[i + 1] / 255f;
@@ -154,16 +153,16 @@ namespace SvgFilters
 				result[i + 2] = (byte)(255f * (secondRed + firstRed - firstRed * secondRed));
 				result[i + 3] = alpha;
 			}
-			return FilterUtilities.ᜀ(result, first.Width, first.Height);
+			return FilterUtilities.ByteArrayToBitmap(result, first.Width, first.Height);
 		}
 
 		private Bitmap BlendDarken(Bitmap first, Bitmap second)
 		{
-			byte[] firstBytes = FilterUtilities.ᜀ(first);
-			byte[] secondBytes = FilterUtilities.ᜀ(second);
+			byte[] firstBytes = FilterUtilities.UnmanagedBitmapToByteArray(first);
+			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
-			for (int i = 0; i < length - 4; i += 4)
+			for (int i = 0; i < length; i += 4)
 			{
 				float firstBlue = (float)firstBytes[i] / 255f;
 				float firstGreen = (float)firstBytes[i + 1] / 255f;
@@ -182,16 +181,16 @@ namespace SvgFilters
 				result[i + 2] = (byte)(255f * Math.Min((1f - firstAlpha) * secondRed + firstRed, (1f - secondAlpha) * firstRed + secondRed));
 				result[i + 3] = alpha;
 			}
-			return FilterUtilities.ᜀ(result, first.Width, first.Height);
+			return FilterUtilities.ByteArrayToBitmap(result, first.Width, first.Height);
 		}
 
 		private Bitmap BlendLighten(Bitmap first, Bitmap second)
 		{
-			byte[] firstBytes = FilterUtilities.ᜀ(first);
-			byte[] secondBytes = FilterUtilities.ᜀ(second);
+			byte[] firstBytes = FilterUtilities.UnmanagedBitmapToByteArray(first);
+			byte[] secondBytes = FilterUtilities.UnmanagedBitmapToByteArray(second);
 			int length = secondBytes.Length;
 			byte[] result = new byte[length];
-			for (int i = 0; i < length - 4; i += 4)
+			for (int i = 0; i < length; i += 4)
 			{
 				float firstBlue = (float)firstBytes[i] / 255f;
 				float firstGreen = (float)firstBytes[i + 1] / 255f;
@@ -208,7 +207,7 @@ namespace SvgFilters
 				result[i + 2] = (byte)(255f * Math.Max((1f - firstAlpha) * secondRed + firstRed, (1f - secondAlpha) * firstRed + secondRed));
 				result[i + 3] = alpha;
 			}
-			return FilterUtilities.ᜀ(result, first.Width, first.Height);
+			return FilterUtilities.ByteArrayToBitmap(result, first.Width, first.Height);
 		}
 	}
 }
