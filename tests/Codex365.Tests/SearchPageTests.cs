@@ -1,0 +1,138 @@
+using System.Reflection;
+using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.DocumentList;
+using VELROVIK.Codex.Windows.Forms;
+using Xunit;
+
+namespace Codex365.Tests
+{
+    /// <summary>
+    /// The three find pages as Form1 creates them, searching the data-service stand-in: their own
+    /// handlers run (search button, Enter, ID button, picker button) and the result goes to the list page.
+    /// </summary>
+    public class SearchPageTests : IClassFixture<DataServiceFixture>
+    {
+        readonly string _uri;
+        public SearchPageTests(DataServiceFixture service) { _uri = service.Uri; }
+
+        static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+
+        /// <summary>Runs a handler; a message box it raises is read and closed. Returns its text.</summary>
+        static string Run(Form1 form, Action handler, Action<Form> onDialog = null)
+        {
+            string message = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        f.Close();
+                    }
+                    else if (onDialog != null && f.Modal) { var d = onDialog; onDialog = null; d(f); }
+            };
+            timer.Start();
+            handler();
+            if (onDialog == null)
+                MainWindowHarness.Pump(() => message != null || MainWindowHarness.Page(form) is CodexDocumentListV2, 15000);
+            timer.Stop();
+            return message;
+        }
+
+        static int[] Found(VELROVIK.Codex.Codex365.DataServiceLayer.Models.DocumentSearchResultViewModel r) =>
+            r.Items.Select(i => i.Id).OrderBy(i => i).ToArray();
+
+        [Fact]
+        public void TextSearchWithDateRange_ListsTheMatchingDocuments()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
+                app.state.Codex.Selected_Date1 = new DateTime(2012, 1, 1);
+                MainWindowHarness.Field<CodexWinUIEditBox>(page, "Codex_Search_EditBox").Text = "კანონი";
+                Assert.Null(Run(form, () => MainWindowHarness.Field<Button>(page, "Codex_Search_Button").PerformClick()));
+                Assert.IsType<CodexDocumentListV2>(MainWindowHarness.Page(form));
+                Assert.Equal(new[] { 101, 102 }, Found(app.state.Codex.SearchResut));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void OpenByUnknownId_ShowsNoDocumentsMessage()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                MainWindowHarness.Field<Button>(form, "codexTabButton_CGL").PerformClick();
+                var page = MainWindowHarness.Field<Form>(form, "F_CGL_Find");
+                MainWindowHarness.Field<CodexWinUIEditBox>(page, "CGL_ID_Edit").Text = "999";
+                string message = Run(form, () => Call(page, "CGL_ID_Edit_AdressBarButtonClicked", null, null));
+                Assert.Equal("მოცემული პარამეტრებით არცერთი დოკუმენტი არ მოიძებნა ", message);
+                Assert.Equal(999, app.state.CGL.SearchParameters.Id);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void EnterWithEmptySearchField_SearchesWithoutText()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
+                var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
+                Assert.Null(Run(form, () => Call(page, "ICG_Search_EditBox_CodexWinUITextBoxKeyUp", null, new KeyEventArgs(Keys.Enter))));
+                Assert.Null(app.state.ICG.SearchParameters.Search);
+                // the unknown-date document comes too, as the page's check box asks by default
+                Assert.Equal(new[] { 301, 302, 303 }, Found(app.state.ICG.SearchResut));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void IcgLanguageChoice_FiltersTheSearch()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
+                var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
+                MainWindowHarness.Field<CodexWinUIDrowDown>(page, "ICG_Language_Filer_Combo").SelectedIndex = 2;
+                Run(form, () => Call(page, "ICG_Search_Button_Click", null, null));
+                Assert.Equal(new[] { 302 }, Found(app.state.ICG.SearchResut));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void AuthorPickedInInverseMode_ReachesTheQuery()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
+                Run(form, () => Call(page, "Codex_Autor_EditBox_AdressBarButtonClicked", null, null), picker =>
+                {
+                    var grid = MainWindowHarness.All(picker).OfType<DataGridView>().Single();
+                    grid.ClearSelection();
+                    grid.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ID"].Value == 1).Selected = true;
+                    Call(picker, "InverserSelectionMenuItem_Click", null, EventArgs.Empty);
+                });
+                Assert.True(app.state.Codex.Authors.Selected_inverse);
+                Run(form, () => Call(page, "Codex_Search_Button_Click", null, null));
+                Assert.Contains("Authors.SelectedItems=1&Authors.IsInverseMode=True&", app.state.Codex.SearchParameters.ToQueryString());
+                Assert.Equal(new[] { 103, 104 }, Found(app.state.Codex.SearchResut));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+    }
+}
