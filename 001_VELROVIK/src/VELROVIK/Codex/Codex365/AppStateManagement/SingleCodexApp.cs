@@ -16,6 +16,9 @@ namespace VELROVIK.Codex.Codex365.AppStateManagement
 {
     public class SingleCodexApp
     {
+        /// <summary>The application numbers (app.state.ActiveProgram) of the three collections.</summary>
+        public const int ICG = 0, CGL = 1, Codex = 2;
+
         #region - Selected_Attributes - 
         //
         //  !!!!  We use the+se define state in the search dialog and we are not going to use these attributes here !!!!!
