@@ -23,6 +23,7 @@ namespace NorvoZo
             TextChars = new TextCharCollection(this);
             HeadersAndFooters = new HeaderFooterCollection();
             HideSelection = false;
+            BackColor = SystemColors.Window; // a white page, read-only too
         }
 
         public event EventHandler InputPositionChanged;

@@ -1,0 +1,130 @@
+using System.IO;
+using System.Reflection;
+using System.Text;
+using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.HistoryListBox;
+using Xunit;
+
+namespace Codex365.Tests
+{
+    /// <summary>
+    /// The document viewer inside the main window (Form1 behind the licence check, see
+    /// MainWindowHarness) with the data-service stand-in; documents come from its data file.
+    /// </summary>
+    public class ViewerTests
+    {
+        static Form_Document Viewer(Form1 form, string name) => MainWindowHarness.Field<Form_Document>(form, name);
+
+        static void Open(Func<Task> call, Form_Document viewer, string expected)
+        {
+            var load = call();
+            MainWindowHarness.Pump(() => load.IsCompleted && viewer.obteZo.Text.Contains(expected));
+        }
+
+        /// <summary>Answers the next modal dialogs in turn (a save dialog, a message box, ...).</summary>
+        static void Answer(params Action<Form>[] answers)
+        {
+            var queue = new Queue<Action<Form>>(answers);
+            var seen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
+                if (f == null) return;
+                seen.Add(f);
+                if (queue.Count == 1) timer.Stop();
+                queue.Dequeue()(f);
+            };
+            timer.Start();
+        }
+
+        static Action<Form> Press(string text) => f => MainWindowHarness.All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+
+        static Action<Form> SaveAs(string path, int type) => f =>
+        {
+            var boxes = MainWindowHarness.All(f).Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().ToList();
+            boxes[0].SelectedIndex = type; // the file type
+            boxes[1].Text = path;           // the file name
+            Press("Save")(f);
+        };
+
+        [Fact]
+        public void OpenById_ShowsTheDocumentsText()
+        {
+            using var h = new MainWindowHarness(true);
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = h.Open();
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2. A company is registered");
+                Assert.Contains("მუხლი 1. ეს კანონი აწესრიგებს", viewer.obteZo.Text);
+                Assert.Equal("/ 1", MainWindowHarness.Field<Label>(viewer, "NumberOfPages").Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Search_WordStandingThreeTimes_Reports3Hits()
+        {
+            using var h = new MainWindowHarness(true);
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = h.Open();
+                var viewer = Viewer(form, "F_ICG_DOC");
+                Open(() => form.ICGListBoxDocumentClickAsync(302), viewer, "the age of eighteen");
+                MainWindowHarness.Field<TextBox>(viewer, "CodexTextIn").Text = "the";
+                typeof(Form_Document).GetMethod("FindClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, null);
+                Assert.Equal("მოიძებნა 3 შედეგი", MainWindowHarness.Field<Label>(viewer, "SearchResultLabel").Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void SaveAs_WritesEachFormat_AndTheAttachmentWithItsBytes()
+        {
+            using var h = new MainWindowHarness(true);
+            var dir = Path.Combine(Path.GetTempPath(), "viewer-save-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = h.Open();
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                var starts = new[] { "{\\rtf", "PK", "%PDF", "თავი I." };
+                var types = new[] { "rtf", "docx", "pdf", "txt" };
+                for (int i = 0; i < 4; i++)
+                {
+                    var file = Path.Combine(dir, "doc." + types[i]);
+                    Answer(SaveAs(file, i), Press("OK"));
+                    viewer.SaveDocument();
+                    Assert.StartsWith(starts[i], Encoding.UTF8.GetString(File.ReadAllBytes(file)));
+                }
+                Assert.Equal("სარეგისტრაციო განცხადების ფორმა / registration form",
+                    File.ReadAllText(Path.Combine(dir, "danarti-1.txt")));
+                form.ForceExit = true;
+                form.Close();
+            });
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void HistoryVersion_OpensItsOwnText()
+        {
+            using var h = new MainWindowHarness(true);
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = h.Open();
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                form.codexHistoryCall(new HistoryListEventArgs(5001));
+                MainWindowHarness.Pump(() => viewer.obteZo.Text.Contains("(2023 წლის რედაქცია)"));
+                Assert.Contains("(2023 წლის რედაქცია)", viewer.obteZo.Text);
+                Assert.DoesNotContain("Article 2.", viewer.obteZo.Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+    }
+}
