@@ -96,6 +96,7 @@ namespace VELROVIK.Codex.Codex365
             private set;
         }
 
+        public string Codex365NotificationsDir => Codex365PrivateSettingsDir + "\\notifications";
         public string Codex365DataDir
         {
             get;

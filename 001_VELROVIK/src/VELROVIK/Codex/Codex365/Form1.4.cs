@@ -75,7 +75,7 @@ namespace VELROVIK.Codex.Codex365
             if (CodexRuntimePolicy.isInternal)
             {
 
-                var TheFrom = new Codex365.Updater.Live.CodexUpdateSelector();
+                var TheFrom = new Codex365.Updater.Live.Codex365OfflineUpdate();
 
                 TheFrom.ShowDialog();
                 if (TheFrom.UPDATED)
@@ -85,7 +85,7 @@ namespace VELROVIK.Codex.Codex365
             }
             else
             {
-                var TheFrom = new Codex365.Updater.Live.Codex365OnlineUpdate();
+                var TheFrom = new Codex365.Updater.Live.Codex365OfflineUpdate();
                 TheFrom.ShowDialog();
                 if (TheFrom.UPDATED)
                 {

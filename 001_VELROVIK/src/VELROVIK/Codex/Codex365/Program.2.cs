@@ -307,7 +307,7 @@ namespace VELROVIK.Codex.Codex365
             CodexServiceAddressConfiguration.Instance.ReadConfiguraiton();
             global::Codex.Codex365.Caller.CodexServiceCaller.instance.InitializeConnectionToService(CodexServiceAddressConfiguration.Instance.content.CodexDataServiceUri, global::Codex.Codex365.Caller.CodexServiceConnectionType.REST);
             global::Codex.Codex365.Caller.CodexServiceExternalCaller.instance.InitializeConnectionToService(CodexServiceAddressConfiguration.Instance.content.CodexDataServiceUri, global::Codex.Codex365.Caller.CodexServiceConnectionType.REST);
-            global::Codex.Codex365.Caller.CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(CodexServiceAddressConfiguration.Instance.content.CodexDataServiceUri, global::Codex.Codex365.Caller.CodexServiceConnectionType.REST); 
+            global::Codex.Codex365.Caller.CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(CodexServiceAddressConfiguration.Instance.content.CodexLocalUpdateServiceUri, global::Codex.Codex365.Caller.CodexServiceConnectionType.REST); 
             #endregion
 
 

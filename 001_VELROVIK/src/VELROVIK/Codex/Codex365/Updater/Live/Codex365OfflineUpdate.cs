@@ -9,6 +9,7 @@
  * package's JSON description.
  */
 using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.CodexLicense;
 using Codex.Codex365.Caller;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.Updater.Live.Configurations;

@@ -4,7 +4,6 @@
  * event and an error event. The enums name the program an update package targets and the kind of
  * notification.
  */
-using static System.Formats.Asn1.AsnWriter;
 
 namespace VELROVIK.Codex.Codex365.Updater.Notifications
 {
