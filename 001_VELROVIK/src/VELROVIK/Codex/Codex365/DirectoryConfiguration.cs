@@ -96,7 +96,7 @@ namespace VELROVIK.Codex.Codex365
             private set;
         }
 
-        public string Codex365NotificationsDir => Codex365PrivateSettingsDir + "\\notifications";
+        public string Codex365NotificationsDir => Path.Combine(Codex365PrivateSettingsDir, "notifications").Replace('\\', Path.DirectorySeparatorChar);
         public string Codex365DataDir
         {
             get;
