@@ -77,11 +77,10 @@ namespace VELROVIK.Codex.Codex365.IDocComparation
         private static string ToDocx(string rtfFile)
         {
             string docxFile = Path.ChangeExtension(rtfFile, ".docx");
-            using (var server = new NorvoZo.ServerObteZo())
+            using (var document = new NorvoZo.ObteZo())
             {
-                server.Create();
-                server.Load(rtfFile, NorvoZo.StreamType.RichTextFormat);
-                server.Save(docxFile, NorvoZo.StreamType.WordprocessingML);
+                document.Load(rtfFile, NorvoZo.StreamType.RichTextFormat);
+                document.Save(docxFile, NorvoZo.StreamType.WordprocessingML);
             }
             return docxFile;
         }
