@@ -10,7 +10,7 @@ using NorvoZo;
 
 namespace StandardLibrary.CodexWord
 {
-    public static class CodexWordPIA
+    public static partial class CodexWordPIA
     {
         /// <summary>Converts rtfIn to docxOut with the two lines on top; 0 when it is written, -1 otherwise.</summary>
         public static int GenerateOpenDocument_V365(string rtfIn, string docxOut, string title, string statusLine)

@@ -22,6 +22,7 @@ using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
 using VELROVIK.Codex.Codex365.Configurations;
 using VELROVIK.Codex.Codex365.IDocComparation;
+using StandardLibrary.CodexWord;
 using static System.Windows.Forms.ListView;
 
 namespace VELROVIK.Codex.Codex365.Pages
