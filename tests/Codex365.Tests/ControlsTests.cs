@@ -29,10 +29,10 @@ namespace Codex365.Tests
             return c;
         }
 
-        /// <summary>Enter released on the list, which opens the selected row as a double-click does.</summary>
-        static void Enter(Control c) =>
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new KeyEventArgs(Keys.Enter) });
+        /// <summary>A key on the control (Enter released opens a list's selected row as a double-click does).</summary>
+        static void Enter(Control c, Keys key = Keys.Enter, string on = "OnKeyUp") =>
+            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new KeyEventArgs(key) });
 
         static T Child<T>(Control c, string name) where T : class =>
             (c.Controls.Find(name, true).FirstOrDefault() as T) ??
@@ -75,7 +75,7 @@ namespace Codex365.Tests
 
             Assert.False(list.Filtering("code"));
             Assert.True(list.Filtering("Civil"));
-            Assert.Equal(1, list.listBox1.Items.Count);
+            Assert.Single(list.listBox1.Items);
             Assert.Equal(8, list.Active_ID);
             Enter(list.listBox1);
             Assert.Equal(8, clicked);
@@ -161,7 +161,7 @@ namespace Codex365.Tests
             Codex365FavoriteListEventArgs opened = null;
             list.DocumentClick += (s, e) => opened = e;
             Assert.True(list.Filtering("ორგანულ"));
-            Assert.Equal(1, list.Items.Count);
+            Assert.Single(list.Items);
             Enter(list);
             Assert.Equal(3, opened.favorite_id);
             Assert.Equal(30, opened.document_id);
@@ -250,10 +250,13 @@ namespace Codex365.Tests
             Application.DoEvents();
             var popupList = Child<ListBox>(drop, "PopupList");
             popupList.SelectedIndex = 0;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(popupList, new object[] { new KeyEventArgs(Keys.Enter) });
+            Enter(popupList, Keys.Enter, "OnKeyDown");
             Assert.Equal(0, drop.SelectedIndex);
             Assert.Equal("by date", drop.Text);
+            drop.ShowPopup();
+            popupList.SelectedIndex = 1;
+            Enter(popupList, Keys.Escape, "OnKeyDown");
+            Assert.Equal(0, drop.SelectedIndex);
             drop.Items.Clear();
             Assert.Equal(-1, drop.SelectedIndex);
         }

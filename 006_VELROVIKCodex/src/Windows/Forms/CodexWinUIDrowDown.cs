@@ -5,7 +5,8 @@
  * DropDownPopUpPosition; Auto opens it above when it does not fit below on the screen), as high as
  * its rows but no higher than PopupMaxHeight (0 means no limit). Clicking a row or Enter picks it
  * and closes the pop-up, Escape closes it; Up and Down in the text box step through the items.
- * SelectedIndex shows the item's text in the text box; -1 clears it so NullText shows.
+ * SelectedIndex (kept by the pop-up list, so Items.Clear resets it to -1) shows the item's text in
+ * the text box; -1 clears it so NullText shows.
  */
 using System;
 using System.ComponentModel;
@@ -33,7 +34,11 @@ namespace VELROVIK.Codex.Windows.Forms
 
         private CodexWinUIDropDownButtonStyle BTN_STYLE_Right1;
         private ContextMenuStrip _ContextMenu;
-        private int _selectedIndex = -1;
+        /// <summary>
+        /// The selection while the pop-up is open: Escape or a click elsewhere puts it back.
+        /// </summary>
+        private int _indexBeforePopup = -1;
+        private bool _picked;
 
         public CodexWinUIDrowDown()
         {
@@ -108,6 +113,7 @@ namespace VELROVIK.Codex.Windows.Forms
             Popup.Padding = new Padding(1);
             Popup.AutoSize = false;
             Popup.Items.Add(PopupHost);
+            Popup.Closed += new ToolStripDropDownClosedEventHandler(Popup_Closed);
 
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
@@ -234,7 +240,8 @@ namespace VELROVIK.Codex.Windows.Forms
             PopupList.Size = new Size(Width - 2, height);
             PopupHost.Size = PopupList.Size;
             Popup.Size = new Size(Width, height + 2);
-            PopupList.SelectedIndex = SelectedIndex;
+            _indexBeforePopup = SelectedIndex;
+            _picked = false;
 
             Rectangle screen = Screen.FromControl(this).WorkingArea;
             Point below = PointToScreen(new Point(0, Height));
@@ -248,9 +255,15 @@ namespace VELROVIK.Codex.Windows.Forms
 
         private void PickFromPopup()
         {
-            if (PopupList.SelectedIndex >= 0) SelectedIndex = PopupList.SelectedIndex;
+            _picked = true;
+            SelectedIndex = PopupList.SelectedIndex;
             Popup.Close();
             codexTextBox.Focus();
+        }
+
+        private void Popup_Closed(object sender, ToolStripDropDownClosedEventArgs e)
+        {
+            if (!_picked && _indexBeforePopup < Items.Count) PopupList.SelectedIndex = _indexBeforePopup;
         }
 
         private void PopupList_MouseClick(object sender, MouseEventArgs e)
@@ -275,11 +288,10 @@ namespace VELROVIK.Codex.Windows.Forms
         [Browsable(false)]
         public int SelectedIndex
         {
-            get { return (_selectedIndex < Items.Count) ? _selectedIndex : -1; }
+            get { return PopupList.SelectedIndex; }
             set
             {
-                if (value < -1 || value >= Items.Count) throw new ArgumentOutOfRangeException(nameof(SelectedIndex));
-                _selectedIndex = value;
+                PopupList.SelectedIndex = value;
                 codexTextBox.Text = (value < 0) ? "" : Items[value].ToString();
                 codexTextBox.Invalidate();
             }
