@@ -99,6 +99,7 @@ namespace VELROVIK.Codex.Windows.Forms
             SetBorder(CodexWindows10Palette.CDX_InactiveBorderHover, 1);
 
             PopupList.BorderStyle = BorderStyle.None;
+            PopupList.BackColor = Color.White;
             PopupList.IntegralHeight = false;
             PopupList.Font = codexTextBox.Font;
             PopupList.MouseClick += new MouseEventHandler(PopupList_MouseClick);
@@ -234,9 +235,9 @@ namespace VELROVIK.Codex.Windows.Forms
         {
             if (Items.Count == 0 || !Enabled) return;
 
+            PopupList.Font = codexTextBox.Font;
             int rows = PopupList.ItemHeight * Items.Count + LogicalToDeviceUnits(4);
             int height = (PopupMaxHeight > 0) ? Math.Min(rows, PopupMaxHeight) : rows;
-            PopupList.Font = codexTextBox.Font;
             PopupList.Size = new Size(Width - 2, height);
             PopupHost.Size = PopupList.Size;
             Popup.Size = new Size(Width, height + 2);
