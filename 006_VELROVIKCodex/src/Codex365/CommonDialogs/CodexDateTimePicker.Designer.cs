@@ -227,6 +227,8 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
             this.Name = "CodexDateTimePicker";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
+            // Callers set Location (just above the date box) before ShowDialog.
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "CodexDateTimePicker";
             this.Deactivate += new System.EventHandler(this.CodexDateTimePicker_Deactivate);
             this.MainPanel.ResumeLayout(false);
