@@ -4,6 +4,7 @@ using Codex365Domain.Attributes;
 using DalroZa.Codex365DataAccessClient.Models;
 using VELROVIK.Codex.Codex365.CommonDialogs;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
+using Layout = VELROVIK.Codex.Codex365.KeyBoard.Layout;
 using VELROVIK.Codex.Codex365Controls;
 using VELROVIK.Codex.CodexListBox;
 using VELROVIK.Codex.HistoryListBox;
@@ -149,6 +150,20 @@ namespace Codex365.Tests
             Child<ToolStripMenuItem>(picker, "InverserSelectionMenuItem").PerformClick();
             Assert.True(picker.model.IsInverseMode);
             Assert.Equal("Civil", picker.ToString());
+        }
+
+        [Fact]
+        public void KeyboardLayoutMapsKeysAndIsTheIdentityWhenOff()
+        {
+            Layout.IsActive = true;
+            Layout.SetGeorgianLat();
+            Assert.Equal("ავტომობილი1", new string("avtomobili1".Select(c => Layout.U[c]).ToArray()));
+            Layout.SetRussian();
+            Assert.Equal('й', Layout.U['q']);
+            Layout.SetEnglish();
+            Assert.Equal('a', Layout.U['ა']);
+            Layout.IsActive = false;
+            Assert.Equal('ა', Layout.U['ა']);
         }
 
         [Fact]

@@ -1,8 +1,8 @@
 /*
  * The program's own keyboard layout: while IsActive is set, the search boxes and the selection
  * picker replace each typed character with U[character]. U maps every char (65536 entries); a
- * character that the chosen layout does not move maps to itself, and with no layout set U is the
- * identity. The Set... methods rebuild U for a layout from the keys of a US keyboard:
+ * character that the chosen layout does not move maps to itself, and with no layout set (or after
+ * IsActive is turned off) U is the identity. The Set... methods rebuild U for a layout from the keys of a US keyboard:
  * SetEnglish gives Latin letters (Georgian and Russian letters typed on another system layout go
  * back to the key they sit on), SetGeorgianLat the Georgian phonetic (QWERTY) layout, SetGeorgianRus
  * Georgian letters on the Russian key places, SetRussian the Russian JCUKEN layout.
@@ -11,7 +11,21 @@ namespace VELROVIK.Codex.Codex365.KeyBoard
 {
     public static class Layout
     {
-        public static bool IsActive { get; set; }
+        private static bool _isActive;
+
+        /// <summary>
+        /// Turning the layout off makes U the identity again (the selection picker applies U
+        /// without asking IsActive).
+        /// </summary>
+        public static bool IsActive
+        {
+            get { return _isActive; }
+            set
+            {
+                _isActive = value;
+                if (!value) Reset();
+            }
+        }
 
         public static readonly char[] U = new char[65536];
 
