@@ -22,7 +22,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using NorvoZo;
-using NorvoZo.Windows.Forms;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using StandardLibrary.CodexWord;
@@ -700,7 +699,7 @@ namespace VELROVIK.Codex.Codex365
                 // type instead of starting it as an executable.
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo()
                 {
-                    FileName = "file:\\\\" + filen,
+                    FileName = filen,
                     UseShellExecute = true
                 });
             }
@@ -821,7 +820,7 @@ namespace VELROVIK.Codex.Codex365
 
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo()
                 {
-                    FileName = "file:\\\\" + filenwordproc,
+                    FileName = filenwordproc,
                     UseShellExecute = true
                 });
 
