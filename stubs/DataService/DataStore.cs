@@ -428,7 +428,6 @@ namespace Codex365.Stubs.DataService
             m.Codex365Links_Hash = Sha512(m.Codex365Links);
             m.CodexAttachmentsLinks = AttachmentsPackage(appNo, d);
             m.CodexAttachmentsLinks_Size = m.CodexAttachmentsLinks?.Length ?? 0;
-            m.HistoryPointer = d.History.Count > 0 ? string.Join(",", d.History.Select(h => h.Id)) : null;
             return m;
         }
 
