@@ -66,10 +66,12 @@ namespace Codex365.Tests
         [Fact]
         public async Task SearchFiltersByStatusNumbersAndInverseAuthorsAndSortsByNumber()
         {
-            var search = new Codex365DocumentSearchModel { Status = 2, Number = "200-1000", OrderBy = 4,
-                Authors = new SelectionSimplePickerModel { SelectedItems = { 1 }, IsInverseMode = true } };
-            var result = await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search);
-            Assert.Equal(new[] { 103, 104 }, result.Items.Select(i => i.Id));
+            var search = new Codex365DocumentSearchModel { Status = 2, OrderBy = 4 };
+            Assert.Equal(new[] { 103, 104 }, (await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search)).Items.Select(i => i.Id));
+            search.Status = 0;
+            search.Number = "200-300,996";
+            search.Authors = new SelectionSimplePickerModel { SelectedItems = { 2 }, IsInverseMode = true };
+            Assert.Equal(new[] { 104 }, (await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search)).Items.Select(i => i.Id));
         }
 
         [Fact]
