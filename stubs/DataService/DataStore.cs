@@ -4,7 +4,8 @@
  * status, the chosen attributes (or all but them), keywords and news period, then sort and page;
  * documents are packaged the way the client unpacks them: the body as RTF, zipped under the
  * collection's entry name and encrypted with the client's own IDEA class and the same key
- * placeholder that CodexClientDocument.DecryptCDS uses.
+ * placeholder that CodexClientDocument.DecryptCDS uses; links as the JSON rows the client's link
+ * readers (Codex365.LinkRepository) take.
  */
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -15,6 +16,7 @@ using System.Text;
 using System.Text.Json;
 using Codex.Codex365.CodexDocumetPackage;
 using Codex.Codex365.DataAccess;
+using Codex365.LinkRepository;
 using Codex365DataAccessClient.Codex365DataAccessClient.Models;
 using Codex365DataAccessClient.Codex365DataAccessInternal.Models;
 using Codex365DataAccessClient.Models;
@@ -24,6 +26,7 @@ using DalroZa.Codex365DataAccessClient.Models;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManager.ViewModels;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
+using VELROVIK.Codex.Codex365.ViewModels;
 using VELROVIK.Codex.Cryptography.CodexSafeModule;
 
 namespace Codex365.Stubs.DataService
@@ -361,9 +364,25 @@ namespace Codex365.Stubs.DataService
             return new CodexCryptoIDEAEncryption().IDEAEncrypt(zip, CdsKey(app));
         }
 
-        static byte[] LinksBytes(DataDocument d)
+        /// <summary>The R4 links as the client's CodexLinks reads them.</summary>
+        static byte[] R4Links(DataDocument d)
         {
-            return Encoding.UTF8.GetBytes(JsonSerializer.Serialize(d.Links));
+            var rows = d.Links.Select((l, i) => new LinksItemViewModel
+            {
+                SourceId = d.Document.Id, LinkedTo = l.Id, Caption = l.Caption, LinkType = l.Type, DisplayOrder = i,
+            });
+            return Encoding.UTF8.GetBytes(JsonSerializer.Serialize(rows.ToList()));
+        }
+
+        /// <summary>The 365 link table as the client's Codex365LinkAggergator reads it.</summary>
+        static byte[] Links365(DataDocument d)
+        {
+            var rows = d.Links.Select((l, i) => new Codex365DocumentLinkTableBase
+            {
+                Id = i + 1, ApplicationIdentificator = l.App, Caption = l.Caption, DisplayOrder = i, LinkType = l.Type,
+                LinkedToIdentificator = l.Id, SourceIdentificator = d.Document.Id, LinkVisible = 1,
+            });
+            return Encoding.UTF8.GetBytes(JsonSerializer.Serialize(rows.ToList()));
         }
 
         static byte[] Sha512(byte[] data)
@@ -423,7 +442,9 @@ namespace Codex365.Stubs.DataService
             m.CodexCDS = PackageBody(appNo, m.Caption, d.Text);
             m.CodexCDS_Size = m.CodexCDS.Length;
             m.CodexCDS_Hash = Sha512(m.CodexCDS);
-            m.Codex365Links = LinksBytes(d);
+            m.CodexR4Links = R4Links(d);
+            m.CodexR4Links_Size = m.CodexR4Links.Length;
+            m.Codex365Links = Links365(d);
             m.Codex365Links_Size = m.Codex365Links.Length;
             m.Codex365Links_Hash = Sha512(m.Codex365Links);
             m.CodexAttachmentsLinks = AttachmentsPackage(appNo, d);
@@ -492,8 +513,13 @@ namespace Codex365.Stubs.DataService
         {
             var d = Find(app, id);
             if (d == null) return null;
-            byte[] links = LinksBytes(d);
-            return new Codex365DocumentLinksModel { DocumentID = id, Links365 = links, Links365Size = links.Length, Links365Hash = Sha512(links) };
+            byte[] r4 = R4Links(d), links = Links365(d);
+            return new Codex365DocumentLinksModel
+            {
+                DocumentID = id,
+                LinksR4 = r4, LinksR4Size = r4.Length, LinksR4Hash = Sha512(r4),
+                Links365 = links, Links365Size = links.Length, Links365Hash = Sha512(links),
+            };
         }
 
         // --- internal mode ---

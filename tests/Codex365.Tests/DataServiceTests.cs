@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using Codex.Codex365.Caller;
 using Codex.Codex365.CodexDocumetPackage;
+using Codex365.LinkRepository;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentQuery;
@@ -122,6 +123,13 @@ namespace Codex365.Tests
             var history = await CodexServiceCaller.instance.GetCodex365DocumentHistoryListForAsync(101);
             Assert.Equal(new int?[] { 5002, 5001 }, history.Select(h => h.HistoryId));
             Assert.Equal(101, (await CodexServiceCaller.instance.GetCodexHistoryDocumentAsync(5001)).MotherDocumentIdentificator);
+        }
+
+        [Fact]
+        public async Task LinksComeFromTheServiceWithTransitionalOnesOnlyWhenAsked()
+        {
+            Assert.Equal(new[] { 105 }, (await new Codex365LinkAggergator().Get365Links(2, 101, false)).Select(l => l.LinkedToIdentificator));
+            Assert.Equal(new int?[] { 105, 201 }, (await new CodexLinksAgregator().GetLinks(101, CodexLinksAgregator.Applications.Codex, true)).Select(l => l.LinkedTo));
         }
 
         [Fact]

@@ -1,8 +1,9 @@
 /*
  * The client's one entry to the data service: Program's start-up connects it once to the service
- * address (InitializeConnectionToService), and the search pages, the document loader, the main
- * window's start-up loading and its status banner call it through the shared instance. Each call is
- * handed to the data-access client (documents, searches, attributes, history) or to the global proxy
+ * address (InitializeConnectionToService), and the search pages, the document loader and its link
+ * aggregators, the main window's start-up loading and its status banner call it through the shared
+ * instance. Each call is
+ * handed to the data-access client (documents, links, searches, attributes, history) or to the global proxy
  * client (database stage) that the factories make for the chosen connection type.
  */
 using System.Collections.Generic;
@@ -10,6 +11,7 @@ using System.Threading.Tasks;
 
 using Codex.Codex365.DataAccess;
 using Codex365InternalDataAccess.Interfaces;
+using Codex365DataAccessClient.Codex365DataAccessClient.Models;
 using Codex365DataAccessClient.Models;
 using Codex365Domain;
 using Codex365Domain.Attributes;
@@ -107,6 +109,11 @@ namespace Codex.Codex365.Caller
         public Task<Codex365MainDBAttributesModel> GetCodex365MainDBAttributesAsync(int app)
         {
             return _client.GetCodex365MainDBAttributesAsync(app);
+        }
+
+        public Task<Codex365DocumentLinksModel> GetDocumentLinksAsync(int app, int Id)
+        {
+            return _client.GetDocumentLinksAsync(app, Id);
         }
 
         public Task<Codex365MainDatabaseState> GetMainDBStateFromHeaderAsync()
