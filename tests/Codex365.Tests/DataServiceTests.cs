@@ -5,9 +5,11 @@ using Codex.Codex365.Caller;
 using Codex.Codex365.CodexDocumetPackage;
 using Codex365.LinkRepository;
 using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.ClientDocument;
+using VELROVIK.Codex.Codex365.Document;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentQuery;
-using VELROVIK.Codex.Cryptography.CodexSafeModule;
 using Xunit;
 
 namespace Codex365.Tests
@@ -86,12 +88,15 @@ namespace Codex365.Tests
         }
 
         [Fact]
-        public async Task OpenByIdGivesTheDocumentWhoseBodyDecryptsAndUnzipsToRtf()
+        public async Task OpenByIdLoadsTheDocumentAndTheClientDecryptsAndUnzipsItsRtf()
         {
-            var doc = await CodexServiceCaller.instance.GetCGLDocumentAsync(201);
-            Assert.Equal(201, doc.Id);
-            byte[] zip = new CodexCryptoIDEAEncryption().IDEADecrypt(doc.CodexCDS, "CDS_KEY_CODIFICATION_PLACEHOLDER");
-            string rtf = System.Text.Encoding.ASCII.GetString(CodexZip.UnZip(zip, "D.RTF"));
+            await DocumentPorcessing.CGLOpenDocumentDataAsync(201);
+            var doc = app.state.CGL.CurrentDocument;
+            Assert.Equal("საქართველოს სამოქალაქო კოდექსი (Civil Code of Georgia)", doc.DocumentCaption);
+            Assert.Equal(new int?[] { 6001 }, doc.DocumentHistory.Select(h => h.HistoryId));
+            Assert.Equal(new[] { 202 }, doc.Document365Links.Select(l => l.LinkedToIdentificator));
+            byte[] zip = CodexClientDocument.DecryptCDS(doc.FullDocumentModel.CodexCDS, 1);
+            string rtf = System.Text.Encoding.ASCII.GetString(CodexZip.UnZip(zip, CodexClientDocument.GetMainDocZipFileName(1)));
             Assert.StartsWith(@"{\rtf1", rtf);
             Assert.Contains(@"\u4332?", rtf, StringComparison.Ordinal); // Georgian letters as RTF \u escapes
         }
