@@ -1,0 +1,127 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text.Json;
+using System.Windows.Forms;
+using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Codex365.CodexGlobalServer.Configuration;
+using VELROVIK.Codex.Codex365.CodexLicense;
+using VELROVIK.Codex.Codex365.CodexLicense.Cryptography;
+using VELROVIK.Codex.Codex365.CodexLicense.Protocol;
+using VELROVIK.Codex.Codex365.Configurations;
+using VELROVIK.Codex.Codex365.Configurations.Serials;
+using VELROVIK.Codex.Codex365.License;
+using Xunit;
+
+namespace Codex365.Tests
+{
+    /// <summary>The licence check, activation and the licence forms; every check must refuse.</summary>
+    public class LicenceTests
+    {
+        const string Key = "0001A-BCDE2-FGHI3-JKLM4-NOPQ5";
+
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static bool StateFileExists()
+        {
+            var lm = new Codex365LicenseFileManager();
+            return File.Exists(Path.Combine(lm.Get_LicenseDirectory(), lm.Get_LicenseFilename()));
+        }
+
+        [Fact]
+        public void ValidatorRefusesAMadeUpFileForEachKind()
+        {
+            var kinds = new Codex365LicenseKind[] { new Codex365InternalLicense(), new Codex365WorkstationLicense(),
+                new Codex365ClientLicense(), new Codex365ClientAdvancedLicense(), new Codex365ServerLicense() };
+            string path = Path.GetTempFileName();
+            try
+            {
+                foreach (var kind in kinds)
+                {
+                    File.WriteAllText(path, JsonSerializer.Serialize(new Codex365LicenseFileContent
+                    {
+                        product = "Codex365", license_type = kind.LicenseType, licensee = "Test", issued = "2026-01-01",
+                        singanture_id = "ab12cd34", singanture = new string('7', 512)
+                    }));
+                    Assert.False(new Codex365LicenseValidator().ValidateLicense(path, kind));
+                }
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
+        public void WizardActivationIsRefusedThroughTheLicenceServerStandIn()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            string stub = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/LicenseServer/bin/Debug/net48/LicenseServer.exe"));
+            var server = Process.Start(new ProcessStartInfo("mono", $"\"{stub}\" {port}") { UseShellExecute = false, RedirectStandardOutput = true });
+            string config = Path.Combine(DirectoryConfiguration.Instance.CodexCurrentDirectory, "codex365liceselocalservice.json");
+            try
+            {
+                File.WriteAllText(config, $"{{\"localIsDefault\":true,\"codexLicenseServiceUri\":\"http://127.0.0.1:{port}/\"}}");
+                server.StandardOutput.ReadLine();
+                var wizard = new CodexActivationWizard(0);
+                Assert.Equal("ლიცენზიის სერვერი არ არის ცნობილი (footprint)", Task.Run(() => wizard.ActivateOnline(Key)).Result);
+                Assert.False(wizard.ValidationProcced);
+                Assert.False(StateFileExists());
+            }
+            finally
+            {
+                File.Delete(config);
+                server.Kill();
+            }
+        }
+
+        [Fact]
+        public void OfflineActivationRefusesAReplyCode()
+        {
+            var reply = new Codex365ActivationValidationResponceEnvelope
+            {
+                codex365_globalkeyid = "ab12", codex365_activation_responce_encrypted = CodexCryptoStringEncoder.EncodeString("ZxZ{}ZxZ"),
+                envelope_version = 1, codex365_activation_status = 0
+            };
+            var wizard = new CodexActivationWizard(0);
+            string message = wizard.ProcessOfflineReply(CodexCryptoStringEncoder.EncodeString(JsonSerializer.Serialize(reply)), Key);
+            Assert.Equal("ლიცენზიის სერვერის პასუხი არ არის ვალიდური", message);
+            Assert.Equal("პასუხის კოდი არასწორია", wizard.ProcessOfflineReply("not a reply", Key));
+            Assert.False(wizard.ValidationProcced);
+            Assert.False(StateFileExists());
+        }
+
+        [Fact]
+        public void LicenseExpiredOpensWithTheValidationHeader()
+        {
+            using (var f = new LicenseExpired(1, "w1", "w2"))
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.True(f.Visible);
+                Assert.Equal("Licence Requre Validation", Field<Label>(f, "LicenseLabelTop").Text);
+                Assert.Equal("w1", Field<Label>(f, "Warrning1").Text);
+            }
+        }
+
+        [Fact(Skip = "waits for the user32 guards of CodexTextBox (006, controls)")]
+        public void PinFormsReturnTheTrimmedPin()
+        {
+            var enter = new SerialProtectionEnter();
+            enter.Show();
+            Field<Control>(enter, "codexTextBox1").Text = "1234 ";
+            Field<Control>(enter, "codexTextBox2").Text = " 1234";
+            enter.GetType().GetMethod("button1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(enter, new object[] { null, EventArgs.Empty });
+            Assert.Equal("1234", enter.PIN);
+
+            var ask = new SerialProtection();
+            ask.Show();
+            Field<Control>(ask, "codexTextBox1").Text = " 9876 ";
+            Field<Button>(ask, "OkButton").PerformClick();
+            Assert.Equal(DialogResult.OK, ask.result);
+            Assert.Equal("9876", ask.ePIN);
+        }
+    }
+}
