@@ -1,0 +1,157 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Codex.Codex365.Caller;
+using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.CodexFindPages;
+using VELROVIK.Codex.Codex365.CodexPages.CodexAbout;
+using VELROVIK.Codex.Codex365.Configurations;
+using Xunit;
+
+namespace Codex365.Tests
+{
+    /// <summary>
+    /// The main window as Main builds it behind the licence check: the set-up of Program.2.cs
+    /// before Form1 (directory configuration, policy, splash, service callers, UI settings), then
+    /// new Form1(false), against the data-service stand-in (DataServiceFixture) or a free port
+    /// where nothing listens.
+    /// </summary>
+    internal static class MainWindowHarness
+    {
+        public static string DeadUri()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return $"http://127.0.0.1:{port}/";
+        }
+
+        /// <summary>Runs a test body on an STA thread, as the program's UI thread.</summary>
+        public static void OnUiThread(Action body)
+        {
+            Exception failure = null;
+            var t = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try { body(); } catch (Exception ex) { failure = ex; }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+        }
+
+        public static void Pump(Func<bool> until, int ms = 30000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!until() && sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public static Form1 Open(string uri)
+        {
+            Codex365ClientRunTimePolicy.Instance.ReadConfiguraiton();
+            app.state.IsSingleDocumentMode = false;
+            Form1.sp = new SplashScreen();
+            CodexServiceCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
+            CodexServiceExternalCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
+            CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
+            Codex365UIConfiguration.Instance.ReadConfiguraiton();
+            app.state.InternalMode = CodexRuntimePolicy.isInternal;
+            app.state.ActiveProgram = 2;
+
+            var form = new Form1(false);
+            form.Show();
+            // Loading_Seaquence ends by starting the status timer.
+            var timer = Field<System.Windows.Forms.Timer>(form, "Timer_ServiceRequestStatus");
+            Pump(() => timer.Enabled);
+            return form;
+        }
+
+        public static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>The page the page host shows.</summary>
+        public static Form Page(Form1 form) =>
+            form.CodexFrame.Controls.OfType<Form>().Single(f => f.Visible);
+
+        public static IEnumerable<Control> All(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+    }
+
+    public class MainWindowTests : IClassFixture<DataServiceFixture>
+    {
+        readonly string _uri;
+        public MainWindowTests(DataServiceFixture service) { _uri = service.Uri; }
+
+        [Fact]
+        public void Load_ShowsTheServiceCountsOnTheHomePage()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var page = MainWindowHarness.Page(form);
+                Assert.IsType<CodexFindPage>(page);
+                int count = app.state.Codex.Document_Count_MainDB;
+                Assert.True(count > 0);
+                Assert.Contains(MainWindowHarness.All(page), c => c.Text.Contains(count.ToString()));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void TabClick_ShowsThatCollectionsFindPage()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                MainWindowHarness.Field<Button>(form, "codexTabButton_CGL").PerformClick();
+                Assert.IsType<CGLFindPage>(MainWindowHarness.Page(form));
+                Assert.Equal(1, app.state.ActiveProgram);
+                MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
+                Assert.IsType<ICGFindPage>(MainWindowHarness.Page(form));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Back_FromTheResultList_ReturnsToTheFindPage()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                DocumentListTests.Search(form, "");
+                Assert.IsType<CodexDocumentListV2>(MainWindowHarness.Page(form));
+                MainWindowHarness.Field<Button>(form, "Codex_BackButton").PerformClick();
+                MainWindowHarness.Pump(() => MainWindowHarness.Page(form) is CodexFindPage, 5000);
+                Assert.IsType<CodexFindPage>(MainWindowHarness.Page(form));
+                Assert.Equal(0, form.AppCodexNav.NavigationPosition);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ServiceDown_ShowsTheOfflinePage()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(MainWindowHarness.DeadUri());
+                Assert.IsType<CodexOfflinePage>(MainWindowHarness.Page(form));
+                Assert.Equal("Disconnected", MainWindowHarness.Field<Label>(form, "UpdateServerLabel").Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+    }
+}
