@@ -106,6 +106,61 @@ namespace Codex365.Tests
             }
         }
 
+        static string Run(string tool, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(tool, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            var output = p.StandardOutput.ReadToEndAsync();
+            if (!p.WaitForExit(60000)) { p.Kill(); }
+            return output.Result.Trim();
+        }
+
+        /// <summary>
+        /// Runs `mono codex365.exe` in a temp copy of the program folder (with the given licence file,
+        /// if any), copies the text of the message box it shows (Ctrl+C) and closes it with OK.
+        /// </summary>
+        static (string message, int exitCode) RunMainToItsMessage(string licence)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "codex365-main-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (var f in Directory.GetFiles(AppContext.BaseDirectory)) { File.Copy(f, Path.Combine(dir, Path.GetFileName(f))); }
+            if (licence != null) { File.WriteAllText(Path.Combine(dir, "365.CodexLicense"), licence); }
+            var psi = new ProcessStartInfo("mono", "codex365.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["TEMP"] = dir;
+            var main = Process.Start(psi);
+            try
+            {
+                string ok = Run("xdotool", "search --sync --onlyvisible --name ^OK$").Split('\n')[0];
+                Run("xdotool", $"mousemove --window {ok} 10 10 sleep 0.3 key ctrl+c");
+                Thread.Sleep(500);
+                string message = Run("xclip", "-o -selection clipboard");
+                Run("xdotool", "click 1");
+                Assert.True(main.WaitForExit(30000));
+                return (message, main.ExitCode);
+            }
+            finally
+            {
+                if (!main.HasExited) { main.Kill(); }
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact(Skip = "Main (Program.2.cs) is not in the build until Form1 is")]
+        public void MainStopsWithoutALicenceFile()
+        {
+            var (message, exitCode) = RunMainToItsMessage(null);
+            Assert.Contains("ERROR: არ მოიძებნა კოდექს 365 ის ლიცენზიის ფაილი '365.CodexLicense'", message);
+            Assert.Equal(0, exitCode);
+        }
+
+        [Fact(Skip = "Main (Program.2.cs) is not in the build until Form1 is")]
+        public void MainStopsWithALicenceFileThatDoesNotVerify()
+        {
+            var (message, exitCode) = RunMainToItsMessage("{\"product\":\"Codex365\",\"license_type\":1,\"licensee\":\"Test\",\"issued\":\"2026-01-01\",\"singanture_id\":\"ab12\",\"singanture\":\"00\"}");
+            Assert.Contains("'365.CodexLicense' არ არის ვალიდური", message);
+            Assert.Equal(0, exitCode);
+        }
+
         [Fact(Skip = "waits for the user32 guards of CodexTextBox (006, controls)")]
         public void PinFormsReturnTheTrimmedPin()
         {
