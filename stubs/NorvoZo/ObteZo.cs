@@ -1,6 +1,6 @@
 /*
  * Stand-in for the rich-text word-processing control NorvoZo.ObteZo of the outside text-control
- * library (not to be had here). Only the members the document viewer (and the compare page) calls. The real work is done by
+ * library (not to be had here). Only the members the document viewer calls. The real work is done by
  * Mono's RichTextBox (load, show, find, select, copy, save RTF and text); DOCX and PDF are written by
  * LibreOffice (OfficeConverter.cs); pages are laid out on the page size (Pagination.cs) and printed
  * through a PrintDocument.
@@ -169,8 +169,6 @@ namespace NorvoZo
     {
         private ObteZo box;
         public void Create() => box = new ObteZo();
-        public void Load(string path, StreamType type) => box.Load(path, type);
-        public void Save(string path, StreamType type) => box.Save(path, type);
         public string Text { get => box.Text; set => box.Text = value; }
         public Selection Selection => box.Selection;
         public void Select(int start, int length) => box.Select(start, length);
