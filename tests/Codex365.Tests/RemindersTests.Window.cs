@@ -34,7 +34,7 @@ namespace Codex365.Tests
                     Assert.True(store.repository.IsNotificationExists(2, 77));
                     using var list = new DocumentReminder(2, NotificationQueryEnum.All);
                     list.Show();
-                    Assert.Contains("Civil Code", (string)Assert.Single(Field<ListBox>(list, "NotificationList").Items));
+                    Assert.EndsWith(" : Civil Code ", (string)Assert.Single(Field<ListBox>(list, "NotificationList").Items));
                 }
                 catch (Exception ex) { failure = ex; }
             });

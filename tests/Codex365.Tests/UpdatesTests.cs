@@ -47,7 +47,7 @@ namespace Codex365.Tests
                         timer.Tag = true; // the status request of Load has come back by now
                         updateShown = MainWindowHarness.Field<Button>(dialog, "UpdateButton").Visible;
                         MainWindowHarness.Field<Control>(dialog, "Update_FileEditBox").Text = packagePath;
-                        MainWindowHarness.Field<Button>(dialog, "UpdateButton").PerformClick();
+                        dialog.BeginInvoke(new Action(MainWindowHarness.Field<Button>(dialog, "UpdateButton").PerformClick)); // after this tick
                     }
                     else if (timer.Tag.Equals(true) && messages.Count > 0)
                         dialog.Close();
