@@ -26,6 +26,7 @@ namespace Codex365.Tests
             {
                 var form = h.Open();
                 var shown = Stopwatch.StartNew();
+                bool pressed = false;
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -42,17 +43,18 @@ namespace Codex365.Tests
                             shown.Restart();
                         }
                     }
-                    if (dialog != null && shown.ElapsedMilliseconds > 1500 && messages.Count == 0 && !timer.Tag.Equals(true))
+                    if (dialog == null)
+                        return;
+                    if (!pressed && shown.ElapsedMilliseconds > 1500) // Load's status request has come back
                     {
-                        timer.Tag = true; // the status request of Load has come back by now
+                        pressed = true;
                         updateShown = MainWindowHarness.Field<Button>(dialog, "UpdateButton").Visible;
                         MainWindowHarness.Field<Control>(dialog, "Update_FileEditBox").Text = packagePath;
                         dialog.BeginInvoke(new Action(MainWindowHarness.Field<Button>(dialog, "UpdateButton").PerformClick)); // after this tick
                     }
-                    else if (timer.Tag.Equals(true) && messages.Count > 0)
+                    else if (pressed && (messages.Count > 0 || shown.ElapsedMilliseconds > 10000))
                         dialog.Close();
                 };
-                timer.Tag = false;
                 timer.Start();
                 MainWindowHarness.Field<ToolStripMenuItem>(form, "UpdateDBMenuItem").PerformClick();
                 timer.Stop();
