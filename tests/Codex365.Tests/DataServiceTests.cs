@@ -3,10 +3,13 @@ using System.Net;
 using System.Net.Sockets;
 using Codex.Codex365.Caller;
 using Codex.Codex365.CodexDocumetPackage;
+using Codex365.LinkRepository;
 using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.ClientDocument;
+using VELROVIK.Codex.Codex365.Document;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentQuery;
-using VELROVIK.Codex.Cryptography.CodexSafeModule;
 using Xunit;
 
 namespace Codex365.Tests
@@ -66,10 +69,12 @@ namespace Codex365.Tests
         [Fact]
         public async Task SearchFiltersByStatusNumbersAndInverseAuthorsAndSortsByNumber()
         {
-            var search = new Codex365DocumentSearchModel { Status = 2, Number = "200-1000", OrderBy = 4,
-                Authors = new SelectionSimplePickerModel { SelectedItems = { 1 }, IsInverseMode = true } };
-            var result = await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search);
-            Assert.Equal(new[] { 103, 104 }, result.Items.Select(i => i.Id));
+            var search = new Codex365DocumentSearchModel { Status = 2, OrderBy = 4 };
+            Assert.Equal(new[] { 103, 104 }, (await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search)).Items.Select(i => i.Id));
+            search.Status = 0;
+            search.Number = "200-300,996";
+            search.Authors = new SelectionSimplePickerModel { SelectedItems = { 2 }, IsInverseMode = true };
+            Assert.Equal(new[] { 104 }, (await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search)).Items.Select(i => i.Id));
         }
 
         [Fact]
@@ -83,12 +88,15 @@ namespace Codex365.Tests
         }
 
         [Fact]
-        public async Task OpenByIdGivesTheDocumentWhoseBodyDecryptsAndUnzipsToRtf()
+        public async Task OpenByIdLoadsTheDocumentAndTheClientDecryptsAndUnzipsItsRtf()
         {
-            var doc = await CodexServiceCaller.instance.GetCGLDocumentAsync(201);
-            Assert.Equal(201, doc.Id);
-            byte[] zip = new CodexCryptoIDEAEncryption().IDEADecrypt(doc.CodexCDS, "CDS_KEY_CODIFICATION_PLACEHOLDER");
-            string rtf = System.Text.Encoding.ASCII.GetString(CodexZip.UnZip(zip, "D.RTF"));
+            await DocumentPorcessing.CGLOpenDocumentDataAsync(201);
+            var doc = app.state.CGL.CurrentDocument;
+            Assert.Equal("საქართველოს სამოქალაქო კოდექსი (Civil Code of Georgia)", doc.DocumentCaption);
+            Assert.Equal(new int?[] { 6001 }, doc.DocumentHistory.Select(h => h.HistoryId));
+            Assert.Equal(new[] { 202 }, doc.Document365Links.Select(l => l.LinkedToIdentificator));
+            byte[] zip = CodexClientDocument.DecryptCDS(doc.FullDocumentModel.CodexCDS, 1);
+            string rtf = System.Text.Encoding.ASCII.GetString(CodexZip.UnZip(zip, CodexClientDocument.GetMainDocZipFileName(1)));
             Assert.StartsWith(@"{\rtf1", rtf);
             Assert.Contains(@"\u4332?", rtf, StringComparison.Ordinal); // Georgian letters as RTF \u escapes
         }
@@ -120,6 +128,13 @@ namespace Codex365.Tests
             var history = await CodexServiceCaller.instance.GetCodex365DocumentHistoryListForAsync(101);
             Assert.Equal(new int?[] { 5002, 5001 }, history.Select(h => h.HistoryId));
             Assert.Equal(101, (await CodexServiceCaller.instance.GetCodexHistoryDocumentAsync(5001)).MotherDocumentIdentificator);
+        }
+
+        [Fact]
+        public async Task LinksComeFromTheServiceWithTransitionalOnesOnlyWhenAsked()
+        {
+            Assert.Equal(new[] { 105 }, (await new Codex365LinkAggergator().Get365Links(2, 101, false)).Select(l => l.LinkedToIdentificator));
+            Assert.Equal(new int?[] { 105, 201 }, (await new CodexLinksAgregator().GetLinks(101, CodexLinksAgregator.Applications.Codex, true)).Select(l => l.LinkedTo));
         }
 
         [Fact]
