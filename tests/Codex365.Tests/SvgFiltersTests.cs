@@ -126,6 +126,18 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void PaintsTheSvgOfADrawing()
+        {
+            var drawing = new NorvoZo.Drawing.TXDrawingCore(2880, 1440);
+            drawing.Shapes.Add(new NorvoZo.Drawing.Shape(NorvoZo.Drawing.ShapeType.Octagon) { Bounds = new Rectangle(0, 0, 1440, 1440) });
+            var svg = new NorvoZo.SVG(new MemoryStream(Encoding.UTF8.GetBytes(drawing.GetSVG(new Size(2880, 1440), false))));
+            // the SVG declares its size (2880 x 1440), so it is painted at that size
+            Bitmap bitmap = Paint(svg, 2880, 1440);
+            Assert.Equal(Color.FromArgb(255, 91, 155, 213), bitmap.GetPixel(720, 720));
+            Assert.Equal(Color.FromArgb(255, 255, 255, 255), bitmap.GetPixel(2160, 720));
+        }
+
+        [Fact]
         public void PixelFiltersReachTheLastPixel()
         {
             var saturate = new ColorMatrixPrimitive(Element("<feColorMatrix type='saturate' values='0'/>"));
@@ -177,7 +189,7 @@ namespace Codex365.Tests
         {
             var svg = Load("<filter id='f'><feOffset/></filter><g filter='url(#f)' opacity='0.5'><rect width='50' height='50' fill='red'/></g>", "width='100' height='100'");
             Assert.InRange((int)Paint(svg, 100, 100).GetPixel(25, 25).A, 120, 135);
-            Bitmap flood = new FloodFilter(Element("<feFlood flood-color='red' x='50%'/>")).Render(new Bitmap(10, 10), Ten, 16);
+            Bitmap flood = new FloodFilter(Element("<feFlood flood-color='red' x='50%'/>")).Render(Filled(Color.Blue), Ten, 16);
             Assert.Equal(0, flood.GetPixel(2, 5).A);
             Assert.Equal(255, flood.GetPixel(7, 5).A);
         }

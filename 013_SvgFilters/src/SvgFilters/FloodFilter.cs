@@ -1,7 +1,7 @@
 /*
  * Implements feFlood: the constructor fixes a colour, black when flood-color is absent, and an
- * opacity, 1 when flood-opacity is absent. Render paints that colour over the clipped region of
- * the given bitmap.
+ * opacity, 1 when flood-opacity is absent. Render fills the clipped region of a new bitmap of the
+ * given bitmap's size with that colour.
  */
 using System.Drawing;
 using System.Xml;
@@ -33,17 +33,18 @@ namespace SvgFilters
 			// clip bounds
 			RectangleF region = this.ToClipBounds(bounds, scale);
 
-			// Draws onto the caller's bitmap and returns that same instance. Opacity 0.7 gives
-			// alpha (int)178.5 = 178, and opacities outside 0–1 give an alpha that Color.FromArgb
-			// rejects.
-			using (Graphics g = Graphics.FromImage(input))
+			// Fills a new bitmap of the input's size, so the input (maybe a named result) stays
+			// as it is. Opacity 0.7 gives alpha (int)178.5 = 178, and opacities outside 0–1 give an
+			// alpha that Color.FromArgb rejects.
+			Bitmap output = new Bitmap(input.Width, input.Height);
+			using (Graphics g = Graphics.FromImage(output))
 			{
 				g.FillRectangle(
 					new SolidBrush(Color.FromArgb(
 						(int)(this.mFloodOpacity / 1F * 255), this.mFloodColor.Value)), region);
 			}
 
-			return input;
+			return output;
 		}
 	}
 }
