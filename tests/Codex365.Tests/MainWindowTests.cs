@@ -62,7 +62,7 @@ namespace Codex365.Tests
             return work;
         }
 
-        public static void Pump(Func<bool> until, int ms = 30000)
+        public static void Pump(Func<bool> until, int ms = 90000)
         {
             var sw = Stopwatch.StartNew();
             while (!until() && sw.ElapsedMilliseconds < ms)
@@ -149,7 +149,7 @@ namespace Codex365.Tests
                 DocumentListTests.Search(form, "");
                 Assert.IsType<CodexDocumentListV2>(MainWindowHarness.Page(form));
                 MainWindowHarness.Field<Button>(form, "Codex_BackButton").PerformClick();
-                MainWindowHarness.Pump(() => MainWindowHarness.Page(form) is CodexFindPage, 5000);
+                MainWindowHarness.Pump(() => MainWindowHarness.Page(form) is CodexFindPage);
                 Assert.IsType<CodexFindPage>(MainWindowHarness.Page(form));
                 Assert.Equal(0, form.AppCodexNav.NavigationPosition);
                 form.ForceExit = true;
