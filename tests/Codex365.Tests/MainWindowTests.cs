@@ -158,6 +158,23 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void ClosingTheAppTab_AfterTwoAppPages_ReturnsToTheCollection()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                MainWindowHarness.Field<ToolStripMenuItem>(form, "CodexHistory").PerformClick();
+                MainWindowHarness.Field<ToolStripMenuItem>(form, "MenuItemFavorites").PerformClick();
+                Assert.Equal(1024, app.state.ActiveProgram);
+                MainWindowHarness.Field<VELROVIK.Codex.Windows.Forms.CodexTabButton>(form, "codexTabButton_APP").onCloseButtonClicked(null, EventArgs.Empty);
+                Assert.Equal(2, app.state.ActiveProgram);
+                Assert.IsType<CodexFindPage>(MainWindowHarness.Page(form));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void ServiceDown_ShowsTheOfflinePage()
         {
             MainWindowHarness.OnUiThread(() =>

@@ -985,7 +985,9 @@ namespace VELROVIK.Codex.Codex365
         private void AboutApplicationExecute()
         {
 
-            AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
+            // Opened from another app page, the collection to return to is already saved.
+            if (AppStateManagement.app.state.ActiveProgram != 1024)
+                AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
             AppStateManagement.app.state.ActiveProgram = 1024;
             AppStateManagement.app.state.ActiveCodexWebApp = 1;
 
@@ -1008,7 +1010,9 @@ namespace VELROVIK.Codex.Codex365
         private void HistoryApplicationExecute()
         {
 
-            AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
+            // Opened from another app page, the collection to return to is already saved.
+            if (AppStateManagement.app.state.ActiveProgram != 1024)
+                AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
             AppStateManagement.app.state.ActiveProgram = 1024;
             AppStateManagement.app.state.ActiveCodexWebApp = 10;
 
@@ -1030,7 +1034,9 @@ namespace VELROVIK.Codex.Codex365
         private void FavoritesApplicationExecute()
         {
 
-            AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
+            // Opened from another app page, the collection to return to is already saved.
+            if (AppStateManagement.app.state.ActiveProgram != 1024)
+                AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
             AppStateManagement.app.state.ActiveProgram = 1024;
             AppStateManagement.app.state.ActiveCodexWebApp = 20;
 
