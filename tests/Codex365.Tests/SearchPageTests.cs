@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using System.Reflection;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
@@ -16,6 +17,18 @@ namespace Codex365.Tests
         readonly string _uri;
         public SearchPageTests(DataServiceFixture service) { _uri = service.Uri; }
 
+        /// <summary>
+        /// Opens Form1 with awaits resuming on this test's own UI thread: Mono's WinForms context
+        /// posts to one control of the first UI thread, which an earlier test has ended.
+        /// </summary>
+        Form1 Open()
+        {
+            var anchor = new Control();
+            anchor.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, anchor);
+            return MainWindowHarness.Open(_uri);
+        }
+
         static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 
@@ -23,6 +36,7 @@ namespace Codex365.Tests
         static string Run(Form1 form, Action handler, Action<Form> onDialog = null)
         {
             string message = null;
+            bool waits = onDialog == null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -36,7 +50,7 @@ namespace Codex365.Tests
             };
             timer.Start();
             handler();
-            if (onDialog == null)
+            if (waits)
                 MainWindowHarness.Pump(() => message != null || MainWindowHarness.Page(form) is CodexDocumentListV2, 15000);
             timer.Stop();
             return message;
@@ -50,7 +64,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = MainWindowHarness.Open(_uri);
+                var form = Open();
                 var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
                 app.state.Codex.Selected_Date1 = new DateTime(2012, 1, 1);
                 MainWindowHarness.Field<CodexWinUIEditBox>(page, "Codex_Search_EditBox").Text = "კანონი";
@@ -67,7 +81,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = MainWindowHarness.Open(_uri);
+                var form = Open();
                 MainWindowHarness.Field<Button>(form, "codexTabButton_CGL").PerformClick();
                 var page = MainWindowHarness.Field<Form>(form, "F_CGL_Find");
                 MainWindowHarness.Field<CodexWinUIEditBox>(page, "CGL_ID_Edit").Text = "999";
@@ -84,11 +98,11 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = MainWindowHarness.Open(_uri);
+                var form = Open();
                 MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
                 var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
                 Assert.Null(Run(form, () => Call(page, "ICG_Search_EditBox_CodexWinUITextBoxKeyUp", null, new KeyEventArgs(Keys.Enter))));
-                Assert.Null(app.state.ICG.SearchParameters.Search);
+                Assert.DoesNotContain("Search=", app.state.ICG.SearchParameters.ToQueryString());
                 // the unknown-date document comes too, as the page's check box asks by default
                 Assert.Equal(new[] { 301, 302, 303 }, Found(app.state.ICG.SearchResut));
                 form.ForceExit = true;
@@ -101,7 +115,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = MainWindowHarness.Open(_uri);
+                var form = Open();
                 MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
                 var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
                 MainWindowHarness.Field<CodexWinUIDrowDown>(page, "ICG_Language_Filer_Combo").SelectedIndex = 2;
@@ -117,7 +131,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = MainWindowHarness.Open(_uri);
+                var form = Open();
                 var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
                 Run(form, () => Call(page, "Codex_Autor_EditBox_AdressBarButtonClicked", null, null), picker =>
                 {
