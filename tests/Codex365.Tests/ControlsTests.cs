@@ -147,9 +147,12 @@ namespace Codex365.Tests
             picker = new CodexSellectionPicker(items, "Types", "all", 10, 300, 300, "");
             picker.Show();
             Application.DoEvents();
+            Child<TextBox>(picker, "FilterTextEdit").Text = "Ta";
+            grid = Child<DataGridView>(picker, "sellectionGrid");
+            Assert.Equal("Caption", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible).Name);
             Child<ToolStripMenuItem>(picker, "InverserSelectionMenuItem").PerformClick();
             Assert.True(picker.model.IsInverseMode);
-            Assert.Equal("Civil", picker.ToString());
+            Assert.Equal("Tax", picker.ToString());
         }
 
         [Fact]

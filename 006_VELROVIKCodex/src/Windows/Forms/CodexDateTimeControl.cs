@@ -43,6 +43,10 @@ namespace VELROVIK.Codex.Windows.Forms
         private DateTime maxDateTime;
 
 
+        // Mono's LinkLabel draws its text only left-aligned and without Padding (other alignments
+        // shift it out of the cell), so there the day numbers are left-aligned.
+        private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
         private Font _calendarFont;
         private Color _foreColor;
         private Color _backColor;
@@ -661,7 +665,7 @@ namespace VELROVIK.Codex.Windows.Forms
             LinkLabel label = new LinkLabel();
             label.AutoSize = true;
             label.Location = new System.Drawing.Point(0, 0);
-            label.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            label.TextAlign = IsMono ? System.Drawing.ContentAlignment.MiddleLeft : System.Drawing.ContentAlignment.MiddleRight;
             label.Anchor = ((AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             label.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
 
@@ -1014,7 +1018,7 @@ namespace VELROVIK.Codex.Windows.Forms
                         if (((LabelData)label.Tag).IsActive == true)
                         {
                             label.Enabled = true;
-                            label.Padding = new Padding(padding, 0, padding, 0);
+                            if (!IsMono) label.Padding = new Padding(padding, 0, padding, 0);
                         }
                             
                         if (((LabelData)label.Tag).IsActive == false)
