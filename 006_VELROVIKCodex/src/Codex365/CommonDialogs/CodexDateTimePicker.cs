@@ -377,9 +377,9 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
             Button_Cancel.Height = LogicalToDeviceUnits(27);
             MainPanel.Width = controlwidth;
             MainPanel.Height = Button_OK.Top + Button_OK.Height;
-            // The form is one device pixel larger than the panel in each direction.
-            this.Width = controlwidth + LogicalToDeviceUnits(1);
-            this.Height = MainPanel.Height + LogicalToDeviceUnits(1);
+            // The form is one device pixel larger than the panel in each direction (client size:
+            // Mono keeps a frame around a borderless form).
+            this.ClientSize = new Size(controlwidth + LogicalToDeviceUnits(1), MainPanel.Height + LogicalToDeviceUnits(1));
             codexDateTimeControl1.Month = (CodexMonth)(selectedDate.Month);
             codexDateTimeControl1.Year = selectedDate.Year;
             comboBoxMonth.SelectedIndex = selectedDate.Month - 1;

@@ -211,6 +211,13 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
 
 
             sellectionGrid.AutoGenerateColumns = true;
+            // Every binding (the filter's, and Mono's own when the form is shown) makes new columns,
+            // so all but the caption are hidden again each time.
+            sellectionGrid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewColumn column in sellectionGrid.Columns) column.Visible = column.Name == "Caption";
+                sellectionGrid.Columns["Caption"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            };
             // AutoGenerateColumns creates one column per property of
             // CodexLimitedSelectorViewModel, and the loop below hides every column except the
             // caption.
@@ -364,9 +371,6 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
                                    where dt_filter.Caption.Contains(FilterTextEdit.Text)
                                    select dt_filter;
                 sellectionGrid.DataSource = filteredList.ToList();
-                // A new data source makes new columns, so all but the caption are hidden again.
-                foreach (DataGridViewColumn column in sellectionGrid.Columns) column.Visible = column.Name == "Caption";
-                sellectionGrid.Columns["Caption"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 if (sellectionGrid.Rows.Count != 0)
                 {
                     for (var f = 0; f < sellectionGrid.Rows.Count - 1; f++)
