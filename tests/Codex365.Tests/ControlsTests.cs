@@ -275,6 +275,10 @@ namespace Codex365.Tests
             popupList.SelectedIndex = 1;
             Enter(popupList, Keys.Escape, "OnKeyDown");
             Assert.Equal(0, drop.SelectedIndex);
+            drop.DropDownPopUpPosition = CodexDropDownPopUpPosition.Top;
+            drop.ShowPopup();
+            Assert.True(Child<ToolStripDropDown>(drop, "Popup").Bounds.Bottom <= drop.PointToScreen(System.Drawing.Point.Empty).Y);
+            Enter(popupList, Keys.Escape, "OnKeyDown");
             drop.Items.Clear();
             Assert.Equal(-1, drop.SelectedIndex);
         }
