@@ -78,6 +78,15 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public async Task NewsSearchTakesTheLastWeeksAndOnlyWithNewsAddsTheFilters()
+        {
+            var search = new Codex365DocumentSearchModel { InNews = true, NewsDate = new DateTime(2026, 11, 30), NewsMeasure = 1, NewsLast = 2, Search = "კანონი" };
+            Assert.Equal(new[] { 101, 103 }, (await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search)).Items.Select(i => i.Id));
+            search.WithNews = true;
+            Assert.Equal(new[] { 101 }, (await DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(search)).Items.Select(i => i.Id));
+        }
+
+        [Fact]
         public async Task IcgSearchKeepsUndatedDocumentsOnlyWhenAsked()
         {
             var search = new Codex365DocumentSearchModel { BeginDate = new DateTime(1900, 1, 1), EndDate = new DateTime(2000, 1, 1),
