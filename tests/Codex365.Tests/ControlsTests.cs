@@ -4,6 +4,7 @@ using Codex365Domain.Attributes;
 using DalroZa.Codex365DataAccessClient.Models;
 using VELROVIK.Codex.Codex365.CommonDialogs;
 using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
+using Layout = VELROVIK.Codex.Codex365.KeyBoard.Layout;
 using VELROVIK.Codex.Codex365Controls;
 using VELROVIK.Codex.CodexListBox;
 using VELROVIK.Codex.HistoryListBox;
@@ -29,10 +30,10 @@ namespace Codex365.Tests
             return c;
         }
 
-        /// <summary>Enter released on the list, which opens the selected row as a double-click does.</summary>
-        static void Enter(Control c) =>
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new KeyEventArgs(Keys.Enter) });
+        /// <summary>A key on the control (Enter released opens a list's selected row as a double-click does).</summary>
+        static void Enter(Control c, Keys key = Keys.Enter, string on = "OnKeyUp") =>
+            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new KeyEventArgs(key) });
 
         static T Child<T>(Control c, string name) where T : class =>
             (c.Controls.Find(name, true).FirstOrDefault() as T) ??
@@ -75,7 +76,7 @@ namespace Codex365.Tests
 
             Assert.False(list.Filtering("code"));
             Assert.True(list.Filtering("Civil"));
-            Assert.Equal(1, list.listBox1.Items.Count);
+            Assert.Single(list.listBox1.Items);
             Assert.Equal(8, list.Active_ID);
             Enter(list.listBox1);
             Assert.Equal(8, clicked);
@@ -152,6 +153,20 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void KeyboardLayoutMapsKeysAndIsTheIdentityWhenOff()
+        {
+            Layout.IsActive = true;
+            Layout.SetGeorgianLat();
+            Assert.Equal("ავტომობილი1", new string("avtomobili1".Select(c => Layout.U[c]).ToArray()));
+            Layout.SetRussian();
+            Assert.Equal('й', Layout.U['q']);
+            Layout.SetEnglish();
+            Assert.Equal('a', Layout.U['ა']);
+            Layout.IsActive = false;
+            Assert.Equal('ა', Layout.U['ა']);
+        }
+
+        [Fact]
         public void FavouriteAndFolderListsFillAndOpen()
         {
             var list = Host(new Codex365FavoriteListBox());
@@ -161,7 +176,7 @@ namespace Codex365.Tests
             Codex365FavoriteListEventArgs opened = null;
             list.DocumentClick += (s, e) => opened = e;
             Assert.True(list.Filtering("ორგანულ"));
-            Assert.Equal(1, list.Items.Count);
+            Assert.Single(list.Items);
             Enter(list);
             Assert.Equal(3, opened.favorite_id);
             Assert.Equal(30, opened.document_id);
@@ -250,10 +265,13 @@ namespace Codex365.Tests
             Application.DoEvents();
             var popupList = Child<ListBox>(drop, "PopupList");
             popupList.SelectedIndex = 0;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(popupList, new object[] { new KeyEventArgs(Keys.Enter) });
+            Enter(popupList, Keys.Enter, "OnKeyDown");
             Assert.Equal(0, drop.SelectedIndex);
             Assert.Equal("by date", drop.Text);
+            drop.ShowPopup();
+            popupList.SelectedIndex = 1;
+            Enter(popupList, Keys.Escape, "OnKeyDown");
+            Assert.Equal(0, drop.SelectedIndex);
             drop.Items.Clear();
             Assert.Equal(-1, drop.SelectedIndex);
         }
