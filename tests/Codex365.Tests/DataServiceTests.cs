@@ -87,6 +87,15 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void QueryDatesKeepTheirFormatUnderAnyCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fi-FI"); // time separator "."
+            try { Assert.Equal("?BeginDate=2010-01-01T10:20:30&", new Codex365DocumentSearchModel { BeginDate = new DateTime(2010, 1, 1, 10, 20, 30) }.ToQueryString()); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public async Task IcgSearchKeepsUndatedDocumentsOnlyWhenAsked()
         {
             var search = new Codex365DocumentSearchModel { BeginDate = new DateTime(1900, 1, 1), EndDate = new DateTime(2000, 1, 1),

@@ -117,12 +117,12 @@ namespace VELROVIK.Codex.Codex365.DataServiceLayer.Models
 
             if (BeginDate.HasValue)
             {
-                sb.Append("BeginDate=" + ((DateTime)BeginDate).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("BeginDate=" + ((DateTime)BeginDate).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (EndDate.HasValue)
             {
-                sb.Append("EndDate=" + ((DateTime)EndDate).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("EndDate=" + ((DateTime)EndDate).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (Number.Trim() != string.Empty)
@@ -192,7 +192,7 @@ namespace VELROVIK.Codex.Codex365.DataServiceLayer.Models
 
             if (NewsDate.HasValue)
             {
-                sb.Append("NewsDate=" + ((DateTime)NewsDate).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("NewsDate=" + ((DateTime)NewsDate).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (Id.HasValue)
