@@ -37,6 +37,8 @@ namespace Codex365.Stubs.DataService
         readonly object _lock = new object();
         // (collection, kind, id) of documents copied to the update database; kind "main" or "history"
         readonly HashSet<string> _inUpdate = new HashSet<string>();
+        // attachment packages by collection/id, made once (each package leaves a work folder in TEMP)
+        readonly Dictionary<string, byte[]> _attachments = new Dictionary<string, byte[]>();
 
         public DataStore(DataFile data)
         {
@@ -447,7 +449,12 @@ namespace Codex365.Stubs.DataService
             m.Codex365Links = Links365(d);
             m.Codex365Links_Size = m.Codex365Links.Length;
             m.Codex365Links_Hash = Sha512(m.Codex365Links);
-            m.CodexAttachmentsLinks = AttachmentsPackage(appNo, d);
+            lock (_lock)
+            {
+                if (!_attachments.TryGetValue(app + "/" + id, out var package))
+                    _attachments[app + "/" + id] = package = AttachmentsPackage(appNo, d);
+                m.CodexAttachmentsLinks = package;
+            }
             m.CodexAttachmentsLinks_Size = m.CodexAttachmentsLinks?.Length ?? 0;
             return m;
         }
