@@ -115,34 +115,46 @@ namespace Codex365.Tests
         }
 
         /// <summary>
-        /// Runs `mono codex365.exe` in a temp copy of the program folder (with the given licence file,
-        /// if any), copies the text of the message box it shows (Ctrl+C) and closes it with OK.
+        /// Starts `mono codex365.exe` with the given arguments in a temp copy of the program folder
+        /// (with the given licence file, if any) and hands the process and folder to the check.
         /// </summary>
-        static (string message, int exitCode) RunMainToItsMessage(string licence)
+        static T RunMain<T>(string licence, string args, Func<Process, T> check)
         {
             string dir = Path.Combine(Path.GetTempPath(), "codex365-main-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             foreach (var f in Directory.GetFiles(AppContext.BaseDirectory)) { File.Copy(f, Path.Combine(dir, Path.GetFileName(f))); }
             if (licence != null) { File.WriteAllText(Path.Combine(dir, "365.CodexLicense"), licence); }
-            var psi = new ProcessStartInfo("mono", "codex365.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            var psi = new ProcessStartInfo("mono", "codex365.exe " + args) { WorkingDirectory = dir, UseShellExecute = false };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["TEMP"] = dir;
             var main = Process.Start(psi);
             try
             {
-                string ok = Run("xdotool", "search --sync --onlyvisible --name ^OK$").Split('\n')[0];
-                Run("xdotool", $"mousemove --window {ok} 10 10 sleep 0.3 key ctrl+c");
-                Thread.Sleep(500);
-                string message = Run("xclip", "-o -selection clipboard");
-                Run("xdotool", "click 1");
-                Assert.True(main.WaitForExit(30000));
-                return (message, main.ExitCode);
+                return check(main);
             }
             finally
             {
                 if (!main.HasExited) { main.Kill(); }
                 Directory.Delete(dir, true);
             }
+        }
+
+        /// <summary>Copies the text of the message box Main shows (Ctrl+C), closes it with OK, waits for the end.</summary>
+        static (string message, int exitCode) RunMainToItsMessage(string licence) => RunMain(licence, "", main =>
+        {
+            string ok = Run("xdotool", "search --sync --onlyvisible --name ^OK$").Split('\n')[0];
+            Run("xdotool", $"mousemove --window {ok} 10 10 sleep 0.3 key ctrl+c");
+            Thread.Sleep(500);
+            string message = Run("xclip", "-o -selection clipboard");
+            Run("xdotool", "click 1");
+            Assert.True(main.WaitForExit(30000));
+            return (message, main.ExitCode);
+        });
+
+        [Fact(Skip = "Main (Program.2.cs) is not in the build until Form1 is")]
+        public void MainEndsSilentlyOnABadSingleDocumentModule()
+        {
+            Assert.True(RunMain(null, "-singledocumentmode 3 42", main => main.WaitForExit(60000)));
         }
 
         [Fact(Skip = "Main (Program.2.cs) is not in the build until Form1 is")]
@@ -159,6 +171,19 @@ namespace Codex365.Tests
             var (message, exitCode) = RunMainToItsMessage("{\"product\":\"Codex365\",\"license_type\":1,\"licensee\":\"Test\",\"issued\":\"2026-01-01\",\"singanture_id\":\"ab12\",\"singanture\":\"00\"}");
             Assert.Contains("'365.CodexLicense' არ არის ვალიდური", message);
             Assert.Equal(0, exitCode);
+        }
+
+        [Fact]
+        public void ErrorReportShowsTheErrorAndTheExitOrRestartChoice()
+        {
+            using (var report = new ErrorReport(new InvalidOperationException("boom"), 0, "support@helpdesk.example", "Codex 365", "Version (1)"))
+            {
+                report.Show();
+                Assert.Contains("boom", report.Controls.OfType<TextBox>().Single().Text);
+                Assert.Equal(0, report.WhenCrash);
+                report.Controls.OfType<RadioButton>().First().Checked = true;
+                Assert.Equal(1, report.WhenCrash);
+            }
         }
 
         [Fact(Skip = "waits for the user32 guards of CodexTextBox (006, controls)")]
