@@ -186,7 +186,7 @@ namespace Codex365.Tests
             }
         }
 
-        [Fact(Skip = "waits for the user32 guards of CodexTextBox (006, controls)")]
+        [Fact]
         public void PinFormsReturnTheTrimmedPin()
         {
             var enter = new SerialProtectionEnter();
