@@ -94,6 +94,17 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void ActivationRecordOfAnotherMachineIsRefused()
+        {
+            var record = new VELROVIK.Codex.Codex365.CodexLicense.ConfigurationFile.Content.Codex365ActivationResponceContent
+            {
+                codex365_key = "K", codex365_machineId1 = new Calnero.CodexLicense.CodexMachineSpecific365().GetCodexMachineId1(),
+                codex365_machineId2 = "another machine"
+            };
+            Assert.Equal(-11, new Codex365LicenseFileManager().SetActivationRecord(record, "1234"));
+        }
+
+        [Fact]
         public void LicenseExpiredOpensWithTheValidationHeader()
         {
             using (var f = new LicenseExpired(1, "w1", "w2"))

@@ -557,7 +557,7 @@ namespace VELROVIK.Codex.Codex365.Configurations
             // Comparison ignores case and outer spaces, so " ab12 " in the response matches a
             // local "AB12".
             if (env.codex365_machineId1.ToUpper().Trim() != local_k1.ToUpper().Trim() ||
-                env.codex365_machineId1.ToUpper().Trim() != local_k1.ToUpper().Trim())
+                env.codex365_machineId2.ToUpper().Trim() != local_k2.ToUpper().Trim())
             {
                 return -11;
             }
@@ -782,7 +782,7 @@ namespace VELROVIK.Codex.Codex365.Configurations
             var local_k2 = ms65.GetCodexMachineId2();
 
             if (env.codex365_machineId1.ToUpper().Trim() != local_k1.ToUpper().Trim() ||
-                env.codex365_machineId1.ToUpper().Trim() != local_k1.ToUpper().Trim())
+                env.codex365_machineId2.ToUpper().Trim() != local_k2.ToUpper().Trim())
             {
                 return -1;
             }

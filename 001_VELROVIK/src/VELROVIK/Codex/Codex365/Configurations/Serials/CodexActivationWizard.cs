@@ -73,7 +73,7 @@ namespace VELROVIK.Codex.Codex365.Configurations.Serials
             }
             else
             {
-                StateLabel.Text = "ლიცენზიის გასაღები არ არის შეყვანილი." + Environment.NewLine + "შეიყვანეთ გასაღები და გაააქტიურეთ.";
+                StateLabel.Text = "ლიცენზიის გასაღები არ არის შეყვანილი." + Environment.NewLine + "შეიყვანეთ გასაღები და გააქტიურეთ.";
             }
             ValidateButton.Enabled = st.Is_Key_Enetered == true;
         }
