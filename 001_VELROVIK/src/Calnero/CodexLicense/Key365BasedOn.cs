@@ -2,6 +2,7 @@
  * Lists what a licence key can be bound to. Each member carries a fixed identifier string through
  * StringValue, and the values jump from 2 to 4.
  */
+using VELROVIK.Codex.Codex365.CodexLicense;
 namespace Calnero.CodexLicense
 {
     public enum Key365BasedOn
