@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using VELROVIK.Codex.CodexListBox;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
@@ -11,8 +12,11 @@ namespace Codex365.Tests
     /// The result page through Form1, as a find page hands a search over: the search goes to the
     /// data-service stand-in, its converted result into app.state, then CallCodexListNavigation.
     /// </summary>
-    public class DocumentListTests
+    public class DocumentListTests : IClassFixture<DataServiceFixture>
     {
+        readonly string _uri;
+        public DocumentListTests(DataServiceFixture service) { _uri = service.Uri; }
+
         internal static CodexListBoxV2 Search(Form1 form, string text)
         {
             var parameters = new Codex365DocumentSearchModel { Search = text };
@@ -27,20 +31,19 @@ namespace Codex365.Tests
         [Fact]
         public void Search_FillsThePageWithTheMatchingDocuments_VisitedMarked()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 var all = Search(form, "");
                 int visited = all.DocumetListDataView[0].Id;
                 app.state.Codex.VisitedDocuments.Add(visited);
                 string word = all.DocumetListDataView[0].Caption.Split(' ')[0];
 
                 var list = Search(form, word);
-                Assert.NotEmpty(list.DocumetListDataView);
-                Assert.All(list.DocumetListDataView, d => Assert.Contains(word, d.Caption));
+                Assert.True(list.DocumetListDataView.Count > 0);
+                Assert.True(list.DocumetListDataView.All(d => d.Caption.Contains(word)));
                 Assert.Equal(list.DocumetListDataView.Count, list.listBox1.Items.Count);
-                Assert.Contains(visited, list.Visited);
+                Assert.True(list.Visited.Contains(visited));
                 form.ForceExit = true;
                 form.Close();
             });
@@ -49,10 +52,9 @@ namespace Codex365.Tests
         [Fact]
         public void RowDoubleClick_OpensThatDocumentInForm1()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 var list = Search(form, "");
                 list.listBox1.SelectedIndex = list.DocumetListDataView.Count - 1;
                 int id = list.DocumetListDataView[list.DocumetListDataView.Count - 1].Id;
@@ -62,7 +64,7 @@ namespace Codex365.Tests
                 MainWindowHarness.Pump(() => form.AppCodexNav.NavigationPosition == 2 && form.AppCodexNav.Docs != null);
 
                 Assert.Equal(id, app.state.Codex.CurrentDocument.DocumentId);
-                Assert.Contains(id, app.state.Codex.VisitedDocuments);
+                Assert.True(app.state.Codex.VisitedDocuments.Contains(id));
                 form.ForceExit = true;
                 form.Close();
             });

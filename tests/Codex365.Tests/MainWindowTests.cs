@@ -1,9 +1,9 @@
 using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Codex.Codex365.Caller;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
@@ -17,45 +17,49 @@ namespace Codex365.Tests
     /// <summary>
     /// The main window as Main builds it behind the licence check: the set-up of Program.2.cs
     /// before Form1 (directory configuration, policy, splash, service callers, UI settings), then
-    /// new Form1(false), with the data-service stand-in of stubs/DataService on a free loopback port.
+    /// new Form1(false), against the data-service stand-in (DataServiceFixture) or a free port
+    /// where nothing listens.
     /// </summary>
-    internal sealed class MainWindowHarness : IDisposable
+    internal static class MainWindowHarness
     {
-        public readonly string Uri;
-        readonly Process _service;
-
-        public MainWindowHarness(bool serviceRunning)
+        public static string DeadUri()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            Uri = $"http://127.0.0.1:{port}/";
-            if (!serviceRunning)
-                return;
-            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                "../../../../../stubs/DataService/bin/Debug/net48/DataService.exe"));
-            _service = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {port}")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            _service.StandardOutput.ReadLine(); // it writes one line once it listens
+            return $"http://127.0.0.1:{port}/";
         }
 
-        public void Dispose()
-        {
-            if (_service != null && !_service.HasExited)
-                _service.Kill();
-        }
-
-        /// <summary>Runs a test body on an STA thread, as the program's UI thread.</summary>
+        /// <summary>
+        /// Runs a test body on the one UI thread of the test run (STA, with a WinForms
+        /// synchronization context), as the program runs all its windows on one thread; Mono's
+        /// WinForms ties posted continuations to the first thread that made a window.
+        /// </summary>
         public static void OnUiThread(Action body)
         {
             Exception failure = null;
-            var t = new Thread(() => { try { body(); } catch (Exception ex) { failure = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
+            var done = new ManualResetEventSlim();
+            Work.Add(() => { try { body(); } catch (Exception ex) { failure = ex; } done.Set(); });
+            done.Wait();
             if (failure != null)
                 throw new Exception(failure.Message, failure);
+        }
+
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = StartUiThread();
+
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
+        {
+            var work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            var t = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (var action in work.GetConsumingEnumerable())
+                    action();
+            }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return work;
         }
 
         public static void Pump(Func<bool> until, int ms = 30000)
@@ -68,14 +72,14 @@ namespace Codex365.Tests
             }
         }
 
-        public Form1 Open()
+        public static Form1 Open(string uri)
         {
             Codex365ClientRunTimePolicy.Instance.ReadConfiguraiton();
             app.state.IsSingleDocumentMode = false;
             Form1.sp = new SplashScreen();
-            CodexServiceCaller.instance.InitializeConnectionToService(Uri, CodexServiceConnectionType.REST);
-            CodexServiceExternalCaller.instance.InitializeConnectionToService(Uri, CodexServiceConnectionType.REST);
-            CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(Uri, CodexServiceConnectionType.REST);
+            CodexServiceCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
+            CodexServiceExternalCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
+            CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
             Codex365UIConfiguration.Instance.ReadConfiguraiton();
             app.state.InternalMode = CodexRuntimePolicy.isInternal;
             app.state.ActiveProgram = 2;
@@ -99,20 +103,22 @@ namespace Codex365.Tests
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 
-    public class MainWindowTests
+    public class MainWindowTests : IClassFixture<DataServiceFixture>
     {
+        readonly string _uri;
+        public MainWindowTests(DataServiceFixture service) { _uri = service.Uri; }
+
         [Fact]
         public void Load_ShowsTheServiceCountsOnTheHomePage()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 var page = MainWindowHarness.Page(form);
                 Assert.IsType<CodexFindPage>(page);
                 int count = app.state.Codex.Document_Count_MainDB;
                 Assert.True(count > 0);
-                Assert.Contains(MainWindowHarness.All(page), c => c.Text.Contains(count.ToString()));
+                Assert.True(MainWindowHarness.All(page).Any(c => c.Text.Contains(count.ToString())));
                 form.ForceExit = true;
                 form.Close();
             });
@@ -121,10 +127,9 @@ namespace Codex365.Tests
         [Fact]
         public void TabClick_ShowsThatCollectionsFindPage()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 MainWindowHarness.Field<Button>(form, "codexTabButton_CGL").PerformClick();
                 Assert.IsType<CGLFindPage>(MainWindowHarness.Page(form));
                 Assert.Equal(1, app.state.ActiveProgram);
@@ -138,10 +143,9 @@ namespace Codex365.Tests
         [Fact]
         public void Back_FromTheResultList_ReturnsToTheFindPage()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 DocumentListTests.Search(form, "");
                 Assert.IsType<CodexDocumentListV2>(MainWindowHarness.Page(form));
                 MainWindowHarness.Field<Button>(form, "Codex_BackButton").PerformClick();
@@ -156,10 +160,9 @@ namespace Codex365.Tests
         [Fact]
         public void ServiceDown_ShowsTheOfflinePage()
         {
-            using var h = new MainWindowHarness(false);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(MainWindowHarness.DeadUri());
                 Assert.IsType<CodexOfflinePage>(MainWindowHarness.Page(form));
                 Assert.Equal("Disconnected", MainWindowHarness.Field<Label>(form, "UpdateServerLabel").Text);
                 form.ForceExit = true;

@@ -211,6 +211,13 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
 
 
             sellectionGrid.AutoGenerateColumns = true;
+            // Every binding (the filter's, and Mono's own when the form is shown) makes new columns,
+            // so all but the caption are hidden again each time.
+            sellectionGrid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewColumn column in sellectionGrid.Columns) column.Visible = column.Name == "Caption";
+                sellectionGrid.Columns["Caption"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            };
             // AutoGenerateColumns creates one column per property of
             // CodexLimitedSelectorViewModel, and the loop below hides every column except the
             // caption.
@@ -230,7 +237,7 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
                     sellectionGrid.Columns[f].Visible = false;
             }
 
-            sellectionGrid.Columns["CAPTION"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            sellectionGrid.Columns["Caption"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
             sellectionGrid.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(253, 253, 253); ;
 
@@ -412,11 +419,11 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
 
             if (sellectionGrid.SelectedRows.Count == 1)
             {
-                int ID = (int)sellectionGrid.SelectedRows[0].Cells["ID"].Value;
+                int ID = (int)sellectionGrid.SelectedRows[0].Cells["Id"].Value;
                 string Caption = sellectionGrid.SelectedRows[0].Cells["Caption"].Value.ToString();
 
                 model.SelectedAttributeItems.Add(
-                     (int)sellectionGrid.SelectedRows[0].Cells["ID"].Value,
+                     (int)sellectionGrid.SelectedRows[0].Cells["Id"].Value,
                      sellectionGrid.SelectedRows[0].Cells["Caption"].Value.ToString()
                     );
 

@@ -96,6 +96,7 @@ namespace VELROVIK.Codex.Codex365
             private set;
         }
 
+        public string Codex365NotificationsDir => Path.Combine(Codex365PrivateSettingsDir, "notifications").Replace('\\', Path.DirectorySeparatorChar);
         public string Codex365DataDir
         {
             get;
