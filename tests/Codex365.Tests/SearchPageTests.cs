@@ -17,18 +17,6 @@ namespace Codex365.Tests
         readonly string _uri;
         public SearchPageTests(DataServiceFixture service) { _uri = service.Uri; }
 
-        /// <summary>
-        /// Opens Form1 with awaits resuming on this test's own UI thread: Mono's WinForms context
-        /// posts to one control of the first UI thread, which an earlier test has ended.
-        /// </summary>
-        Form1 Open()
-        {
-            var anchor = new Control();
-            anchor.CreateControl();
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, anchor);
-            return MainWindowHarness.Open(_uri);
-        }
-
         static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 
@@ -64,7 +52,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = Open();
+                var form = MainWindowHarness.Open(_uri);
                 var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
                 app.state.Codex.Selected_Date1 = new DateTime(2012, 1, 1);
                 MainWindowHarness.Field<CodexWinUIEditBox>(page, "Codex_Search_EditBox").Text = "კანონი";
@@ -81,7 +69,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = Open();
+                var form = MainWindowHarness.Open(_uri);
                 MainWindowHarness.Field<Button>(form, "codexTabButton_CGL").PerformClick();
                 var page = MainWindowHarness.Field<Form>(form, "F_CGL_Find");
                 MainWindowHarness.Field<CodexWinUIEditBox>(page, "CGL_ID_Edit").Text = "999";
@@ -98,7 +86,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = Open();
+                var form = MainWindowHarness.Open(_uri);
                 MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
                 var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
                 Assert.Null(Run(form, () => Call(page, "ICG_Search_EditBox_CodexWinUITextBoxKeyUp", null, new KeyEventArgs(Keys.Enter))));
@@ -115,7 +103,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = Open();
+                var form = MainWindowHarness.Open(_uri);
                 MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
                 var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
                 MainWindowHarness.Field<CodexWinUIDrowDown>(page, "ICG_Language_Filer_Combo").SelectedIndex = 2;
@@ -131,7 +119,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = Open();
+                var form = MainWindowHarness.Open(_uri);
                 var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
                 Run(form, () => Call(page, "Codex_Autor_EditBox_AdressBarButtonClicked", null, null), picker =>
                 {
