@@ -1,6 +1,8 @@
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.HistoryListBox;
 using Xunit;
@@ -9,11 +11,28 @@ namespace Codex365.Tests
 {
     /// <summary>
     /// The document viewer inside the main window (Form1 behind the licence check, see
-    /// MainWindowHarness) with the data-service stand-in; documents come from its data file.
+    /// MainWindowHarness) with the data-service stand-in (DataServiceFixture); the documents come
+    /// from its data file.
     /// </summary>
-    public class ViewerTests
+    public class ViewerTests : IClassFixture<DataServiceFixture>
     {
+        readonly string _uri;
+        public ViewerTests(DataServiceFixture service) { _uri = service.Uri; }
+
         static Form_Document Viewer(Form1 form, string name) => MainWindowHarness.Field<Form_Document>(form, name);
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts the awaits' continuations through one static
+        /// control, made on the first UI thread of the process, which is gone once an earlier test has
+        /// ended: each test points it at a control of its own UI thread.
+        /// </summary>
+        static Form1 OpenMainWindow(string uri)
+        {
+            var control = new Control();
+            _ = control.Handle;
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, control);
+            return MainWindowHarness.Open(uri);
+        }
 
         static void Open(Func<Task> call, Form_Document viewer, string expected)
         {
@@ -51,10 +70,9 @@ namespace Codex365.Tests
         [Fact]
         public void OpenById_ShowsTheDocumentsText()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = OpenMainWindow(_uri);
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2. A company is registered");
                 Assert.Contains("მუხლი 1. ეს კანონი აწესრიგებს", viewer.obteZo.Text);
@@ -67,13 +85,12 @@ namespace Codex365.Tests
         [Fact]
         public void Search_WordStandingThreeTimes_Reports3Hits()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
-                var viewer = Viewer(form, "F_ICG_DOC");
-                Open(() => form.ICGListBoxDocumentClickAsync(302), viewer, "the age of eighteen");
-                MainWindowHarness.Field<TextBox>(viewer, "CodexTextIn").Text = "the";
+                var form = OpenMainWindow(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(104), viewer, "a tax return");
+                MainWindowHarness.Field<TextBox>(viewer, "CodexTextIn").Text = "tax"; // caption, "taxpayer", text
                 typeof(Form_Document).GetMethod("FindClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, null);
                 Assert.Equal("მოიძებნა 3 შედეგი", MainWindowHarness.Field<Label>(viewer, "SearchResultLabel").Text);
                 form.ForceExit = true;
@@ -84,15 +101,14 @@ namespace Codex365.Tests
         [Fact]
         public void SaveAs_WritesEachFormat_AndTheAttachmentWithItsBytes()
         {
-            using var h = new MainWindowHarness(true);
             var dir = Path.Combine(Path.GetTempPath(), "viewer-save-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = OpenMainWindow(_uri);
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
-                var starts = new[] { "{\\rtf", "PK", "%PDF", "თავი I." };
+                var starts = new[] { "{\\rtf", "PK", "%PDF", "საქართველოს კანონი მეწარმეთა" };
                 var types = new[] { "rtf", "docx", "pdf", "txt" };
                 for (int i = 0; i < 4; i++)
                 {
@@ -112,10 +128,9 @@ namespace Codex365.Tests
         [Fact]
         public void HistoryVersion_OpensItsOwnText()
         {
-            using var h = new MainWindowHarness(true);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = OpenMainWindow(_uri);
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
                 form.codexHistoryCall(new HistoryListEventArgs(5001));
