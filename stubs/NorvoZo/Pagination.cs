@@ -26,7 +26,7 @@ namespace NorvoZo
             using (var g = Graphics.FromImage(bmp))
             {
                 g.PageUnit = GraphicsUnit.Point;
-                lineHeight = box.Font.GetHeight(g);
+                lineHeight = box.Font.GetHeight(g) * 1.2f; // room for the taller glyphs of fallback fonts
                 var sample = text.Length == 0 ? "x" : text.Substring(0, Math.Min(2000, text.Length)).Replace('\n', ' ');
                 float avg = g.MeasureString(sample, box.Font, int.MaxValue, StringFormat.GenericTypographic).Width / sample.Length;
                 var m = box.PageMargins;
