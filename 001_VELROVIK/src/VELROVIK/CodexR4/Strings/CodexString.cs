@@ -25,24 +25,6 @@ namespace VELROVIK.CodexR4.Strings
             return new string(chars);
         }
 
-        /// <summary>
-        /// Checks a list of document numbers as the find pages take it: numbers and ranges "a-b"
-        /// (a not above b) separated by commas, for example "12, 15-20". The number box of 006
-        /// (CodexWinUIEditBox) checks pasted text the same way.
-        /// </summary>
-        public static bool CheckNumStr(string Str)
-        {
-            foreach (var part in Str.Split(','))
-            {
-                var range = part.Split('-');
-                if (range.Length > 2 || !int.TryParse(range[0].Trim(), out int first))
-                    return false;
-                if (range.Length == 2 && (!int.TryParse(range[1].Trim(), out int last) || first > last))
-                    return false;
-            }
-            return true;
-        }
-
         /// <summary>Unicode Georgian to legacy text.</summary>
         public static string GeoUnitoGeo8(string text)
         {
