@@ -2,7 +2,7 @@
  * Converts Georgian text between Unicode (U+10D0 to U+10F0) and the legacy form of the older,
  * non-Unicode documents, where each Georgian letter is stored as the Latin character of its key on
  * the Georgian keyboard and shown through a Georgian font (for example "GEO ABC"): ა is 'a', თ is
- * 'T', შ is 'S'. Other characters pass unchanged.
+ * 'T', შ is 'S'. Other characters pass unchanged. Also the check of a list of document numbers.
  */
 using System.Text.RegularExpressions;
 
