@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using System.Reflection;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
@@ -23,6 +24,7 @@ namespace Codex365.Tests
         static string Run(Form1 form, Action handler, Action<Form> onDialog = null)
         {
             string message = null;
+            bool waits = onDialog == null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -36,7 +38,7 @@ namespace Codex365.Tests
             };
             timer.Start();
             handler();
-            if (onDialog == null)
+            if (waits)
                 MainWindowHarness.Pump(() => message != null || MainWindowHarness.Page(form) is CodexDocumentListV2, 15000);
             timer.Stop();
             return message;
@@ -88,7 +90,7 @@ namespace Codex365.Tests
                 MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
                 var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
                 Assert.Null(Run(form, () => Call(page, "ICG_Search_EditBox_CodexWinUITextBoxKeyUp", null, new KeyEventArgs(Keys.Enter))));
-                Assert.Null(app.state.ICG.SearchParameters.Search);
+                Assert.DoesNotContain("Search=", app.state.ICG.SearchParameters.ToQueryString());
                 // the unknown-date document comes too, as the page's check box asks by default
                 Assert.Equal(new[] { 301, 302, 303 }, Found(app.state.ICG.SearchResut));
                 form.ForceExit = true;
