@@ -69,7 +69,7 @@ namespace VELROVIK.Codex.Codex365
 
         private void UpdateDBMenuItem_Click(object sender, EventArgs e)
         {
-            // The runtime policy picks which updater dialog opens; in both branches the toolbars
+            // Both branches open the offline update dialog; in both the toolbars
             // are rebuilt only when the dialog reports UPDATED, so a cancelled or failed update
             // leaves them as they were.
             if (CodexRuntimePolicy.isInternal)
