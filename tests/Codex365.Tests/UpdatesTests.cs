@@ -10,21 +10,23 @@ namespace Codex365.Tests
     /// The offline update dialog opened from the main window's update menu, against the local update
     /// service of the data-service stand-in. Message boxes are read and closed as they come up.
     /// </summary>
-    public class UpdatesTests
+    public class UpdatesTests : IClassFixture<DataServiceFixture>
     {
+        readonly string _uri;
+        public UpdatesTests(DataServiceFixture service) { _uri = service.Uri; }
+
         /// <summary>
         /// Opens Form1, clicks the update menu, and once the dialog has loaded puts packagePath in its
         /// file box and presses Update. Returns the dialog and the texts of the message boxes shown.
         /// </summary>
-        static (Codex365OfflineUpdate dialog, bool updateShown, List<string> messages) ApplyFromMenu(string packagePath)
+        (Codex365OfflineUpdate dialog, bool updateShown, List<string> messages) ApplyFromMenu(string packagePath)
         {
-            using var h = new MainWindowHarness(true);
             Codex365OfflineUpdate dialog = null;
             bool updateShown = false;
             var messages = new List<string>();
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = h.Open();
+                var form = MainWindowHarness.Open(_uri);
                 var shown = Stopwatch.StartNew();
                 bool pressed = false;
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -58,6 +60,7 @@ namespace Codex365.Tests
                 timer.Start();
                 MainWindowHarness.Field<ToolStripMenuItem>(form, "UpdateDBMenuItem").PerformClick();
                 timer.Stop();
+                dialog?.Dispose(); // Form1 leaves it to the finalizer, which fails under Mono
                 form.ForceExit = true;
                 form.Close();
             });
