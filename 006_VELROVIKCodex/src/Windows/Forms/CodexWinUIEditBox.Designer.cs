@@ -455,72 +455,7 @@ namespace VELROVIK.Codex.Windows.Forms
             }
         }
 
-        private bool CheckNumStr(string Str)
-        {
-            Regex CommaChecker = new Regex(",");
-            string[] CommaList = CommaChecker.Split(Str);
-            bool IsComma = false;
-            Regex DashChecker = new Regex("-");
-
-            foreach (string strChild in CommaList)
-            {
-                string[] DashList = DashChecker.Split(strChild);
-                if (DashList.Length > 2)
-                {
-                    IsComma = false;
-                    break;
-                }
-                if (DashList.Length == 2)
-                {
-                    int _start_num;
-                    int _end_num;
-
-                    try
-                    {
-                        _start_num = int.Parse(DashList[0].Trim());
-                        _end_num = int.Parse(DashList[1].Trim());
-                    }
-                    catch (FormatException)
-                    {
-                        IsComma = false;
-                        break;
-                    }
-                    catch (OverflowException)
-                    {
-                        IsComma = false;
-                        break;
-                    }
-
-                    if (_start_num > _end_num)
-                    {
-                        IsComma = false;
-                        break;
-                    }
-                    IsComma = true;
-                }
-                else
-                {
-                    try
-                    {
-                        int.Parse(DashList[0].Trim());
-                    }
-                    catch (FormatException)
-                    {
-                        IsComma = false;
-                        break;
-                    }
-                    catch (OverflowException)
-                    {
-                        IsComma = false;
-                        break;
-                    }
-
-                    IsComma = true;
-                }
-            }
-
-            return IsComma;
-        }
+        private bool CheckNumStr(string Str) => VELROVIK.CodexR4.Strings.CodexString.CheckNumStr(Str);
 
         bool _is_codex_number_mode = false;
         public void Set_CodexNumberEditBehavioir() { _is_codex_number_mode = true; }

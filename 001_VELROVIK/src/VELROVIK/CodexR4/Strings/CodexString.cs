@@ -4,12 +4,81 @@
  * the Georgian keyboard and shown through a Georgian font (for example "GEO ABC"): ა is 'a', თ is
  * 'T', შ is 'S'. Other characters pass unchanged.
  */
+using System.Text.RegularExpressions;
 namespace VELROVIK.CodexR4.Strings
 {
     public static class CodexString
     {
         /// <summary>The legacy key of each Georgian letter, in Unicode order from ა (U+10D0) to ჰ (U+10F0).</summary>
         private const string Keys = "abgdevzTiklmnopJrstufqRySCcZwWxjh";
+
+        /// <summary>A document-number list: numbers and ranges a-b (a <= b) separated by commas.</summary>
+        public static bool CheckNumStr(string Str)
+        {
+            Regex CommaChecker = new Regex(",");
+            string[] CommaList = CommaChecker.Split(Str);
+            bool IsComma = false;
+            Regex DashChecker = new Regex("-");
+
+            foreach (string strChild in CommaList)
+            {
+                string[] DashList = DashChecker.Split(strChild);
+                if (DashList.Length > 2)
+                {
+                    IsComma = false;
+                    break;
+                }
+                if (DashList.Length == 2)
+                {
+                    int _start_num;
+                    int _end_num;
+
+                    try
+                    {
+                        _start_num = int.Parse(DashList[0].Trim());
+                        _end_num = int.Parse(DashList[1].Trim());
+                    }
+                    catch (FormatException)
+                    {
+                        IsComma = false;
+                        break;
+                    }
+                    catch (OverflowException)
+                    {
+                        IsComma = false;
+                        break;
+                    }
+
+                    if (_start_num > _end_num)
+                    {
+                        IsComma = false;
+                        break;
+                    }
+                    IsComma = true;
+                }
+                else
+                {
+                    try
+                    {
+                        int.Parse(DashList[0].Trim());
+                    }
+                    catch (FormatException)
+                    {
+                        IsComma = false;
+                        break;
+                    }
+                    catch (OverflowException)
+                    {
+                        IsComma = false;
+                        break;
+                    }
+
+                    IsComma = true;
+                }
+            }
+
+            return IsComma;
+        }
 
         /// <summary>Legacy text to Unicode Georgian.</summary>
         public static string converttoGuni(string text)

@@ -1,13 +1,13 @@
 /*
  * Prepares the two versions that the compare page compares. The original is the current document
  * (when the file must be fetched) or a history version; the revised side is always a history
- * version. Each is loaded from the data service, decrypted with the collection's document key,
- * unpacked from its entry, and written to the compared-documents folder as RTF (or converted to
+ * version. Each is loaded from the data service, decrypted with the collection's document key and
+ * unpacked from its entry as the viewer does, and written to the compared-documents folder as RTF (or converted to
  * DOCX). StatusCode 0 means both files are ready; a failed step sets its own non-zero code.
  */
 using Codex.Codex365.Caller;
 using Codex.Global.Enumerations;
-using VELROVIK.Codex.Cryptography.CodexSafeModule;
+using VELROVIK.Codex.Codex365.ClientDocument;
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -106,19 +106,12 @@ namespace VELROVIK.Codex.Codex365.IDocComparation
         }
 
         /// <summary>
-        /// The same keys and entry names as Form1's save-from-database methods: i.txt for Codex,
-        /// D.RTF for CGL and C.RTF for ICG.
+        /// Decrypted and unpacked the way the viewer opens a document (CodexClientDocument).
         /// </summary>
         private byte[] Unpack(object cds)
         {
             if (!(cds is byte[] bytes)) return null;
-            var idea = new CodexCryptoIDEAEncryption();
-            switch (_application)
-            {
-                case CodexApplicationEnum.APP_CODEX: return CodexZip.UnZip(idea.IDEADecrypt(bytes, "<CODEX_DOCUMENT_KEY>"), "i.txt");
-                case CodexApplicationEnum.APP_CGL: return CodexZip.UnZip(idea.IDEADecrypt(bytes, "<CGL_DOCUMENT_KEY>"), "D.RTF");
-                default: return CodexZip.UnZip(idea.IDEADecrypt(bytes, "<ICG_DOCUMENT_KEY>"), "C.RTF");
-            }
+            return CodexZip.UnZip(CodexClientDocument.DecryptCDS(bytes, _application), CodexClientDocument.GetMainDocZipFileName(_application));
         }
     }
 }
