@@ -5,6 +5,7 @@
  * 'T', შ is 'S'. Other characters pass unchanged.
  */
 using System.Text.RegularExpressions;
+
 namespace VELROVIK.CodexR4.Strings
 {
     public static class CodexString
@@ -12,7 +13,32 @@ namespace VELROVIK.CodexR4.Strings
         /// <summary>The legacy key of each Georgian letter, in Unicode order from ა (U+10D0) to ჰ (U+10F0).</summary>
         private const string Keys = "abgdevzTiklmnopJrstufqRySCcZwWxjh";
 
-        /// <summary>A document-number list: numbers and ranges a-b (a <= b) separated by commas.</summary>
+        /// <summary>Legacy text to Unicode Georgian.</summary>
+        public static string converttoGuni(string text)
+        {
+            var chars = text.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                int k = Keys.IndexOf(chars[i]);
+                if (k >= 0) chars[i] = (char)(0x10D0 + k);
+            }
+            return new string(chars);
+        }
+
+        /// <summary>Unicode Georgian to legacy text.</summary>
+        public static string GeoUnitoGeo8(string text)
+        {
+            var chars = text.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+                if (chars[i] >= 0x10D0 && chars[i] < 0x10D0 + Keys.Length) chars[i] = Keys[chars[i] - 0x10D0];
+            return new string(chars);
+        }
+
+        /// <summary>
+        /// Checks a document-number text: a comma-separated list of whole numbers and ascending
+        /// "from-to" ranges. "12-15,20" passes; "15-12", "1-2-3" and "a" fail. The number edit box
+        /// runs the same check privately on pasted text.
+        /// </summary>
         public static bool CheckNumStr(string Str)
         {
             Regex CommaChecker = new Regex(",");
@@ -78,27 +104,6 @@ namespace VELROVIK.CodexR4.Strings
             }
 
             return IsComma;
-        }
-
-        /// <summary>Legacy text to Unicode Georgian.</summary>
-        public static string converttoGuni(string text)
-        {
-            var chars = text.ToCharArray();
-            for (int i = 0; i < chars.Length; i++)
-            {
-                int k = Keys.IndexOf(chars[i]);
-                if (k >= 0) chars[i] = (char)(0x10D0 + k);
-            }
-            return new string(chars);
-        }
-
-        /// <summary>Unicode Georgian to legacy text.</summary>
-        public static string GeoUnitoGeo8(string text)
-        {
-            var chars = text.ToCharArray();
-            for (int i = 0; i < chars.Length; i++)
-                if (chars[i] >= 0x10D0 && chars[i] < 0x10D0 + Keys.Length) chars[i] = Keys[chars[i] - 0x10D0];
-            return new string(chars);
         }
     }
 }
