@@ -137,6 +137,8 @@ namespace VELROVIK.Codex.Windows.Forms
             ControlContainerPanel.Invalidate(false);
         }
 
+        private int _askedHeight = -1;
+
         private void AdjustLayout()
         {
             int _padding = LogicalToDeviceUnits(2);
@@ -150,8 +152,14 @@ namespace VELROVIK.Codex.Windows.Forms
             CodexDropDownLayout.Top = _padding;
             CodexDropDownLayout.Width = ControlContainerPanel.Width - _padding - _padding;
 
-            ControlContainerPanel.Height = CodexDropDownLayout.Height + _padding + _padding;
-            Height = ControlContainerPanel.Height;
+            ControlContainerPanel.Height = Math.Max(CodexDropDownLayout.Height + _padding + _padding, MinimumSize.Height);
+            // asked once per height: a parent that keeps the control lower (a table cell) wins, else the
+            // two resize each other without end
+            if (Height != ControlContainerPanel.Height && _askedHeight != ControlContainerPanel.Height)
+            {
+                _askedHeight = ControlContainerPanel.Height;
+                Height = ControlContainerPanel.Height;
+            }
         }
 
         private void CodexWinUIDrowDown_Resize(object sender, EventArgs e)
