@@ -23,6 +23,7 @@ namespace Codex365.Tests
             app.state.Codex.SearchParameters = parameters;
             var task = DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(parameters);
             MainWindowHarness.Pump(() => task.IsCompleted);
+            Assert.True(task.IsCompleted);
             app.state.Codex.SearchResut = DocumentListModelToModelView.ModelToViewModelCodex(task.Result, false);
             form.CallCodexListNavigation();
             return MainWindowHarness.All(MainWindowHarness.Page(form)).OfType<CodexListBoxV2>().Single();

@@ -162,13 +162,13 @@ namespace Codex365.Tests
             return (message, main.ExitCode);
         });
 
-        [Fact(Skip = "needs codex365.exe: OutputType WinExe (see the csproj)")]
+        [Fact]
         public void MainEndsSilentlyOnABadSingleDocumentModule()
         {
             Assert.True(RunMain(null, "-singledocumentmode 3 42", main => main.WaitForExit(60000)));
         }
 
-        [Fact(Skip = "needs codex365.exe: OutputType WinExe (see the csproj)")]
+        [Fact]
         public void MainStopsWithoutALicenceFile()
         {
             var (message, exitCode) = RunMainToItsMessage(null);
@@ -176,7 +176,7 @@ namespace Codex365.Tests
             Assert.Equal(0, exitCode);
         }
 
-        [Fact(Skip = "needs codex365.exe: OutputType WinExe (see the csproj)")]
+        [Fact]
         public void MainStopsWithALicenceFileThatDoesNotVerify()
         {
             var (message, exitCode) = RunMainToItsMessage("{\"product\":\"Codex365\",\"license_type\":1,\"licensee\":\"Test\",\"issued\":\"2026-01-01\",\"singanture_id\":\"ab12\",\"singanture\":\"00\"}");

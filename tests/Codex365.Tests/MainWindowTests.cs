@@ -33,19 +33,22 @@ namespace Codex365.Tests
 
         /// <summary>
         /// Runs a test body on the one UI thread of the test run (STA, with a WinForms
-        /// synchronization context), as the program runs all its windows on one thread; Mono's
-        /// WinForms ties posted continuations to the first thread that made a window.
+        /// synchronization context), as the program runs all its windows on one thread. A body that
+        /// has not ended in five minutes fails, and so does every later one (the thread is stuck).
         /// </summary>
         public static void OnUiThread(Action body)
         {
             Exception failure = null;
             var done = new ManualResetEventSlim();
+            Assert.False(stuck, "the UI thread is stuck in an earlier test");
             Work.Add(() => { try { body(); } catch (Exception ex) { failure = ex; } done.Set(); });
-            done.Wait();
+            stuck = !done.Wait(TimeSpan.FromMinutes(5));
+            Assert.False(stuck, "the test body did not end in five minutes");
             if (failure != null)
                 throw new Exception(failure.Message, failure);
         }
 
+        static bool stuck;
         static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = StartUiThread();
 
         static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
@@ -54,6 +57,12 @@ namespace Codex365.Tests
             var t = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                // Mono's WindowsFormsSynchronizationContext posts every continuation through one static
+                // control, made on the first thread that made a control (maybe an earlier test's):
+                // point it at one of this thread
+                var control = new Control();
+                _ = control.Handle;
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, control);
                 foreach (var action in work.GetConsumingEnumerable())
                     action();
             }) { IsBackground = true };

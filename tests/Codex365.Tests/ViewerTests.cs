@@ -21,19 +21,6 @@ namespace Codex365.Tests
 
         static Form_Document Viewer(Form1 form, string name) => MainWindowHarness.Field<Form_Document>(form, name);
 
-        /// <summary>
-        /// Mono's WindowsFormsSynchronizationContext posts the awaits' continuations through one static
-        /// control, made on the first UI thread of the process, which is gone once an earlier test has
-        /// ended: each test points it at a control of its own UI thread.
-        /// </summary>
-        static Form1 OpenMainWindow(string uri)
-        {
-            var control = new Control();
-            _ = control.Handle;
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, control);
-            return MainWindowHarness.Open(uri);
-        }
-
         static void Open(Func<Task> call, Form_Document viewer, string expected)
         {
             var load = call();
@@ -72,7 +59,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = OpenMainWindow(_uri);
+                var form = MainWindowHarness.Open(_uri);
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2. A company is registered");
                 Assert.Contains("მუხლი 1. ეს კანონი აწესრიგებს", viewer.obteZo.Text);
@@ -87,7 +74,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = OpenMainWindow(_uri);
+                var form = MainWindowHarness.Open(_uri);
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(104), viewer, "a tax return");
                 MainWindowHarness.Field<TextBox>(viewer, "CodexTextIn").Text = "tax"; // caption, "taxpayer", text
@@ -105,7 +92,7 @@ namespace Codex365.Tests
             Directory.CreateDirectory(dir);
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = OpenMainWindow(_uri);
+                var form = MainWindowHarness.Open(_uri);
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
                 var starts = new[] { "{\\rtf", "PK", "%PDF", "საქართველოს კანონი მეწარმეთა" };
@@ -130,7 +117,7 @@ namespace Codex365.Tests
         {
             MainWindowHarness.OnUiThread(() =>
             {
-                var form = OpenMainWindow(_uri);
+                var form = MainWindowHarness.Open(_uri);
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
                 form.codexHistoryCall(new HistoryListEventArgs(5001));
