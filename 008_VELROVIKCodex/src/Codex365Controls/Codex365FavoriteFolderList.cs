@@ -147,6 +147,7 @@ namespace VELROVIK.Codex.Codex365Controls
         /// </summary>
         public void FillGrid(List<Codex365FavoriteFoldersListBoxItemViewModel> NewDataSource)
         {
+            this.Items.Clear(); // while the old view stands: Mono measures the selected row again on clearing
             this.DataSource = NewDataSource;
 
             this.FolderListDataView = this.DataSource

@@ -272,6 +272,7 @@ namespace VELROVIK.Codex.CodexListBox
         /// </summary>
         public void FillGrid(List<Codex365FavoriteListBoxItemViewModel> NewDataSource)
         {
+            Items.Clear(); // while the old view stands: Mono measures the selected row again on clearing
 
             // The caller's list is kept by reference, and later filtering reads from it.
             DataSource = NewDataSource;

@@ -550,6 +550,7 @@ namespace VELROVIK.Codex.Codex365Controls
                 DataSource = new List<CodexVisitedHistoryListBoxItemViewModel>();
             }
 
+            listBox1.Items.Clear(); // while the old rows stand: Mono measures the selected row again on clearing
             this.DataSource = DataSource.ToList();
             this.DisplayDataSource = DataSource.ToList();
 

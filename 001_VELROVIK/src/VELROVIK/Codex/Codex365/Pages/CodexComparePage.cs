@@ -450,7 +450,12 @@ namespace VELROVIK.Codex.Codex365.Pages
 
                 // Opens the combined document through the shell, maximized, without waiting for
                 // it; the return still runs the finally block.
+#if MONO
+                // Mono's shell start runs executables only: the desktop's opener gets the document
+                _ = Process.Start("xdg-open", "\"" + data_cds.ComparationDocumentFileName.Replace('\\', '/') + "\"");
+#else
                 _ = Process.Start(new ProcessStartInfo() { FileName = data_cds.ComparationDocumentFileName, WindowStyle = ProcessWindowStyle.Maximized, UseShellExecute = true });                
+#endif
                 return;
             }
             catch

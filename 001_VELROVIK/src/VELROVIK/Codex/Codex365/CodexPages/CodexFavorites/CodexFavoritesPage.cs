@@ -537,14 +537,14 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexFavorites
 
             if (DlgFavorite.DialogResult == DialogResult.OK)
             {
-                // After a successful move, the document list is reloaded with folder id 0.
-                GetInitialDocumntData(0);
+                // After a successful move, the selected folder's document list is reloaded.
+                GetInitialDocumntData(codex365FavoriteFolderList1.ActiveRow.folder_id);
             }
         }
 
         private void RefreshDocumentListBoxAfterDeletion(int oldindex)
         {
-            GetInitialDocumntData();
+            GetInitialDocumntData(codex365FavoriteFolderList1.ActiveRow.folder_id);
             // Deleting the item empties its slot, so the item above it is selected instead. For
             // example, removing index 3 selects index 2, and removing index 0 selects the new
             // index 0. Nothing is selected when the list is empty.
@@ -571,7 +571,7 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexFavorites
 
         private void RefreshDocumentListBoxAfterUp(int oldindex)
         {
-            GetInitialDocumntData();
+            GetInitialDocumntData(codex365FavoriteFolderList1.ActiveRow.folder_id);
             // The moved document has gone up one place, so the selection follows it. Index 4
             // becomes index 3.
             if (oldindex != 0) { oldindex--; }
@@ -595,7 +595,7 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexFavorites
 
         private void RefreshDocumentListBoxAfterDown(int oldindex)
         {
-            GetInitialDocumntData();
+            GetInitialDocumntData(codex365FavoriteFolderList1.ActiveRow.folder_id);
             // The selection moves down with the document unless it was the last one. With 5 items,
             // index 2 becomes index 3.
             if (oldindex != (codex365FavoriteListBox1.Items.Count - 1)) { oldindex++; }

@@ -128,9 +128,7 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexHistory
 
         void CodexHistoryPage_Load(object sender,EventArgs e)
         {
-            // The data must be built before FillData, which receives this list.
             GetInitialData();
-            codex365VisitedHistoryListBox1.FillData(DataSet);
         }
 
         public void GetInitialData()
@@ -180,6 +178,8 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexHistory
                     DataSet.Add(itemlink);
                 }
             }
+            // Form1 calls this each time it shows the page; the list box keeps its own copy of the rows.
+            codex365VisitedHistoryListBox1.FillData(DataSet);
 
         }
 
@@ -231,7 +231,6 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexHistory
             // row at index 5 leaves index 4 selected, while index 0 stays 0.
             int itemIndex = codex365VisitedHistoryListBox1.SelectedIndex;
             GetInitialData();
-            codex365VisitedHistoryListBox1.FillData(DataSet);
             if (itemIndex != 0) { itemIndex--; }
             codex365VisitedHistoryListBox1.SelectedIndex = itemIndex;
         }

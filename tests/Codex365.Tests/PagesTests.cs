@@ -1,0 +1,192 @@
+using System.Reflection;
+using System.Windows.Forms;
+using VELROVIK.Codex.Codex365;
+using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.CodexTelemetry;
+using VELROVIK.Codex.Codex365.Configurations;
+using VELROVIK.Codex.Codex365.Favorites;
+using VELROVIK.Windows.Forms.FavoriteListItemViewModel;
+using VELROVIK.Windows.Forms.LinkListItemViewModel;
+using Xunit;
+
+namespace Codex365.Tests
+{
+    /// <summary>
+    /// The favourites, history and settings pages as Form1 opens them, with the data-service
+    /// stand-in. The favourites and history stores (under the user's application-data folder) are
+    /// pointed at a fresh temporary folder for each test; the settings file is put back afterwards.
+    /// </summary>
+    public class PagesTests : IClassFixture<DataServiceFixture>
+    {
+        readonly string _uri;
+        public PagesTests(DataServiceFixture service) { _uri = service.Uri; }
+
+        static object Call(object o, string name) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+
+        static T New<T>() => (T)Activator.CreateInstance(typeof(T), true);
+
+        static void Press(Form f, string text) => MainWindowHarness.All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+
+        /// <summary>
+        /// Runs a handler; the modal windows it opens are answered in turn once the handler's own
+        /// code waits on them: a message box with Yes (or closed), any other dialog by the next action.
+        /// Returns the message boxes' texts.
+        /// </summary>
+        static List<string> Run(Action handler, params Action<Form>[] dialogs)
+        {
+            var messages = new List<string>();
+            var queue = new Queue<Action<Form>>(dialogs);
+            var seen = new HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && seen.Add(f)).ToList())
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.BeginInvoke(new Action(() => { if (MainWindowHarness.All(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes")) Press(f, "Yes"); else f.Close(); }));
+                    }
+                    else if (queue.Count > 0)
+                    {
+                        var answer = queue.Dequeue();
+                        f.BeginInvoke(new Action(() => answer(f)));
+                    }
+            };
+            timer.Start();
+            handler();
+            timer.Stop();
+            foreach (var f in seen) f.Dispose(); // else Mono's finalizer lays out their owner after its fonts are gone
+            return messages;
+        }
+
+        /// <summary>Form1 with the stores in a new temporary application-data folder.</summary>
+        void WithForm(Action<Form1> body)
+        {
+            string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string dir = Path.Combine(Path.GetTempPath(), "codex365-pages-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
+            try
+            {
+                CodexFavoritesManager.instance.CreateEmptyStorageIfNotExists();
+                CodexHistoryManager.instance.CreateEmptyStorageIfNotExists();
+                MainWindowHarness.OnUiThread(() =>
+                {
+                    var form = MainWindowHarness.Open(_uri);
+                    try { body(form); }
+                    finally { form.ForceExit = true; form.Close(); }
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static void OpenDocument(Form1 form, int id)
+        {
+            var load = form.CodexListBoxDocumentClickAsync(id);
+            MainWindowHarness.Pump(() => load.IsCompleted);
+        }
+
+        static Form ShowPage(Form1 form, string menuItem)
+        {
+            MainWindowHarness.Field<ToolStripMenuItem>(form, menuItem).PerformClick();
+            return MainWindowHarness.Page(form);
+        }
+
+        [Fact]
+        public void FavouriteAddedFromAnOpenDocument_IsListedInItsFolderAndKept()
+        {
+            WithForm(form =>
+            {
+                CodexFavoritesManager.instance.AddNewFolder("კანონები");
+                OpenDocument(form, 101);
+                Run(form.AddNewFavorite, f =>
+                {
+                    var folders = MainWindowHarness.All(f).OfType<ListBox>().Single();
+                    folders.SelectedIndex = folders.Items.Count - 1;
+                    Press(f, "OK");
+                });
+                int folder = CodexFavoritesManager.instance.GetFolders().Single(r => r.folder_name == "კანონები").folder_id;
+                var kept = New<CodexFavoritesManager>().GetDocumentByFolder(folder).Single();
+                Assert.Equal((2, 101), (kept.app_id, kept.document_id));
+                Assert.Contains(101, app.state.Codex.FavoriteDocuments);
+
+                var page = ShowPage(form, "MenuItemFavorites");
+                var folderList = MainWindowHarness.Field<ListBox>(page, "codex365FavoriteFolderList1");
+                folderList.SelectedIndex = 1;
+                var shown = MainWindowHarness.Field<List<Codex365FavoriteListBoxItemViewModel>>(MainWindowHarness.Field<Control>(page, "codex365FavoriteListBox1"), "DocumetListDataView");
+                Assert.Equal(101, shown.Single().document_id);
+            });
+        }
+
+        [Fact]
+        public void NewFolderWithAnEmptyName_IsRefused()
+        {
+            WithForm(form =>
+            {
+                var page = ShowPage(form, "MenuItemFavorites");
+                bool kept = false;
+                var messages = Run(MainWindowHarness.Field<Button>(page, "ButtonNewFolder").PerformClick, f =>
+                {
+                    Press(f, "OK");
+                    kept = f.Visible;
+                    f.Close();
+                });
+                Assert.Equal(new[] { "მიუთითეთ საქაღალდის სახელი" }, messages);
+                Assert.True(kept);
+                Assert.Single(CodexFavoritesManager.instance.GetFolders());
+            });
+        }
+
+        [Fact]
+        public void OpenedDocument_IsRecordedAndListedForToday()
+        {
+            WithForm(form =>
+            {
+                var list = MainWindowHarness.Field<Control>(ShowPage(form, "CodexHistory"), "codex365VisitedHistoryListBox1");
+                MainWindowHarness.Field<VELROVIK.Codex.Windows.Forms.CodexTabButton>(form, "codexTabButton_APP").onCloseButtonClicked(null, EventArgs.Empty);
+                OpenDocument(form, 102);
+                var record = CodexHistoryManager.instance.GetRangeMonth(DateTime.Today, DateTime.Today).Single();
+                Assert.Equal((2, 102, DateTime.Today), (record.application_id, record.document_id, record.access_timestamp.Date));
+
+                ShowPage(form, "CodexHistory");
+                var rows = (List<CodexVisitedHistoryListBoxItemViewModel>)list.GetType().GetField("DisplayDataSource").GetValue(list);
+                Assert.Equal(new[] { (1, 0, DateTime.Today), (0, 102, DateTime.Today) },
+                    rows.Select(r => (r.item_type, r.document_id, r.access_timestamp.Date)));
+            });
+        }
+
+        [Fact]
+        public void SavedSetting_IsReadBackByANewConfiguration()
+        {
+            string file = Path.Combine(DirectoryConfiguration.Instance.Codex365PrivateSettingsDir, "codex365uiuserconfigv2.json");
+            string before = File.ReadAllText(file);
+            try
+            {
+                WithForm(form =>
+                {
+                    var messages = Run(() => form.GetType().GetMethod("ConfigurationCall", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null), f =>
+                    {
+                        MainWindowHarness.Field<ComboBox>(f, "Zoom").Text = "150%";
+                        MainWindowHarness.Field<CheckBox>(f, "CheckBoxTransitionalLinks").Checked = false;
+                        Call(f, "ApplyButton_Click");
+                        f.Close();
+                    });
+                    Assert.Equal("ინფორმაცია ჩაწერილია", messages.Last());
+                    Assert.Equal(150, form._DocumentDefaultZoom);
+                });
+                var read = New<Codex365UIConfiguration>();
+                read.ReadConfiguraiton();
+                Assert.Equal((150, false), (read.usercontent.DocumentDefaultZoom, read.usercontent.UseUseTranitionalLinks));
+            }
+            finally
+            {
+                File.WriteAllText(file, before);
+                Codex365UIConfiguration.Instance.ReadConfiguraiton();
+            }
+        }
+    }
+}
