@@ -81,10 +81,13 @@ namespace Codex365.Tests
             }
         }
 
-        public static Form1 Open(string uri)
+        /// <summary>singleApp 0, 1 or 2 opens the window as "-singledocumentmode singleApp singleId" does.</summary>
+        public static Form1 Open(string uri, int singleApp = -1, int singleId = 0)
         {
             Codex365ClientRunTimePolicy.Instance.ReadConfiguraiton();
-            app.state.IsSingleDocumentMode = false;
+            app.state.IsSingleDocumentMode = singleApp >= 0;
+            app.state.SingleDocument_App = singleApp;
+            app.state.SingleDocument_Id = singleId;
             Form1.sp = new SplashScreen();
             CodexServiceCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
             CodexServiceExternalCaller.instance.InitializeConnectionToService(uri, CodexServiceConnectionType.REST);
@@ -178,6 +181,21 @@ namespace Codex365.Tests
                 MainWindowHarness.Field<VELROVIK.Codex.Windows.Forms.CodexTabButton>(form, "codexTabButton_APP").onCloseButtonClicked(null, EventArgs.Empty);
                 Assert.Equal(2, app.state.ActiveProgram);
                 Assert.IsType<CodexFindPage>(MainWindowHarness.Page(form));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void SingleDocumentMode_ShowsOnlyThatCollectionAndItsDocument()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri, 0, 302);
+                Assert.Equal(302, app.state.ICG.CurrentDocument.DocumentId);
+                Assert.IsType<Form_Document>(MainWindowHarness.Page(form));
+                Assert.Equal(new[] { false, false, true, false }, new[] { "Codex", "CGL", "ICG", "APP" }
+                    .Select(t => MainWindowHarness.Field<Control>(form, "codexTabButton_" + t).Visible));
                 form.ForceExit = true;
                 form.Close();
             });
