@@ -117,8 +117,17 @@ namespace Codex365.Tests
                 var page = ShowPage(form, "MenuItemFavorites");
                 var folderList = MainWindowHarness.Field<ListBox>(page, "codex365FavoriteFolderList1");
                 folderList.SelectedIndex = 1;
-                var shown = MainWindowHarness.Field<List<Codex365FavoriteListBoxItemViewModel>>(MainWindowHarness.Field<Control>(page, "codex365FavoriteListBox1"), "DocumetListDataView");
-                Assert.Equal(101, shown.Single().document_id);
+                var documents = MainWindowHarness.Field<Control>(page, "codex365FavoriteListBox1");
+                Assert.Equal(101, MainWindowHarness.Field<List<Codex365FavoriteListBoxItemViewModel>>(documents, "DocumetListDataView").Single().document_id);
+
+                // moved to the root folder, it leaves the folder on screen
+                Run(() => Call(page, "MenuItemMoveToFolder_Click"), f =>
+                {
+                    MainWindowHarness.All(f).OfType<ListBox>().Single().SelectedIndex = 0;
+                    Press(f, "OK");
+                });
+                Assert.Empty(MainWindowHarness.Field<List<Codex365FavoriteListBoxItemViewModel>>(documents, "DocumetListDataView"));
+                Assert.Equal(101, CodexFavoritesManager.instance.GetDocumentByFolder(0).Single().document_id);
             });
         }
 
@@ -156,6 +165,22 @@ namespace Codex365.Tests
                 var rows = (List<CodexVisitedHistoryListBoxItemViewModel>)list.GetType().GetField("DisplayDataSource").GetValue(list);
                 Assert.Equal(new[] { (1, 0, DateTime.Today), (0, 102, DateTime.Today) },
                     rows.Select(r => (r.item_type, r.document_id, r.access_timestamp.Date)));
+            });
+        }
+
+        [Fact]
+        public void ADaySelected_IsDeletedWhole()
+        {
+            WithForm(form =>
+            {
+                OpenDocument(form, 101);
+                OpenDocument(form, 102);
+                var page = ShowPage(form, "CodexHistory");
+                var list = MainWindowHarness.Field<ListBox>(MainWindowHarness.Field<Control>(page, "codex365VisitedHistoryListBox1"), "listBox1");
+                for (int i = 0; i < 3; i++) list.SetSelected(i, true); // the day's header and its two documents
+                Run(() => Call(page, "MenuItemDeleteSelection_Click"));
+                Assert.Empty(CodexHistoryManager.instance.GetRangeMonth(DateTime.Today, DateTime.Today));
+                Assert.Equal(0, list.Items.Count);
             });
         }
 

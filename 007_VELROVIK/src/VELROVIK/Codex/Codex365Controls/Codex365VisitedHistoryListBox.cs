@@ -516,17 +516,13 @@ namespace VELROVIK.Codex.Codex365Controls
         }
 
         /// <summary>
-        /// Returns the live SelectedRows list, not a copy, creating it empty if nothing was
-        /// recorded. Later selection changes alter this same list until a single selection replaces
-        /// it.
+        /// Returns the rows selected now, headers included: a shift or ctrl selection raises one
+        /// change that records only the lowest selected row, so SelectedRows is rebuilt here.
         /// </summary>
         public List<CodexVisitedHistoryListBoxItemViewModel> GetSelectedItems()
         {
 
-            if (SelectedRows == null)
-            {
-                SelectedRows = new List<CodexVisitedHistoryListBoxItemViewModel>();    
-            }
+            SelectedRows = listBox1.SelectedIndices.Cast<int>().Select(i => DisplayDataSource[i]).ToList();
 
             return SelectedRows; 
 
