@@ -6,6 +6,7 @@
  */
 using System.IO.Compression;
 using System.Security;
+using System.Text;
 using NorvoZo;
 
 namespace StandardLibrary.CodexWord
@@ -22,16 +23,30 @@ namespace StandardLibrary.CodexWord
                     box.Load(rtfIn, StreamType.RichTextFormat);
                     box.Save(docxOut, StreamType.WordprocessingML);
                 }
-                using (var zip = ZipFile.Open(docxOut, ZipArchiveMode.Update))
-                {
-                    var entry = zip.GetEntry("word/document.xml");
-                    string xml;
-                    using (var r = new StreamReader(entry.Open())) xml = r.ReadToEnd();
-                    int body = xml.IndexOf('>', xml.IndexOf("<w:body")) + 1;
-                    xml = xml.Insert(body, Paragraph(title, true) + Paragraph(statusLine, false));
-                    entry.Delete();
-                    using (var w = new StreamWriter(zip.CreateEntry("word/document.xml").Open())) w.Write(xml);
-                }
+                // The package is written anew: Mono's update mode keeps the entries' data-descriptor
+                // flags but not the descriptors, which strict ZIP readers refuse
+                var parts = new List<KeyValuePair<string, byte[]>>();
+                using (var zip = ZipFile.OpenRead(docxOut))
+                    foreach (var entry in zip.Entries)
+                        using (var s = entry.Open())
+                        using (var m = new MemoryStream())
+                        {
+                            s.CopyTo(m);
+                            parts.Add(new KeyValuePair<string, byte[]>(entry.FullName, m.ToArray()));
+                        }
+                File.Delete(docxOut);
+                using (var zip = ZipFile.Open(docxOut, ZipArchiveMode.Create))
+                    foreach (var part in parts)
+                    {
+                        var data = part.Value;
+                        if (part.Key == "word/document.xml")
+                        {
+                            string xml = Encoding.UTF8.GetString(data);
+                            int body = xml.IndexOf('>', xml.IndexOf("<w:body")) + 1;
+                            data = Encoding.UTF8.GetBytes(xml.Insert(body, Paragraph(title, true) + Paragraph(statusLine, false)));
+                        }
+                        using (var w = zip.CreateEntry(part.Key).Open()) w.Write(data, 0, data.Length);
+                    }
                 return 0;
             }
             catch (Exception)

@@ -382,7 +382,7 @@ namespace Codex365.Stubs.DataService
             var rows = d.Links.Select((l, i) => new Codex365DocumentLinkTableBase
             {
                 Id = i + 1, ApplicationIdentificator = l.App, Caption = l.Caption, DisplayOrder = i, LinkType = l.Type,
-                LinkedToIdentificator = l.Id, SourceIdentificator = d.Document.Id, LinkVisible = 1,
+                LinkedToIdentificator = l.Id, SourceIdentificator = d.Document.Id, LinkVisible = 0, // 0: shown in the client
             });
             return Encoding.UTF8.GetBytes(JsonSerializer.Serialize(rows.ToList()));
         }

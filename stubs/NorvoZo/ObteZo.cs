@@ -77,8 +77,13 @@ namespace NorvoZo
             get => new Point(0, TextLength == 0 ? 0 : -GetPositionFromCharIndex(0).Y);
             set
             {
-                var cur = ScrollLocation;
-                int at = GetCharIndexFromPosition(new Point(1, value.Y - cur.Y + 1));
+                // Mono finds characters only inside the visible area: the first one at or below value.Y
+                int cur = ScrollLocation.Y, at = 0, hi = TextLength;
+                while (at < hi)
+                {
+                    int mid = (at + hi) / 2;
+                    if (GetPositionFromCharIndex(mid).Y + cur < value.Y) at = mid + 1; else hi = mid;
+                }
                 if (GetLineFromCharIndex(at) != GetLineFromCharIndex(SelectionStart))
                     Select(at, 0);
                 ScrollToCaret();
@@ -151,6 +156,9 @@ namespace NorvoZo
                 Select(at, text.Length);
             return at;
         }
+
+        /// <summary>Selects the whole text (Mono's SelectAll leaves the selection empty now and then).</summary>
+        public new void SelectAll() => Select(0, TextLength);
 
         /// <summary>Prints the text with the headers and footers on the default printer.</summary>
         public void Print(string docName) => Layout().Print(docName);
