@@ -128,5 +128,23 @@ namespace Codex365.Tests
                 form.Close();
             });
         }
+
+        [Fact]
+        public void LinksDockedBottomThenRight_KeepTheLinksPanelInside()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                var split = MainWindowHarness.Field<SplitContainer>(viewer, "CodexSplitterPanel");
+                viewer.Panel_Links_Dock(VELROVIK.Codex.Codex365.DocumentViewer.Panel_Links_Dock_Position.Bottom);
+                Assert.True(split.Panel2.Height > 0 && split.SplitterDistance < split.Height);
+                viewer.Panel_Links_Dock(VELROVIK.Codex.Codex365.DocumentViewer.Panel_Links_Dock_Position.Right);
+                Assert.True(split.Panel2.Width > 0 && split.SplitterDistance < split.Width);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
     }
 }

@@ -312,6 +312,7 @@ namespace VELROVIK.Codex.Codex365
                     // A vertical orientation places the outer panels side by side, which puts the
                     // links panel on the right. The inner container then stacks its two panes.
                     CodexSplitterPanel.Orientation = Orientation.Vertical;
+                    CodexSplitterPanel.SplitterDistance = CodexSplitterPanel.SplitterDistance; // Mono keeps it past the new edge
                     CodexSplitterPanel.Panel2Collapsed = false;
 
                     DocumentLinkSplitContainer.Orientation = Orientation.Horizontal;
@@ -328,6 +329,7 @@ namespace VELROVIK.Codex.Codex365
                     // A horizontal orientation stacks the outer panels, so the links panel goes to
                     // the bottom. The inner panes are then laid side by side.
                     CodexSplitterPanel.Orientation = Orientation.Horizontal;
+                    CodexSplitterPanel.SplitterDistance = CodexSplitterPanel.SplitterDistance; // Mono keeps it past the new edge
                     CodexSplitterPanel.Panel2Collapsed = false;
 
                     DocumentLinkSplitContainer.Orientation = Orientation.Vertical;
