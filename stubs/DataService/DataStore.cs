@@ -441,6 +441,7 @@ namespace Codex365.Stubs.DataService
             if (d == null) return null;
             int appNo = AppNumber(app);
             var m = new Codex365MainDocumentModel(d.Document);
+            m.Legacy_RString = m.Legacy_RString ?? ""; // the update line, blank when the data file has none
             m.CodexCDS = PackageBody(appNo, m.Caption, d.Text);
             m.CodexCDS_Size = m.CodexCDS.Length;
             m.CodexCDS_Hash = Sha512(m.CodexCDS);
