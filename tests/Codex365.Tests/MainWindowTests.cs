@@ -104,6 +104,14 @@ namespace Codex365.Tests
             return form;
         }
 
+        /// <summary>The text of a message box (Mono's MessageBoxForm).</summary>
+        public static string MessageText(Form box) =>
+            (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+
+        /// <summary>Clicks the dialog's button of that text.</summary>
+        public static void Press(Form dialog, string text) =>
+            All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+
         public static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 

@@ -26,8 +26,6 @@ namespace Codex365.Tests
 
         static T New<T>() => (T)Activator.CreateInstance(typeof(T), true);
 
-        static void Press(Form f, string text) => MainWindowHarness.All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
-
         /// <summary>
         /// Runs a handler; the modal windows it opens are answered in turn once the handler's own
         /// code waits on them: a message box with Yes (or closed), any other dialog by the next action.
@@ -44,8 +42,8 @@ namespace Codex365.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && seen.Add(f)).ToList())
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                        f.BeginInvoke(new Action(() => { if (MainWindowHarness.All(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes")) Press(f, "Yes"); else f.Close(); }));
+                        messages.Add(MainWindowHarness.MessageText(f));
+                        f.BeginInvoke(new Action(() => { if (MainWindowHarness.All(f).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes")) MainWindowHarness.Press(f, "Yes"); else f.Close(); }));
                     }
                     else if (queue.Count > 0)
                     {
@@ -107,7 +105,7 @@ namespace Codex365.Tests
                 {
                     var folders = MainWindowHarness.All(f).OfType<ListBox>().Single();
                     folders.SelectedIndex = folders.Items.Count - 1;
-                    Press(f, "OK");
+                    MainWindowHarness.Press(f, "OK");
                 });
                 int folder = CodexFavoritesManager.instance.GetFolders().Single(r => r.folder_name == "კანონები").folder_id;
                 var kept = New<CodexFavoritesManager>().GetDocumentByFolder(folder).Single();
@@ -124,7 +122,7 @@ namespace Codex365.Tests
                 Run(() => Call(page, "MenuItemMoveToFolder_Click"), f =>
                 {
                     MainWindowHarness.All(f).OfType<ListBox>().Single().SelectedIndex = 0;
-                    Press(f, "OK");
+                    MainWindowHarness.Press(f, "OK");
                 });
                 Assert.Empty(MainWindowHarness.Field<List<Codex365FavoriteListBoxItemViewModel>>(documents, "DocumetListDataView"));
                 Assert.Equal(101, CodexFavoritesManager.instance.GetDocumentByFolder(0).Single().document_id);
@@ -140,7 +138,7 @@ namespace Codex365.Tests
                 bool kept = false;
                 var messages = Run(MainWindowHarness.Field<Button>(page, "ButtonNewFolder").PerformClick, f =>
                 {
-                    Press(f, "OK");
+                    MainWindowHarness.Press(f, "OK");
                     kept = f.Visible;
                     f.Close();
                 });

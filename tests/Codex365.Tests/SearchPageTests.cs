@@ -31,7 +31,7 @@ namespace Codex365.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        message = MainWindowHarness.MessageText(f);
                         f.Close();
                     }
                     else if (onDialog != null && f.Modal) { var d = onDialog; onDialog = null; d(f); }

@@ -36,7 +36,7 @@ namespace Codex365.Tests
                     {
                         if (open.GetType().Name == "MessageBoxForm")
                         {
-                            messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+                            messages.Add(MainWindowHarness.MessageText(open));
                             open.Close();
                         }
                         else if (open is Codex365OfflineUpdate d && dialog == null)

@@ -44,7 +44,7 @@ namespace Codex365.Tests
             timer.Start();
         }
 
-        static Action<Form> Press(string text) => f => MainWindowHarness.All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+        static Action<Form> Press(string text) => f => MainWindowHarness.Press(f, text);
 
         static Action<Form> SaveAs(string path, int type) => f =>
         {
