@@ -79,6 +79,8 @@ namespace Codex365.Tests
             {
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
                 Directory.Delete(dir, true);
+                CodexFavoritesManager.instance.CreateEmptyStorageIfNotExists(); // the shared stores may have been made in dir
+                CodexHistoryManager.instance.CreateEmptyStorageIfNotExists();
             }
         }
 
