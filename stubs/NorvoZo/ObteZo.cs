@@ -6,6 +6,7 @@
  * through a PrintDocument.
  */
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace NorvoZo
 {
@@ -14,6 +15,7 @@ namespace NorvoZo
         private EditMode editMode = EditMode.Edit;
         internal Pagination layout;
         private string sourceRtf, loadedText;
+        private int zoom = 100;
         private static readonly Encoding Latin1 = Encoding.GetEncoding("iso-8859-1");
 
         public ObteZo()
@@ -34,12 +36,24 @@ namespace NorvoZo
             set { editMode = value; ReadOnly = value != EditMode.Edit; }
         }
 
-        /// <summary>Zoom in percent (100 = actual size).</summary>
+        /// <summary>Zoom in percent (100 = actual size). Mono's RichTextBox does not draw its own
+        /// ZoomFactor: the loaded RTF is shown again with its font sizes scaled.</summary>
         public new int ZoomFactor
         {
-            get => (int)Math.Round(base.ZoomFactor * 100);
-            set => base.ZoomFactor = Math.Max(2, Math.Min(6400, value)) / 100f;
+            get => zoom;
+            set
+            {
+                zoom = Math.Max(2, Math.Min(6400, value));
+                if (sourceRtf == null || Text != loadedText) return;
+                int at = SelectionStart, length = SelectionLength;
+                Rtf = Zoomed(sourceRtf);
+                Select(at, length);
+                ScrollToCaret();
+            }
         }
+
+        private string Zoomed(string rtf) => zoom == 100 ? rtf
+            : Regex.Replace(rtf, @"\\fs(\d+)", m => @"\fs" + Math.Max(1, int.Parse(m.Groups[1].Value) * zoom / 100));
 
         public MeasuringUnit PageUnit { get; set; } = MeasuringUnit.Twip;
         /// <summary>Page size and margins in hundredths of an inch (A4 by default).</summary>
@@ -96,14 +110,14 @@ namespace NorvoZo
                 Text = File.ReadAllText(path);
             else
             {
-                Rtf = sourceRtf = File.ReadAllText(path, Latin1);
+                Rtf = Zoomed(sourceRtf = File.ReadAllText(path, Latin1));
                 loadedText = Text;
             }
         }
 
         public void Load(byte[] data, BinaryStreamType type)
         {
-            Rtf = sourceRtf = Encoding.UTF8.GetString(data);
+            Rtf = Zoomed(sourceRtf = Encoding.UTF8.GetString(data));
             loadedText = Text;
         }
 

@@ -699,11 +699,16 @@ namespace VELROVIK.Codex.Codex365
                 obteZo.Save(filen, NorvoZo.StreamType.WordprocessingML);
                 // UseShellExecute lets the shell open the file with the program registered for its
                 // type instead of starting it as an executable.
+#if MONO
+                // Mono's shell start runs executables only: the desktop's opener gets the document
+                System.Diagnostics.Process.Start("xdg-open", "\"" + filen.Replace('\\', '/') + "\"");
+#else
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo()
                 {
                     FileName = filen,
                     UseShellExecute = true
                 });
+#endif
             }
             catch (Exception e)
             {
@@ -820,11 +825,16 @@ namespace VELROVIK.Codex.Codex365
                 // exception, so the catch below reports it with the code in the message.
                 if (resultcode != 0) { throw new System.Exception("Codex Word PIA ErrorCode:" + resultcode.ToString()); }
 
+#if MONO
+                // Mono's shell start runs executables only: the desktop's opener gets the document
+                System.Diagnostics.Process.Start("xdg-open", "\"" + filenwordproc.Replace('\\', '/') + "\"");
+#else
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo()
                 {
                     FileName = filenwordproc,
                     UseShellExecute = true
                 });
+#endif
 
 
             }

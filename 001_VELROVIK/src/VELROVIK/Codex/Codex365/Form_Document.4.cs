@@ -689,7 +689,12 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
 
         // UseShellExecute makes Windows open the file with the program registered for its
         // extension.
+#if MONO
+        // Mono's shell start runs executables only: the desktop's opener gets the file
+        Process.Start("xdg-open", "\"" + fullname.Replace('\\', '/') + "\"");
+#else
         Process.Start(new System.Diagnostics.ProcessStartInfo { FileName=fullname,UseShellExecute=true });
+#endif
     }
 
     private static string GetAttachmentLocalName(string filename) {
