@@ -462,6 +462,16 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
         }
 
         /// <summary>
+        /// The find pages make this dialog with themselves, before the main window exists: shown
+        /// for the first time, Mono maps it under the main window, so it is raised once it shows.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) BeginInvoke(new Action(BringToFront));
+        }
+
+        /// <summary>
         /// Formats the current selectedDate as day, localized month name and year separated by
         /// spaces, using whatever language filled MonthNames.
         /// </summary>
