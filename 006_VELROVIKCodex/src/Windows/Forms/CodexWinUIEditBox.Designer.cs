@@ -145,6 +145,9 @@ namespace VELROVIK.Codex.Windows.Forms
 
             CodexTextBoxBarLayout.Left = _padding;
             CodexTextBoxBarLayout.Top = _padding;
+            // Mono keeps an auto-sized bar as wide as the text box already is, so a narrower box
+            // cut off its right buttons: the text box is narrowed first, then fills the bar again.
+            codexTextBox.Width = 0;
             CodexTextBoxBarLayout.Width = ControlContainerPanel.Width - _padding - _padding;
 
             ControlContainerPanel.Height = CodexTextBoxBarLayout.Height + _extra;
