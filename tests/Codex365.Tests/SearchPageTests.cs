@@ -136,5 +136,21 @@ namespace Codex365.Tests
                 form.Close();
             });
         }
+
+        [Fact]
+        public void NarrowDateBoxes_ShowTheirCalendarButton()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                MainWindowHarness.Field<Button>(form, "codexTabButton_CGL").PerformClick();
+                var box = MainWindowHarness.Field<CodexWinUIEditBox>(MainWindowHarness.Field<Form>(form, "F_CGL_Find"), "CGL_Date_EditBox1");
+                var button = MainWindowHarness.Field<Control>(box, "RightButton1");
+                // the calendar button lies inside the date box, so it can be clicked
+                Assert.InRange(box.RectangleToClient(button.RectangleToScreen(button.ClientRectangle)).Right, 1, box.ClientSize.Width);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
     }
 }
