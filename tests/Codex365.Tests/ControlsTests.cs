@@ -127,6 +127,25 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void DatePickerMadeBeforeTheMainWindowOpensAboveIt()
+        {
+            var picker = new CodexDateTimePicker(new DateTime(2020, 3, 7), CodexDateTimeLanaguage.Georgian);
+            var main = new Form { BackColor = System.Drawing.Color.Magenta, StartPosition = FormStartPosition.Manual, Bounds = Screen.PrimaryScreen.Bounds };
+            main.Show();
+            picker.Location = new System.Drawing.Point(100, 100);
+            picker.Show(main);
+            for (int i = 0; i < 30; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            using (var shot = new System.Drawing.Bitmap(1, 1))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(shot))
+                    g.CopyFromScreen(picker.Left + picker.Width / 2, picker.Top + picker.Height / 2, 0, 0, shot.Size);
+                Assert.NotEqual(System.Drawing.Color.Magenta.ToArgb(), shot.GetPixel(0, 0).ToArgb());
+            }
+            picker.Close();
+            main.Close();
+        }
+
+        [Fact]
         public void SelectionPickerReturnsTheChosenItemsAndTheInverseFlag()
         {
             var items = new List<Codex365AttribureItemModel> {
