@@ -538,9 +538,5 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
             Button_Cancel_Click(null, null);
 
         }
-
-        // The find pages make the picker before the main window and show it again on each click; X
-        // keeps a window's stacking on every show (Mono), so it opened under the main window: raise it.
-        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) BeginInvoke((Action)BringToFront); }
     }
 }
