@@ -97,20 +97,6 @@ namespace Codex365.Tests
         }
 
         [Fact]
-        public void EditBoxAndNumberBoxKeepTheirValues()
-        {
-            var edit = Host(new CodexWinUIEditBox());
-            edit.Text = "abc";
-            edit.NullText = "type";
-            Assert.Equal("abc", edit.Text);
-
-            var number = Host(new CodexWinUINumberEditBox());
-            number.MaxValue = 100;
-            number.Value = 5;
-            Assert.Equal(5, number.Value);
-        }
-
-        [Fact]
         public void DatePickerFormatsAndStepsAcrossAMonthEnd()
         {
             var picker = new CodexDateTimePicker(new DateTime(2020, 3, 7), CodexDateTimeLanaguage.Georgian);

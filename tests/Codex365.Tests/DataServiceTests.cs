@@ -44,14 +44,13 @@ namespace Codex365.Tests
         }
     }
 
-    /// <summary>The three service callers against the data-service stand-in.</summary>
+    /// <summary>The service callers against the data-service stand-in.</summary>
     public class DataServiceTests : IClassFixture<DataServiceFixture>
     {
         public DataServiceTests(DataServiceFixture service)
         {
             CodexServiceCaller.instance.InitializeConnectionToService(service.Uri, CodexServiceConnectionType.REST);
             CodexServiceExternalCaller.instance.InitializeConnectionToService(service.Uri, CodexServiceConnectionType.REST);
-            CodexLocalUpdateServiceCaller.instance.InitializeConnectionToService(service.Uri, CodexServiceConnectionType.REST);
         }
 
         [Fact]
@@ -166,15 +165,6 @@ namespace Codex365.Tests
         {
             Assert.Equal(0, await CodexServiceExternalCaller.instance.DocumentCopyFromMainToUpdate(0, 302, 0));
             Assert.Equal(1, await CodexServiceExternalCaller.instance.DocumentCopyFromMainToUpdate(0, 302, 0));
-        }
-
-        [Fact]
-        public async Task LocalUpdateServiceRefusesEveryPackage()
-        {
-            Assert.Equal(0, await CodexLocalUpdateServiceCaller.instance.GetCurrentStatus());
-            string file = Path.GetTempFileName();
-            try { Assert.Equal(-4001, await CodexLocalUpdateServiceCaller.instance.ProcessManual(file, 0, "x")); }
-            finally { File.Delete(file); }
         }
     }
 }

@@ -306,8 +306,8 @@ namespace VELROVIK.Codex.Codex365
             #region "Configuring Serrvices"
 
 
-            // The service address file is read first. All three callers are then pointed at the
-            // same CodexDataServiceUri over REST.
+            // The service address file is read first. The data and external callers are then pointed
+            // at CodexDataServiceUri, the local update caller at CodexLocalUpdateServiceUri, over REST.
             CodexServiceAddressConfiguration.Instance.ReadConfiguraiton();
             global::Codex.Codex365.Caller.CodexServiceCaller.instance.InitializeConnectionToService(CodexServiceAddressConfiguration.Instance.content.CodexDataServiceUri, global::Codex.Codex365.Caller.CodexServiceConnectionType.REST);
             global::Codex.Codex365.Caller.CodexServiceExternalCaller.instance.InitializeConnectionToService(CodexServiceAddressConfiguration.Instance.content.CodexDataServiceUri, global::Codex.Codex365.Caller.CodexServiceConnectionType.REST);

@@ -1,7 +1,6 @@
 /*
  * The product's book of RSA public keys that licence files, activation replies and validation
- * records are checked against. The vendor's keys are not part of this tree, and no key is made
- * here: the book is empty, so no signature verifies.
+ * records are checked against. The book holds no key, so no signature verifies.
  */
 using Calnero.KeyRepository.Base;
 using Calnero.KeyRepository.Book.Interface;

@@ -1,7 +1,6 @@
 /*
- * The product's book of symmetric keys for activation messages (found by footprint). The vendor's
- * keys are not part of this tree and no key is made here: the book is empty, so no request can be
- * encrypted and no reply decrypted.
+ * The product's book of symmetric keys for activation messages (found by footprint). The book
+ * holds no key, so no request can be encrypted and no reply decrypted.
  */
 using Codex.Internal.CodeGeneration.Base;
 

@@ -1,7 +1,6 @@
 /*
  * The product's table of static keys for the licence state file (Codex365LicenseFileManager reads
- * entries 77 to 117). The vendor's keys are not part of this tree and no key is made here: the
- * table is empty, so no state file can be written or read as valid.
+ * entries 77 to 117). The table is empty, so no state file can be written or read as valid.
  */
 namespace VELROVIK.Codex.Codex365.Configurations
 {
