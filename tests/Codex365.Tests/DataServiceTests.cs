@@ -50,7 +50,6 @@ namespace Codex365.Tests
         public DataServiceTests(DataServiceFixture service)
         {
             CodexServiceCaller.instance.InitializeConnectionToService(service.Uri, CodexServiceConnectionType.REST);
-            CodexServiceExternalCaller.instance.InitializeConnectionToService(service.Uri, CodexServiceConnectionType.REST);
         }
 
         [Fact]
@@ -158,13 +157,6 @@ namespace Codex365.Tests
         public async Task MissingDocumentGivesNull()
         {
             Assert.Null(await CodexServiceCaller.instance.GetICGDocumentAsync(999));
-        }
-
-        [Fact]
-        public async Task CopyToUpdateAnswersDoneThenAlreadyThere()
-        {
-            Assert.Equal(0, await CodexServiceExternalCaller.instance.DocumentCopyFromMainToUpdate(0, 302, 0));
-            Assert.Equal(1, await CodexServiceExternalCaller.instance.DocumentCopyFromMainToUpdate(0, 302, 0));
         }
     }
 }

@@ -130,6 +130,40 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void CopyToUpdate_QueuesTheDocument_ThenSaysItIsThere()
+        {
+            // the policy Main sets once an internal licence has verified (the viewer offers the copy
+            // in that mode alone); it is set once a process, so it is set back afterwards
+            var configured = typeof(CodexRuntimePolicy).GetField("isConfigured", BindingFlags.NonPublic | BindingFlags.Static);
+            CodexRuntimePolicy.License(true, false, true, "Internal", CodexRuntimePolicy.RunningMode.FullMode);
+            try
+            {
+                MainWindowHarness.OnUiThread(() =>
+                {
+                    var form = MainWindowHarness.Open(_uri);
+                    var viewer = Viewer(form, "F_Codex_DOC");
+                    var messages = new List<string>();
+                    for (int i = 1; i <= 2; i++) // the copy ends on the result list: the document is opened again
+                    {
+                        Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                        Answer(Press("Yes"), f => { messages.Add(MainWindowHarness.MessageText(f)); Press("OK")(f); });
+                        MainWindowHarness.Field<Button>(viewer, "CopyButton").PerformClick();
+                        MainWindowHarness.Pump(() => messages.Count == i);
+                    }
+                    Assert.Equal(new[] { "დოკუმენტი გადატანილია განახლების სიაში", "დოკუმენტი უკვე არსებობს განახლების სიაში" }, messages);
+                    form.ForceExit = true;
+                    form.Close();
+                });
+            }
+            finally
+            {
+                configured.SetValue(null, false);
+                CodexRuntimePolicy.License(false, false, false, "", 0);
+                configured.SetValue(null, false);
+            }
+        }
+
+        [Fact]
         public void LinksDockedBottomThenRight_KeepTheLinksPanelInside()
         {
             MainWindowHarness.OnUiThread(() =>
