@@ -117,6 +117,20 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void UndoAfterLoadKeepsTheLoadedShapes()
+        {
+            var (d, s) = Drawing(ShapeType.Octagon);
+            var stream = new MemoryStream();
+            d.Save(stream);
+            var copy = new TXDrawingCore();
+            stream.Position = 0;
+            copy.Load(stream);
+            copy.Shapes[0].Angle = 45;
+            copy.Undo();
+            Assert.Equal(0, Assert.Single(copy.Shapes).Angle);
+        }
+
+        [Fact]
         public void CopyPasteAndCut()
         {
             var (d, s) = Drawing(ShapeType.Octagon);

@@ -254,6 +254,7 @@ namespace NorvoZo.Drawing
 			this.shapes.ReorderShapes();
 			this.UpdatesEnabled = true;
 			this.RefreshLayout();
+			this.undoHistory.RecordState();
 			this.ClearUndo();
 		}
 
