@@ -137,7 +137,7 @@ namespace Codex365.Tests
             Assert.False(d.CanPaste);
             d.Copy();
             d.Paste();
-            Assert.Equal(2, d.Shapes.Count);
+            Assert.Equal(new[] { 0, 1 }, d.Shapes.Select(x => x.Index));
             d.Cut();
             Assert.Single(d.Shapes);
         }

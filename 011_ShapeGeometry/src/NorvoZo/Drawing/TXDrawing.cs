@@ -240,7 +240,10 @@ namespace NorvoZo.Drawing
 			Serializer.Load(stream, SerializationFormat.Xml, out pasted, this, false);
 			this.selection.Clear();
 			foreach (Shape shape in pasted)
+			{
+				shape.IndexValue = -1;
 				this.shapes.AddShape(shape, ShapeCollection.AddStyle.Select);
+			}
 		}
 
 		internal void Load(Stream stream)
