@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Text;
 using System.Xml;
 using App.Geometry;
 using NorvoZo.Drawing;
@@ -222,8 +223,29 @@ namespace Codex365.Tests
         [Fact]
         public void ShapeTypeWithoutItsOwnClassIsDrawnAsARectangle()
         {
-            var (d, s) = Drawing(ShapeType.Funnel);
+            var (d, s) = Drawing(ShapeType.LeftBrace);
             Assert.IsType<ShapeGeometry.RectangleShape>(s.Paths.PrimaryShapeObject);
+        }
+
+        [Fact]
+        public void LeftAndRightBracketsAreMirrorImages()
+        {
+            Bitmap Painted(ShapeType type)
+            {
+                var d = new TXDrawingCore(720, 720);
+                d.Shapes.Add(new Shape(type) { Bounds = new Rectangle(0, 0, 720, 720) });
+                var bitmap = new Bitmap(720, 720);
+                using (var g = Graphics.FromImage(bitmap))
+                    new NorvoZo.SVG(new MemoryStream(Encoding.UTF8.GetBytes(d.GetSVG(new Size(720, 720), false)))).Paint(g, new RectangleF(0, 0, 720, 720));
+                return bitmap;
+            }
+            Bitmap left = Painted(ShapeType.LeftBracket), right = Painted(ShapeType.RightBracket);
+            int differing = 0;
+            for (int y = 0; y < 720; y++)
+                for (int x = 0; x < 720; x++)
+                    differing += left.GetPixel(x, y) == right.GetPixel(719 - x, y) ? 0 : 1;
+            // only edge pixels differ; an unmirrored bracket or a rectangle differs in 5 % or more
+            Assert.InRange(differing, 0, 720 * 720 / 100);
         }
 
         [Fact]

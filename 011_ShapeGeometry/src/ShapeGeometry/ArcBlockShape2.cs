@@ -1,7 +1,7 @@
 /*
  * Builds a shape whose outline has a quarter arc from the top-left corner, a straight right edge
- * and a second quarter arc along the bottom, with one adjust value setting the arcs' vertical
- * radius. The constructor clears the handles and seeds the default. Each CreatePaths call then
+ * and a second quarter arc along the bottom (the right bracket; a left bracket is its mirror image),
+ * with one adjust value setting the arcs' vertical radius. The constructor clears the handles and seeds the default. Each CreatePaths call then
  * recomputes the geometry from the current size, creates the single handle or moves it, and emits
  * a closed filled path and an open outline path.
  */
@@ -66,6 +66,10 @@ namespace ShapeGeometry
 			offsetX = SVGHelper.FmlaAddSubtract(l, cosineX, 0);
 			insetY = SVGHelper.FmlaAddSubtract(arcRadiusY, 0, sineY);
 			lowerY = SVGHelper.FmlaAddSubtract(b, sineY, arcRadiusY);
+			// A left bracket is the same outline mirrored: it starts at the right edge, its arcs
+			// turn the other way and its straight edge is the left one.
+			bool left = m_shShape.Type == ShapeType.LeftBracket;
+			double startX = left ? r : l, edgeX = left ? l : r, sweep = left ? -cd4 : cd4, lowerStart = left ? cd2 : 0;
 
 			// create default adjustment handles
 			if (m_shShape.Geometry.Content.Count == 0)
@@ -77,9 +81,9 @@ namespace ShapeGeometry
 				// adjustValue.
 				double d = (m_shShape.Geometry.Attributes != null && m_shShape.Geometry.Attributes.ContainsKey("adj")) ? adj : 8333;
 
-				// The handle sits at x = r and y = arcRadiusY, both divided by 12700, and its
+				// The handle sits at x = edgeX and y = arcRadiusY, both divided by 12700, and its
 				// upper limit is the maxAdjust computed on this pass.
-				adjob = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(r / 12700, arcRadiusY / 12700, false), "Adj", 0, maxAdjust, d, Shape, false);
+				adjob = new App.Geometry.AdjustHandle(new App.Geometry.PathPoint(edgeX / 12700, arcRadiusY / 12700, false), "Adj", 0, maxAdjust, d, Shape, false);
 				adjob.DefaultValue = 8333;
 				m_shShape.Geometry.Content.Add(adjob);
 			}
@@ -87,7 +91,7 @@ namespace ShapeGeometry
 			{
 				// Later passes make no new handle and only move the anchor of handle 0, the only
 				// handle this shape creates.
-				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(r / 12700, arcRadiusY / 12700, false);
+				m_shShape.Geometry.Content[0].AdjustRectangle.Anchor.Position = new App.Geometry.PathPoint(edgeX / 12700, arcRadiusY / 12700, false);
 			}
 			
 			// Cleared after use, so the loaded values are read only during this pass.
@@ -97,21 +101,21 @@ namespace ShapeGeometry
 			// object creation
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, false, App.Geometry.AdjustKind.Fifth);
 			// Filled path: the same segments as the outline path below, but closed so the fill
-			// area joins the end of the lower arc back to (l, t).
-			App.Geometry.PathPoint point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			point = SVGHelper.ArcTo(w, arcRadiusY, _3cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, arcBottomY, true, m_pthCurrentPath);
-			point = SVGHelper.ArcTo(w, arcRadiusY, 0, cd4, point, true, m_pthCurrentPath);
+			// area joins the end of the lower arc back to (startX, t).
+			App.Geometry.PathPoint point = SVGHelper.MoveTo(startX, t, m_pthCurrentPath);
+			point = SVGHelper.ArcTo(w, arcRadiusY, _3cd4, sweep, point, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, edgeX, arcBottomY, true, m_pthCurrentPath);
+			point = SVGHelper.ArcTo(w, arcRadiusY, lowerStart, sweep, point, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 
 
 			// line path
 			m_pthCurrentPath = new App.Geometry.SvgPathTypes.SvgPath(this, true, App.Geometry.AdjustKind.Fourth);
-			point = SVGHelper.MoveTo(l, t, m_pthCurrentPath);
-			point = SVGHelper.ArcTo(w, arcRadiusY, _3cd4, cd4, point, true, m_pthCurrentPath);
-			point = SVGHelper.LnTo(point.EmuX, point.EmuY, r, arcBottomY, true, m_pthCurrentPath);
-			point = SVGHelper.ArcTo(w, arcRadiusY, 0, cd4, point, true, m_pthCurrentPath);
+			point = SVGHelper.MoveTo(startX, t, m_pthCurrentPath);
+			point = SVGHelper.ArcTo(w, arcRadiusY, _3cd4, sweep, point, true, m_pthCurrentPath);
+			point = SVGHelper.LnTo(point.EmuX, point.EmuY, edgeX, arcBottomY, true, m_pthCurrentPath);
+			point = SVGHelper.ArcTo(w, arcRadiusY, lowerStart, sweep, point, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
 	}

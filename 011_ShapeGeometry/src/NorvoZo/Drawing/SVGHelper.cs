@@ -46,12 +46,12 @@ namespace NorvoZo.Drawing
 				case ShapeType.FlowChartExtract:
 				case ShapeType.FlowChartMerge:
 					return new InternalSize(25400, 25400, true);
-				case ShapeType.FlowChartTerminator:
 				case ShapeType.FlowChartOnlineStorage:
 				case ShapeType.FlowChartMagneticDisk:
 				case ShapeType.FlowChartMagneticDrum:
 				case ShapeType.FlowChartDisplay:
 					return new InternalSize(76200, 76200, true);
+				case ShapeType.FlowChartTerminator:
 				case ShapeType.LightningBolt:
 				case ShapeType.IrregularSeal1:
 				case ShapeType.IrregularSeal2:

@@ -1,8 +1,8 @@
 /*
- * The canvas's factory from a ShapeType to the class that builds its paths. The table follows
- * the adjust defaults and path forms of the classes (no table of the original is in the tree);
- * a type without a class of its own is drawn as a rectangle. Outside SVG-only mode the shape
- * also gets its GDI preset object (012), matched to the type by the adjust defaults.
+ * The canvas's factory from a ShapeType to the class that builds its paths: each type gets the
+ * class that draws it (LeftBracket and RightBracket share one class, which mirrors the outline
+ * for LeftBracket); a type without a class of its own is drawn as a rectangle. Outside SVG-only
+ * mode the shape also gets its GDI preset object (012), matched to the type by the adjust defaults.
  */
 using App.Geometry;
 using ShapeGeometry;
@@ -116,9 +116,9 @@ namespace NorvoZo.Drawing
 				case ShapeType.UpDownArrowCallout: return new ShapePresets.GaugeShape(gdiShape);
 				case ShapeType.QuadArrowCallout: return new ShapePresets.PresetShapeFourAdjusts(gdiShape);
 				case ShapeType.BentArrow: return new ShapePresets.FourAdjustShapeC(gdiShape);
-				case ShapeType.CircularArrow: return new ShapePresets.PresetShapeFiveAdjusts(gdiShape);
-				case ShapeType.LeftCircularArrow: return new ShapePresets.FiveAdjustShape(gdiShape);
-				case ShapeType.LeftRightCircularArrow: return new ShapePresets.ShapeGdiFiveAdjustWide(gdiShape);
+				case ShapeType.CircularArrow: return new ShapePresets.FiveAdjustShape(gdiShape);
+				case ShapeType.LeftCircularArrow: return new ShapePresets.ShapeGdiFiveAdjustWide(gdiShape);
+				case ShapeType.LeftRightCircularArrow: return new ShapePresets.PresetShapeFiveAdjusts(gdiShape);
 				case ShapeType.CurvedRightArrow: return new ShapePresets.ThreeAdjustShapeB(gdiShape);
 				case ShapeType.CurvedLeftArrow: return new ShapePresets.ThreeAdjustShapeB(gdiShape);
 				case ShapeType.CurvedUpArrow: return new ShapePresets.ThreeAdjustShapeB(gdiShape);
@@ -218,7 +218,7 @@ namespace NorvoZo.Drawing
 				case ShapeType.Triangle: return new Triangle(shape);
 				case ShapeType.RightTriangle: return new RightTriangleShape(shape);
 				case ShapeType.Rectangle: return new RectangleShape(shape);
-				case ShapeType.FlowChartProcess: return new RectangleShape2(shape);
+				case ShapeType.FlowChartProcess: return new SmallSquareShapeSvg(shape);
 				case ShapeType.Diamond: return new DiamondShape2(shape);
 				case ShapeType.Parallelogram: return new IsoscelesTriangle(shape);
 				case ShapeType.Trapezoid: return new Trapezoid(shape);
@@ -275,7 +275,9 @@ namespace NorvoZo.Drawing
 				case ShapeType.DiagonalStripe: return new CornerCutTriangleShape(shape);
 				case ShapeType.Plus: return new CornerCutShape(shape);
 				case ShapeType.LeftBracket: return new ArcBlockShape2(shape);
+				case ShapeType.RightBracket: return new ArcBlockShape2(shape);
 				case ShapeType.BracketPair: return new RoundedCornerShape2(shape);
+				case ShapeType.BracePair: return new SmoothRing(shape);
 				case ShapeType.RightArrow: return new PointedArrowGeometry(shape);
 				case ShapeType.LeftArrow: return new NotchedBarShape(shape);
 				case ShapeType.UpArrow: return new CornerShape(shape);
@@ -295,13 +297,13 @@ namespace NorvoZo.Drawing
 				case ShapeType.UpDownArrowCallout: return new FourHandleShapePaths(shape);
 				case ShapeType.QuadArrowCallout: return new PlaqueShape(shape);
 				case ShapeType.BentArrow: return new FourHandleBlockShape(shape);
-				case ShapeType.CircularArrow: return new ArcFrameShape(shape);
-				case ShapeType.LeftCircularArrow: return new ArcAdjustedShapeSvg(shape);
-				case ShapeType.LeftRightCircularArrow: return new RoundedCornerShapeSvg(shape);
+				case ShapeType.CircularArrow: return new ArcAdjustedShapeSvg(shape);
+				case ShapeType.LeftCircularArrow: return new RoundedCornerShapeSvg(shape);
+				case ShapeType.LeftRightCircularArrow: return new ArcFrameShape(shape);
 				case ShapeType.CurvedRightArrow: return new ArcBandShape(shape);
-				case ShapeType.CurvedLeftArrow: return new DoubleArcLeftShape(shape);
-				case ShapeType.CurvedUpArrow: return new DoubleArcRightShape(shape);
-				case ShapeType.CurvedDownArrow: return new MirroredArcBandShape(shape);
+				case ShapeType.CurvedLeftArrow: return new DoubleArcRightShape(shape);
+				case ShapeType.CurvedUpArrow: return new MirroredArcBandShape(shape);
+				case ShapeType.CurvedDownArrow: return new DoubleArcLeftShape(shape);
 				case ShapeType.SwooshArrow: return new DualAdjustCurveShape(shape);
 				case ShapeType.Callout1: return new QuadAdjustFrameShape(shape);
 				case ShapeType.BorderCallout1: return new DiagonalRoundRect(shape);
@@ -309,8 +311,8 @@ namespace NorvoZo.Drawing
 				case ShapeType.AccentBorderCallout1: return new FourHandleRectangle(shape);
 				case ShapeType.Callout3: return new OctoAdjustFrameShape(shape);
 				case ShapeType.BorderCallout3: return new DoubleRoundRect(shape);
-				case ShapeType.AccentCallout3: return new EightHandleShape(shape);
-				case ShapeType.AccentBorderCallout3: return new AdjustableFrameShape(shape);
+				case ShapeType.AccentCallout3: return new AdjustableFrameShape(shape);
+				case ShapeType.AccentBorderCallout3: return new EightHandleShape(shape);
 				case ShapeType.WedgeRectangleCallout: return new NotchedFrameShape(shape);
 				case ShapeType.WedgeRoundRectangleCallout: return new Round2SameRectanglePath(shape);
 				case ShapeType.WedgeEllipseCallout: return new ArcSegmentShape(shape);
@@ -327,8 +329,8 @@ namespace NorvoZo.Drawing
 				case ShapeType.DoubleWave: return new WaveShape2(shape);
 				case ShapeType.FlowChartDecision: return new DiamondShape(shape);
 				case ShapeType.FlowChartInputOutput: return new FractionalFrameGeometry(shape);
-				case ShapeType.FlowChartPredefinedProcess: return new StripedSquareGeometry(shape);
-				case ShapeType.FlowChartInternalStorage: return new FrameShapeSvg(shape);
+				case ShapeType.FlowChartPredefinedProcess: return new FrameShapeSvg(shape);
+				case ShapeType.FlowChartInternalStorage: return new StripedSquareGeometry(shape);
 				case ShapeType.FlowChartDocument: return new WaveFlagGeometry(shape);
 				case ShapeType.FlowChartMultidocument: return new PageShapeSvg(shape);
 				case ShapeType.FlowChartTerminator: return new ScrollGeometry(shape);
@@ -353,6 +355,7 @@ namespace NorvoZo.Drawing
 				case ShapeType.FlowChartAlternateProcess: return new RoundedCornerShape(shape);
 				case ShapeType.FlowChartOffpageConnector: return new PentagonShapeSvg(shape);
 				case ShapeType.Bevel: return new CornerFrame(shape);
+				case ShapeType.ActionButtonBlank: return new RectangleShape2(shape);
 				case ShapeType.ActionButtonHome: return new StarBurstShape(shape);
 				case ShapeType.ActionButtonHelp: return new BadgeShape(shape);
 				case ShapeType.ActionButtonInformation: return new CrossedArcShape(shape);
@@ -366,6 +369,7 @@ namespace NorvoZo.Drawing
 				case ShapeType.ActionButtonMovie: return new StarBurstShape2(shape);
 				case ShapeType.Gear6: return new ArcShapeSVG(shape);
 				case ShapeType.Gear9: return new ArcBlockShape(shape);
+				case ShapeType.Funnel: return new CurvedArcGeometry(shape);
 				case ShapeType.MathPlus: return new CrossShape2(shape);
 				case ShapeType.MathMinus: return new CornerBracketGeometry2(shape);
 				case ShapeType.MathMultiply: return new SkewedArcGeometry(shape);
