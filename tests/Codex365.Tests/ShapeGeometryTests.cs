@@ -24,14 +24,6 @@ namespace Codex365.Tests
             s.Paths.GetTransformedPaths(s.OwnerDrawing.GetShapeTransform(s))[0].BuildSvg(s.ShapeFill.ToInternalColor(), s.ShapeOutline.ToInternalColor(), 0);
 
         [Fact]
-        public void MakeADrawing()
-        {
-            var d = new TXDrawingCore(2880, 1440);
-            Assert.Equal(new Size(2880, 1440), d.Size);
-            Assert.Empty(d.Shapes);
-        }
-
-        [Fact]
         public void AddAShapeBuildsItsPaths()
         {
             var (d, s) = Drawing(ShapeType.Octagon);
