@@ -114,6 +114,17 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void PatternPaintsEachShapeOfItsTile()
+        {
+            var svg = Load("<defs><pattern id='p' width='20' height='10'><rect width='10' height='10' fill='red'/>" +
+                "<rect x='10' width='10' height='10' fill='lime'/></pattern></defs><rect width='100' height='100' fill='url(#p)'/>", "width='100' height='100'");
+            Bitmap bitmap = Paint(svg, 100, 100);
+
+            Assert.Equal(Color.FromArgb(255, 255, 0, 0), bitmap.GetPixel(45, 55));
+            Assert.Equal(Color.FromArgb(255, 0, 255, 0), bitmap.GetPixel(55, 55));
+        }
+
+        [Fact]
         public void RendersAFilteredGroup()
         {
             var svg = Load("<defs><filter id='f'><feGaussianBlur stdDeviation='3'/></filter></defs>" +

@@ -112,9 +112,8 @@ namespace SvgFilters
     }
 
     /// <summary>
-    /// pattern: the tile's shapes (in pattern units) repeated from the tile origin over the shape's
-    /// bounds. PatternPath holds the repeated outlines once CreateBrush has run; it is filled with
-    /// the paint of the tile's first shape.
+    /// pattern: the tile's shapes (in pattern units), each filled with its own paint, repeated from
+    /// the tile origin over the shape.
     /// </summary>
     internal class PatternPaint : PaintServer
     {
@@ -128,8 +127,6 @@ namespace SvgFilters
             this.content = content;
         }
 
-        internal GraphicsPath PatternPath { get; private set; } = new GraphicsPath();
-
         internal override Brush CreateBrush(SvgDocument document, SvgShape shape)
         {
             if (content.Count == 0 || tile.Width <= 0 || tile.Height <= 0)
@@ -137,30 +134,23 @@ namespace SvgFilters
 
             float[] layout = document.LayoutMatrix;
             float scale = layout[0];
-            RectangleF box = shape.Path.GetBounds();
             float stepX = tile.Width * scale, stepY = tile.Height * scale;
             float originX = tile.X * scale + layout[4], originY = tile.Y * scale + layout[5];
-            float startX = originX + (float)Math.Floor((box.Left - originX) / stepX) * stepX;
-            float startY = originY + (float)Math.Floor((box.Top - originY) / stepY) * stepY;
 
-            var path = new GraphicsPath();
-            for (float y = startY; y < box.Bottom; y += stepY)
+            // The tile's shapes, each with its own paint, on a bitmap of the tile's size on the
+            // device; the brush repeats it from the tile origin.
+            using (var bitmap = new Bitmap(Math.Max(1, (int)Math.Ceiling(stepX)), Math.Max(1, (int)Math.Ceiling(stepY))))
             {
-                for (float x = startX; x < box.Right; x += stepX)
+                using (var g = Graphics.FromImage(bitmap))
                 {
+                    g.ScaleTransform(bitmap.Width / tile.Width, bitmap.Height / tile.Height);
                     foreach (SvgShape part in content)
-                    {
-                        var copy = (GraphicsPath)part.Path.Clone();
-                        using (var matrix = new Matrix(scale, 0, 0, scale, x, y))
-                            copy.Transform(matrix);
-                        path.AddPath(copy, false);
-                    }
+                        using (Brush brush = (part.Fill as PaintServer)?.CreateBrush(document, part))
+                            if (brush != null)
+                                g.FillPath(brush, part.Path);
                 }
+                return new TextureBrush(bitmap) { Transform = new Matrix(stepX / bitmap.Width, 0, 0, stepY / bitmap.Height, originX, originY) };
             }
-            PatternPath = path;
-
-            var first = content[0].Fill as PaintServer;
-            return first == null ? null : first.CreateBrush(document, shape);
         }
     }
 

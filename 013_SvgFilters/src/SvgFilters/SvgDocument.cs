@@ -915,16 +915,7 @@ namespace SvgFilters
                     Brush brush = (shape.Fill as PaintServer).CreateBrush(this, shape);
 
                     if (brush != null)
-                    {
-                        if (shape.Fill is PatternPaint)
-                        {
-                            // Patterns fill their own path, clipped to the shape outline.
-                            graphics.SetClip(new Region(shape.Path), CombineMode.Replace);
-                            graphics.FillPath(brush, (shape.Fill as PatternPaint).PatternPath);
-                        }
-                        else
-                            graphics.FillPath(brush, shape.Path);
-                    }
+                        graphics.FillPath(brush, shape.Path);
                 }
 
                 pen = null;
