@@ -240,7 +240,10 @@ namespace NorvoZo.Drawing
 			Serializer.Load(stream, SerializationFormat.Xml, out pasted, this, false);
 			this.selection.Clear();
 			foreach (Shape shape in pasted)
+			{
+				shape.IndexValue = -1;
 				this.shapes.AddShape(shape, ShapeCollection.AddStyle.Select);
+			}
 		}
 
 		internal void Load(Stream stream)
@@ -254,6 +257,7 @@ namespace NorvoZo.Drawing
 			this.shapes.ReorderShapes();
 			this.UpdatesEnabled = true;
 			this.RefreshLayout();
+			this.undoHistory.RecordState();
 			this.ClearUndo();
 		}
 
