@@ -44,6 +44,17 @@ namespace Codex365.Tests
             return message;
         }
 
+        /// <summary>A key pressed and let go on the control, as the message loop hands them over.</summary>
+        static void Key(Control c, Keys key)
+        {
+            foreach (int msg in new[] { 0x100, 0x101 }) // WM_KEYDOWN, WM_KEYUP
+            {
+                var m = Message.Create(c.Handle, msg, (IntPtr)key, IntPtr.Zero);
+                if (!c.PreProcessMessage(ref m))
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { m });
+            }
+        }
+
         static int[] Found(VELROVIK.Codex.Codex365.DataServiceLayer.Models.DocumentSearchResultViewModel r) =>
             r.Items.Select(i => i.Id).OrderBy(i => i).ToArray();
 
@@ -132,6 +143,26 @@ namespace Codex365.Tests
                 Run(form, () => Call(page, "Codex_Search_Button_Click", null, null));
                 Assert.Contains("Authors.SelectedItems=1&Authors.IsInverseMode=True&", app.state.Codex.SearchParameters.ToQueryString());
                 Assert.Equal(new[] { 103, 104 }, Found(app.state.Codex.SearchResut));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void EnterInAPicker_ReturnsTheChosenRow()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
+                // the user goes down to the second author and presses Enter
+                Run(form, () => Call(page, "Codex_Autor_EditBox_AdressBarButtonClicked", null, null), picker =>
+                {
+                    var grid = MainWindowHarness.All(picker).OfType<DataGridView>().Single();
+                    Key(grid, Keys.Down);
+                    Key(grid, Keys.Enter);
+                });
+                Assert.Equal(new[] { 2 }, app.state.Codex.Authors.SelectedAttributeItems.Keys);
                 form.ForceExit = true;
                 form.Close();
             });

@@ -222,6 +222,10 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
             // CodexLimitedSelectorViewModel, and the loop below hides every column except the
             // caption.
             sellectionGrid.DataSource = _gridCurrentView;
+            // The form takes Enter's key-down from the grid, which would move to the next row
+            // before sellectionGrid_KeyUp confirms the chosen one.
+            KeyPreview = true;
+            KeyDown += (s, e) => e.Handled = e.KeyCode == Keys.Enter && sellectionGrid.Focused;
             sellectionGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             sellectionGrid.MultiSelect = true;
 
