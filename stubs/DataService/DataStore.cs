@@ -279,7 +279,7 @@ namespace Codex365.Stubs.DataService
             result.PageCount = (ordered.Count + pageSize - 1) / pageSize;
             foreach (var d in ordered.Skip((page - 1) * pageSize).Take(pageSize))
                 result.Items.Add(ListItem(d, ordered.Count, search));
-            result.Top = result.Items.Count;
+            result.Top = pageSize;
             return result;
         }
 

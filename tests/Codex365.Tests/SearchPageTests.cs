@@ -2,7 +2,9 @@ using System.Windows.Forms;
 using System.Reflection;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentList;
+using VELROVIK.Codex.Codex365.DocumentQuery;
 using VELROVIK.Codex.Windows.Forms;
 using Xunit;
 
@@ -163,6 +165,27 @@ namespace Codex365.Tests
                     Key(grid, Keys.Enter);
                 });
                 Assert.Equal(new[] { 2 }, app.state.Codex.Authors.SelectedAttributeItems.Keys);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void LastResultPage_ShowsThePagesOfTheAnswer()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                // the five Codex documents two to a page, handed to the list as a find page does
+                app.state.Codex.SearchParameters = new Codex365DocumentSearchModel { PageSize = 2 };
+                var answer = DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(app.state.Codex.SearchParameters);
+                MainWindowHarness.Pump(() => answer.IsCompleted);
+                app.state.Codex.SearchResut = DocumentListModelToModelView.ModelToViewModelCodex(answer.Result, false);
+                form.CallCodexListNavigation();
+                var list = MainWindowHarness.Page(form);
+                MainWindowHarness.Field<Button>(list, "LastButton").PerformClick();
+                MainWindowHarness.Pump(() => app.state.Codex.SearchResut.Page == answer.Result.PageCount);
+                Assert.Equal(answer.Result.PageCount, MainWindowHarness.All(list).Count(c => c.Name.StartsWith("Page") && c is Button && c.Visible));
                 form.ForceExit = true;
                 form.Close();
             });
