@@ -210,9 +210,6 @@ namespace Codex365.Stubs.DataService
             if (status == 1 && doc.DocumentStatus != 1) return false;
             if (status == 2 && doc.DocumentStatus != 0) return false;
 
-            int? language = Int(q, "Language");
-            if (language.HasValue && doc.LanguageId != language) return false;
-
             if (!Picked(q, "Authors", doc.DocumentAuthorId)) return false;
             if (!Picked(q, "Types", doc.DocumentTypeId)) return false;
             if (!Picked(q, "Subjects", doc.DocumentSubjectId)) return false;

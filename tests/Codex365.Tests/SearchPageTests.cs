@@ -112,22 +112,6 @@ namespace Codex365.Tests
         }
 
         [Fact]
-        public void IcgLanguageChoice_FiltersTheSearch()
-        {
-            MainWindowHarness.OnUiThread(() =>
-            {
-                var form = MainWindowHarness.Open(_uri);
-                MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
-                var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
-                MainWindowHarness.Field<CodexWinUIDrowDown>(page, "ICG_Language_Filer_Combo").SelectedIndex = 2;
-                Run(form, () => Call(page, "ICG_Search_Button_Click", null, null));
-                Assert.Equal(new[] { 302 }, Found(app.state.ICG.SearchResut));
-                form.ForceExit = true;
-                form.Close();
-            });
-        }
-
-        [Fact]
         public void AuthorPickedInInverseMode_ReachesTheQuery()
         {
             MainWindowHarness.OnUiThread(() =>

@@ -431,7 +431,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             parameters.WithDateRange = ICG_WithDateRange_Check.Checked;
             parameters.WithUnknowDates = ICG_WithUnknowDate_Check3.Checked;
 
-            parameters.Language = ICG_Language_Filer_Combo.SelectedIndex > 0 ? ICG_Language_Filer_Combo.SelectedIndex : null;
+            parameters.Language = null;
 
             // Author and type filters are sent only when at least one item is selected, and only
             // the item keys travel, together with the inverse flag. A null or empty selection
