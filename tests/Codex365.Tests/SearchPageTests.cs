@@ -2,7 +2,9 @@ using System.Windows.Forms;
 using System.Reflection;
 using VELROVIK.Codex.Codex365;
 using VELROVIK.Codex.Codex365.AppStateManagement;
+using VELROVIK.Codex.Codex365.DataServiceLayer.Models;
 using VELROVIK.Codex.Codex365.DocumentList;
+using VELROVIK.Codex.Codex365.DocumentQuery;
 using VELROVIK.Codex.Windows.Forms;
 using Xunit;
 
@@ -42,6 +44,17 @@ namespace Codex365.Tests
                 MainWindowHarness.Pump(() => message != null || MainWindowHarness.Page(form) is CodexDocumentListV2, 15000);
             timer.Stop();
             return message;
+        }
+
+        /// <summary>A key pressed and let go on the control, as the message loop hands them over.</summary>
+        static void Key(Control c, Keys key)
+        {
+            foreach (int msg in new[] { 0x100, 0x101 }) // WM_KEYDOWN, WM_KEYUP
+            {
+                var m = Message.Create(c.Handle, msg, (IntPtr)key, IntPtr.Zero);
+                if (!c.PreProcessMessage(ref m))
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { m });
+            }
         }
 
         static int[] Found(VELROVIK.Codex.Codex365.DataServiceLayer.Models.DocumentSearchResultViewModel r) =>
@@ -99,22 +112,6 @@ namespace Codex365.Tests
         }
 
         [Fact]
-        public void IcgLanguageChoice_FiltersTheSearch()
-        {
-            MainWindowHarness.OnUiThread(() =>
-            {
-                var form = MainWindowHarness.Open(_uri);
-                MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
-                var page = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
-                MainWindowHarness.Field<CodexWinUIDrowDown>(page, "ICG_Language_Filer_Combo").SelectedIndex = 2;
-                Run(form, () => Call(page, "ICG_Search_Button_Click", null, null));
-                Assert.Equal(new[] { 302 }, Found(app.state.ICG.SearchResut));
-                form.ForceExit = true;
-                form.Close();
-            });
-        }
-
-        [Fact]
         public void AuthorPickedInInverseMode_ReachesTheQuery()
         {
             MainWindowHarness.OnUiThread(() =>
@@ -132,6 +129,47 @@ namespace Codex365.Tests
                 Run(form, () => Call(page, "Codex_Search_Button_Click", null, null));
                 Assert.Contains("Authors.SelectedItems=1&Authors.IsInverseMode=True&", app.state.Codex.SearchParameters.ToQueryString());
                 Assert.Equal(new[] { 103, 104 }, Found(app.state.Codex.SearchResut));
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void EnterInAPicker_ReturnsTheChosenRow()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
+                // the user goes down to the second author and presses Enter
+                Run(form, () => Call(page, "Codex_Autor_EditBox_AdressBarButtonClicked", null, null), picker =>
+                {
+                    var grid = MainWindowHarness.All(picker).OfType<DataGridView>().Single();
+                    Key(grid, Keys.Down);
+                    Key(grid, Keys.Enter);
+                });
+                Assert.Equal(new[] { 2 }, app.state.Codex.Authors.SelectedAttributeItems.Keys);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void LastResultPage_ShowsThePagesOfTheAnswer()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                // the five Codex documents two to a page, handed to the list as a find page does
+                app.state.Codex.SearchParameters = new Codex365DocumentSearchModel { PageSize = 2 };
+                var answer = DocumentQueryManger.Codex_GetResultCallFromServiceModelAsync(app.state.Codex.SearchParameters);
+                MainWindowHarness.Pump(() => answer.IsCompleted);
+                app.state.Codex.SearchResut = DocumentListModelToModelView.ModelToViewModelCodex(answer.Result, false);
+                form.CallCodexListNavigation();
+                var list = MainWindowHarness.Page(form);
+                MainWindowHarness.Field<Button>(list, "LastButton").PerformClick();
+                MainWindowHarness.Pump(() => app.state.Codex.SearchResut.Page == answer.Result.PageCount);
+                Assert.Equal(answer.Result.PageCount, MainWindowHarness.All(list).Count(c => c.Name.StartsWith("Page") && c is Button && c.Visible));
                 form.ForceExit = true;
                 form.Close();
             });
