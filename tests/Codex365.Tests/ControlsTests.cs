@@ -302,6 +302,34 @@ namespace Codex365.Tests
             Assert.Equal(-1, drop.SelectedIndex);
         }
 
+        /// <summary>A key as Mono's X driver hands it on: a WM_KEYDOWN to the focused window, through the message loop.</summary>
+        static void Press(Keys key)
+        {
+            var xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var focus = xplat.GetMethod("GetFocus", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            var post = xplat.GetMethods(BindingFlags.NonPublic | BindingFlags.Static).First(m => m.Name == "PostMessage" && m.GetParameters().Length == 4);
+            post.Invoke(null, new[] { focus, Enum.ToObject(post.GetParameters()[1].ParameterType, 0x100), (IntPtr)(int)key, IntPtr.Zero });
+        }
+
+        [Fact]
+        public void DropDownPicksAnItemByKeyboard()
+        {
+            var drop = new CodexWinUIDrowDown { DropDownPopUpPosition = CodexDropDownPopUpPosition.Bottom };
+            drop.Items.AddRange(new object[] { "by date", "by number", "by title" });
+            drop.SelectedIndex = 0;
+            var form = new Form();
+            form.Controls.Add(drop);
+            // open, Down, Enter picks "by number"; open, Down, Escape keeps it; Down in the box steps on
+            var steps = new Queue<Action>(new Action[] { () => Press(Keys.F4), () => Press(Keys.Down), () => Press(Keys.Enter),
+                () => Press(Keys.F4), () => Press(Keys.Down), () => Press(Keys.Escape), () => Press(Keys.Down), form.Close });
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) => steps.Dequeue()();
+            form.Shown += (s, e) => timer.Start();
+            form.ShowDialog();
+            timer.Dispose();
+            Assert.Equal("by title", drop.Text);
+        }
+
         [Fact]
         public void MessageBoxIsShownAndClosedByItsButton()
         {

@@ -115,6 +115,7 @@ namespace VELROVIK.Codex.Windows.Forms
             Popup.AutoSize = false;
             Popup.Items.Add(PopupHost);
             Popup.Closed += new ToolStripDropDownClosedEventHandler(Popup_Closed);
+            Popup.PreviewKeyDown += new PreviewKeyDownEventHandler(Popup_PreviewKeyDown);
 
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
@@ -267,12 +268,26 @@ namespace VELROVIK.Codex.Windows.Forms
             _picked = true;
             SelectedIndex = PopupList.SelectedIndex;
             Popup.Close();
-            codexTextBox.Focus();
         }
 
         private void Popup_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
             if (!_picked && _indexBeforePopup < Items.Count) PopupList.SelectedIndex = _indexBeforePopup;
+#if MONO
+            // Mono's drop-down keeps the keyboard after Close() (only its own Escape lets it go)
+            var escape = Message.Create(Popup.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+            Popup.PreProcessMessage(ref escape);
+#endif
+            codexTextBox.Focus();
+        }
+
+        /// <summary>
+        /// Mono's open drop-down takes the keys before the list (to step through and close on its own
+        /// items): these go on to the list.
+        /// </summary>
+        private void Popup_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape;
         }
 
         private void PopupList_MouseClick(object sender, MouseEventArgs e)
