@@ -80,6 +80,8 @@ namespace Codex365.Tests
                 MainWindowHarness.Field<TextBox>(viewer, "CodexTextIn").Text = "tax"; // caption, "taxpayer", text
                 typeof(Form_Document).GetMethod("FindClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, null);
                 Assert.Equal("მოიძებნა 3 შედეგი", MainWindowHarness.Field<Label>(viewer, "SearchResultLabel").Text);
+                Application.DoEvents();
+                Assert.True(MainWindowHarness.Field<Control>(viewer, "elementHost_list").Height > 0, "the hit list shows");
                 form.ForceExit = true;
                 form.Close();
             });
