@@ -59,7 +59,12 @@ namespace VELROVIK.Codex.Codex365
         {
             try
             {
+#if MONO
+                // Mono's shell start runs executables only: the desktop's opener gets the address
+                Process.Start("xdg-open", "\"mailto:" + _supportMail + "?subject=" + Uri.EscapeDataString(Text) + "&body=" + Uri.EscapeDataString(_report) + "\"");
+#else
                 Process.Start("mailto:" + _supportMail + "?subject=" + Uri.EscapeDataString(Text) + "&body=" + Uri.EscapeDataString(_report));
+#endif
             }
             catch (Exception ex)
             {

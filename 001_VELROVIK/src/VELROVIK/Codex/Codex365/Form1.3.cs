@@ -902,7 +902,12 @@ namespace VELROVIK.Codex.Codex365
 
         private void toolStripMenuItem9_Click(object sender, EventArgs e)
         {
+#if MONO
+            // Mono's shell start runs executables only: the desktop's opener gets the address
+            Process.Start("xdg-open", "\"https://www.lawlibrary.example\"");
+#else
             Process.Start(new ProcessStartInfo("https://www.lawlibrary.example") { UseShellExecute = true });
+#endif
         }
 
         private void toolStripMenuItem8_Click(object sender, EventArgs e)

@@ -671,7 +671,12 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         {
             // UseShellExecute must be true for a web address to open in the default browser,
             // because on .NET it defaults to false.
+#if MONO
+            // Mono's shell start runs executables only: the desktop's opener gets the address
+            Process.Start("xdg-open", "\"https://www.legal-library.example\"");
+#else
             Process.Start(new ProcessStartInfo { FileName = "https://www.legal-library.example", UseShellExecute = true });
+#endif
         }
         /// <summary>
         /// Sets the search fields back to their defaults through DefaultSearchParameters.
