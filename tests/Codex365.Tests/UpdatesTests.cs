@@ -60,7 +60,6 @@ namespace Codex365.Tests
                 timer.Start();
                 MainWindowHarness.Field<ToolStripMenuItem>(form, "UpdateDBMenuItem").PerformClick();
                 timer.Stop();
-                dialog?.Dispose(); // Form1 leaves it to the finalizer, which fails under Mono
                 form.ForceExit = true;
                 form.Close();
             });

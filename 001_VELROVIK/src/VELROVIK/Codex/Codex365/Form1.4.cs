@@ -75,7 +75,7 @@ namespace VELROVIK.Codex.Codex365
             if (CodexRuntimePolicy.isInternal)
             {
 
-                var TheFrom = new Codex365.Updater.Live.Codex365OfflineUpdate();
+                using var TheFrom = new Codex365.Updater.Live.Codex365OfflineUpdate();
 
                 TheFrom.ShowDialog();
                 if (TheFrom.UPDATED)
@@ -85,7 +85,7 @@ namespace VELROVIK.Codex.Codex365
             }
             else
             {
-                var TheFrom = new Codex365.Updater.Live.Codex365OfflineUpdate();
+                using var TheFrom = new Codex365.Updater.Live.Codex365OfflineUpdate();
                 TheFrom.ShowDialog();
                 if (TheFrom.UPDATED)
                 {
@@ -337,7 +337,8 @@ namespace VELROVIK.Codex.Codex365
             // makes this menu item do nothing.
             if (CodexRuntimePolicy.ConfigurationMode == 32)
             {
-                new DocumentReminder(app.state.ActiveProgram, CodexInternalDataAccess.Notification.NotificationQueryEnum.All).ShowDialog();
+                using var reminders = new DocumentReminder(app.state.ActiveProgram, CodexInternalDataAccess.Notification.NotificationQueryEnum.All);
+                reminders.ShowDialog();
             }
         }
 

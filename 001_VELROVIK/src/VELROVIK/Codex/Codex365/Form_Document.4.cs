@@ -1021,7 +1021,8 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
 
     private void NotificationButton_Click(object sender,EventArgs e) {
         // The button is shown only when the open document has a reminder; it opens the reminder list.
-        new DocumentReminder(app.state.ActiveProgram).ShowDialog(this);
+        using var reminders = new DocumentReminder(app.state.ActiveProgram);
+        reminders.ShowDialog(this);
     }
 
     public void SetNotificationButton(bool notificaiton_exists) {

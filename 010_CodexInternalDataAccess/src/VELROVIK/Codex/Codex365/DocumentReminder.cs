@@ -232,7 +232,7 @@ namespace VELROVIK.Codex.Codex365
             
             // The row index maps to the matching Id because rows were added in list order. The
             // editor is modal, so the reload after it picks up any change.
-            SetReminderInternal setReminder = new SetReminderInternal(_notificationList[selectedIndex].Id);
+            using SetReminderInternal setReminder = new SetReminderInternal(_notificationList[selectedIndex].Id);
             setReminder.ShowDialog();
             RefreshData();
         }
