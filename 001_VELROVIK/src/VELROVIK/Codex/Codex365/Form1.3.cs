@@ -560,7 +560,12 @@ namespace VELROVIK.Codex.Codex365
                         // address.
                         if (TryGetWebUri(e.Uri, out Uri webUri))
                         {
+#if MONO
+                            // Mono's shell start runs executables only: the desktop's opener gets the address
+                            Process.Start("xdg-open", "\"" + webUri.AbsoluteUri + "\"");
+#else
                             Process.Start(new ProcessStartInfo(webUri.AbsoluteUri) { UseShellExecute = true });
+#endif
                         }
                     }
 

@@ -265,6 +265,10 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
                 FileName = "https://www.vendor.example",
                 UseShellExecute = true
             };
+#if MONO
+            // Mono's shell start runs executables only: the desktop's opener gets the address
+            psi = new ProcessStartInfo("xdg-open", "\"" + psi.FileName + "\"");
+#endif
             Process.Start(psi);
         }
         /// <summary>

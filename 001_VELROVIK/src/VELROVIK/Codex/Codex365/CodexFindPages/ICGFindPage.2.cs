@@ -874,7 +874,12 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
         private void CodexLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // UseShellExecute lets the shell open the web address in the default browser.
+#if MONO
+            // Mono's shell start runs executables only: the desktop's opener gets the address
+            Process.Start("xdg-open", "\"https://www.legal-library.example\"");
+#else
             Process.Start(new ProcessStartInfo { FileName = "https://www.legal-library.example", UseShellExecute = true });
+#endif
         }
 
         private void DefaultParametersLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -478,6 +478,10 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexFavorites
             // With UseShellExecute set to true, the shell opens the address with its registered
             // handler instead of treating it as an executable file.
             pStartInfo.UseShellExecute = true;
+#if MONO
+            // Mono's shell start runs executables only: the desktop's opener gets the address
+            pStartInfo = new ProcessStartInfo("xdg-open", "\"" + pStartInfo.FileName + "\"");
+#endif
             Process myProcess1 = Process.Start(pStartInfo);
         }
 

@@ -188,6 +188,10 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexHistory
             ProcessStartInfo psi = new ProcessStartInfo();
             psi.FileName = "https://www.legalsuite.example"; // ვებსაიტი
             psi.UseShellExecute = true;
+#if MONO
+            // Mono's shell start runs executables only: the desktop's opener gets the address
+            psi = new ProcessStartInfo("xdg-open", "\"" + psi.FileName + "\"");
+#endif
             Process.Start(psi);
         }
 
