@@ -51,6 +51,24 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void SecondShorterSearch_AfterARowWasSelected_ShowsTheNewRowsAndCount()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var all = Search(form, "");
+                all.listBox1.SelectedIndex = all.DocumetListDataView.Count - 1;
+
+                var list = Search(form, all.DocumetListDataView[0].Caption);
+                Assert.Equal(list.DocumetListDataView.Count, list.listBox1.Items.Count);
+                Assert.Equal("მოძებნილია: " + list.DocumetListDataView.Count + " დოკუმენტი",
+                    MainWindowHarness.Field<Label>(MainWindowHarness.Page(form), "CaptionLabel").Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void RowDoubleClick_OpensThatDocumentInForm1()
         {
             MainWindowHarness.OnUiThread(() =>

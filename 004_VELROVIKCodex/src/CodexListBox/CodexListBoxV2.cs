@@ -56,7 +56,7 @@ namespace VELROVIK.Codex.CodexListBox
         /// items are indexes into this list, so it must not be replaced without calling
         /// RedrawItems.
         /// </summary>
-        public List<Codex365DocumentListViewModelItem> DocumetListDataView { get; private set; }
+        public List<Codex365DocumentListViewModelItem> DocumetListDataView { get; private set { listBox1.Items.Clear(); field = value; } } // cleared while the old view stands: Mono measures the selected row again on clearing
         /// <summary>
         /// ShowEncoding and ShowIDMode only append text to the drawn title; the measured height
         /// does not depend on the title.
