@@ -69,6 +69,24 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void WheelOverAFilledResultList_MovesItsTopRow()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                form.WindowState = FormWindowState.Normal;
+                form.Size = new System.Drawing.Size(1000, 420); // fewer rows fit than the search finds
+                var list = Search(form, "");
+
+                typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(list.listBox1, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120) });
+                Assert.Equal(1, list.listBox1.TopIndex);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void RowDoubleClick_OpensThatDocumentInForm1()
         {
             MainWindowHarness.OnUiThread(() =>

@@ -135,6 +135,7 @@ namespace VELROVIK.Codex.CodexListBox
             this.SetStyle(ControlStyles.ResizeRedraw, value: false);
             this.UpdateStyles();
             InitializeComponent();
+            listBox1.IntegralHeight = false; // Mono would cut its height to a whole number of ItemHeight rows
             SetSegoeUI();
             TopTitleBrush = new SolidBrush(Codex365DocumentListBoxColors.CL_Title);
             TopTitleBrushActive = new SolidBrush(Codex365DocumentListBoxColors.CL_TitleActive);
@@ -281,6 +282,7 @@ namespace VELROVIK.Codex.CodexListBox
             {
                 listBox1.Items.Add(i);
             }
+            listBox1.ItemHeight = Math.Min(255, Enumerable.Range(0, listBox1.Items.Count).Select(listBox1.GetItemHeight).DefaultIfEmpty(listBox1.ItemHeight).Max()); // the tallest row: Mono pages and scrolls by ItemHeight
             listBox1.Enabled = true;
             // Selecting row 0 raises SelectedIndexChanged, which fills the Active_ fields and
             // raises PreviewDocument. An empty list leaves nothing selected.

@@ -108,6 +108,7 @@ namespace VELROVIK.Codex.CodexListBox
 
             // Set up the owner-drawing properties
             this.DrawMode = DrawMode.OwnerDrawVariable;
+            this.IntegralHeight = false; // Mono would cut its height to a whole number of ItemHeight rows
             this.DoubleBuffered = true;
 
             this._TitleFont_ = new Font("Segoe UI", 10.5f, FontStyle.Bold);
@@ -245,6 +246,7 @@ namespace VELROVIK.Codex.CodexListBox
             {
                 Items.Add(i);
             }
+            ItemHeight = Math.Min(255, Enumerable.Range(0, Items.Count).Select(GetItemHeight).DefaultIfEmpty(ItemHeight).Max()); // the tallest row: Mono pages and scrolls by ItemHeight
 
             this.Enabled = true;
 

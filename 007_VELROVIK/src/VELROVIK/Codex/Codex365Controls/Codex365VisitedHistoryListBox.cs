@@ -137,6 +137,7 @@ namespace VELROVIK.Codex.Codex365Controls
         public Codex365VisitedHistoryListBox()
         {
             InitializeComponent();
+            listBox1.IntegralHeight = false; // Mono would cut its height to a whole number of ItemHeight rows
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.ResizeRedraw, false);
             this.UpdateStyles();
@@ -565,6 +566,7 @@ namespace VELROVIK.Codex.Codex365Controls
                 listBox1.Items.Add(i);
 
             }
+            listBox1.ItemHeight = Math.Min(255, Enumerable.Range(0, listBox1.Items.Count).Select(listBox1.GetItemHeight).DefaultIfEmpty(listBox1.ItemHeight).Max()); // the tallest row: Mono pages and scrolls by ItemHeight
 
             listBox1.Enabled = true;
 
