@@ -578,8 +578,9 @@ namespace VELROVIK.Codex.CodexListBox
                     TextRenderer.DrawText(g, strings[i1], Captionfont, new Point(r + previousTextSizeX, s + (int)LocalTopMargin), VB, Color.Transparent,
                         TextFormatFlags.Default | TextFormatFlags.NoPadding);
                     // Measuring with the same NoPadding flags used for drawing makes each piece
-                    // start exactly where the previous one ended.
-                    previousTextSizeX += TextRenderer.MeasureText(g, strings[i1], Captionfont, new Size(10000, 1000), TextFormatFlags.Default | TextFormatFlags.NoPadding).Width;
+                    // start exactly where the previous one ended; the zero-width end keeps a trailing
+                    // space measured (Mono's measure drops it).
+                    previousTextSizeX += TextRenderer.MeasureText(g, strings[i1] + "\u200B", Captionfont, new Size(10000, 1000), TextFormatFlags.Default | TextFormatFlags.NoPadding).Width;
                     if (i1 != (strings.Length - 1))
                     {
                         TextRenderer.DrawText(g, GetStringForHighlight(), Captionfont, new Point(r + previousTextSizeX, s + (int)LocalTopMargin), VB, GetColorForHighlight(),
