@@ -56,7 +56,7 @@ namespace VELROVIK.Codex.CodexListBox
         /// items are indexes into this list, so it must not be replaced without calling
         /// RedrawItems.
         /// </summary>
-        public List<Codex365DocumentListViewModelItem> DocumetListDataView { get; private set; }
+        public List<Codex365DocumentListViewModelItem> DocumetListDataView { get; private set { listBox1.Items.Clear(); field = value; } } // cleared while the old view stands: Mono measures the selected row again on clearing
         /// <summary>
         /// ShowEncoding and ShowIDMode only append text to the drawn title; the measured height
         /// does not depend on the title.
@@ -135,6 +135,7 @@ namespace VELROVIK.Codex.CodexListBox
             this.SetStyle(ControlStyles.ResizeRedraw, value: false);
             this.UpdateStyles();
             InitializeComponent();
+            listBox1.IntegralHeight = false; // Mono would cut its height to a whole number of ItemHeight rows
             SetSegoeUI();
             TopTitleBrush = new SolidBrush(Codex365DocumentListBoxColors.CL_Title);
             TopTitleBrushActive = new SolidBrush(Codex365DocumentListBoxColors.CL_TitleActive);
@@ -281,6 +282,7 @@ namespace VELROVIK.Codex.CodexListBox
             {
                 listBox1.Items.Add(i);
             }
+            listBox1.ItemHeight = Math.Min(255, Enumerable.Range(0, listBox1.Items.Count).Select(listBox1.GetItemHeight).DefaultIfEmpty(listBox1.ItemHeight).Max()); // the tallest row: Mono pages and scrolls by ItemHeight
             listBox1.Enabled = true;
             // Selecting row 0 raises SelectedIndexChanged, which fills the Active_ fields and
             // raises PreviewDocument. An empty list leaves nothing selected.
@@ -576,8 +578,9 @@ namespace VELROVIK.Codex.CodexListBox
                     TextRenderer.DrawText(g, strings[i1], Captionfont, new Point(r + previousTextSizeX, s + (int)LocalTopMargin), VB, Color.Transparent,
                         TextFormatFlags.Default | TextFormatFlags.NoPadding);
                     // Measuring with the same NoPadding flags used for drawing makes each piece
-                    // start exactly where the previous one ended.
-                    previousTextSizeX += TextRenderer.MeasureText(g, strings[i1], Captionfont, new Size(10000, 1000), TextFormatFlags.Default | TextFormatFlags.NoPadding).Width;
+                    // start exactly where the previous one ended; the zero-width end keeps a trailing
+                    // space measured (Mono's measure drops it).
+                    previousTextSizeX += TextRenderer.MeasureText(g, strings[i1] + "\u200B", Captionfont, new Size(10000, 1000), TextFormatFlags.Default | TextFormatFlags.NoPadding).Width;
                     if (i1 != (strings.Length - 1))
                     {
                         TextRenderer.DrawText(g, GetStringForHighlight(), Captionfont, new Point(r + previousTextSizeX, s + (int)LocalTopMargin), VB, GetColorForHighlight(),
