@@ -47,6 +47,7 @@ namespace NorvoZo
                 if (sourceRtf == null || Text != loadedText) return;
                 int at = SelectionStart, length = SelectionLength;
                 Rtf = Zoomed(sourceRtf);
+                layout = null; // Rtf raises no TextChanged under Mono
                 Select(at, length);
                 ScrollToCaret();
             }
@@ -98,8 +99,13 @@ namespace NorvoZo
                     int mid = (at + hi) / 2;
                     if (GetPositionFromCharIndex(mid).Y + cur < value.Y) at = mid + 1; else hi = mid;
                 }
-                if (GetLineFromCharIndex(at) != GetLineFromCharIndex(SelectionStart))
+                int next = Layout().FirstCharOf(Layout().PageOf(at) + 1); // a page that starts later on that line gets the caret
+                if (next > at && GetLineFromCharIndex(next) == GetLineFromCharIndex(at)) at = next;
+                int start = SelectionStart, length = SelectionLength;
+                Select(TextLength, 0); ScrollToCaret(); // from the end, ScrollToCaret brings the line to the top
+                if (GetLineFromCharIndex(at) != GetLineFromCharIndex(start))
                     Select(at, 0);
+                else Select(start, length);
                 ScrollToCaret();
             }
         }
@@ -112,6 +118,7 @@ namespace NorvoZo
             {
                 Rtf = Zoomed(sourceRtf = File.ReadAllText(path, Latin1));
                 loadedText = Text;
+                layout = null; Select(0, 0); // Rtf raises no TextChanged under Mono and leaves the caret at the end
             }
         }
 
@@ -119,6 +126,7 @@ namespace NorvoZo
         {
             Rtf = Zoomed(sourceRtf = Encoding.UTF8.GetString(data));
             loadedText = Text;
+            layout = null; Select(0, 0);
         }
 
         public void Save(out byte[] data, BinaryStreamType type) => data = Encoding.UTF8.GetBytes(DocumentRtf);

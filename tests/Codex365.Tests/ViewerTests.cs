@@ -146,5 +146,29 @@ namespace Codex365.Tests
                 form.Close();
             });
         }
+
+        [Fact]
+        public void LongThenShortDocument_PageCountFollows_AndGoToPageLandsOnThatPage()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "viewer-long-" + Guid.NewGuid().ToString("N") + ".rtf");
+            string body = string.Concat(Enumerable.Repeat("The public servant acts in good faith and within the law. ", 10));
+            File.WriteAllText(file, @"{\rtf1\ansi " + string.Concat(Enumerable.Range(1, 60).Select(i => $"Article {i}. {body}\\par ")) + "}");
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                viewer.OpenRTFDocument(file); // as Form1 opens the RTF it wrote
+                Assert.Equal(1, viewer.obteZo.InputPosition.Page); // at its top
+                MainWindowHarness.Field<TextBox>(viewer, "CurrentPageTextBox").Text = "5";
+                typeof(Form_Document).GetMethod("CurrentPageTextBox_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                Assert.Equal(5, viewer.obteZo.InputPosition.Page);
+                Assert.InRange(viewer.obteZo.GetPositionFromCharIndex(viewer.obteZo.SelectionStart).Y, 0, 5); // the top line of the view
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                Assert.Equal("/ 1", MainWindowHarness.Field<Label>(viewer, "NumberOfPages").Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+            File.Delete(file);
+        }
     }
 }
