@@ -170,5 +170,26 @@ namespace Codex365.Tests
             });
             File.Delete(file);
         }
+
+        [Fact]
+        public void SaveFromDatabase_WritesTheDocumentsRtf()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "viewer-db-" + Guid.NewGuid().ToString("N") + ".rtf");
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                string said = null;
+                Answer(SaveAs(file, 0), f => { said = MainWindowHarness.MessageText(f); Press("OK")(f); });
+                MainWindowHarness.Field<ToolStripMenuItem>(viewer, "MenuItem_SaveFromDBRTF").PerformClick();
+                MainWindowHarness.Pump(() => said != null);
+                Assert.Equal("დოკუმენტი ჩაწერილია", said);
+                Assert.Equal(File.ReadAllBytes(VELROVIK.Codex.Codex365.AppStateManagement.app.state.Codex.CurrentDocument.RTFFile), File.ReadAllBytes(file));
+                form.ForceExit = true;
+                form.Close();
+            });
+            File.Delete(file);
+        }
     }
 }

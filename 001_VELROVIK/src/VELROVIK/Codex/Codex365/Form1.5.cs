@@ -13,7 +13,7 @@ using VELROVIK.Codex.Codex365.AppStateManagement;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.DocumentNavigation;
-using VELROVIK.Codex.Cryptography.CodexSafeModule;
+using VELROVIK.Codex.Codex365.ClientDocument;
 using VELROVIK.Codex.Windows.Forms;
 using VELROVIK.Windows.Forms;
 using System;
@@ -42,15 +42,14 @@ namespace VELROVIK.Codex.Codex365
             // CodexCDS is cast to byte[] before decryption; a payload of another type throws
             // InvalidCastException, which the save methods catch and report.
             Codex365HistoryDocumentModel codex365HistoryDocument = await CodexServiceCaller.instance.GetCodexHistoryDocumentAsync(hId);
-            CodexCryptoIDEAEncryption codexIDEAEncryption = new CodexCryptoIDEAEncryption();
-            byte[] tmp = codexIDEAEncryption.IDEADecrypt((byte[])codex365HistoryDocument.CodexCDS, "<CODEX_DOCUMENT_KEY>");
+            byte[] tmp = CodexClientDocument.DecryptCDS((byte[])codex365HistoryDocument.CodexCDS, 2);
             // File.WriteAllBytes already replaces an existing file, so the optional delete only
             // runs when a caller asks for it; the save methods here leave it false.
             if (owerwrite)
                 CodexFile.DeleteIfExists(DocFileName);
             // The bytes from CodexZip.UnZip are written as they are; the save dialog's .rtf filter
             // only suggests the extension.
-            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, "i.txt"));
+            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, CodexClientDocument.GetMainDocZipFileName(2)));
         }
 
         /// <summary>
@@ -60,11 +59,10 @@ namespace VELROVIK.Codex.Codex365
         private async Task CodexOpenDocument_FromDatabase(int Id, string DocFileName, bool owerwrite = false)
         {
             Codex365MainDocumentModel codex365Document = await CodexServiceCaller.instance.GetCodexDocumentAsync(Id);
-            CodexCryptoIDEAEncryption codexIDEAEncryption = new CodexCryptoIDEAEncryption();
-            byte[] tmp = codexIDEAEncryption.IDEADecrypt((byte[])codex365Document.CodexCDS, "<CODEX_DOCUMENT_KEY>");
+            byte[] tmp = CodexClientDocument.DecryptCDS((byte[])codex365Document.CodexCDS, 2);
             if (owerwrite)
                 CodexFile.DeleteIfExists(DocFileName);
-            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, "i.txt"));
+            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, CodexClientDocument.GetMainDocZipFileName(2)));
         }
 
         /// <summary>
@@ -74,11 +72,10 @@ namespace VELROVIK.Codex.Codex365
         private async Task CGLOpenHistoryDocument_FromDatabase(int hId, string DocFileName, bool owerwrite = false)
         {
             Codex365HistoryDocumentModel codex365HistoryDocument = await CodexServiceCaller.instance.GetCGLHistoryDocumentAsync(hId);
-            CodexCryptoIDEAEncryption codexIDEAEncryption = new CodexCryptoIDEAEncryption();
-            byte[] tmp = codexIDEAEncryption.IDEADecrypt((byte[])codex365HistoryDocument.CodexCDS, "<CGL_DOCUMENT_KEY>");
+            byte[] tmp = CodexClientDocument.DecryptCDS((byte[])codex365HistoryDocument.CodexCDS, 1);
             if (owerwrite)
                 CodexFile.DeleteIfExists(DocFileName);
-            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, "D.RTF"));
+            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, CodexClientDocument.GetMainDocZipFileName(1)));
         }
 
 
@@ -89,12 +86,10 @@ namespace VELROVIK.Codex.Codex365
         private async Task CGLOpenDocument_FromDatabase(int Id, string DocFileName, bool owerwrite = false)
         {
             Codex365MainDocumentModel codex365Document = await CodexServiceCaller.instance.GetCGLDocumentAsync(Id);
-            CodexCryptoIDEAEncryption codexIDEAEncryption = new CodexCryptoIDEAEncryption();
-
-            byte[] tmp = codexIDEAEncryption.IDEADecrypt((byte[])codex365Document.CodexCDS, "<CGL_DOCUMENT_KEY>");
+            byte[] tmp = CodexClientDocument.DecryptCDS((byte[])codex365Document.CodexCDS, 1);
             if (owerwrite)
                 CodexFile.DeleteIfExists(DocFileName);
-            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, "D.RTF"));
+            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, CodexClientDocument.GetMainDocZipFileName(1)));
 
         }
         /// <summary>
@@ -103,12 +98,10 @@ namespace VELROVIK.Codex.Codex365
         private async Task ICGOpenHistoryDocument_FromDatabase(int hId, string DocFileName, bool owerwrite = false)
         {
             Codex365HistoryDocumentModel codex365HistoryDocument = await CodexServiceCaller.instance.GetICGHistoryDocumentAsync(hId);
-            CodexCryptoIDEAEncryption codexIDEAEncryption = new CodexCryptoIDEAEncryption();
-
-            byte[] tmp = codexIDEAEncryption.IDEADecrypt((byte[])codex365HistoryDocument.CodexCDS, "<ICG_DOCUMENT_KEY>");
+            byte[] tmp = CodexClientDocument.DecryptCDS((byte[])codex365HistoryDocument.CodexCDS, 0);
             if (owerwrite)
                 CodexFile.DeleteIfExists(DocFileName);
-            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, "C.RTF"));
+            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, CodexClientDocument.GetMainDocZipFileName(0)));
         }
         /// <summary>
         /// Current ICG document by document id, with the same key and entry name as the ICG history
@@ -117,12 +110,10 @@ namespace VELROVIK.Codex.Codex365
         private async Task ICGOpenDocument_FromDatabase(int Id, string DocFileName, bool owerwrite = false)
         {
             Codex365MainDocumentModel codex365Document = await CodexServiceCaller.instance.GetICGDocumentAsync(Id);
-            CodexCryptoIDEAEncryption codexIDEAEncryption = new CodexCryptoIDEAEncryption();
-
-            byte[] tmp = codexIDEAEncryption.IDEADecrypt((byte[])codex365Document.CodexCDS, "<ICG_DOCUMENT_KEY>");
+            byte[] tmp = CodexClientDocument.DecryptCDS((byte[])codex365Document.CodexCDS, 0);
             if (owerwrite)
                 CodexFile.DeleteIfExists(DocFileName);
-            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, "C.RTF"));
+            System.IO.File.WriteAllBytes(DocFileName, CodexZip.UnZip(tmp, CodexClientDocument.GetMainDocZipFileName(0)));
         }
         /// <summary>
         /// Asks for an .rtf target in the configured document folder and writes the Codex document

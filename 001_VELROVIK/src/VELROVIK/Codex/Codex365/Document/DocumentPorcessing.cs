@@ -443,9 +443,8 @@ namespace VELROVIK.Codex.Codex365.Document
         public static async Task CodexOpenDocument_FromDatabaseAsync(int Id, string DocFileName, bool owerwrite = false)
         {
             Codex365MainDocumentModel? OpenDocumentResult = await CodexServiceCaller.instance.GetCodexDocumentAsync(Id);
-            CodexCryptoIDEAEncryption encryption = new CodexCryptoIDEAEncryption();
             // The stored body is IDEA-encrypted zip data; each collection uses its own key.
-            var body = encryption.IDEADecrypt(OpenDocumentResult.CodexCDS, "<CODEX_DOCUMENT_KEY>");
+            var body = CodexClientDocument.DecryptCDS(OpenDocumentResult.CodexCDS, 2);
 
             // With owerwrite set, any existing file is removed before writing; errors from the
             // fetch, decrypt or unzip happen before this point, so a failure there leaves the old
@@ -453,7 +452,7 @@ namespace VELROVIK.Codex.Codex365.Document
             if (owerwrite) CodexFile.DeleteIfExists(DocFileName);
             // Codex bodies are stored in the zip under the entry name "i.txt". CGL uses "D.RTF"
             // and ICG uses "C.RTF".
-            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, "i.txt"));
+            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, CodexClientDocument.GetMainDocZipFileName(2)));
         }
         /// <summary>
         /// Same as CodexOpenDocument_FromDatabaseAsync, but reads the archived version by history
@@ -463,11 +462,10 @@ namespace VELROVIK.Codex.Codex365.Document
         {
 
             Codex365HistoryDocumentModel? OpenDocumentResult = await CodexServiceCaller.instance.GetCodexHistoryDocumentAsync(hId);
-            CodexCryptoIDEAEncryption encryption = new CodexCryptoIDEAEncryption();
-            var body = encryption.IDEADecrypt(OpenDocumentResult.CodexCDS, "<CODEX_DOCUMENT_KEY>");
+            var body = CodexClientDocument.DecryptCDS(OpenDocumentResult.CodexCDS, 2);
 
             if (owerwrite) CodexFile.DeleteIfExists(DocFileName);
-            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, "i.txt"));
+            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, CodexClientDocument.GetMainDocZipFileName(2)));
         }
 
 
@@ -477,11 +475,10 @@ namespace VELROVIK.Codex.Codex365.Document
         public static async Task CGLOpenDocument_FromDatabaseAsync(int Id, string DocFileName, bool owerwrite = false)
         {
             Codex365MainDocumentModel? OpenDocumentResult = await CodexServiceCaller.instance.GetCGLDocumentAsync(Id);
-            CodexCryptoIDEAEncryption encryption = new CodexCryptoIDEAEncryption();
-            var body = encryption.IDEADecrypt(OpenDocumentResult.CodexCDS, "<CGL_DOCUMENT_KEY>");
+            var body = CodexClientDocument.DecryptCDS(OpenDocumentResult.CodexCDS, 1);
 
             if (owerwrite) CodexFile.DeleteIfExists(DocFileName);
-            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, "D.RTF"));
+            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, CodexClientDocument.GetMainDocZipFileName(1)));
         }
         /// <summary>
         /// Fetches the document with this Id through GetCGLDocumentAsync and writes its CGL body,
@@ -491,11 +488,10 @@ namespace VELROVIK.Codex.Codex365.Document
         {
 
             Codex365MainDocumentModel? OpenDocumentResult = await CodexServiceCaller.instance.GetCGLDocumentAsync(Id);
-            CodexCryptoIDEAEncryption encryption = new CodexCryptoIDEAEncryption();
-            var body = encryption.IDEADecrypt(OpenDocumentResult.CodexCDS, "<CGL_DOCUMENT_KEY>");
+            var body = CodexClientDocument.DecryptCDS(OpenDocumentResult.CodexCDS, 1);
 
             if (owerwrite) CodexFile.DeleteIfExists(DocFileName);
-            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, "D.RTF"));
+            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, CodexClientDocument.GetMainDocZipFileName(1)));
         }
 
         /// <summary>
@@ -506,11 +502,10 @@ namespace VELROVIK.Codex.Codex365.Document
         {
 
             Codex365MainDocumentModel? OpenDocumentResult = await CodexServiceCaller.instance.GetICGDocumentAsync(Id);
-            CodexCryptoIDEAEncryption encryption = new CodexCryptoIDEAEncryption();
-            var body = encryption.IDEADecrypt(OpenDocumentResult.CodexCDS, "<ICG_DOCUMENT_KEY>");
+            var body = CodexClientDocument.DecryptCDS(OpenDocumentResult.CodexCDS, 0);
 
             if (owerwrite) CodexFile.DeleteIfExists(DocFileName);
-            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, "C.RTF"));
+            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, CodexClientDocument.GetMainDocZipFileName(0)));
         }
 
         /// <summary>
@@ -519,11 +514,10 @@ namespace VELROVIK.Codex.Codex365.Document
         public static async Task ICGOpenDocument_FromDatabaseAsync(int Id, string DocFileName, bool owerwrite = false)
         {
             Codex365MainDocumentModel? OpenDocumentResult = await CodexServiceCaller.instance.GetICGDocumentAsync(Id);
-            CodexCryptoIDEAEncryption encryption = new CodexCryptoIDEAEncryption();
-            var body = encryption.IDEADecrypt(OpenDocumentResult.CodexCDS, "<ICG_DOCUMENT_KEY>");
+            var body = CodexClientDocument.DecryptCDS(OpenDocumentResult.CodexCDS, 0);
 
             if (owerwrite) CodexFile.DeleteIfExists(DocFileName);
-            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, "C.RTF"));
+            File.WriteAllBytes(DocFileName, CodexZip.UnZip(body, CodexClientDocument.GetMainDocZipFileName(0)));
         }
 
         /// <summary>
