@@ -130,7 +130,7 @@ namespace Codex365.Tests
         }
 
         [Fact]
-        public void LinksDockedBottomThenRight_KeepTheLinksPanelInside()
+        public void LinksDockedBottomThenRight_ShowTheLinkRows()
         {
             MainWindowHarness.OnUiThread(() =>
             {
@@ -138,10 +138,12 @@ namespace Codex365.Tests
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
                 var split = MainWindowHarness.Field<SplitContainer>(viewer, "CodexSplitterPanel");
+                var list = viewer.LinkListBox365.listBox1;
                 viewer.Panel_Links_Dock(VELROVIK.Codex.Codex365.DocumentViewer.Panel_Links_Dock_Position.Bottom);
-                Assert.True(split.Panel2.Height > 0 && split.SplitterDistance < split.Height);
+                Application.DoEvents();
+                Assert.True(list.Items.Count == 2 && list.GetItemRectangle(1).Bottom <= list.ClientSize.Height); // both links in sight
                 viewer.Panel_Links_Dock(VELROVIK.Codex.Codex365.DocumentViewer.Panel_Links_Dock_Position.Right);
-                Assert.True(split.Panel2.Width > 0 && split.SplitterDistance < split.Width);
+                Assert.True(split.Panel2.Width >= 200 && split.SplitterDistance < split.Width);
                 form.ForceExit = true;
                 form.Close();
             });

@@ -306,13 +306,14 @@ namespace VELROVIK.Codex.Codex365
         /// </summary>
         public void Panel_Links_Dock(Panel_Links_Dock_Position Position)
         {
+            var before = CodexSplitterPanel.Orientation; // a turn gives the links panel the designer's size; a stay keeps the user's
             switch (Position)
             {
                 case Panel_Links_Dock_Position.Right:
                     // A vertical orientation places the outer panels side by side, which puts the
                     // links panel on the right. The inner container then stacks its two panes.
                     CodexSplitterPanel.Orientation = Orientation.Vertical;
-                    CodexSplitterPanel.SplitterDistance = CodexSplitterPanel.SplitterDistance; // Mono keeps it past the new edge
+                    if (before != Orientation.Vertical) CodexSplitterPanel.SplitterDistance = CodexSplitterPanel.Width - LogicalToDeviceUnits(208);
                     CodexSplitterPanel.Panel2Collapsed = false;
 
                     DocumentLinkSplitContainer.Orientation = Orientation.Horizontal;
@@ -329,7 +330,7 @@ namespace VELROVIK.Codex.Codex365
                     // A horizontal orientation stacks the outer panels, so the links panel goes to
                     // the bottom. The inner panes are then laid side by side.
                     CodexSplitterPanel.Orientation = Orientation.Horizontal;
-                    CodexSplitterPanel.SplitterDistance = CodexSplitterPanel.SplitterDistance; // Mono keeps it past the new edge
+                    if (before != Orientation.Horizontal) CodexSplitterPanel.SplitterDistance = CodexSplitterPanel.Height - LogicalToDeviceUnits(208);
                     CodexSplitterPanel.Panel2Collapsed = false;
 
                     DocumentLinkSplitContainer.Orientation = Orientation.Vertical;
