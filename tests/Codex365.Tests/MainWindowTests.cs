@@ -221,5 +221,32 @@ namespace Codex365.Tests
                 form.Close();
             });
         }
+
+        [Fact]
+        public void DefaultApplicationCGL_OpensOnTheCGLPage()
+        {
+            string file = Path.Combine(DirectoryConfiguration.Instance.Codex365PrivateSettingsDir, "codex365uiuserconfigv2.json");
+            string before = File.ReadAllText(file);
+            MainWindowHarness.OnUiThread(() =>
+            {
+                Form1 form;
+                try
+                {
+                    Codex365UIConfiguration.Instance.usercontent.DefaultApplication = 1; // as the settings dialog saves it
+                    Codex365UIConfiguration.Instance.WriteConfiguration();
+                    form = MainWindowHarness.Open(_uri);
+                }
+                finally
+                {
+                    File.WriteAllText(file, before);
+                    Codex365UIConfiguration.Instance.ReadConfiguraiton();
+                }
+                Assert.IsType<CGLFindPage>(MainWindowHarness.Page(form));
+                Assert.Equal(1, app.state.ActiveProgram);
+                Assert.True(MainWindowHarness.Field<VELROVIK.Codex.Windows.Forms.CodexTabButton>(form, "codexTabButton_CGL").IsSelected);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
     }
 }

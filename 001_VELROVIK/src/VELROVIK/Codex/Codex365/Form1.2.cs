@@ -405,22 +405,22 @@ namespace VELROVIK.Codex.Codex365
             }
 
             this.ResumeLayout();
-            // Values 0, 1 and 2 open the home page, page 0, of the matching application; any other
-            // value opens none of them here.
+            // Values 0, 1 and 2 open the matching application as its tab does (its home page, page 0,
+            // and it becomes the active program); any other value opens none of them here.
             int defaultapplication = Codex365UIConfiguration.Instance.usercontent.DefaultApplication;
             if (defaultapplication > 0 || defaultapplication < 4)
             {
                 if (defaultapplication == 0)
                 {
-                    Show_Page(0, 0, "");
+                    codexTabButton_ICG_Click(codexTabButton_ICG, EventArgs.Empty);
                 }
                 if (defaultapplication == 1)
                 {
-                    Show_Page(1, 0, "");
+                    codexTabButton_CGL_Click(codexTabButton_CGL, EventArgs.Empty);
                 }
                 if (defaultapplication == 2)
                 {
-                    Show_Page(2, 0, "");
+                    codexTabButton_Codex_Click(codexTabButton_Codex, EventArgs.Empty);
                 }
                 if (sp.Visible)
                 {
