@@ -166,7 +166,7 @@ namespace Codex365.Tests
         }
 
         [Fact]
-        public void LinksDockedBottomThenRight_KeepTheLinksPanelInside()
+        public void LinksDockedBottomThenRight_ShowTheLinkRows()
         {
             MainWindowHarness.OnUiThread(() =>
             {
@@ -174,13 +174,60 @@ namespace Codex365.Tests
                 var viewer = Viewer(form, "F_Codex_DOC");
                 Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
                 var split = MainWindowHarness.Field<SplitContainer>(viewer, "CodexSplitterPanel");
+                var list = viewer.LinkListBox365.listBox1;
                 viewer.Panel_Links_Dock(VELROVIK.Codex.Codex365.DocumentViewer.Panel_Links_Dock_Position.Bottom);
-                Assert.True(split.Panel2.Height > 0 && split.SplitterDistance < split.Height);
+                Application.DoEvents();
+                Assert.True(list.Items.Count == 2 && list.GetItemRectangle(1).Bottom <= list.ClientSize.Height); // both links in sight
                 viewer.Panel_Links_Dock(VELROVIK.Codex.Codex365.DocumentViewer.Panel_Links_Dock_Position.Right);
-                Assert.True(split.Panel2.Width > 0 && split.SplitterDistance < split.Width);
+                Assert.True(split.Panel2.Width >= 200 && split.SplitterDistance < split.Width);
                 form.ForceExit = true;
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void LongThenShortDocument_PageCountFollows_AndGoToPageLandsOnThatPage()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "viewer-long-" + Guid.NewGuid().ToString("N") + ".rtf");
+            string body = string.Concat(Enumerable.Repeat("The public servant acts in good faith and within the law. ", 10));
+            File.WriteAllText(file, @"{\rtf1\ansi " + string.Concat(Enumerable.Range(1, 60).Select(i => $"Article {i}. {body}\\par ")) + "}");
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                viewer.OpenRTFDocument(file); // as Form1 opens the RTF it wrote
+                Assert.Equal(1, viewer.obteZo.InputPosition.Page); // at its top
+                MainWindowHarness.Field<TextBox>(viewer, "CurrentPageTextBox").Text = "5";
+                typeof(Form_Document).GetMethod("CurrentPageTextBox_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                Assert.Equal(5, viewer.obteZo.InputPosition.Page);
+                Assert.InRange(viewer.obteZo.GetPositionFromCharIndex(viewer.obteZo.SelectionStart).Y, 0, 5); // the top line of the view
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                Assert.Equal("/ 1", MainWindowHarness.Field<Label>(viewer, "NumberOfPages").Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void SaveFromDatabase_WritesTheDocumentsRtf()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "viewer-db-" + Guid.NewGuid().ToString("N") + ".rtf");
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                string said = null;
+                Answer(SaveAs(file, 0), f => { said = MainWindowHarness.MessageText(f); Press("OK")(f); });
+                MainWindowHarness.Field<ToolStripMenuItem>(viewer, "MenuItem_SaveFromDBRTF").PerformClick();
+                MainWindowHarness.Pump(() => said != null);
+                Assert.Equal("დოკუმენტი ჩაწერილია", said);
+                Assert.Equal(File.ReadAllBytes(VELROVIK.Codex.Codex365.AppStateManagement.app.state.Codex.CurrentDocument.RTFFile), File.ReadAllBytes(file));
+                form.ForceExit = true;
+                form.Close();
+            });
+            File.Delete(file);
         }
     }
 }
