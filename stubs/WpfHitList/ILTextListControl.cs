@@ -49,11 +49,14 @@ namespace VELROVIK.Codex.Codex365.WPF
             using var bold = new Font(e.Font, FontStyle.Bold);
             var flags = TextFormatFlags.NoPadding | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis;
             int x = e.Bounds.X + 2;
-            for (int i = 0; i < 3; i++)
+            // One line: a line break in a context becomes a space, and the pieces stop at the row's edge.
+            for (int i = 0; i < 3 && x < e.Bounds.Right; i++)
             {
                 var font = i == 1 ? bold : e.Font;
-                var size = TextRenderer.MeasureText(e.Graphics, parts[i] ?? "", font, e.Bounds.Size, flags);
-                TextRenderer.DrawText(e.Graphics, parts[i] ?? "", font, new Rectangle(x, e.Bounds.Y, e.Bounds.Right - x, e.Bounds.Height), e.ForeColor, flags | TextFormatFlags.VerticalCenter);
+                var text = (parts[i] ?? "").Replace("\r\n", " ").Replace('\n', ' ').Replace('\r', ' ');
+                // The zero-width end keeps a trailing space in the measure (Mono drops it otherwise).
+                var size = TextRenderer.MeasureText(e.Graphics, text + "\u200B", font, e.Bounds.Size, flags);
+                TextRenderer.DrawText(e.Graphics, text, font, new Rectangle(x, e.Bounds.Y, e.Bounds.Right - x, e.Bounds.Height), e.ForeColor, flags | TextFormatFlags.VerticalCenter);
                 x += size.Width;
             }
             e.DrawFocusRectangle();

@@ -197,6 +197,13 @@ namespace Codex365.Tests
             for (var e = path.FirstElement; e != null; e = e.Next)
                 curves += e is SvgPathTypes.CurveToElement ? 1 : 0;
             Assert.Equal(4, curves);
+            // a whole turn the other way, from 180 degrees (the rim of a funnel), is an ellipse too
+            path = new SvgPathTypes.SvgPath(true, AdjustKind.Fifth);
+            SVGHelper.ArcTo(100, 100, 10800000, -21600000, new PathPoint(0, 100, true), false, path);
+            curves = 0;
+            for (var e = path.FirstElement; e != null; e = e.Next)
+                curves += e is SvgPathTypes.CurveToElement ? 1 : 0;
+            Assert.Equal(4, curves);
         }
 
         [Fact]
@@ -219,18 +226,19 @@ namespace Codex365.Tests
             Assert.IsType<ShapeGeometry.RectangleShape>(s.Paths.PrimaryShapeObject);
         }
 
+        static Bitmap Painted(ShapeType type)
+        {
+            var d = new TXDrawingCore(720, 720);
+            d.Shapes.Add(new Shape(type) { Bounds = new Rectangle(0, 0, 720, 720) });
+            var bitmap = new Bitmap(720, 720);
+            using (var g = Graphics.FromImage(bitmap))
+                new NorvoZo.SVG(new MemoryStream(Encoding.UTF8.GetBytes(d.GetSVG(new Size(720, 720), false)))).Paint(g, new RectangleF(0, 0, 720, 720));
+            return bitmap;
+        }
+
         [Fact]
         public void LeftAndRightBracketsAreMirrorImages()
         {
-            Bitmap Painted(ShapeType type)
-            {
-                var d = new TXDrawingCore(720, 720);
-                d.Shapes.Add(new Shape(type) { Bounds = new Rectangle(0, 0, 720, 720) });
-                var bitmap = new Bitmap(720, 720);
-                using (var g = Graphics.FromImage(bitmap))
-                    new NorvoZo.SVG(new MemoryStream(Encoding.UTF8.GetBytes(d.GetSVG(new Size(720, 720), false)))).Paint(g, new RectangleF(0, 0, 720, 720));
-                return bitmap;
-            }
             Bitmap left = Painted(ShapeType.LeftBracket), right = Painted(ShapeType.RightBracket);
             int differing = 0;
             for (int y = 0; y < 720; y++)
@@ -238,6 +246,15 @@ namespace Codex365.Tests
                     differing += left.GetPixel(x, y) == right.GetPixel(719 - x, y) ? 0 : 1;
             // only edge pixels differ; an unmirrored bracket or a rectangle differs in 5 % or more
             Assert.InRange(differing, 0, 720 * 720 / 100);
+        }
+
+        [Theory]
+        [InlineData(ShapeType.ChartX, 180, 180)]
+        [InlineData(ShapeType.ChartStar, 360, 100)]
+        [InlineData(ShapeType.ChartPlus, 100, 360)]
+        public void ChartShapesDrawTheirLinesOverTheFill(ShapeType type, int x, int y)
+        {
+            Assert.Equal(Color.FromArgb(255, 0, 0, 0), Painted(type).GetPixel(x, y));
         }
 
         [Fact]

@@ -86,20 +86,20 @@ namespace ShapeGeometry {
 
 		internal override void CreatePaths() {
 			CreateBaseVariables(m_shShape);
-			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
 			// Fixed coordinates on a 127000 square, so the shape carries no adjustable value and
 			// creates no handles.
-			PathPoint a = SVGHelper.MoveTo(63500, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 63500, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.PathEndAndMoveTo(0, 63500, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 63500, true, m_pthCurrentPath);
-			SVGHelper.PathEnd(m_pthCurrentPath);
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
-			a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
+			PathPoint a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 0, 127000, true, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
+			SVGHelper.PathEnd(m_pthCurrentPath);
+			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
+			a = SVGHelper.MoveTo(63500, 0, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 63500, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.PathEndAndMoveTo(0, 63500, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 63500, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
 	}
@@ -112,20 +112,20 @@ namespace ShapeGeometry {
 
 		internal override void CreatePaths() {
 			CreateBaseVariables(m_shShape);
-			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
+			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
 			PathPoint a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 0, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
+			SVGHelper.Close(m_pthCurrentPath);
+			SVGHelper.PathEnd(m_pthCurrentPath);
+			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
+			a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
 			a = SVGHelper.PathEndAndMoveTo(0, 127000, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			a = SVGHelper.PathEndAndMoveTo(63500, 0, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 63500, 127000, true, m_pthCurrentPath);
-			SVGHelper.PathEnd(m_pthCurrentPath);
-			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
-			a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 0, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
-			SVGHelper.Close(m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
 	}
@@ -138,18 +138,18 @@ namespace ShapeGeometry {
 
 		internal override void CreatePaths() {
 			CreateBaseVariables(m_shShape);
-			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
-			PathPoint a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
-			a = SVGHelper.PathEndAndMoveTo(0, 127000, m_pthCurrentPath);
-			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
-			SVGHelper.PathEnd(m_pthCurrentPath);
 			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, false, AdjustKind.Fifth);
-			a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
+			PathPoint a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 0, 127000, true, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
 			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			SVGHelper.Close(m_pthCurrentPath);
+			SVGHelper.PathEnd(m_pthCurrentPath);
+			m_pthCurrentPath = new SvgPathTypes.SvgPath(this, true, AdjustKind.Fourth);
+			a = SVGHelper.MoveTo(0, 0, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 127000, true, m_pthCurrentPath);
+			a = SVGHelper.PathEndAndMoveTo(0, 127000, m_pthCurrentPath);
+			a = SVGHelper.LnTo(a.EmuX, a.EmuY, 127000, 0, true, m_pthCurrentPath);
 			SVGHelper.PathEnd(m_pthCurrentPath);
 		}
 	}

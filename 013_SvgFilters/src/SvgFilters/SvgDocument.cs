@@ -907,10 +907,15 @@ namespace SvgFilters
 
                 this.layout.ApplyTransform(shape.Path, ref workPath);
 
+                // The outline is stroked from the path as it stands: libgdiplus drops the closed
+                // mark of a figure that ends in a curve when it flattens, leaving the last edge open.
+                GraphicsPath strokePath = shape.Path;
+
                 if (shape.Fill != null)
                 {
                     // Flatten turns curves into line segments before the brush is built from the
                     // path.
+                    strokePath = (GraphicsPath)shape.Path.Clone();
                     shape.Path.Flatten();
                     Brush brush = (shape.Fill as PaintServer).CreateBrush(this, shape);
 
@@ -925,7 +930,7 @@ namespace SvgFilters
                     pen = (shape.Stroke as StrokeServer).CreatePen(this, shape, strokeScale);
 
                     if (pen != null)
-                        graphics.DrawPath(pen, shape.Path);
+                        graphics.DrawPath(pen, strokePath);
                 }
 
                 graphics.ResetClip();

@@ -133,12 +133,12 @@ namespace NorvoZo.Drawing
 			double angleSweep = angles.EmuY / 60000;
 			double angleEnd = (angles.EmuX + angles.EmuY) / 60000;
 
-			// When the sweep is a whole number of turns, the end point would equal the start and
-			// ArcToBezier would return null, giving a line instead of an arc; moving the end back
-			// by 0.0001 degree keeps a near-full ellipse.
-			if (angleEnd % 360 == angleStart % 360)
+			// When the sweep is a whole number of turns, either way, the end point would equal the
+			// start and ArcToBezier would return null, giving a line instead of an arc; moving the
+			// end back toward the start by 0.0001 degree keeps a near-full ellipse.
+			if (angleSweep != 0 && angleSweep % 360 == 0)
 			{
-				angleEnd -= 0.0001;
+				angleEnd -= Math.Sign(angleSweep) * 0.0001;
 			}
 
 			var p0 = GetPointOnElipse(angleStart, ellipseSize.EmuWidth, ellipseSize.EmuHeight);

@@ -479,8 +479,9 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexFavorites
             // handler instead of treating it as an executable file.
             pStartInfo.UseShellExecute = true;
 #if MONO
-            // Mono's shell start runs executables only: the desktop's opener gets the address
-            pStartInfo = new ProcessStartInfo("xdg-open", "\"" + pStartInfo.FileName + "\"");
+            // Mono's shell start runs executables only: the desktop's opener gets the address, with
+            // the scheme that the Windows shell assumes for "www." (xdg-open takes it for a file otherwise)
+            pStartInfo = new ProcessStartInfo("xdg-open", "\"https://" + pStartInfo.FileName + "\"");
 #endif
             Process myProcess1 = Process.Start(pStartInfo);
         }
