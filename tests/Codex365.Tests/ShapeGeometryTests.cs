@@ -252,7 +252,9 @@ namespace Codex365.Tests
         [InlineData(ShapeType.ChartX, 180, 180)]
         [InlineData(ShapeType.ChartStar, 360, 100)]
         [InlineData(ShapeType.ChartPlus, 100, 360)]
-        public void ChartShapesDrawTheirLinesOverTheFill(ShapeType type, int x, int y)
+        // its path ends with the bottom-left corner's curve, so the closing edge is the left side
+        [InlineData(ShapeType.RoundRectangle, 3, 360)]
+        public void LinesAndOutlinesArePaintedOverTheFill(ShapeType type, int x, int y)
         {
             Assert.Equal(Color.FromArgb(255, 0, 0, 0), Painted(type).GetPixel(x, y));
         }

@@ -149,17 +149,6 @@ namespace Codex365.Tests
         }
 
         [Fact]
-        public void OutlineOfARoundedShapeIsClosed()
-        {
-            var drawing = new NorvoZo.Drawing.TXDrawingCore(720, 720);
-            drawing.Shapes.Add(new NorvoZo.Drawing.Shape(NorvoZo.Drawing.ShapeType.RoundRectangle) { Bounds = new Rectangle(60, 60, 600, 600) });
-            Bitmap bitmap = Paint(new NorvoZo.SVG(new MemoryStream(Encoding.UTF8.GetBytes(drawing.GetSVG(new Size(720, 720), false)))), 720, 720);
-            // its path ends with the bottom-left corner's curve, so the closing edge is the left side
-            Assert.Equal(Color.FromArgb(255, 0, 0, 0), bitmap.GetPixel(60, 360));
-            Assert.Equal(Color.FromArgb(255, 0, 0, 0), bitmap.GetPixel(660, 360));
-        }
-
-        [Fact]
         public void PixelFiltersReachTheLastPixel()
         {
             var saturate = new ColorMatrixPrimitive(Element("<feColorMatrix type='saturate' values='0'/>"));
