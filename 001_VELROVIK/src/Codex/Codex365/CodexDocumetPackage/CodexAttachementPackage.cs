@@ -88,6 +88,8 @@ namespace Codex.Codex365.CodexDocumetPackage
             string encz = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(CodexAttachemetsPackageFile), "enc"));
             this.ExtractEncryptedBody(CodexAttachemetsPackageFile, encz);
 
+            try
+            {
             FileInfo encinfo = new FileInfo(encz);
             if (encinfo.Length != header.EncryptedPackageSize)
                 throw new Exception("Broken File Codex Document Package " + Path.GetFileName(CodexAttachemetsPackageFile));
@@ -96,7 +98,11 @@ namespace Codex.Codex365.CodexDocumetPackage
             CodexCDPEncryption ce = new CodexCDPEncryption();
             CDPKeys cdPKeys = new CDPKeys();
             ce.IDEADecryptRaw(encz, ExtractedCodexAttachemetsFile, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
-            CodexFile.DeleteIfExists(encz);
+            }
+            finally
+            {
+                CodexFile.DeleteIfExists(encz);
+            }
         }
     }
 }
