@@ -111,6 +111,7 @@ namespace Codex.Codex365.CodexDocumetPackage
             if (File.Exists(headerfile)) File.Delete(headerfile);
             if (File.Exists(encz)) File.Delete(encz);
             File.Copy(pkg, CodexPackagePath, true);
+            if (File.Exists(pkg)) File.Delete(pkg);
 
             return 0;
         }
@@ -119,7 +120,7 @@ namespace Codex.Codex365.CodexDocumetPackage
         {
             int ofs = CodexDocumentPackageHeder.GetHeaderSize();
             using (FileStream inFile = File.OpenRead(Infilename))
-            using (FileStream outFile = File.OpenWrite(Outfilename))
+            using (FileStream outFile = File.Create(Outfilename))
             {
                 inFile.Seek(ofs, SeekOrigin.Begin);
                 inFile.CopyTo(outFile);
@@ -140,7 +141,10 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             FileInfo encinfo = new FileInfo(encz);
             if (encinfo.Length != header.EncryptedPackageSize)
+            {
+                File.Delete(encz);
                 throw new Exception("Broken File Codex Document Package " + Path.GetFileName(CodexPackageSourceFile));
+            }
 
 
             //UnEncrypt
@@ -171,6 +175,7 @@ namespace Codex.Codex365.CodexDocumetPackage
                     throw new Exception("Document in Codex Document Package Corrupted " + Path.GetFileName(CodexPackageSourceFile));
                 }
             }
+            if (File.Exists(encupz)) File.Delete(encupz);
         }
         public void ExtractPackageWithSpecificName(string? codexPackageSourceFile, string? extractedDocumentFileName, bool pCheckHash = false)
         {
@@ -186,7 +191,10 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             FileInfo encinfo = new FileInfo(encz);
             if (encinfo.Length != header.EncryptedPackageSize)
+            {
+                File.Delete(encz);
                 throw new Exception("Broken File Codex Document Package " + Path.GetFileName(codexPackageSourceFile));
+            }
 
 
             //UnEncrypt
@@ -218,6 +226,7 @@ namespace Codex.Codex365.CodexDocumetPackage
                     throw new Exception("Document in Codex Document Package Corrupted " + Path.GetFileName(codexPackageSourceFile));
                 }
             }
+            if (File.Exists(encupz)) File.Delete(encupz);
         }
 
         protected string GettempFilename()
@@ -243,7 +252,10 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             FileInfo encinfo = new FileInfo(encz);
             if (encinfo.Length != header.EncryptedPackageSize)
+            {
+                File.Delete(encz);
                 throw new Exception("Broken File Codex Document Package " + Path.GetFileName(CodexPackageSourceFile));
+            }
 
 
             //UnEncrypt
@@ -255,7 +267,7 @@ namespace Codex.Codex365.CodexDocumetPackage
             ce.IDEADecryptRaw(encz, encupz, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
             if (File.Exists(encz)) File.Delete(encz);
             // Unzip
-            string documentname = Path.Combine(_TemporaryDir, this.GetFileName(header.Content));
+            string documentname = ExtractFilename;
             if (File.Exists(documentname))
                 File.Delete(documentname);
             CodexZip.UnZip(encupz, this.GetFileName(header.Content), documentname);
@@ -274,6 +286,7 @@ namespace Codex.Codex365.CodexDocumetPackage
                     throw new Exception("Document in Codex Document Package Corrupted " + Path.GetFileName(CodexPackageSourceFile));
                 }
             }
+            if (File.Exists(encupz)) File.Delete(encupz);
         }
 
         protected string CalculateSHA512(string filename)
