@@ -1,8 +1,8 @@
 /*
  * Stores notifications as an indented JSON array in one file, with a cached list that reads
  * replace and writes save back whole. GetAll, GetById and Max reload the list from disk, and Add
- * reloads through Max before appending. Update and Delete change the cached list as it stands, so
- * they see the file's contents only after an earlier read. Only GetAll recovers from an unreadable
+ * reloads through Max before appending. Update and Delete reload the list from disk before changing
+ * it. Only GetAll recovers from an unreadable
  * file.
  */
 using VELROVIK.Codex.CodexR4.Notifications;
@@ -155,6 +155,7 @@ namespace CodexInternalDataAccess.Notification.JSonRepository
 
 		public void Update(CodexInternalNotification codexNotofication)
 		{
+			ReadFromJson();
 			// Replaces every cached entry with the matching Id, then rewrites the file even when
 			// nothing matched.
 			for (int i = 0; i < _notifications.Count; i++)
@@ -169,6 +170,7 @@ namespace CodexInternalDataAccess.Notification.JSonRepository
 
 		public void Delete(CodexInternalNotification codexNotofication)
 		{
+			ReadFromJson();
 			// Only the last matching index is removed, and the file is saved either way.
 			int index = -1;
 			for (int i = 0; i < _notifications.Count; i++)
