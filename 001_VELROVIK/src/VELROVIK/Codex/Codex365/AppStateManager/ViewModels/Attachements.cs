@@ -5,6 +5,7 @@
  * FileExtensions fills a lookup from an extension without its dot to a number that groups related
  * formats.
  */
+using System;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 
@@ -66,13 +67,13 @@ namespace VELROVIK.Codex.Codex365.AppStateManager.ViewModels
     }
 
     /// <summary>
-    /// Keys use the default case-sensitive comparer. Document, sheet, slide and image extensions
-    /// are lower case, while video and audio ones are upper case, so looking up "mp4" misses and
-    /// "MP4" finds 8 unless the caller normalises case.
+    /// Keys are compared without regard to case. Document, sheet, slide and image extensions
+    /// are lower case, while video and audio ones are upper case, and looking up either "mp4" or
+    /// "MP4" finds 8.
     /// </summary>
     public class FileExtensions
     {
-        public Dictionary<string, int> Extensions { get; set; } = new Dictionary<string, int>();
+        public Dictionary<string, int> Extensions { get; set; } = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
         public FileExtensions()
         {
