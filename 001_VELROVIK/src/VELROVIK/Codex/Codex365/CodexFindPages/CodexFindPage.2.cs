@@ -171,7 +171,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
                     if (month == 2) { month = 12; year--; }
                     else
                     {
-                        if (month == 1) { month = 11; year--; }
+                        if (month == 1) { month = 12; year--; }
                         else { month--; }
                         // For all other months this second decrement, together with the one just
                         // above, makes the two-month step.
@@ -561,7 +561,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             dateTimePicker3.selectedDate = CodexNewsToday;
             var editBoxLocation = Codex_NewsDate_EditBox.PointToScreen(new Point(0, 0));
             dateTimePicker3.InitializeCurrentDate(CodexNewsToday);
-            dateTimePicker3.Location = new Point(editBoxLocation.X, editBoxLocation.Y - dateTimePicker1.Height);
+            dateTimePicker3.Location = new Point(editBoxLocation.X, editBoxLocation.Y - dateTimePicker3.Height);
             dateTimePicker3.ShowDialog(this);
             Codex_NewsDate_EditBox.Text = dateTimePicker3.ToString();
             CodexNewsToday = dateTimePicker3.selectedDate;
