@@ -341,7 +341,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             Codex_Number_Edit.Margin = CodexDPIPading(3, 3, 16, 3);
 
             Codex_Date_EditBox1.Margin = CodexDPIPading(0, 3, 9, 3);
-            Codex_Date_EditBox1.Margin = CodexDPIPading(0, 3, 9, 3);
+            Codex_Date_EditBox2.Margin = CodexDPIPading(0, 3, 9, 3);
             // The filter dropdown and the four attribute boxes share almost the same width, 360
             // and 362, which keeps their column aligned.
             Codex_Filer_DropDown.Size = CodexDPISize(360, 28);
