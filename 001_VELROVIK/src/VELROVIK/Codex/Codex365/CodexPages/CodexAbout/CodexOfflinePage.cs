@@ -103,7 +103,8 @@ namespace VELROVIK.Codex.Codex365.CodexPages.CodexAbout
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // ShowDialog is modal, so this handler returns only after the dialog closes.
-            new CodexServiceConfigurationDialog(false, false).ShowDialog();
+            using (var dialog = new CodexServiceConfigurationDialog(false, false))
+                dialog.ShowDialog();
         }
     }
 
