@@ -59,7 +59,8 @@ namespace VELROVIK.Codex.Codex365.CodexPages.DocumentViewer.TXDialogs
             // attached, so no event sets this field at startup.
             _activeSelection = 0;
 
-            numericStep1.Value = currentZoom;
+            if (currentZoom >= numericStep1.Minimum && currentZoom <= numericStep1.Maximum)
+                numericStep1.Value = currentZoom;
 
             // Enter presses OK and Escape presses Cancel.
             AcceptButton = btnOK;
@@ -195,9 +196,9 @@ namespace VELROVIK.Codex.Codex365.CodexPages.DocumentViewer.TXDialogs
                 int zoomPct = SelectedZoom;
                 try
                 {
-                    // The decimal Value is converted to text and parsed, so a whole value such as
+                    // The decimal Value is rounded to a whole percent, so a value such as
                     // 150 yields 150.
-                    zoomPct = int.Parse(numericStep1.Value.ToString());
+                    zoomPct = (int)Math.Round(numericStep1.Value);
                     // Only values from 25 through 400 replace SelectedZoom; any other value leaves
                     // the earlier zoom in place, and the form still closes.
                     if (zoomPct >= 25 && zoomPct <= 400)
