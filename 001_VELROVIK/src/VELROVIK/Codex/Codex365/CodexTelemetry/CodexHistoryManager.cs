@@ -152,7 +152,7 @@ namespace VELROVIK.Codex.Codex365.CodexTelemetry
 
                 // Opening a connection to a missing path creates an empty database file, which the
                 // two scripts below then fill.
-                using (SqliteConnection con = new SqliteConnection("Data Source = '" + storage_path + "';"))
+                using (SqliteConnection con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = storage_path }.ToString()))
 
                 {
                     con.Open();
@@ -195,7 +195,7 @@ namespace VELROVIK.Codex.Codex365.CodexTelemetry
             // caller.
             try
             {
-                using (SqliteConnection con = new SqliteConnection("Data Source = '" + storage_path + "'; "))
+                using (SqliteConnection con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = storage_path }.ToString()))
                 {
                     con.Open();
                     using (SqliteCommand cmd = new SqliteCommand(insert_event_query, con))
@@ -228,7 +228,7 @@ namespace VELROVIK.Codex.Codex365.CodexTelemetry
                 $"document_access < '{SQLiteDateTime.DateTimetoSqliteDateTime(dateTime2.AddDays(1))} '";
 
             string storage_path = Path.Combine(getStoragePath(), getStorageFilename());
-            using (SqliteConnection con = new SqliteConnection("Data Source = '" + storage_path + "'; "))
+            using (SqliteConnection con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = storage_path }.ToString()))
             {
                 con.Open();
                 using (SqliteCommand cmd = new SqliteCommand(query_text, con))
@@ -290,7 +290,7 @@ namespace VELROVIK.Codex.Codex365.CodexTelemetry
             try
             {
                 string storage_path = Path.Combine(getStoragePath(), getStorageFilename());
-                using (SqliteConnection con = new SqliteConnection("Data Source = '" + storage_path + "'; "))
+                using (SqliteConnection con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = storage_path }.ToString()))
                 {
                     con.Open();
 
@@ -323,7 +323,7 @@ namespace VELROVIK.Codex.Codex365.CodexTelemetry
                 $"document_access < '{SQLiteDateTime.DateTimetoSqliteDateTime(dateTime2)}'";
 
             string storage_path = Path.Combine(getStoragePath(), getStorageFilename());
-            using (SqliteConnection con = new SqliteConnection("Data Source = '" + storage_path + "'; "))
+            using (SqliteConnection con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = storage_path }.ToString()))
             {
                 con.Open();
                 using (SqliteCommand cmd = new SqliteCommand(delete_query_text, con))
@@ -346,7 +346,7 @@ namespace VELROVIK.Codex.Codex365.CodexTelemetry
             string storage_path = Path.Combine(getStoragePath(), getStorageFilename());
             try
             {
-                using (SqliteConnection con = new SqliteConnection("Data Source = '" + storage_path + "'; "))
+                using (SqliteConnection con = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = storage_path }.ToString()))
                 {
                     con.Open();
 
