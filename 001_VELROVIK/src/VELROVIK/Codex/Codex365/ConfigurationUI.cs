@@ -403,6 +403,7 @@ namespace VELROVIK.Codex.Codex365
 
             // Internal runtime mode overrides the default above and turns transitional links off.
             if (CodexRuntimePolicy.isInternal == true) Codex365ClientRunTimePolicy.Instance.content.UseTranitionalLinks = false;
+            Codex365UIConfiguration.Instance.usercontent.UseUseTranitionalLinks = Codex365ClientRunTimePolicy.Instance.content.UseTranitionalLinks;
 
 
             Codex365UIConfiguration.Instance.usercontent.DocumentLinkPanelDockPosition = CodexDocumentLinkUIPanelDockPosition.Right;
