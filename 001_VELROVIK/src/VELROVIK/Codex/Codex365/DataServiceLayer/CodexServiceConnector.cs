@@ -84,8 +84,8 @@ namespace VELROVIK.Codex.Codex365.DataServiceLayer
         }
 
         /// <summary>
-        /// Unlike the blocking check, this throws on a non-success status and compares the raw body
-        /// text, only trimmed, without JSON decoding.
+        /// Unlike the blocking check, this throws on a non-success status or on a body that is not
+        /// a JSON string.
         /// </summary>
         public async Task<bool> GetCodexFingerPrint(string uri)
         {
@@ -94,7 +94,7 @@ namespace VELROVIK.Codex.Codex365.DataServiceLayer
 
             string xd = await response.Content.ReadAsStringAsync();
 
-            var identitystringtest = xd; 
+            var identitystringtest = System.Text.Json.JsonSerializer.Deserialize<string>(xd, new JsonSerializerOptions() { PropertyNameCaseInsensitive = true }); 
             if (identitystring.Trim() == identitystringtest.Trim())
             {
                 return true;
