@@ -79,6 +79,7 @@ namespace VELROVIK.Codex.Codex365.DocumentNavigation
             DocumentNavigationItem d = new DocumentNavigationItem();
 
             d.index = index;
+            this.Docs.RemoveRange(DocumentPosition + 1, this.Docs.Count - DocumentPosition - 1);
    
             this.Docs.Add(d);
 
