@@ -525,8 +525,8 @@ namespace VELROVIK.Codex.Codex365
             F_Codex_DOC.LoadAttachmentData(true);
         }
         /// <summary>
-        /// CGL current-document display, following the same steps as the Codex one, except that it
-        /// makes no SetStatusBarColor call; the status goes only to the address bar.
+        /// CGL current-document display, following the same steps as the Codex one; the status
+        /// goes to both the status bar color and the address bar.
         /// </summary>
         public void CGLLoadAndDisplayDocument(int codexDocumentView)
         {
@@ -571,6 +571,7 @@ namespace VELROVIK.Codex.Codex365
                 status = 0;
             }
             this.Text = app.state.CGL.CurrentDocument.DocumentTitle;
+            GetActiveDocumentAppForm().SetStatusBarColor(status);
             CodexAddressBarHelpers.SetDocumentPage((int)ActiveProgramEnum.CGL365, codexAddressBar1, app.state.CGL.CurrentDocument.DocumentTitle, status);
 
             F_CGL_DOC.ShowLinksAndHistoryPanel(app.state.CGL.CurrentDocument.IsLinsExists,
