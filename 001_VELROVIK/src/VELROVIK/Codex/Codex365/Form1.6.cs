@@ -265,6 +265,7 @@ namespace VELROVIK.Codex.Codex365
             }
             catch
             {
+                Show_Page(application, (int)Codex365Constants.Pages.ListForm, "");
                 return (int)RemoteResultCodes.ConectionError;
             }
         }
