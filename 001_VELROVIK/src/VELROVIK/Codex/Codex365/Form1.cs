@@ -319,7 +319,7 @@ namespace VELROVIK.Codex.Codex365
                 {
                     CodexFrame.ShowForm(F_CGL_List);
 
-                    string PageTitle_Find_CourtsOfGeorgia = "codex:\\კოდიფიცირებული 365 საძიებო გვერდი";
+                    string PageTitle_Find_CourtsOfGeorgia = "codex:\\კოდიფიცირებული 365 ძიების შედეგი";
                     CodexAddressBarHelpers.SetHomePage(1,
                         this.codexAddressBar1, PageTitle_Find_CourtsOfGeorgia);
                     this.Text = PageTitle_Find_CourtsOfGeorgia.
@@ -515,6 +515,8 @@ namespace VELROVIK.Codex.Codex365
             while (ex is AggregateException && ex.InnerException != null)
             {
                 ex = ex.InnerException;
+            }
+            {
                 string message = (ex.InnerException ?? ex).Message;
                 if (ex is AggregateException)
                 {
