@@ -159,9 +159,8 @@ namespace VELROVIK.Codex.Codex365
                         }
                         else
                         {
-                            // The .Value reads here need StateDate and the modification date to be
-                            // set. A null one throws InvalidOperationException, which this method
-                            // does not catch.
+                            // The .Value read here needs StateDate to be set. A null one throws
+                            // InvalidOperationException, which this method does not catch.
                             Sdoc.State.Text = CodexDateTime.DateToString(app.state.CGL.CurrentDocument.StateDate.Value);
                             Sdoc.UpdateDate.Text = "";
                             if (app.state.CGL.CurrentDocument.FullDocumentModel.CodexDocumentCreationeDate.HasValue)
@@ -172,7 +171,7 @@ namespace VELROVIK.Codex.Codex365
                             {
                                 Sdoc.label_Create.Text = "";
                             }
-                            Sdoc.label_Modfied.Text = CodexDateTime.DateToString(app.state.CGL.CurrentDocument.FullDocumentModel.CodexDocumentModificationDate.Value);
+                            Sdoc.label_Modfied.Text = app.state.CGL.CurrentDocument.FullDocumentModel.CodexDocumentModificationDate.HasValue ? CodexDateTime.DateToString(app.state.CGL.CurrentDocument.FullDocumentModel.CodexDocumentModificationDate.Value) : "";
                         }
                         if (app.state.CGL.CurrentDocument.UpdateInfo.ToString().Trim() == "")
                         {
