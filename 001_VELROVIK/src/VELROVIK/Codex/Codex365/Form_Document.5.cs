@@ -415,8 +415,8 @@ namespace VELROVIK.Codex.Codex365 {
             tableLayoutType.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             tableLayoutType.ColumnStyles.Add(new ColumnStyle());
             tableLayoutType.ColumnStyles.Add(new ColumnStyle());
-            tableLayoutType.Controls.Add(CodexTextInSearchButton, 0, 0);
-            tableLayoutType.Controls.Add(CodexTextInClearButton, 1, 0);
+            tableLayoutType.Controls.Add(CodexTextInSearchButton, 1, 0);
+            tableLayoutType.Controls.Add(CodexTextInClearButton, 2, 0);
             tableLayoutType.Controls.Add(CodexTextIn, 0, 0);
             tableLayoutType.Location = new Point(5, 30);
             tableLayoutType.Margin = new Padding(5, 5, 8, 5);
