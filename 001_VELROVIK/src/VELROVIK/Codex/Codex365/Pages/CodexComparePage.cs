@@ -158,7 +158,7 @@ namespace VELROVIK.Codex.Codex365.Pages
         }
         /// <summary>
         /// Chooses the Word icon bitmap from the form's own DeviceDpi. For example, 96 to 125 gives
-        /// the 32 image, above 125 and below 150 gives 48, and above 150 up to 200 gives 64.
+        /// the 32 image, above 125 up to 150 gives 48, and above 150 up to 200 gives 64.
         /// Anything else falls through to the 96 image.
         /// </summary>
         public Bitmap GetIcon_Word(int dpi = 96)
@@ -170,7 +170,7 @@ namespace VELROVIK.Codex.Codex365.Pages
             {
                 return Properties.Resources.Word_32;
             }
-            else if (currentDPI > 125 && currentDPI < 150)
+            else if (currentDPI > 125 && currentDPI <= 150)
             {
                 return Properties.Resources.word_48;
             }
@@ -351,12 +351,10 @@ namespace VELROVIK.Codex.Codex365.Pages
         private void CodexFindPage_ResizeBegin(object sender, EventArgs e)
         {
             this.SuspendLayout();
-            base.OnResizeBegin(e);
         }
         private void CodexFindPage_ResizeEnd(object sender, EventArgs e)
         {
             this.ResumeLayout();
-            base.OnResizeEnd(e);
         }
 
         /// <summary>
