@@ -22,9 +22,9 @@ namespace VELROVIK.Codex.Codex365
             AdjustDPI();
         }
         /// <summary>
-        /// The dpi argument is not read; DeviceDpi decides. Values 96–125 give Splash_100, 126–149
-        /// Splash_150, 151–200 Splash_200 and above 200 Splash_250. Anything else, such as exactly
-        /// 150 or below 96, falls back to Splash_100. For example, 144 gives Splash_150 and 192
+        /// The dpi argument is not read; DeviceDpi decides. Values 96–125 give Splash_100, 126–150
+        /// Splash_150, 151–200 Splash_200 and above 200 Splash_250. Anything else, such as
+        /// below 96, falls back to Splash_100. For example, 144 gives Splash_150 and 192
         /// gives Splash_200.
         /// </summary>
         public System.Drawing.Bitmap GetSplashScreen(int dpi=96)
@@ -35,7 +35,7 @@ namespace VELROVIK.Codex.Codex365
             }
             else
             {
-                if (DeviceDpi > 125 && DeviceDpi < 150)
+                if (DeviceDpi > 125 && DeviceDpi <= 150)
                 {
                     return Resources.Splash_150;
                 }
@@ -72,7 +72,7 @@ namespace VELROVIK.Codex.Codex365
             }
             else
             {
-                if (DeviceDpi > 125 && DeviceDpi < 150)
+                if (DeviceDpi > 125 && DeviceDpi <= 150)
                 {
                     return Resources.Ex_Splash_150;
                 }
