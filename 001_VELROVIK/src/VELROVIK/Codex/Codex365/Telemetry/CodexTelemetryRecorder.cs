@@ -170,7 +170,8 @@ namespace VELROVIK.Codex.Codex365.Telemetry
 
             string filename = Path.Combine(dirPath, _filename);
             // Opening a connection to a missing path creates the file, so the schema is written
-            // only at this first creation. If the schema step fails, the exception is ignored.
+            // only at this first creation. If the schema step fails, the file is removed so a later
+            // call creates it again.
             if (!File.Exists(filename))
             {
   
@@ -194,6 +195,14 @@ namespace VELROVIK.Codex.Codex365.Telemetry
                 }
                 catch
                 {
+                    try
+                    {
+                        SqliteConnection.ClearAllPools();
+                        File.Delete(filename);
+                    }
+                    catch
+                    {
+                    }
                 }
 
             }
