@@ -144,9 +144,9 @@ namespace VELROVIK.Codex.Codex365.Updater.Live
         }
 
         /// <summary>
-        /// Chooses the spinner bitmap from DeviceDpi alone. 96–125 gives the 200 image, 126–149 the
-        /// 250, 151–200 the 400, and above 200 the 500. Exactly 150, and anything below 96, matches
-        /// no band and gets the 200 image from the final return.
+        /// Chooses the spinner bitmap from DeviceDpi alone. 96–125 gives the 200 image, 126–150 the
+        /// 250, 151–200 the 400, and above 200 the 500. Anything below 96 matches no band and gets
+        /// the 200 image from the final return.
         /// </summary>
         public Bitmap GetCodexSppinerLogo(int dpi = 96)
         {
@@ -154,7 +154,7 @@ namespace VELROVIK.Codex.Codex365.Updater.Live
             {
                 return Properties.Resources.Rolling2_200;
             }
-            else if (this.DeviceDpi > 125 && this.DeviceDpi < 150)
+            else if (this.DeviceDpi > 125 && this.DeviceDpi <= 150)
             {
                 return Properties.Resources.Rolling2_250;
             }
@@ -231,7 +231,7 @@ namespace VELROVIK.Codex.Codex365.Updater.Live
         private void GetLocalData()
         {
             this.codexWinUIEditBoxDBLocal.Text = app.state.Codex.Document_Count_MainDB.ToString();
-            this.codexWinUIEditBoxLocalDate.Text = VELROVIK.Codex.Codex365.CommondSourceCode.CodexDateTime.DateToString(VELROVIK.Codex.Codex365.AppStateManagement.app.state.Codex.DataBaseState) + ")";
+            this.codexWinUIEditBoxLocalDate.Text = VELROVIK.Codex.Codex365.CommondSourceCode.CodexDateTime.DateToString(VELROVIK.Codex.Codex365.AppStateManagement.app.state.Codex.DataBaseState);
 
             this.Codex_Spinner.Visible = false;
             this.Codex_Spinner_Label.Visible = false;
@@ -379,13 +379,13 @@ namespace VELROVIK.Codex.Codex365.Updater.Live
                 {
                     Codex365.Configurations.Codex365LicenseFileManager fileManager = new Codex365.Configurations.Codex365LicenseFileManager();
                     fileManager.ReadInformation();
-                    code = await CodexLocalUpdateServiceCaller.instance.ProcessManual(Update_FileEditBox.Text, 1, "");
+                    code = await CodexLocalUpdateServiceCaller.instance.ProcessManual(Update_FileEditBox.Text.Trim(), 1, "");
 
                 }
                 else
                 {
 
-                    code = await CodexLocalUpdateServiceCaller.instance.ProcessManual(Update_FileEditBox.Text, 0, codexWinUIEditBoxPassword.Text.Trim());
+                    code = await CodexLocalUpdateServiceCaller.instance.ProcessManual(Update_FileEditBox.Text.Trim(), 0, codexWinUIEditBoxPassword.Text.Trim());
 
                 }
                 ShowResultMessageBoxe(code);
