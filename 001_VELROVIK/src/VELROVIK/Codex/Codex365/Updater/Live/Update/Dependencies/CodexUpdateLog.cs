@@ -23,7 +23,7 @@ namespace VELROVIK.Codex.Codex365.Updater.Live.Update.Dependencies
         {
             // Writes through the static Log, so Log.Logger must be configured first. Until then,
             // Serilog's default logger discards the entry.
-            Log.Error($"Codex Update: {entry} ");
+            Log.Error("Codex Update: {@Entry} ", entry);
         }
     }
 }
