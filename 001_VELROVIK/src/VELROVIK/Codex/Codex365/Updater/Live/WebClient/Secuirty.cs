@@ -35,9 +35,9 @@ namespace VELROVIK.Codex.Codex365.Updater.Live.WebClient
                 byte[] rgbHash = encoding.GetBytes(data);
                 byte[] hash = sha1.ComputeHash(rgbHash);
                 byte[] sigbytes = Convert.FromBase64String(sig);
-                rsa.VerifyHash(hash, CryptoConfig.MapNameToOID("SHA1"), sigbytes);
+                bool signatureValid = rsa.VerifyHash(hash, CryptoConfig.MapNameToOID("SHA1"), sigbytes);
 
-                _ = info.URL.Trim().ToUpper() == pURL.Trim().ToUpper();
+                verified = signatureValid && info.URL.Trim().ToUpper() == pURL.Trim().ToUpper();
             }
             catch
             {
