@@ -40,11 +40,7 @@ internal class CodexCryptoIDEAEncryptionV2 : CodexCryptoIDEAEncryption
         var uint8 = IDEADecrypt(localIn, keystr);
 
 
-        string stringa = "";
-        for (int i = 0; i < uint8.Length && i < originalSize; i++)
-        {
-            stringa = stringa + Convert.ToChar(uint8[i]);
-        }
+        string stringa = System.Text.Encoding.UTF8.GetString(uint8, 0, Math.Min(uint8.Length, originalSize));
         return stringa;
     }
 }
