@@ -260,6 +260,24 @@ namespace Calnero.DataAccess.Models
                                                                                                                 DocumentR4State                              = document.DocumentR4State;
                                                                                                                 R4Compability_IsHistory                      = document.R4Compability_IsHistory;
                                                                                                                 HistoryNoSQLAttribute                        = document.HistoryNoSQLAttribute;
+
+                                                                                                                RecordSubset                                 = document.RecordSubset;
+
+                                                                                                                // *** Update coresponding main document
+                                                                                                                Update_Data_Id                               = document.Update_Data_Id;
+
+                                                                                                                TODO                                         = document.TODO;
+                                                                                                                Correction                                   = document.Correction;
+                                                                                                                UpdatePortion                                = document.UpdatePortion;
+                                                                                                                TODODetail                                   = document.TODODetail;
+                                                                                                                StatusInUpdate                               = document.StatusInUpdate;
+                                                                                                                UpdateStatusDate                             = document.UpdateStatusDate;
+                                                                                                                UpdateLastAccess                             = document.UpdateLastAccess;
+                                                                                                                UpdateAccess                                 = document.UpdateAccess;
+                                                                                                                UpdateModificationDate                       = document.UpdateModificationDate;
+                                                                                                                UpdateCreationDate                           = document.UpdateCreationDate;
+
+                                                                                                                UpdateTag                                    = document.UpdateTag;
             }
             public Codex365UpdateHistoryDocumentModel(Codex365UpdateMainDocumentModel document)                                               // copy constructor
             {
