@@ -113,6 +113,7 @@ namespace Calnero.DataAccess.Models
         public Codex365UpdateMainDocumentModel(Codex365UpdateMainDocumentModel document)
         {
 
+            RecordSubset = document.RecordSubset;
             Data_Id = document.Data_Id;
             RowCreationDate = document.RowCreationDate;
             RowModificationDate = document.RowModificationDate;
@@ -226,6 +227,7 @@ namespace Calnero.DataAccess.Models
             UpdateModificationDate = document.UpdateModificationDate;
             UpdateCreationDate = document.UpdateCreationDate;
             UpdateTag = document.UpdateTag;
+            UpdateStatusDate = document.UpdateStatusDate;
         }
     }
 }
