@@ -62,6 +62,11 @@ namespace Calnero.Models
                 parameters.Append($"appId={this.appId.Value}&");
             };
 
+            if (this.indb.HasValue)
+            {
+                parameters.Append($"indb={this.indb.Value}&");
+            }
+
             if (this.docId.HasValue)
             {
                 parameters.Append($"docId={this.docId.Value}&");
