@@ -99,6 +99,7 @@ namespace Codex365DataAccessClient.Models
 
         public Codex365MainDocumentModel(Codex365MainDocumentModel document)
         {
+            RecordSubset = document.RecordSubset;
             Data_Id = document.Data_Id;
             RowCreationDate = document.RowCreationDate;
             RowModificationDate = document.RowModificationDate;
