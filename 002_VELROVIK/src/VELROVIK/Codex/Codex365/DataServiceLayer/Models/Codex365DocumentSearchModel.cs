@@ -105,7 +105,7 @@ namespace VELROVIK.Codex.Codex365.DataServiceLayer.Models
                 sb.Append(string.Format("PageSize={0}&", PageSize.Value));
             }
 
-            if (Search.Trim() != string.Empty)
+            if (!string.IsNullOrWhiteSpace(Search))
             {
                 sb.Append("Search=" + HttpUtility.UrlEncode(Search.Trim()) + "&");
             }
@@ -125,9 +125,9 @@ namespace VELROVIK.Codex.Codex365.DataServiceLayer.Models
                 sb.Append("EndDate=" + ((DateTime)EndDate).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
-            if (Number.Trim() != string.Empty)
+            if (!string.IsNullOrWhiteSpace(Number))
             {
-                sb.Append("Number=" + Number.Trim() + "&");
+                sb.Append("Number=" + HttpUtility.UrlEncode(Number.Trim()) + "&");
             }
 
             if (Authors != null && Authors.SelectedItems != null)
