@@ -29,7 +29,7 @@ namespace VELROVIK.Codex.Codex365.DataServiceLayer.Models
             if (this.SelectedItems.Count > 0)
             {
                 foreach (var item in SelectedItems) {
-                    parameters.Append(ParameterName + ".SelectedItems=" + item.ToString() + "&");
+                    parameters.Append(ParameterName + ".SelectedItems=" + System.Uri.EscapeDataString(item.ToString()) + "&");
                 }
                 if (this.IsInverseMode)
                 {
