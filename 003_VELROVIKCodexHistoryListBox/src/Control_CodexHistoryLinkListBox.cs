@@ -249,21 +249,23 @@ namespace VELROVIK.Codex.HistoryListBox
             // Selected rows are filled with the selector colour for that index and other rows with
             // the mode background, covering the whole row before the icon and text are drawn.
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
-                e.Graphics.FillRectangle(new SolidBrush(Codex365HistoryHelper.Get_SelectorColor(ControlLightDarkMode, e.Index)), e.Bounds);
+                using (var selBrush = new SolidBrush(Codex365HistoryHelper.Get_SelectorColor(ControlLightDarkMode, e.Index))) e.Graphics.FillRectangle(selBrush, e.Bounds);
             else
-                e.Graphics.FillRectangle(new SolidBrush(Codex365HistoryHelper.Get_BackgroundColor(ControlLightDarkMode)), e.Bounds);
+                using (var backBrush = new SolidBrush(Codex365HistoryHelper.Get_BackgroundColor(ControlLightDarkMode))) e.Graphics.FillRectangle(backBrush, e.Bounds);
 
             Graphics graphics = e.Graphics;
             // The row's icon glyph sits one scaled unit inside the corner. The caption starts
             // after the left margin, the width of the history icon glyph and two more scaled
             // units.
-            graphics.DrawString(Codex365HistoryHelper.Get_IconCharacter(e.Index), HistoryFont, new SolidBrush(Codex365HistoryHelper.Get_IconColor(ControlLightDarkMode, e.Index)), e.Bounds.X + LogicalToDeviceUnits(1), e.Bounds.Y + LogicalToDeviceUnits(1));
+            using (var iconBrush = new SolidBrush(Codex365HistoryHelper.Get_IconColor(ControlLightDarkMode, e.Index)))
+                graphics.DrawString(Codex365HistoryHelper.Get_IconCharacter(e.Index), HistoryFont, iconBrush, e.Bounds.X + LogicalToDeviceUnits(1), e.Bounds.Y + LogicalToDeviceUnits(1));
             var sizef = graphics.MeasureString(Codex365HistorySettings.IconHistoryCharacter, HistoryFont);
 
             int iAccess = DisplayDataSource[e.Index].Access;
             // Text colour depends on the mode, the row index, InternalMode and the row's Access
             // value.
-            graphics.DrawString(str_aValue, ItemFont, new SolidBrush(Codex365HistoryHelper.Get_TextColor(ControlLightDarkMode, e.Index, InternalMode, iAccess)), e.Bounds.X + LogicalToDeviceUnits(_LeftMargin) + (int)sizef.Width + LogicalToDeviceUnits(2), e.Bounds.Y + LogicalToDeviceUnits(_TopMargines));
+            using (var textBrush = new SolidBrush(Codex365HistoryHelper.Get_TextColor(ControlLightDarkMode, e.Index, InternalMode, iAccess)))
+                graphics.DrawString(str_aValue, ItemFont, textBrush, e.Bounds.X + LogicalToDeviceUnits(_LeftMargin) + (int)sizef.Width + LogicalToDeviceUnits(2), e.Bounds.Y + LogicalToDeviceUnits(_TopMargines));
         }
 
         /// <summary>
