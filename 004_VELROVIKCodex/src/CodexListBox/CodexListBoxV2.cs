@@ -140,6 +140,7 @@ namespace VELROVIK.Codex.CodexListBox
             TopTitleBrush = new SolidBrush(Codex365DocumentListBoxColors.CL_Title);
             TopTitleBrushActive = new SolidBrush(Codex365DocumentListBoxColors.CL_TitleActive);
             BackTextBrush = new SolidBrush(Color.Black);
+            Disposed += (s, ev) => { TopTitleBrush.Dispose(); TopTitleBrushActive.Dispose(); BackTextBrush.Dispose(); Titlefont?.Dispose(); Captionfont?.Dispose(); };
             m_DPI = DeviceDpi;
             DefineIcons();
             DefineMargines();
@@ -358,7 +359,7 @@ namespace VELROVIK.Codex.CodexListBox
             int index = e.Index + StartingEnumarationFrom;
 
             String TopTitle = DocumetListDataView[e.Index].TopTitle.ToString();
-            String Caption = DocumetListDataView[e.Index].Caption.ToString();
+            String Caption = DocumetListDataView[e.Index].Caption.ToString().Replace("\r", "").Replace("\n", "");
             if (Caption.Trim() == "") Caption = "(noname)";
 
             char[] delimiterChars = { ' ' };
@@ -391,6 +392,7 @@ namespace VELROVIK.Codex.CodexListBox
                     }
                 }
             }
+            if (LastLine != "") lines.Add(LastLine);
             float CaptionMeasurmentHeight = 0;
             foreach (string text in lines)
             {
@@ -443,6 +445,7 @@ namespace VELROVIK.Codex.CodexListBox
         /// </summary>
         private void listBox1_DrawItem(object sender, DrawItemEventArgs e)
         {
+            if (e.Index < 0) return;
             listBox1.SuspendLayout();
             int index = e.Index + StartingEnumarationFrom;
             var DocumentStatus = DocumetListDataView[e.Index].Status;
@@ -504,9 +507,11 @@ namespace VELROVIK.Codex.CodexListBox
                 }
             }
 
+            if (LastLine != "") lines.Add(LastLine);
             // Draw the background WHITE.
+            using var whiteBrush = new SolidBrush(Color.White);
             e.Graphics.FillRectangle(
-                new SolidBrush(Color.White),
+                whiteBrush,
                 e.Bounds.X, e.Bounds.Y,
                 e.Bounds.Width, e.Bounds.Height);
 
@@ -514,7 +519,8 @@ namespace VELROVIK.Codex.CodexListBox
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
                 // The grey selection fill is inset by one pixel on each side.
-                e.Graphics.FillRectangle(new SolidBrush(Codex365DocumentListBoxColors.CL_SelectedGrey),
+                using var selectedBrush = new SolidBrush(Codex365DocumentListBoxColors.CL_SelectedGrey);
+                e.Graphics.FillRectangle(selectedBrush,
                         e.Bounds.X + _onePixel, e.Bounds.Y, e.Bounds.Width - _onePixel * 2, e.Bounds.Height);
             }
             // VB is the caption text colour, black unless the magenta policy is on and the row was
@@ -597,8 +603,9 @@ namespace VELROVIK.Codex.CodexListBox
             // painted white, including over the selection fill.
             if (!Visited.Contains(ID))
             {
+                using var barBrush = new SolidBrush(Color.FromArgb(0, 103, 176));
                 e.Graphics.FillRectangle(
-                        new SolidBrush(Color.FromArgb(0, 103, 176)),
+                        barBrush,
                     e.Bounds.X + _onePixel,
                     e.Bounds.Y + _onePixel * 2,
                     _left_idicator_widht, e.Bounds.Height - _onePixel * 4
@@ -606,8 +613,9 @@ namespace VELROVIK.Codex.CodexListBox
             }
             else
             {
+                using var visitedBrush = new SolidBrush(Color.FromArgb(255, 255, 255));
                 e.Graphics.FillRectangle(
-                    new SolidBrush(Color.FromArgb(255, 255, 255)),
+                    visitedBrush,
                 e.Bounds.X + _onePixel,
                 e.Bounds.Y + _onePixel * 2,
                 _left_idicator_widht, e.Bounds.Height - _onePixel * 4
@@ -620,8 +628,9 @@ namespace VELROVIK.Codex.CodexListBox
             var b1 = e.Bounds.Y + e.Bounds.Height - _onePixel;
             var c1 = e.Bounds.Width - _onePixel * 2;
             var d1 = b1;
+            using var linePen = new Pen(Codex365DocumentListBoxColors.CL_LineGray, _onePixel);
             e.Graphics.DrawLine(
-                pen: new Pen(Codex365DocumentListBoxColors.CL_LineGray, _onePixel),
+                pen: linePen,
                 x1: a1, y1: b1,
                 x2: c1, y2: d1);
 
@@ -633,6 +642,7 @@ namespace VELROVIK.Codex.CodexListBox
         /// </summary>
         private void DoVisited()
         {
+            if (listBox1.SelectedIndex < 0) return;
             var ID = DocumetListDataView[listBox1.SelectedIndex].Id;
             if (!Visited.Contains(ID))
                 Visited.Add(ID);
@@ -652,12 +662,12 @@ namespace VELROVIK.Codex.CodexListBox
             StringBuilder Result = new StringBuilder("");
             for (int i = 0; i <= (Str.Length - 1); i++)
             {
-                if (Convert.ToInt16(Str[i]) >= 32)
+                if ((int)Str[i] >= 32)
                 {
-                    if (Convert.ToInt16(Str[i]) > 255)
-                        Result.Append(string.Format("\\u{0}?", Convert.ToInt16(Str[i])));
+                    if ((int)Str[i] > 255)
+                        Result.Append(string.Format("\\u{0}?", unchecked((short)Str[i])));
                     else
-                        Result.Append(string.Format(@"\'{0:x2}", Convert.ToInt16(Str[i])));
+                        Result.Append(string.Format(@"\'{0:x2}", (int)Str[i]));
                 }
             }
             return Result.ToString();
@@ -708,6 +718,7 @@ namespace VELROVIK.Codex.CodexListBox
                 StringFile[i] = @"\cf1" + toRTFString(DocumetListDataView[j].Caption.ToString()) + @"\par";
                 i = i + 1;
                 StringFile[i] = @"\par";
+                i = i + 1;
             }
             i = i + 1;
             StringFile[i] = @"\tab\cf0\lang1033\f1\par";
@@ -721,7 +732,7 @@ namespace VELROVIK.Codex.CodexListBox
         /// </summary>
         public void SaveToRTF()
         {
-            Stream myStream;
+            Stream myStream = null;
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.FileName = "DocumentsList";
             saveFileDialog1.Filter = "Rich Text Format  (*.rtf)| *.rtf";
@@ -737,7 +748,7 @@ namespace VELROVIK.Codex.CodexListBox
                 var fname1 = Path.GetFileNameWithoutExtension(saveFileDialog1.FileName);
                 // The chosen name loses its extension and gets ".rtf" appended: "C:\x\list.txt" is
                 // saved as "C:\x\list.rtf".
-                if (fname1.ToLower() != "rtf") fname1 = fname1 + ".rtf";
+                fname1 = fname1 + ".rtf";
                 String fname = @dir + fname1;
                 try
                 {
@@ -759,6 +770,11 @@ namespace VELROVIK.Codex.CodexListBox
                 {
                     // Any failure while opening or writing the file ends up here.
                     VELROVIKMessageBox.Show(this, "არ ხერხდება სიის ჩაწერა");
+                }
+                finally
+                {
+                    // The file is released also when writing stopped early.
+                    try { myStream?.Dispose(); } catch { }
                 }
             }
         }
