@@ -123,8 +123,8 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
             codexDateTimeControl1.Language = CodexDateTimeLanaguage.Georgian;
             OKstring = "OK";
             Cancelstring = "დახურვა";
-            PrevTooltip = "წინა თვე";
-            NextTooltip = "შემდეგი თვე";
+            PrevTooltip = "შემდეგი თვე";
+            NextTooltip = "წინა თვე";
         }
         void LanaguageEnglish()
         {
@@ -181,12 +181,14 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
         /// </summary>
         int GFX_GetMonthComboWidth()
         {
-            Graphics gfx = this.CreateGraphics();
             int width = 0;
-            foreach (string mn in MonthNames)
+            using (Graphics gfx = this.CreateGraphics())
             {
-                int m = (int)gfx.MeasureString(" " + mn + "  ", this.Font).Width;
-                if (m > width) width = m;
+                foreach (string mn in MonthNames)
+                {
+                    int m = (int)gfx.MeasureString(" " + mn + "  ", this.Font).Width;
+                    if (m > width) width = m;
+                }
             }
             return width;
         }
@@ -196,9 +198,11 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
         /// </summary>
         int GFX_GetYEARComboWidth()
         {
-            Graphics gfx = this.CreateGraphics();
-
-            int width = (int)gfx.MeasureString(" 2005 ", this.Font).Width;
+            int width;
+            using (Graphics gfx = this.CreateGraphics())
+            {
+                width = (int)gfx.MeasureString(" 2005 ", this.Font).Width;
+            }
 
             return width;
         }
@@ -210,14 +214,15 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
             {
                 // Draw the rectangle for the item.
                 if ((e.State & DrawItemState.Selected) == 0)
-                    e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+                    e.Graphics.FillRectangle(Brushes.White, e.Bounds);
                 else
-                    e.Graphics.FillRectangle(new SolidBrush(Color.Gainsboro), e.Bounds);
+                    e.Graphics.FillRectangle(Brushes.Gainsboro, e.Bounds);
                 // The text is drawn 2 logical pixels down, half of the 4 pixels MeasureItem adds,
                 // which centres it vertically.
-                e.Graphics.DrawString(comboBoxMonth.Items[e.Index].ToString(),
-                    e.Font, new SolidBrush(this.ForeColor),
-                    new Point(e.Bounds.X, e.Bounds.Y + LogicalToDeviceUnits(2)));
+                using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                    e.Graphics.DrawString(comboBoxMonth.Items[e.Index].ToString(),
+                        e.Font, textBrush,
+                        new Point(e.Bounds.X, e.Bounds.Y + LogicalToDeviceUnits(2)));
 
 
             }
@@ -242,14 +247,15 @@ namespace VELROVIK.Codex.Codex365.CommonDialogs
             {
                 // Draw the rectangle for the item.
                 if ((e.State & DrawItemState.Selected) == 0)
-                    e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+                    e.Graphics.FillRectangle(Brushes.White, e.Bounds);
                 else
-                    e.Graphics.FillRectangle(new SolidBrush(Color.Gainsboro), e.Bounds);
+                    e.Graphics.FillRectangle(Brushes.Gainsboro, e.Bounds);
                 // The year combo uses a fixed item height of 18 logical pixels set in SetLayout,
                 // so no vertical offset is added.
-                e.Graphics.DrawString(comboBoxYear.Items[e.Index].ToString(),
-                    e.Font, new SolidBrush(this.ForeColor),
-                    new Point(e.Bounds.X, e.Bounds.Y + 0));
+                using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                    e.Graphics.DrawString(comboBoxYear.Items[e.Index].ToString(),
+                        e.Font, textBrush,
+                        new Point(e.Bounds.X, e.Bounds.Y + 0));
 
 
             }
