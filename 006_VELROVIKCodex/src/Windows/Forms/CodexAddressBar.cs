@@ -393,6 +393,7 @@ namespace VELROVIK.Codex.Windows.Forms
             LeftButton2.FlatAppearance.MouseOverBackColor = BTN_STYLE_Left2.BackgroundColorHover;
             LeftButton2.FlatAppearance.MouseDownBackColor = BTN_STYLE_Left2.BackgroundColorPressed;
             LeftButton2.Font = BTN_STYLE_Left2.Font;
+            LeftButton2.Image = BTN_STYLE_Left2.Image;
 
             LeftButton3.Enabled = BTN_STYLE_Left3.Enabled;
             LeftButton3.Visible = BTN_STYLE_Left3.Visible;
@@ -402,6 +403,7 @@ namespace VELROVIK.Codex.Windows.Forms
             LeftButton3.FlatAppearance.MouseOverBackColor = BTN_STYLE_Left3.BackgroundColorHover;
             LeftButton3.FlatAppearance.MouseDownBackColor = BTN_STYLE_Left3.BackgroundColorPressed;
             LeftButton3.Font = BTN_STYLE_Left3.Font;
+            LeftButton3.Image = BTN_STYLE_Left3.Image;
 
             LeftButton4.Enabled = BTN_STYLE_Left4.Enabled;
             LeftButton4.Visible = BTN_STYLE_Left4.Visible;
@@ -411,6 +413,7 @@ namespace VELROVIK.Codex.Windows.Forms
             LeftButton4.FlatAppearance.MouseOverBackColor = BTN_STYLE_Left4.BackgroundColorHover;
             LeftButton4.FlatAppearance.MouseDownBackColor = BTN_STYLE_Left4.BackgroundColorPressed;
             LeftButton4.Font = BTN_STYLE_Left4.Font;
+            LeftButton4.Image = BTN_STYLE_Left4.Image;
 
             LeftButton5.Enabled = BTN_STYLE_Left5.Enabled;
             LeftButton5.Visible = BTN_STYLE_Left5.Visible;
@@ -420,6 +423,7 @@ namespace VELROVIK.Codex.Windows.Forms
             LeftButton5.FlatAppearance.MouseOverBackColor = BTN_STYLE_Left5.BackgroundColorHover;
             LeftButton5.FlatAppearance.MouseDownBackColor = BTN_STYLE_Left5.BackgroundColorPressed;
             LeftButton5.Font = BTN_STYLE_Left5.Font;
+            LeftButton5.Image = BTN_STYLE_Left5.Image;
 
             RightButton1.Enabled = BTN_STYLE_Right1.Enabled;
             RightButton1.Visible = BTN_STYLE_Right1.Visible;
@@ -429,6 +433,7 @@ namespace VELROVIK.Codex.Windows.Forms
             RightButton1.FlatAppearance.MouseOverBackColor = BTN_STYLE_Right1.BackgroundColorHover;
             RightButton1.FlatAppearance.MouseDownBackColor = BTN_STYLE_Right1.BackgroundColorPressed;
             RightButton1.Font = BTN_STYLE_Right1.Font;
+            RightButton1.Image = BTN_STYLE_Right1.Image;
 
             RightButton2.Enabled = BTN_STYLE_Right2.Enabled;
             RightButton2.Visible = BTN_STYLE_Right2.Visible;
@@ -438,6 +443,7 @@ namespace VELROVIK.Codex.Windows.Forms
             RightButton2.FlatAppearance.MouseOverBackColor = BTN_STYLE_Right2.BackgroundColorHover;
             RightButton2.FlatAppearance.MouseDownBackColor = BTN_STYLE_Right2.BackgroundColorPressed;
             RightButton2.Font = BTN_STYLE_Right2.Font;
+            RightButton2.Image = BTN_STYLE_Right2.Image;
 
             RightButton3.Enabled = BTN_STYLE_Right3.Enabled;
             RightButton3.Visible = BTN_STYLE_Right3.Visible;
@@ -447,6 +453,7 @@ namespace VELROVIK.Codex.Windows.Forms
             RightButton3.FlatAppearance.MouseOverBackColor = BTN_STYLE_Right3.BackgroundColorHover;
             RightButton3.FlatAppearance.MouseDownBackColor = BTN_STYLE_Right3.BackgroundColorPressed;
             RightButton3.Font = BTN_STYLE_Right3.Font;
+            RightButton3.Image = BTN_STYLE_Right3.Image;
 
             RightButton4.Enabled = BTN_STYLE_Right4.Enabled;
             RightButton4.Visible = BTN_STYLE_Right4.Visible;
@@ -456,6 +463,7 @@ namespace VELROVIK.Codex.Windows.Forms
             RightButton4.FlatAppearance.MouseOverBackColor = BTN_STYLE_Right4.BackgroundColorHover;
             RightButton4.FlatAppearance.MouseDownBackColor = BTN_STYLE_Right4.BackgroundColorPressed;
             RightButton4.Font = BTN_STYLE_Right4.Font;
+            RightButton4.Image = BTN_STYLE_Right4.Image;
 
             RightButton5.Enabled = BTN_STYLE_Right5.Enabled;
             RightButton5.Visible = BTN_STYLE_Right5.Visible;
@@ -465,6 +473,7 @@ namespace VELROVIK.Codex.Windows.Forms
             RightButton5.FlatAppearance.MouseOverBackColor = BTN_STYLE_Right5.BackgroundColorHover;
             RightButton5.FlatAppearance.MouseDownBackColor = BTN_STYLE_Right5.BackgroundColorPressed;
             RightButton5.Font = BTN_STYLE_Right5.Font;
+            RightButton5.Image = BTN_STYLE_Right5.Image;
 
             // Passing false repaints this control without also invalidating its children. The
             // buttons whose properties were just set repaint through those setters.
