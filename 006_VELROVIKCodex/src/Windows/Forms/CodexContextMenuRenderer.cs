@@ -37,7 +37,8 @@ namespace VELROVIK.Codex.Windows.Forms
             r.Inflate(-r.Width / 6, -r.Height / 6);
             int i = r.Width / 5;
             // A new pen is made on every check mark.
-            e.Graphics.DrawLines(new Pen(Brushes.Black, 1.2f), new Point[] {
+            using (Pen pen = new Pen(Brushes.Black, 1.2f))
+            e.Graphics.DrawLines(pen, new Point[] {
                 new Point(r.Left + i, r.Bottom - r.Height /2),
 		        new Point(r.Left + r.Width /2, r.Bottom - i),	
 		        new Point(r.Right - i, r.Top+i)});
