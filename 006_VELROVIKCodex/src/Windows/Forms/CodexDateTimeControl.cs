@@ -1032,6 +1032,14 @@ namespace VELROVIK.Codex.Windows.Forms
 
             CodexMonthCalendarLayout.BackColor = _backColor;
             CodexMonthCalendarLayout.ForeColor = _foreColor;
+            CodexMonthCalendarLayout.Font = _calendarFont;
+
+            for (Int32 i = 0; i < 7; i++)
+            {
+                Control header = CodexMonthCalendarLayout.GetControlFromPosition(i, 0);
+                header.BackColor = _backColor;
+                header.ForeColor = _foreColor;
+            }
 
             for (int count = 0; count < this.CodexMonthCalendarLayout.ColumnCount; count++)
             {
