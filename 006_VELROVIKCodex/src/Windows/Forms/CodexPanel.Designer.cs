@@ -9,7 +9,7 @@ namespace VELROVIK.Codex.Windows.Forms;
 
     public CodexPanel()
     {
-      this.SetStyle((System.Windows.Forms.ControlStyles)(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint | System.Windows.Forms.ControlStyles.UserPaint | System.Windows.Forms.ControlStyles.DoubleBuffer), true);
+      this.SetStyle((System.Windows.Forms.ControlStyles)(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint | System.Windows.Forms.ControlStyles.UserPaint | System.Windows.Forms.ControlStyles.DoubleBuffer | System.Windows.Forms.ControlStyles.ResizeRedraw), true);
       this.BorderStyle = System.Windows.Forms.BorderStyle.None;
       this.UpdateStyles();
     }
@@ -36,6 +36,7 @@ namespace VELROVIK.Codex.Windows.Forms;
       }
         set {
                 this.colorBorder = value;
+                this.Invalidate();
             }
         }
 
