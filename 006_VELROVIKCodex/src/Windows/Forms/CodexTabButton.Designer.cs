@@ -403,7 +403,7 @@ namespace VELROVIK.Codex.Windows.Forms;
 
         private void CloseButtonRendering(PaintEventArgs e)
         {
-            Rectangle rect = e.ClipRectangle;
+            Rectangle rect = this.ClientRectangle;
 
             float width = this.closebuttonsize;
             float height = this.closebuttonsize;
@@ -434,11 +434,14 @@ namespace VELROVIK.Codex.Windows.Forms;
                 }
 
                 var bgsolidbrush = new SolidBrush(bgclr);
-                var fgsolidbrush = new SolidBrush(this.forground_active_close_color);
+                var fgsolidbrush = new SolidBrush(this.active ? this.forground_active_close_color : this.forground_inactive_close_color);
 
                 e.Graphics.FillRectangle(bgsolidbrush, x, y, this.closebuttonsize, this.closebuttonsize);
-                e.Graphics.DrawLine(new Pen(fgsolidbrush, 2), x + margin, y + margin, x + closebuttonltrb, y + closebuttonltrb);
-                e.Graphics.DrawLine(new Pen(fgsolidbrush, 2), x + margin, y + closebuttonltrb, x + closebuttonltrb, y + margin);
+                using (var fgpen = new Pen(fgsolidbrush, 2))
+                {
+                    e.Graphics.DrawLine(fgpen, x + margin, y + margin, x + closebuttonltrb, y + closebuttonltrb);
+                    e.Graphics.DrawLine(fgpen, x + margin, y + closebuttonltrb, x + closebuttonltrb, y + margin);
+                }
 
                 fgsolidbrush.Dispose();
                 bgsolidbrush.Dispose();
@@ -453,11 +456,14 @@ namespace VELROVIK.Codex.Windows.Forms;
                 }
 
                 var bgsolidbrush = new SolidBrush(bgclr);
-                var fgsolidbrush = new SolidBrush(this.forground_inactive_close_color);
+                var fgsolidbrush = new SolidBrush(this.active ? this.forground_active_close_color : this.forground_inactive_close_color);
 
                 e.Graphics.FillRectangle(bgsolidbrush, x, y, this.closebuttonsize, this.closebuttonsize);
-                e.Graphics.DrawLine(new Pen(fgsolidbrush, 2), x + margin, y + margin, x + closebuttonltrb, y + closebuttonltrb);
-                e.Graphics.DrawLine(new Pen(fgsolidbrush, 2), x + margin, y + closebuttonltrb, x + closebuttonltrb, y + margin);
+                using (var fgpen = new Pen(fgsolidbrush, 2))
+                {
+                    e.Graphics.DrawLine(fgpen, x + margin, y + margin, x + closebuttonltrb, y + closebuttonltrb);
+                    e.Graphics.DrawLine(fgpen, x + margin, y + closebuttonltrb, x + closebuttonltrb, y + margin);
+                }
 
                 fgsolidbrush.Dispose();
                 bgsolidbrush.Dispose();
@@ -469,7 +475,7 @@ namespace VELROVIK.Codex.Windows.Forms;
 
         private void RenderActive(PaintEventArgs e)
         {
-            Rectangle rect = e.ClipRectangle;
+            Rectangle rect = this.ClientRectangle;
 
             SolidBrush bgsolidbrush = new SolidBrush(this.background_active_color);
             e.Graphics.FillRectangle(bgsolidbrush, rect);
@@ -505,13 +511,13 @@ namespace VELROVIK.Codex.Windows.Forms;
         }
         private void RenderInactiveBorder(PaintEventArgs e)
         {
-            Rectangle rect = e.ClipRectangle;
+            Rectangle rect = this.ClientRectangle;
 
             var bordercolor = this.InactiveBorderColor;
 
             if (this.left_inactive_border)
             {
-                SolidBrush topsolidbrush = new SolidBrush(this.top_hover_inactive_indator_color);
+                SolidBrush topsolidbrush = new SolidBrush(bordercolor);
                 if (!this.ishover)
                     e.Graphics.FillRectangle(topsolidbrush, new RectangleF(0, 0, 1, rect.Height));
                 topsolidbrush.Dispose();
@@ -519,7 +525,7 @@ namespace VELROVIK.Codex.Windows.Forms;
 
             if (this.right_inactive_border)
             {
-                SolidBrush topsolidbrush = new SolidBrush(this.top_hover_inactive_indator_color);
+                SolidBrush topsolidbrush = new SolidBrush(bordercolor);
                 if (!this.ishover)
                     e.Graphics.FillRectangle(topsolidbrush, new RectangleF(rect.Width - 1, 0, 1, rect.Height));
                 topsolidbrush.Dispose();
@@ -528,7 +534,7 @@ namespace VELROVIK.Codex.Windows.Forms;
 
         private void RenderInactive(PaintEventArgs e)
         {
-            Rectangle rect = e.ClipRectangle;
+            Rectangle rect = this.ClientRectangle;
 
             var bordercolor = this.background_inactive_color;
             if (this.ishover)
@@ -556,7 +562,7 @@ namespace VELROVIK.Codex.Windows.Forms;
                 var imgtargetrect = new RectangleF(this.icon_margin_left, imgy, this.Image.Width, this.Image.Height);
                 e.Graphics.DrawImage(this.Image, imgtargetrect);
 
-                textrenderpositionx = imgtargetrect.X + imgtargetrect.Width + this.icon_margin_left + this.text_margin_left;
+                textrenderpositionx = imgtargetrect.X + imgtargetrect.Width + this.icon_margin_left;
             }
 
             var fgsolidbrush = new SolidBrush(this.forground_inactive_color);
@@ -591,6 +597,8 @@ namespace VELROVIK.Codex.Windows.Forms;
             base.OnMouseLeave(e);
 
             this.ishover = false;
+            this.isoveronclosebutton = false;
+            this.Invalidate();
         }
 
         protected override void OnMouseMove(MouseEventArgs mevent)
