@@ -52,6 +52,8 @@ namespace VELROVIK.Codex.Windows.Forms
             set
             {
                 borderColor = value;
+                if (!Focused)
+                    actualBorderColor = value;
                 // Reading Handle creates the window if it does not exist yet. RDW_FRAME is needed
                 // so the non-client border is painted again, not only the client area.
                 if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
@@ -64,6 +66,8 @@ namespace VELROVIK.Codex.Windows.Forms
             set
             {
                 activeBorderColor = value;
+                if (Focused)
+                    actualBorderColor = value;
                 if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
             }
         }
@@ -135,8 +139,9 @@ namespace VELROVIK.Codex.Windows.Forms
             set 
             {                
                 nullText = value;
-                // Only the client area is invalidated here. The native placeholder is set only in
-                // updateWhaterMark, which runs when the handle is created.
+                // Only the client area is invalidated here. The native placeholder is set in
+                // updateWhaterMark, which runs here and when the handle is created.
+                updateWhaterMark();
                 this.Invalidate();
             }
         }
