@@ -356,9 +356,9 @@ DescriptionAttribute("Color of Inactive Border")]
         /// </summary>
         private void CloseButtonRendering(System.Windows.Forms.PaintEventArgs e)
         {
-            // ClipRectangle is used as the control bounds. If only part of the control is
-            // repainted, the cross position and hit area are worked out from that smaller area.
-            System.Drawing.Rectangle barea = e.ClipRectangle;
+            // The client area is used as the control bounds, so the cross position and hit area
+            // stay the same when only part of the control is repainted.
+            System.Drawing.Rectangle barea = this.ClientRectangle;
 
             float size = closebuttonsize;
 
@@ -396,12 +396,14 @@ DescriptionAttribute("Color of Inactive Border")]
                 }
 
                 System.Drawing.SolidBrush bg = new System.Drawing.SolidBrush(clr);
-                System.Drawing.SolidBrush fg = new System.Drawing.SolidBrush(forground_active_close_color);
+                System.Drawing.SolidBrush fg = new System.Drawing.SolidBrush(active ? forground_active_close_color : forground_inactive_close_color);
 
                 e.Graphics.FillRectangle(bg, startx, starty, size, size);
 
-                e.Graphics.DrawLine(new System.Drawing.Pen(fg, 2), startx + middlePositionStart, starty + middlePositionStart, startx + middlePositionEnd, starty + middlePositionEnd);
-                e.Graphics.DrawLine(new System.Drawing.Pen(fg, 2), startx + middlePositionStart, starty + middlePositionEnd, startx + middlePositionEnd, starty + middlePositionStart);
+                System.Drawing.Pen pen = new System.Drawing.Pen(fg, 2);
+                e.Graphics.DrawLine(pen, startx + middlePositionStart, starty + middlePositionStart, startx + middlePositionEnd, starty + middlePositionEnd);
+                e.Graphics.DrawLine(pen, startx + middlePositionStart, starty + middlePositionEnd, startx + middlePositionEnd, starty + middlePositionStart);
+                pen.Dispose();
 
                 fg.Dispose();
                 bg.Dispose();
@@ -415,12 +417,14 @@ DescriptionAttribute("Color of Inactive Border")]
 
                 System.Drawing.SolidBrush closebuttonbg = new System.Drawing.SolidBrush(clr);
 
-                System.Drawing.SolidBrush closebuttonFG = new System.Drawing.SolidBrush(forground_inactive_close_color);
+                System.Drawing.SolidBrush closebuttonFG = new System.Drawing.SolidBrush(active ? forground_active_close_color : forground_inactive_close_color);
 
                 e.Graphics.FillRectangle(closebuttonbg, startx, starty, size, size);
 
-                e.Graphics.DrawLine(new System.Drawing.Pen(closebuttonFG, 2), startx + middlePositionStart, starty + middlePositionStart, startx + middlePositionEnd, starty + middlePositionEnd);
-                e.Graphics.DrawLine(new System.Drawing.Pen(closebuttonFG, 2), startx + middlePositionStart, starty + middlePositionEnd, startx + middlePositionEnd, starty + middlePositionStart);
+                System.Drawing.Pen pen = new System.Drawing.Pen(closebuttonFG, 2);
+                e.Graphics.DrawLine(pen, startx + middlePositionStart, starty + middlePositionStart, startx + middlePositionEnd, starty + middlePositionEnd);
+                e.Graphics.DrawLine(pen, startx + middlePositionStart, starty + middlePositionEnd, startx + middlePositionEnd, starty + middlePositionStart);
+                pen.Dispose();
 
                 closebuttonbg.Dispose();
                 closebuttonFG.Dispose();
@@ -432,7 +436,7 @@ DescriptionAttribute("Color of Inactive Border")]
         /// </summary>
         private void RenderActive(System.Windows.Forms.PaintEventArgs e)
         {
-            System.Drawing.Rectangle barea = e.ClipRectangle;
+            System.Drawing.Rectangle barea = this.ClientRectangle;
             System.Drawing.SolidBrush bgbrush = new System.Drawing.SolidBrush(background_active_color);
 
             e.Graphics.FillRectangle(bgbrush, barea);
@@ -466,7 +470,7 @@ DescriptionAttribute("Color of Inactive Border")]
                 float iy = (barea.Height - top_selected_indicator_height - icons.Height) / 2.0f;
                 RectangleF r = new RectangleF(icon_margin_left, iy, icons.Width, icons.Height);
 
-                System.Drawing.SolidBrush iforgroundbreush = new System.Drawing.SolidBrush(icon_forground_active_color);
+                System.Drawing.SolidBrush iforgroundbreush = new System.Drawing.SolidBrush(this.Enabled ? icon_forground_active_color : icon_forground_disabled_color);
                 e.Graphics.DrawString(icon_text, icon_font, iforgroundbreush, r);
 
                 iforgroundbreush.Dispose();
@@ -493,7 +497,7 @@ DescriptionAttribute("Color of Inactive Border")]
         /// </summary>
         private void RenderInactiveBorder(System.Windows.Forms.PaintEventArgs e)
         {
-            System.Drawing.Rectangle barea = e.ClipRectangle;
+            System.Drawing.Rectangle barea = this.ClientRectangle;
 
             System.Drawing.Color clr = InactiveBorderColor;
             if (left_inactive_border)
@@ -521,7 +525,7 @@ DescriptionAttribute("Color of Inactive Border")]
         /// </summary>
         private void RenderInactive(System.Windows.Forms.PaintEventArgs e)
         {
-            System.Drawing.Rectangle barea = e.ClipRectangle;
+            System.Drawing.Rectangle barea = this.ClientRectangle;
             System.Drawing.Color clr = background_inactive_color;
             if (ishover) clr = background_inactive_hover_color;
 
@@ -549,9 +553,9 @@ DescriptionAttribute("Color of Inactive Border")]
                 RectangleF r = new RectangleF(icon_margin_left, iy, this.Image.Width, this.Image.Height);
                 e.Graphics.DrawImage(this.Image, r);
 
-                // Unlike RenderActive, this adds text_margin_left again. Example: 8+16+8+8 = 40,
-                // so the text sits 8 px further right than in the selected state.
-                textposition_x = r.X + r.Width + icon_margin_left + text_margin_left;
+                // As in RenderActive, the text starts after the icon plus one more margin.
+                // Example: 8+16+8 = 32.
+                textposition_x = r.X + r.Width + icon_margin_left;
             }
 
             if (IsIconTextMode)
@@ -560,7 +564,7 @@ DescriptionAttribute("Color of Inactive Border")]
                 float iy = (barea.Height - top_selected_indicator_height - icons.Height) / 2.0f;
                 RectangleF r = new RectangleF(icon_margin_left, iy, icons.Width, icons.Height);
 
-                System.Drawing.SolidBrush iforgroundbreush = new System.Drawing.SolidBrush(icon_forground_inactive_color);
+                System.Drawing.SolidBrush iforgroundbreush = new System.Drawing.SolidBrush(this.Enabled ? icon_forground_inactive_color : icon_forground_disabled_color);
                 e.Graphics.DrawString(icon_text, icon_font, iforgroundbreush, r);
 
                 iforgroundbreush.Dispose();
