@@ -61,6 +61,8 @@ namespace VELROVIK.Codex.Windows.Forms
 			get { return borderColor; }
 			set {
 				this.borderColor = value;
+				if (!ContainsFocus) _actualBorderColor = value;
+				if (IsWindows && IsHandleCreated) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 				Invalidate();
 			}
 		}
@@ -83,15 +85,16 @@ namespace VELROVIK.Codex.Windows.Forms
 		protected override void OnEnter(EventArgs e)
 		{
 			base.OnEnter(e);
-			// The combo box's own border always uses activeBorderColor, so this field changes
-			// nothing it draws.
+			// The combo box's own border is drawn in this field's colour.
 			_actualBorderColor = activeBorderColor;
+			if (IsWindows) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 		}
 
 		protected override void OnLeave(EventArgs e)
 		{
 			base.OnLeave(e);
 			_actualBorderColor = BorderColor;
+			if (IsWindows) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 		}
 
 		protected override void WndProc(ref Message m)
@@ -107,7 +110,7 @@ namespace VELROVIK.Codex.Windows.Forms
 				// The DC from GetWindowDC covers the whole window, frame included, so (0,0) is the
 				// outer corner.
 				using (Graphics g = Graphics.FromHdcInternal(hdc))
-				using (Pen p = new Pen(activeBorderColor))
+				using (Pen p = new Pen(_actualBorderColor))
 				{
 					g.DrawRectangle(p, new Rectangle(0, 0, Width - 1, Height - 1));
 				}
@@ -141,27 +144,31 @@ namespace VELROVIK.Codex.Windows.Forms
             // rows are filled with the selection colour or the back colour.
             if ((e.State & DrawItemState.ComboBoxEdit) == DrawItemState.ComboBoxEdit)
             {
+				using (SolidBrush b = new SolidBrush(ForeColor))
 				e.Graphics.DrawString(Items[e.Index].ToString(),
 														e.Font,
-														new SolidBrush(ForeColor),
+														b,
 														new Point(e.Bounds.X, e.Bounds.Y));
             }
             else if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-				e.Graphics.FillRectangle(new SolidBrush(selection_Color), e.Bounds);
+				using (SolidBrush b = new SolidBrush(selection_Color))
+				e.Graphics.FillRectangle(b, e.Bounds);
             }
             else
             {
-				e.Graphics.FillRectangle(new SolidBrush(this.BackColor), e.Bounds);
+				using (SolidBrush b = new SolidBrush(this.BackColor))
+				e.Graphics.FillRectangle(b, e.Bounds);
             }
 
 			if ((e.State & DrawItemState.ComboBoxEdit) != DrawItemState.ComboBoxEdit)
 			{
 				// The text in a list row is moved down by the vertical margin so it sits inside
 				// the padded height from OnMeasureItem.
+				using (SolidBrush b = new SolidBrush(ForeColor))
 				e.Graphics.DrawString(Items[e.Index].ToString(),
 														e.Font,
-														new SolidBrush(ForeColor),
+														b,
 														new Point(e.Bounds.X, e.Bounds.Y + (int)_MarginVertical));
 			}
 
