@@ -145,22 +145,26 @@ namespace VELROVIK.Codex.Windows.Forms
             // no margin.
             if ((e.State & DrawItemState.ComboBoxEdit) == DrawItemState.ComboBoxEdit)// Editmode
             {
-                e.Graphics.DrawString(Items[e.Index].ToString(), e.Font!, new SolidBrush(ForeColor), new Point(e.Bounds.X, e.Bounds.Y));
+                using (var editBrush = new SolidBrush(ForeColor))
+                    e.Graphics.DrawString(Items[e.Index].ToString(), e.Font!, editBrush, new Point(e.Bounds.X, e.Bounds.Y));
                 return;
             }
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(_selectionColor), e.Bounds);
+                using (var selBrush = new SolidBrush(_selectionColor))
+                    e.Graphics.FillRectangle(selBrush, e.Bounds);
             }
             else
             {
-                e.Graphics.FillRectangle(new SolidBrush(BackColor), e.Bounds);
+                using (var backBrush = new SolidBrush(BackColor))
+                    e.Graphics.FillRectangle(backBrush, e.Bounds);
             }
 
             // The text is offset by the margin, so it sits between the two equal gaps added in
             // OnMeasureItem.
-            e.Graphics.DrawString(Items[e.Index].ToString(), e.Font!, new SolidBrush(ForeColor), new Point(e.Bounds.X, e.Bounds.Y + _MarginVertical));
+            using (var textBrush = new SolidBrush(ForeColor))
+                e.Graphics.DrawString(Items[e.Index].ToString(), e.Font!, textBrush, new Point(e.Bounds.X, e.Bounds.Y + _MarginVertical));
         }
 
         protected override void OnMeasureItem(MeasureItemEventArgs e)
