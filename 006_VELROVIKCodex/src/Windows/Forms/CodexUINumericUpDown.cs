@@ -64,7 +64,11 @@ namespace VELROVIK.Codex.Windows.Forms
 					if (borderColor != value)
 					{
 						borderColor = value;
+						if (!ContainsFocus)
+							_actualBorderColor = value;
 						Invalidate();
+						if (IsWindows && IsHandleCreated)
+							RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 					}
 				}
 			}
@@ -114,10 +118,11 @@ namespace VELROVIK.Codex.Windows.Forms
 			protected override void OnEnter(EventArgs e)
 			{
 				base.OnEnter(e);
-				// Focus switches the border to the active colour. Invalidate triggers a repaint so
+				// Focus switches the border to the active colour. RedrawWindow repaints the frame so
 				// the change shows.
 				_actualBorderColor = BorderColorActive;
 				Invalidate();
+				if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 			}
 
 			protected override void OnLeave(EventArgs e)
@@ -125,6 +130,7 @@ namespace VELROVIK.Codex.Windows.Forms
 				base.OnLeave(e);
 				_actualBorderColor = BorderColor;
 				Invalidate();
+				if (IsWindows) RedrawWindow(Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 			}
 
 			protected override CreateParams CreateParams
@@ -254,7 +260,7 @@ namespace VELROVIK.Codex.Windows.Forms
 							// colours. This renderer therefore only works inside that control.
 							using (SolidBrush backgroundBrush = new SolidBrush(enabled ? ((CodexUINumbericUpDown)updown.Parent).ButtonBackgroundColor : SystemColors.Control))
 							{
-								g.FillRectangle(new SolidBrush(Color.White), updown.ClientRectangle);
+								g.FillRectangle(backgroundBrush, updown.ClientRectangle);
 							}
 
 							Rectangle upButtonRect = new Rectangle(0, 0, updown.Width, updown.Height / 2);
