@@ -36,6 +36,8 @@ namespace VELROVIK.Codex.Windows.Forms
 			set
 			{
 				this.borderColor = value;
+				if (!this.Focused)
+					actualBorderColor = value;
 				// The border belongs to the non-client area, so Invalidate would not reach it.
 				// RedrawWindow with RDW_FRAME forces WM_NCPAINT.
 				RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
@@ -68,7 +70,8 @@ namespace VELROVIK.Codex.Windows.Forms
 		public CodexUITextBox()
 		{
 			// Controls[0] is handed to a renderer that paints it as spin buttons.
-			new LeftButtonRenderer(Controls[0]);
+			if (Controls.Count > 0)
+				new LeftButtonRenderer(Controls[0]);
 		}
 
 		protected override void OnEnter(EventArgs e)
@@ -76,6 +79,7 @@ namespace VELROVIK.Codex.Windows.Forms
 			base.OnEnter(e);
 			isActive = true;
 			actualBorderColor = ActiveBorderColor;
+			RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 		}
 
 		protected override void OnLeave(EventArgs e)
@@ -83,6 +87,7 @@ namespace VELROVIK.Codex.Windows.Forms
 			base.OnLeave(e);
 			isActive = false;
 			actualBorderColor = BorderColor;
+			RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_IUPDATENOW | RDW_INVALIDATE);
 		}
 
 		protected override void WndProc(ref Message m)
@@ -134,7 +139,7 @@ namespace VELROVIK.Codex.Windows.Forms
 			// EM_SETCUEBANNER needs a window handle. Before one exists, OnHandleCreated applies
 			// the text later. A null NullText sends nothing.
 			if (this.IsHandleCreated && nullText != null)
-				SendMessage(this.Handle, /*EM_SETCUEBANNER */0x1501, 1, nullText);
+				SendMessage(this.Handle, /*EM_SETCUEBANNER */0x1501, (IntPtr)1, nullText);
 		}
 
 		protected override void OnHandleCreated(EventArgs e)
