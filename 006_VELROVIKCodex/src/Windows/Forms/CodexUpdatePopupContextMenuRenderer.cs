@@ -22,10 +22,12 @@ namespace VELROVIK.Codex.Windows.Forms
             base.OnRenderMenuItemBackground(e);
             Rectangle rc = new Rectangle(Point.Empty, e.Item.Size);
             // A new brush and pen are created on every item repaint.
-            e.Graphics.FillRectangle(new SolidBrush(e.Item.BackColor), rc);
+            using (SolidBrush brush = new SolidBrush(e.Item.BackColor))
+                e.Graphics.FillRectangle(brush, rc);
             // The rectangle reaches Width and Height, one pixel beyond the item's last column and
             // row.
-            e.Graphics.DrawRectangle(new Pen(e.Item.BackColor), 0, 0, rc.Width, rc.Height);
+            using (Pen pen = new Pen(e.Item.BackColor))
+                e.Graphics.DrawRectangle(pen, 0, 0, rc.Width, rc.Height);
         }
 
         protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
@@ -49,7 +51,8 @@ namespace VELROVIK.Codex.Windows.Forms
             // Tick inset is a fifth of the shrunken width; a 16-pixel image box gives a 14-pixel
             // box and i of 2.
             int i = r.Width / 5;
-            e.Graphics.DrawLines(new Pen(Brushes.Black, 1.2f), new Point[] {
+            using (Pen pen = new Pen(Brushes.Black, 1.2f))
+            e.Graphics.DrawLines(pen, new Point[] {
                 new Point(r.Left + i, r.Bottom - r.Height /2),
 		        new Point(r.Left + r.Width /2, r.Bottom - i),	
 		        new Point(r.Right - i, r.Top+i)});
