@@ -118,7 +118,7 @@ namespace VELROVIK.Codex.Windows.Forms
 		[System.ComponentModel.Category("Font")]
 		[System.ComponentModel.Description("Button Text Font")]
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Always)]
-		[System.ComponentModel.DefaultValue(typeof(Font), "Segoe UI Symbol, 9.75pt")]
+		[System.ComponentModel.DefaultValue(typeof(Font), "Segoe UI Symbol, 9pt")]
 		public Font Font
 		{
 			get { return _Font; }
