@@ -74,7 +74,7 @@ namespace VELROVIK.Codex.Windows.Forms
             ControlContainerPanel.BorderVisualStyle.BorderStyleRight = ButtonBorderStyle.Solid;
             ControlContainerPanel.BorderVisualStyle.BorderStyleTop = ButtonBorderStyle.Solid;
 
-            int _borderwidth = LogicalToDeviceUnits(_Frame_InactiveBorder_Width);
+            int _borderwidth = _Frame_InactiveBorder_Width;
             ControlContainerPanel.BorderVisualStyle.BorderWithBottom = _borderwidth;
             ControlContainerPanel.BorderVisualStyle.BorderWithLeft = _borderwidth;
             ControlContainerPanel.BorderVisualStyle.BorderWithRight = _borderwidth;
@@ -219,6 +219,7 @@ namespace VELROVIK.Codex.Windows.Forms
             RightButton1.FlatAppearance.MouseOverBackColor = BTN_STYLE_Right1.BackgroundColorHover;
             RightButton1.FlatAppearance.MouseDownBackColor = BTN_STYLE_Right1.BackgroundColorPressed;
             RightButton1.Font = BTN_STYLE_Right1.Font;
+            RightButton1.Image = BTN_STYLE_Right1.Image;
 
             RightButton2.Enabled = BTN_STYLE_Right2.Enabled;
             RightButton2.Visible = BTN_STYLE_Right2.Visible;
@@ -228,6 +229,7 @@ namespace VELROVIK.Codex.Windows.Forms
             RightButton2.FlatAppearance.MouseOverBackColor = BTN_STYLE_Right2.BackgroundColorHover;
             RightButton2.FlatAppearance.MouseDownBackColor = BTN_STYLE_Right2.BackgroundColorPressed;
             RightButton2.Font = BTN_STYLE_Right2.Font;
+            RightButton2.Image = BTN_STYLE_Right2.Image;
 
             Invalidate(false);
             ResumeLayout();
@@ -308,7 +310,7 @@ namespace VELROVIK.Codex.Windows.Forms
         public bool DarkBorder
         {
             get { return _darkBorder; }
-            set { _darkBorder = value; this.Invalidate(); }
+            set { _darkBorder = value; if (!codexTextBox.Focused) SetInactiveBorder(); this.Invalidate(); }
         }
 
         [Browsable(true), Category("TextBox"), Description("ContextMenu"), EditorBrowsable(EditorBrowsableState.Always)]
