@@ -151,7 +151,7 @@ namespace VELROVIK.Codex.Windows.Forms {
                 Point origPoint = e.Location;
                 Point contextMenuPoint = (sender as Control).PointToScreen(origPoint);
 
-                this._ContextMenu.Show(contextMenuPoint);
+                this._ContextMenu?.Show(contextMenuPoint);
             }
         }
 
@@ -213,9 +213,9 @@ namespace VELROVIK.Codex.Windows.Forms {
             this.ControlContainerPanel.BorderVisualStyle.BorderStyleRight = System.Windows.Forms.ButtonBorderStyle.Solid;
             this.ControlContainerPanel.BorderVisualStyle.BorderStyleTop = System.Windows.Forms.ButtonBorderStyle.Solid;
 
-            // Both rings get the same width, the stored inactive width passed through
-            // LogicalToDeviceUnits.
-            Int32 borderSizeDeviceUnits = this.LogicalToDeviceUnits(this._Frame_InactiveBorder_Width);
+            // Both rings get the same width, the stored inactive width, which is already in
+            // device units.
+            Int32 borderSizeDeviceUnits = this._Frame_InactiveBorder_Width;
             this.ControlContainerPanel.BorderVisualStyle.BorderWithBottom = borderSizeDeviceUnits;
             this.ControlContainerPanel.BorderVisualStyle.BorderWithLeft = borderSizeDeviceUnits;
             this.ControlContainerPanel.BorderVisualStyle.BorderWithRight = borderSizeDeviceUnits;
@@ -347,8 +347,7 @@ namespace VELROVIK.Codex.Windows.Forms {
 
         /// <summary>
         /// Copies each style object's state onto its button and repaints the control without its
-        /// children. Only LeftButton1 takes an Image; the right buttons show just their Text and
-        /// Font.
+        /// children. Each button also takes its style's Image.
         /// </summary>
         public void ButtonsPropertyManager() {
             this.SuspendLayout();
@@ -371,6 +370,7 @@ namespace VELROVIK.Codex.Windows.Forms {
             this.RightButton1.FlatAppearance.MouseOverBackColor = this.BTN_STYLE_Right1.BackgroundColorHover;
             this.RightButton1.FlatAppearance.MouseDownBackColor = this.BTN_STYLE_Right1.BackgroundColorPressed;
             this.RightButton1.Font = this.BTN_STYLE_Right1.Font;
+            this.RightButton1.Image = this.BTN_STYLE_Right1.Image;
 
             this.RightButton2.Enabled = this.BTN_STYLE_Right2.Enabled;
             this.RightButton2.Visible = this.BTN_STYLE_Right2.Visible;
@@ -380,6 +380,7 @@ namespace VELROVIK.Codex.Windows.Forms {
             this.RightButton2.FlatAppearance.MouseOverBackColor = this.BTN_STYLE_Right2.BackgroundColorHover;
             this.RightButton2.FlatAppearance.MouseDownBackColor = this.BTN_STYLE_Right2.BackgroundColorPressed;
             this.RightButton2.Font = this.BTN_STYLE_Right2.Font;
+            this.RightButton2.Image = this.BTN_STYLE_Right2.Image;
 
             // Invalidate(false) repaints this control only; the buttons repaint themselves when
             // their own properties change.
@@ -499,8 +500,7 @@ namespace VELROVIK.Codex.Windows.Forms {
         }
 
         /// <summary>
-        /// Only stores the flag and repaints; the new color reaches the frame the next time
-        /// SetInactiveBorder runs, on Load or when the box loses focus.
+        /// Stores the flag and, while the box is not focused, redraws the inactive frame at once.
         /// </summary>
         [System.ComponentModel.Category("Colors")]
         [System.ComponentModel.Description("Determince wheither Control have dark Inactive border")]
@@ -510,6 +510,7 @@ namespace VELROVIK.Codex.Windows.Forms {
             get => this._darkBorder;
             set {
                 this._darkBorder = value;
+                if (!this.codexTextBox.Focused) this.SetInactiveBorder();
                 this.Invalidate();
             }
         }
