@@ -124,7 +124,7 @@ public class CodexWinUIMaskedTextBoxButtonStyle
     [Category("Font")]
     [Description("Button Text Font")]
     [EditorBrowsable(EditorBrowsableState.Always)]
-    [DefaultValue(typeof(Font), "Segoe UI Symbol, 9.75pt")]
+    [DefaultValue(typeof(Font), "Segoe UI Symbol, 9pt")]
     public Font Font
     {
         get { return _Font; }
