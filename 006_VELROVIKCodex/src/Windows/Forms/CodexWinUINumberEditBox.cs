@@ -80,7 +80,7 @@ namespace VELROVIK.Codex.Windows.Forms
             ControlContainerPanel.BorderVisualStyle.BorderStyleRight = ButtonBorderStyle.Solid;
             ControlContainerPanel.BorderVisualStyle.BorderStyleTop = ButtonBorderStyle.Solid;
             //OuterFrame
-            var inactiveBorderWith = LogicalToDeviceUnits(_Frame_InactiveBorder_Width);
+            var inactiveBorderWith = _Frame_InactiveBorder_Width;
             ControlContainerPanel.BorderVisualStyle.BorderWithBottom = inactiveBorderWith;
             ControlContainerPanel.BorderVisualStyle.BorderWithLeft = inactiveBorderWith;
             ControlContainerPanel.BorderVisualStyle.BorderWithRight = inactiveBorderWith;
