@@ -129,6 +129,22 @@ namespace VELROVIK.Codex.CodexListBox
         }
 
         /// <summary>
+        /// Releases the fonts and icon bitmaps created in the constructor.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _TitleFont_?.Dispose();
+                _CaptionFont_?.Dispose();
+                App_Codex_ICON?.Dispose();
+                App_CGL_ICON?.Dispose();
+                App_ICG_ICON?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// This function returns app icon for this listbox
         /// </summary>
         /// <param name="app"></param>
@@ -182,12 +198,13 @@ namespace VELROVIK.Codex.CodexListBox
                 return false;
             }
 
-            // Clearing restores every DataSource row in its stored order, without the
-            // display_order sort that FillGrid applies, and leaves _FilterBy and HighlightedText
-            // unchanged.
+            // Clearing restores every DataSource row with the display_order sort that FillGrid
+            // applies, and clears _FilterBy and HighlightedText.
             if (FilterBy == "")
             {
-                this.DocumetListDataView = this.DataSource.ToList();
+                this.DocumetListDataView = this.DataSource.OrderBy(o => o.display_order).ToList();
+                this._FilterBy = "";
+                HighlightedText = "";
                 this.RedrawItems();
 
                 return false;
@@ -353,7 +370,7 @@ namespace VELROVIK.Codex.CodexListBox
 
             // Greedy wrap: a word joins the current line unless the joined text would reach
             // WidthAvailable, in which case the line so far is stored and the word starts the next
-            // line; the running line is stored when the last word fits. Lines keep a leading space
+            // line; the running line is stored after the last word. Lines keep a leading space
             // from the empty start, and a word wider than the column still gets a line of its own.
             // OnDrawItem repeats this loop, and the two copies must break lines alike or the drawn
             // caption will not fit the measured height.
@@ -374,6 +391,7 @@ namespace VELROVIK.Codex.CodexListBox
                     }
                 }
             }
+            if (line != "") lst.Add(line);
 
 
             // all caption lines are calculated
@@ -465,7 +483,10 @@ namespace VELROVIK.Codex.CodexListBox
             {
                 // Bit value 1 of DrawItemState is Selected, so selected rows are filled grey and
                 // all others white; the fill also erases whatever was drawn in the row before.
-                e.Graphics.FillRectangle(new SolidBrush(Codex365FavoriteListBoxColors.CL_SelectedGrey), e.Bounds); // background color (necis)
+                using (SolidBrush selectedBrush = new SolidBrush(Codex365FavoriteListBoxColors.CL_SelectedGrey))
+                {
+                    e.Graphics.FillRectangle(selectedBrush, e.Bounds); // background color (necis)
+                }
             }
 
             else
@@ -490,8 +511,11 @@ namespace VELROVIK.Codex.CodexListBox
             // draw title object
             //
 
-            g.DrawString(title, _TitleFont_, new SolidBrush(Codex365FavoriteListBoxColors.CL_Title), e.Bounds.X + LogicalToDeviceUnits(_LeftMargin) + 
-                projectImage.Width + LogicalToDeviceUnits(_DistanceIconAndText), e.Bounds.Y + (Int32)(LogicalToDeviceUnits(_VerticalTopMargin_)));
+            using (SolidBrush titleBrush = new SolidBrush(Codex365FavoriteListBoxColors.CL_Title))
+            {
+                g.DrawString(title, _TitleFont_, titleBrush, e.Bounds.X + LogicalToDeviceUnits(_LeftMargin) + 
+                    projectImage.Width + LogicalToDeviceUnits(_DistanceIconAndText), e.Bounds.Y + (Int32)(LogicalToDeviceUnits(_VerticalTopMargin_)));
+            }
 
 
 
@@ -542,6 +566,7 @@ namespace VELROVIK.Codex.CodexListBox
                     }
                 }
             }
+            if (line != "") lst.Add(line);
 
             float height_onlines = 0f;
 
@@ -611,7 +636,11 @@ namespace VELROVIK.Codex.CodexListBox
             float width = e.Bounds.Width - LogicalToDeviceUnits(2); // subtract 2 for margin
             float height = y;
 
-            e.Graphics.DrawLine(new Pen(Codex365FavoriteListBoxColors.CL_LineGray, LogicalToDeviceUnits(1)), x, y, width, height);
+            using (Pen linePen = new Pen(Codex365FavoriteListBoxColors.CL_LineGray, LogicalToDeviceUnits(1)))
+            {
+                e.Graphics.DrawLine(linePen, x, y, width, height);
+            }
+            flags.Dispose();
 
         }
 
@@ -708,7 +737,7 @@ namespace VELROVIK.Codex.CodexListBox
                 s[counter] = @"\lang3079" + toRTFString(DocumetListDataView[ind].document_title.ToString()) + @"\par"; counter++;
                 s[counter] = @"\par"; counter++;
                 s[counter] = @"\cf1" + toRTFString(DocumetListDataView[ind].document_caption.ToString()) + @"\par"; counter++;
-                s[counter] = @"\par";
+                s[counter] = @"\par"; counter++;
             }
             counter++;
             s[counter] = @"\tab\cf0\lang1033\f1\par"; counter++;
@@ -735,11 +764,11 @@ namespace VELROVIK.Codex.CodexListBox
 
             for (int i = 0; i <= Str.Length - 1; i++)
             {
-                if (Convert.ToInt16(Str[i]) >= 32)
+                if ((int)Str[i] >= 32)
                 {
-                    if (Convert.ToInt16(Str[i]) > 255)
+                    if ((int)Str[i] > 255)
                     {
-                        s.Append((string.Format("\\u{0}?", Convert.ToInt16(Str[i]))));
+                        s.Append((string.Format("\\u{0}?", unchecked((short)Str[i]))));
                     }
                     else
                     {
@@ -788,7 +817,7 @@ namespace VELROVIK.Codex.CodexListBox
         {
 
             // define Stream variable
-            Stream myStream;
+            Stream myStream = null;
 
             // create open Save File Dialog to define where to save the file and what file name has to have
             //
@@ -839,12 +868,8 @@ namespace VELROVIK.Codex.CodexListBox
                 string file_name_selected = System.IO.Path.GetFileNameWithoutExtension(Save_file_dialog.FileName);
 
                 // The chosen extension is discarded and .rtf appended, so "list.txt" is saved as
-                // "list.rtf" and "list.rtf" stays "list.rtf"; a base name of "rtf" in any case is
-                // written with no extension.
-                if (file_name_selected.ToLower() != "rtf")
-                {
-                    file_name_selected = file_name_selected + ".rtf";
-                }
+                // "list.rtf" and "list.rtf" stays "list.rtf".
+                file_name_selected = file_name_selected + ".rtf";
 
 
                 string path_file_selected = path_selected + file_name_selected;
@@ -885,6 +910,14 @@ namespace VELROVIK.Codex.CodexListBox
                     // inform user that list could not be saved
                     MessageBox.Show(this, "არ ხერხდება სიის ჩაწერა");
                 }
+                finally
+                {
+                    // the file is released also when writing stopped early
+                    if (myStream != null)
+                    {
+                        try { myStream.Dispose(); } catch { }
+                    }
+                }
 
             }
 
@@ -894,7 +927,7 @@ namespace VELROVIK.Codex.CodexListBox
         {
             // ActiveRow is looked up in the current view, so after filtering it is the filtered
             // row at that index.
-            ActiveRow = DocumetListDataView[this.SelectedIndex];
+            if (this.SelectedIndex >= 0) ActiveRow = DocumetListDataView[this.SelectedIndex];
             base.OnSelectedIndexChanged(e);
         }
 
@@ -1023,12 +1056,12 @@ namespace VELROVIK.Codex.CodexListBox
 
             }
 
-            // With two rows the result is always the first row's order plus one, whatever the
+            // With two rows the result is always the second row's order plus one, whatever the
             // position.
             if (DocumetListDataView.Count == 2)
             {
 
-                return DocumetListDataView[0].display_order + 1;
+                return DocumetListDataView[1].display_order + 1;
 
             }
 
