@@ -83,8 +83,8 @@ namespace VELROVIK.Codex.Codex365Controls
       private bool _internalmode = false;
 
       /// <summary>
-      /// Icon width in device pixels. Client-mode measuring writes it and client-mode drawing reads
-      /// it to place the caption, so measuring must run first, which happens as items are added.
+      /// Icon width in device pixels. Client-mode measuring and drawing each set it from the
+      /// current row's glyph before placing the caption.
       /// </summary>
       private int _FICON_With;
 
@@ -213,7 +213,7 @@ namespace VELROVIK.Codex.Codex365Controls
 
          LWithSize = this.ClientSize.Width;
 
-         RectangleF LayoutRectangle = new Rectangle(LogicalToDeviceUnits(_LeftMargin + 16 + 2), LogicalToDeviceUnits(_TopMargin + 2), LWithSize - LogicalToDeviceUnits(_LeftMargin - 16 - 4), e.ItemHeight);
+         RectangleF LayoutRectangle = new Rectangle(LogicalToDeviceUnits(_LeftMargin + 16 + 2), LogicalToDeviceUnits(_TopMargin + 2), LWithSize - LogicalToDeviceUnits(_LeftMargin + 16 + 2) - LogicalToDeviceUnits(_RightMargin), e.ItemHeight);
 
          StringFormat LStringFormat = new StringFormat();
          LStringFormat.FormatFlags = StringFormatFlags.FitBlackBox;
@@ -228,9 +228,9 @@ namespace VELROVIK.Codex.Codex365Controls
 
       /// <summary>
       /// Sets a client-mode row's height. Here the caption carries the source suffix from
-      /// GetFullLinkTitle and wraps in the column to the right of the icon. The method also stores
-      /// the icon width in _FICON_With, so that client-mode drawing starts the caption at the same
-      /// x.
+      /// GetFullLinkTitle and wraps in the column to the right of the icon. The icon width goes
+      /// into _FICON_With; client-mode drawing measures its row's icon the same way, so it starts
+      /// the caption at the same x.
       /// </summary>
       private void Measure_ItemClientlMode(MeasureItemEventArgs e)
       {
@@ -607,7 +607,7 @@ namespace VELROVIK.Codex.Codex365Controls
          // Draw Backgound is this item is selected
          if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
          {
-            e.Graphics.FillRectangle(new SolidBrush(Codex365LinkListBoxColors.CL_SelectedGrey), e.Bounds);
+            using (SolidBrush LBrush = new SolidBrush(Codex365LinkListBoxColors.CL_SelectedGrey)) e.Graphics.FillRectangle(LBrush, e.Bounds);
          }
          else
          {
@@ -626,14 +626,15 @@ namespace VELROVIK.Codex.Codex365Controls
             // Example at 96 DPI with tag text measuring 80 by 15: the box is 80 + 1 + 2 = 83 wide
             // and 15 + 3 = 18 tall. The tag text starts at x 2, Left moves to 2 + 80 + 8 = 90, and
             // the icon is drawn at 94.
-            e.Graphics.FillRectangle(new SolidBrush(AppColor), e.Bounds.X + Left, e.Bounds.Y + LogicalToDeviceUnits(1), LAppStrSize.Width + LogicalToDeviceUnits(BoxTopPadding) + LogicalToDeviceUnits(BoxTopPadding * 2), LAppStrSize.Height + LogicalToDeviceUnits(BoxTopPadding) + LogicalToDeviceUnits(BoxTopPadding * 2));
+            using (SolidBrush AppBrush = new SolidBrush(AppColor)) e.Graphics.FillRectangle(AppBrush, e.Bounds.X + Left, e.Bounds.Y + LogicalToDeviceUnits(1), LAppStrSize.Width + LogicalToDeviceUnits(BoxTopPadding) + LogicalToDeviceUnits(BoxTopPadding * 2), LAppStrSize.Height + LogicalToDeviceUnits(BoxTopPadding) + LogicalToDeviceUnits(BoxTopPadding * 2));
             Left = LogicalToDeviceUnits(BoxTopPadding + 1);
             e.Graphics.DrawString(AppStr, Font, System.Drawing.Brushes.White, e.Bounds.X + Left, e.Bounds.Y + LogicalToDeviceUnits(2));
             Left = Left + LAppStrSize.Width + LogicalToDeviceUnits(2 + BoxTopPadding * 2 + 4);
          }
 
 
-         e.Graphics.DrawString(LIconStr, IconFont, new SolidBrush(IconColor), Left + LogicalToDeviceUnits(4), e.Bounds.Y + LogicalToDeviceUnits(1));
+         SolidBrush IconBrush = new SolidBrush(IconColor);
+         e.Graphics.DrawString(LIconStr, IconFont, IconBrush, Left + LogicalToDeviceUnits(4), e.Bounds.Y + LogicalToDeviceUnits(1));
 
 
          SizeF LIconSize = e.Graphics.MeasureString(LIconStr, IconFont);
@@ -643,11 +644,13 @@ namespace VELROVIK.Codex.Codex365Controls
          Left = Left + LogicalToDeviceUnits(4) + LIconSize.Width + LogicalToDeviceUnits(4);
 
          StringFormat F = new StringFormat();
-         // The caption is drawn from a point, not a rectangle, so it does not wrap. NoClip keeps
+         // The caption wraps at the width used by Measure_ItemInternalMode. NoClip keeps
          // overhanging glyphs from being trimmed.
          F.FormatFlags = StringFormatFlags.NoClip;
 
-         e.Graphics.DrawString(FixedCaption, ItemFont, new SolidBrush(IconColor), (float)Left, e.Bounds.Y + LogicalToDeviceUnits(2), F);
+         e.Graphics.DrawString(FixedCaption, ItemFont, IconBrush, new RectangleF((float)Left, e.Bounds.Y + LogicalToDeviceUnits(2), this.ClientSize.Width - LogicalToDeviceUnits(_LeftMargin + 16 + 2) - LogicalToDeviceUnits(_RightMargin), e.Bounds.Height), F);
+         IconBrush.Dispose();
+         F.Dispose();
 
       }
 
@@ -727,7 +730,7 @@ namespace VELROVIK.Codex.Codex365Controls
          // Draw Backgound is this item is selected
          if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
          {
-            e.Graphics.FillRectangle(new SolidBrush(Codex365LinkListBoxColors.CL_SelectedGrey), e.Bounds);
+            using (SolidBrush LBrush = new SolidBrush(Codex365LinkListBoxColors.CL_SelectedGrey)) e.Graphics.FillRectangle(LBrush, e.Bounds);
          }
          else
          {
@@ -740,16 +743,16 @@ namespace VELROVIK.Codex.Codex365Controls
          e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 
          int Left = LogicalToDeviceUnits(_LeftMargin);
-         e.Graphics.DrawString(LIconStr, IconFont, new SolidBrush(IconColor), Left, e.Bounds.Y + LogicalToDeviceUnits(_TopMargin));
+         SolidBrush IconBrush = new SolidBrush(IconColor);
+         e.Graphics.DrawString(LIconStr, IconFont, IconBrush, Left, e.Bounds.Y + LogicalToDeviceUnits(_TopMargin));
 
-         e.Graphics.MeasureString(LIconStr, IconFont);
+         _FICON_With = (int)e.Graphics.MeasureString(LIconStr, IconFont).Width;
 
          StringFormat F = new StringFormat();
          F.FormatFlags = StringFormatFlags.NoClip;
 
          LWithSize = this.ClientSize.Width;
-         // Uses the icon width stored by the most recent measure call, not a width measured for
-         // this row's own glyph.
+         // Uses the icon width just measured for this row's own glyph, as the measure call did.
          Left = LogicalToDeviceUnits(_LeftMargin) + (_FICON_With) + LogicalToDeviceUnits(_DistanceIconAndText);
 
          // The rectangle's height is the control's height, so only the width limits how the
@@ -760,7 +763,10 @@ namespace VELROVIK.Codex.Codex365Controls
          LStringFormat.FormatFlags = System.Drawing.StringFormatFlags.FitBlackBox;
 
          e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
-         e.Graphics.DrawString(Caption, ItemFont, new SolidBrush(IconColor), LDrawRectangle, F);
+         e.Graphics.DrawString(Caption, ItemFont, IconBrush, LDrawRectangle, F);
+         IconBrush.Dispose();
+         F.Dispose();
+         LStringFormat.Dispose();
 
          // The separator runs one device pixel above the row's bottom edge, inset one pixel from
          // the left.
@@ -769,7 +775,7 @@ namespace VELROVIK.Codex.Codex365Controls
          int LineWidth = e.Bounds.Width - LogicalToDeviceUnits(2);
          int LineheigTH = e.Bounds.Y + e.Bounds.Height - LogicalToDeviceUnits(1);
 
-         e.Graphics.DrawLine(new Pen(Codex365LinkListBoxColors.CL_LineGray, LogicalToDeviceUnits(1)), LineLeft, LineTop, LineWidth, LineheigTH);
+         using (Pen LPen = new Pen(Codex365LinkListBoxColors.CL_LineGray, LogicalToDeviceUnits(1))) e.Graphics.DrawLine(LPen, LineLeft, LineTop, LineWidth, LineheigTH);
       }
 
 
