@@ -36,11 +36,12 @@ namespace CodexInternalDataAccess.Notification
                 if (instance == null)
                 {
 
-                    instance = new NotificationManagment();
+                    NotificationManagment created = new NotificationManagment();
                     DirectoryConfiguration.Instance.load();
 
                     string notificationLocation = Path.Combine(DirectoryConfiguration.Instance.Codex365NotificationsDir, "notifications.db") ;
-                    instance.SetParameters(notificationLocation);
+                    created.SetParameters(notificationLocation);
+                    instance = created;
 
                 }
                 return instance;
