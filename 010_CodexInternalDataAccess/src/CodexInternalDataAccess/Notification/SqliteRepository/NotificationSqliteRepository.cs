@@ -362,7 +362,9 @@ namespace CodexInternalDataAccess.Notification.SqliteRepository
                             }
                             // Unlike GetAllForToday, a negative RemindBefore is not ignored here:
                             // AddDays(-(-2)) moves the reminder day two days later.
-                            DateTime today = OnDate.AddDays(-RemindBefore);
+                            DateTime today = (OnDate - DateTime.MinValue).TotalDays < RemindBefore
+                                ? DateTime.MinValue
+                                : OnDate.AddDays(-RemindBefore);
                             DateTime now = DateTime.Now;
                             if (now.Date >= today.Date)
                                 return true;
