@@ -75,11 +75,12 @@ namespace App.Geometry
 					num6 = (float)m_clEndPoint.EmuX;
 				}
 				// A negative discriminant means the derivative never crosses zero, so the
-				// endpoints alone bound this axis. When a is zero the division yields infinity or
-				// NaN, which the 0 < t < 1 test rejects.
+				// endpoints alone bound this axis. When a is zero the derivative is linear, its
+				// single root is −c/b, and the other division yields infinity or NaN, which the
+				// 0 < t < 1 test rejects.
 				if (num4 >= 0f)
 				{
-					float num7 = (float)(-num2 + System.Math.Sqrt(num4)) / (2f * num);
+					float num7 = (num == 0f) ? (-num3 / num2) : (float)(-num2 + System.Math.Sqrt(num4)) / (2f * num);
 					float num8 = EvaluateBezier(xValues, num7);
 					float num9 = EvaluateBezier(yValues, num7);
 					// Only roots strictly inside the curve count; t at 0 or 1 is already covered
@@ -132,7 +133,7 @@ namespace App.Geometry
 				}
 				if (num4 >= 0f)
 				{
-					float num15 = (float)(-num2 + System.Math.Sqrt(num4)) / (2f * num);
+					float num15 = (num == 0f) ? (-num3 / num2) : (float)(-num2 + System.Math.Sqrt(num4)) / (2f * num);
 					float num16 = EvaluateBezier(xValues, num15);
 					float num17 = EvaluateBezier(yValues, num15);
 					if (num15 > 0f && (double)num15 < 1.0)
