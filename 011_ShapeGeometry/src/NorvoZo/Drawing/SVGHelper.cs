@@ -173,6 +173,7 @@ namespace NorvoZo.Drawing
 				{
 					SvgPathTypes.PathDataElement element = new SvgPathTypes.CurveToElement(lastEndPoint, bezierPoints[i], bezierPoints[i + 1], bezierPoints[i + 2]);
 					currentPath.AddElement(element);
+					lastEndPoint = bezierPoints[i + 2];
 				}
 			}
 
