@@ -824,24 +824,24 @@ namespace NorvoZo.Drawing
 		// adds the bounds to exisiting results and expand if needed
 		private void UpdateBounds(double[] result, BoundsRect bounds, double addBorder)
 		{
-			// Each side is replaced only by a more extreme edge, and the stored value is pushed
-			// out further by addBorder.
-			if (bounds.EmuLeft < result[(int)Shape.BoundingOrder.Left])
+			// Each side is replaced only when the edge, pushed out further by addBorder, is more
+			// extreme than the stored value.
+			if (bounds.EmuLeft - addBorder < result[(int)Shape.BoundingOrder.Left])
 			{
 				result[(int)Shape.BoundingOrder.Left] = bounds.EmuLeft - addBorder;
 			}
 
-			if (bounds.EmuTop < result[(int)Shape.BoundingOrder.Top])
+			if (bounds.EmuTop - addBorder < result[(int)Shape.BoundingOrder.Top])
 			{
 				result[(int)Shape.BoundingOrder.Top] = bounds.EmuTop - addBorder;
 			}
 
-			if (bounds.EmuRight > result[(int)Shape.BoundingOrder.Right])
+			if (bounds.EmuRight + addBorder > result[(int)Shape.BoundingOrder.Right])
 			{
 				result[(int)Shape.BoundingOrder.Right] = bounds.EmuRight + addBorder;
 			}
 
-			if (bounds.EmuBottom > result[(int)Shape.BoundingOrder.Bottom])
+			if (bounds.EmuBottom + addBorder > result[(int)Shape.BoundingOrder.Bottom])
 			{
 				result[(int)Shape.BoundingOrder.Bottom] = bounds.EmuBottom + addBorder;
 			}
