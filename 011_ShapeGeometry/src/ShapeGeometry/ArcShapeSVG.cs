@@ -226,7 +226,7 @@ namespace ShapeGeometry {
             midX = SVGHelper.FmlaAddDivide(x6, x5, 2d);
             midY = SVGHelper.FmlaAddDivide(y6, y5, 2d);
             textBottom = SVGHelper.FmlaAddSubtract(b, 0d, midY);
-            textRight = SVGHelper.FmlaAddDivide(r, 0d, midX);
+            textRight = SVGHelper.FmlaAddSubtract(r, 0d, midX);
             App.Geometry.PathPoint point;
             if (m_shShape.Geometry.Content.Count == 0) {
                 AdjustObject handle;
