@@ -289,7 +289,7 @@ namespace ShapeGeometry {
                                 
                 ao = new App.Geometry.RadialAdjustHandle(
                     new App.Geometry.PathPoint(x2 / 12700,
-                    t / 12700, false), "Adj2", 25000, 100000,
+                    t / 12700, false), "Adj2", 25000, 75000,
                     default_value, Shape, true);
                 
                 ao.DefaultValue = 50000;
