@@ -773,7 +773,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             var mainAttributeTextBoxPos = ICG_Date_EditBox2.PointToScreen(new System.Drawing.Point(0, 0));
 
             dateTimePicker2.Location = new Point(mainAttributeTextBoxPos.X,
-                                              mainAttributeTextBoxPos.Y - dateTimePicker1.Height);
+                                              mainAttributeTextBoxPos.Y - dateTimePicker2.Height);
 
 
             dateTimePicker2.ShowDialog(this);
