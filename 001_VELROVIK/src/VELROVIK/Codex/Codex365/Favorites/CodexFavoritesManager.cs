@@ -166,7 +166,7 @@ INSERT INTO folders(folder_id, folder_name, folder_parent_id, display_order) VAL
             var conn_str = System.IO.Path.Combine(getStoragePath(), getStorageFilename());
             try
             {
-                using (SqliteConnection conn = new SqliteConnection("Data Source = '" + conn_str + "'; "))
+                using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = conn_str }.ToString()))
                 {
                     conn.Open();
                     // Create a command// Create and execute a command
@@ -197,7 +197,7 @@ INSERT INTO folders(folder_id, folder_name, folder_parent_id, display_order) VAL
             var conn_str = System.IO.Path.Combine(getStoragePath(), getStorageFilename());
             if (!System.IO.File.Exists(conn_str))
             {
-                using (SqliteConnection conn = new SqliteConnection("Data Source = '" + conn_str + "'; "))
+                using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = conn_str }.ToString()))
                 {
                     conn.Open();
                     // Create a command// Create and execute a command
@@ -233,7 +233,7 @@ INSERT INTO folders(folder_id, folder_name, folder_parent_id, display_order) VAL
             var conn_str = System.IO.Path.Combine(getStoragePath(), getStorageFilename());
             try
             {
-                using (SqliteConnection conn = new SqliteConnection("Data Source = '" + conn_str + "'; "))
+                using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = conn_str }.ToString()))
                 {
                     conn.Open();
                     // Create a command// Create and execute a command
@@ -302,7 +302,7 @@ INSERT INTO folders(folder_id, folder_name, folder_parent_id, display_order) VAL
 
             var cmd = @"SELECT * FROM folders";
             var conn_str = System.IO.Path.Combine(getStoragePath(), getStorageFilename());
-            using (SqliteConnection conn = new SqliteConnection("Data Source = '" + conn_str + "'; "))
+            using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = conn_str }.ToString()))
             {
                 conn.Open();
                 // Create a command// Create and execute a command
@@ -372,7 +372,7 @@ INSERT INTO folders(folder_id, folder_name, folder_parent_id, display_order) VAL
             var cmd = $"SELECT fav_id, app_id, document_id, document_title, document_caption, folder_id, display_order " +
                 $" FROM documents WHERE folder_id = {folder_id}";
                 var conn_str = System.IO.Path.Combine(getStoragePath(), getStorageFilename());
-            using (SqliteConnection conn = new SqliteConnection("Data Source = '" + conn_str + "'; "))
+            using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = conn_str }.ToString()))
             {
                 conn.Open();
                 // Create a command// Create and execute a command
@@ -412,7 +412,7 @@ INSERT INTO folders(folder_id, folder_name, folder_parent_id, display_order) VAL
             var cmd = $"SELECT fav_id, app_id, document_id " +
                 $" FROM documents";
             var conn_str = System.IO.Path.Combine(getStoragePath(), getStorageFilename());
-            using (SqliteConnection conn = new SqliteConnection("Data Source = '" + conn_str + "'; "))
+            using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = conn_str }.ToString()))
             {
                 conn.Open();
                 // Create a command// Create and execute a command
@@ -449,7 +449,7 @@ INSERT INTO folders(folder_id, folder_name, folder_parent_id, display_order) VAL
             var conn_str = System.IO.Path.Combine(getStoragePath(), getStorageFilename());
             try
             {
-                using (SqliteConnection conn = new SqliteConnection("Data Source = '" + conn_str + "'; "))
+                using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = conn_str }.ToString()))
                 {
                     conn.Open();
                     // Create a command// Create and execute a command
@@ -479,7 +479,7 @@ INSERT INTO folders(folder_id, folder_name, folder_parent_id, display_order) VAL
             var conn_str = System.IO.Path.Combine(getStoragePath(), getStorageFilename());
             try
             {
-                using (SqliteConnection conn = new SqliteConnection("Data Source = '" + conn_str + "'; "))
+                using (SqliteConnection conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = conn_str }.ToString()))
                 {
                     conn.Open();
                     // Create a command// Create and execute a command
