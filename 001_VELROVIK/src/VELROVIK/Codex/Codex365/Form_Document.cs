@@ -319,8 +319,8 @@ namespace VELROVIK.Codex.Codex365
         }
         /// <summary>
         /// Picks the bitmap from the form's DeviceDpi in bands. 96 to 125 gives the 32 icon, 126 to
-        /// 149 gives 48, 151 to 200 gives 64 and above 200 gives 96. Exactly 150, or anything below
-        /// 96, matches no branch and falls back to the 32 icon.
+        /// 150 gives 48, 151 to 200 gives 64 and above 200 gives 96. Anything below 96 matches no
+        /// branch and falls back to the 32 icon.
         /// </summary>
         public System.Drawing.Bitmap GetIcon_Codex(int dpi = 96)
         {
@@ -328,7 +328,7 @@ namespace VELROVIK.Codex.Codex365
             {
                 return VELROVIK.Codex.Codex365.Properties.Resources.codex_icon_32;
             }
-            else if (this.DeviceDpi > 125 && this.DeviceDpi < 150)
+            else if (this.DeviceDpi > 125 && this.DeviceDpi <= 150)
             {
                 return VELROVIK.Codex.Codex365.Properties.Resources.codex_icon_48;
             }
@@ -344,8 +344,8 @@ namespace VELROVIK.Codex.Codex365
         }
 
         /// <summary>
-        /// Uses the same DPI bands as GetIcon_Codex, but exactly 150 or below 96 falls back to the
-        /// 96 bitmap, not the 32 one.
+        /// Uses the same DPI bands as GetIcon_Codex, but below 96 falls back to the 96 bitmap, not
+        /// the 32 one.
         /// </summary>
         public System.Drawing.Bitmap GetIcon_Word(int dpi = 96)
         {
@@ -353,7 +353,7 @@ namespace VELROVIK.Codex.Codex365
             {
                 return VELROVIK.Codex.Codex365.Properties.Resources.Word_32;
             }
-            else if (DeviceDpi > 125 && DeviceDpi < 150)
+            else if (DeviceDpi > 125 && DeviceDpi <= 150)
             {
                 return VELROVIK.Codex.Codex365.Properties.Resources.word_48;
             }
