@@ -125,6 +125,7 @@ namespace Codex365DataAccessClient.Models
 
         public Codex365HistoryDocumentModel(Codex365HistoryDocumentModel document)
         {
+            this.RecordSubset = document.RecordSubset;
             this.Data_Id = document.Data_Id;
             this.RowCreationDate = document.RowCreationDate;
             this.RowModificationDate = document.RowModificationDate;
