@@ -17,10 +17,6 @@ namespace VELROVIK.Codex.Windows.Forms
         private bool _IsVisible = true;
         private bool _IsEnabled = true;
         private string _Text = "X";
-        /// <summary>
-        /// The default font is 9pt, while the Font property declares 9.75pt as its default, so the
-        /// designer treats this starting font as changed.
-        /// </summary>
         private Font _Font = new Font("Segoe UI Symbol", 9F);
         /// <summary>
         /// The colour defaults come from the palette; the DefaultValue attributes on the colour
@@ -142,7 +138,7 @@ namespace VELROVIK.Codex.Windows.Forms
         [Category("Font")]
         [Description("Button Text Font")]
         [EditorBrowsable(EditorBrowsableState.Always)]
-        [DefaultValue(typeof (Font), "Segoe UI Symbol, 9.75pt")]
+        [DefaultValue(typeof (Font), "Segoe UI Symbol, 9pt")]
         public Font Font
         {
             get { return (_Font); }
