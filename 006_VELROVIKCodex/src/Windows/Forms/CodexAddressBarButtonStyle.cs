@@ -26,8 +26,7 @@ namespace VELROVIK.Codex.Windows.Forms
         private string _Text = "X";
 
         /// <summary>
-        /// Created eagerly per instance; the designer default below says 9.75pt while this font is
-        /// 9pt, so the designer never treats the initial value as default.
+        /// Created eagerly per instance; the designer default below says 9pt too.
         /// </summary>
         private System.Drawing.Font _Font = new System.Drawing.Font("Segoe UI Symbol", 9);
         private System.Drawing.Color _BackgroundColor = CodexWindows10Palette.CDX_TextBoxBackgound;
@@ -126,7 +125,7 @@ namespace VELROVIK.Codex.Windows.Forms
         [Category("Font")]
         [Description("Button Text Font")]
         [EditorBrowsable(EditorBrowsableState.Always)]
-        [DefaultValue(typeof(System.Drawing.Font), "Segoe UI Symbol, 9.75pt")]
+        [DefaultValue(typeof(System.Drawing.Font), "Segoe UI Symbol, 9pt")]
         public System.Drawing.Font Font
         {
             get { return _Font; }
