@@ -366,7 +366,10 @@ namespace VELROVIK.Codex.Codex365Controls
             int lineEndX = e.Bounds.Width - this.LogicalToDeviceUnits(2);
             int lineEndY = lineStartY;
 
-            e.Graphics.DrawLine(new Pen(Codex365FavoriteListBoxColors.CL_LineGray, this.LogicalToDeviceUnits(1)), lineStartX, lineStartY, lineEndX, lineEndY);
+            using (Pen linePen = new Pen(Codex365FavoriteListBoxColors.CL_LineGray, this.LogicalToDeviceUnits(1)))
+            {
+                e.Graphics.DrawLine(linePen, lineStartX, lineStartY, lineEndX, lineEndY);
+            }
 
         }
 
@@ -457,7 +460,7 @@ namespace VELROVIK.Codex.Codex365Controls
         /// <summary>
         /// Returns the display_order that moves the row at position one place down: the midpoint of
         /// the next two rows. Example with orders 0, 1, 2, 3: position 0 gives (1 + 2) / 2 = 1.5,
-        /// sorting between 1 and 2. With two rows, the result is the first order plus 1 whatever
+        /// sorting between 1 and 2. With two rows, the result is the second order plus 1 whatever
         /// the position. At least one row is needed.
         /// </summary>
         public float CalcualteNewDisplayOrderDown(int position)
@@ -469,7 +472,7 @@ namespace VELROVIK.Codex.Codex365Controls
             }
             else if (this.FolderListDataView.Count == 2) // თუ ორი ჩანაწერია
             {
-                return this.FolderListDataView[0].display_order + 1;
+                return this.FolderListDataView[1].display_order + 1;
             }
             else
             {
