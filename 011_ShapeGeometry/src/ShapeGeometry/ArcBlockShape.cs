@@ -312,10 +312,10 @@ namespace ShapeGeometry
 			double midX7 = SVGHelper.FmlaAddDivide(xB7, xA7, 2);
 			double midY7 = SVGHelper.FmlaAddDivide(yB7, yA7, 2);
 			// These midpoint values are not used in the path below.
-			double midX8 = SVGHelper.FmlaAddDivide(r, 0, midX7);
-			double midX10 = SVGHelper.FmlaAddDivide(r, 0, midX5);
-			double midX12 = SVGHelper.FmlaAddDivide(r, 0, midX3);
-			double midX14 = SVGHelper.FmlaAddDivide(r, 0, midX1);
+			double midX8 = SVGHelper.FmlaAddSubtract(r, 0, midX7);
+			double midX10 = SVGHelper.FmlaAddSubtract(r, 0, midX5);
+			double midX12 = SVGHelper.FmlaAddSubtract(r, 0, midX3);
+			double midX14 = SVGHelper.FmlaAddSubtract(r, 0, midX1);
 			PathPoint ptBox;
 
 			// Adjust handles
