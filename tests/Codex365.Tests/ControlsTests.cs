@@ -84,6 +84,66 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void ResultListMeasuresALastWordThatWraps()
+        {
+            var list = Host(new CodexListBoxV2());
+            list.DataSource = new DocumentSearchResultViewModel();
+            list.DataSource.Items.Add(new() { Id = 7, Caption = "Tax " + new string('x', 90), TopTitle = "2020 Parliament", PlainText = "" });
+            list.DataSource.Items.Add(new() { Id = 8, Caption = "Tax", TopTitle = "1997 Parliament", PlainText = "" });
+            list.FillGrid();
+            Assert.True(list.listBox1.GetItemHeight(0) > list.listBox1.GetItemHeight(1));
+        }
+
+        /// <summary>The RTF lines the lists export (for the clipboard and the file).</summary>
+        static string[] Export(object list) =>
+            (string[])list.GetType().GetMethod("generetelistfile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, null);
+
+        [Fact]
+        public void ListExportsKeepCharactersAbove7FFF()
+        {
+            var list = Host(new CodexListBoxV2());
+            list.DataSource = new DocumentSearchResultViewModel();
+            list.DataSource.Items.Add(new() { Id = 7, Caption = "한국 Tax", TopTitle = "2020", PlainText = "" });
+            list.FillGrid();
+            Assert.Contains(@"\cf1\u-10916?\u-21139?\'20\'54\'61\'78\par", Export(list));
+
+            var favourites = Host(new Codex365FavoriteListBox());
+            favourites.FillGrid(new List<Codex365FavoriteListBoxItemViewModel> {
+                new() { favorite_id = 3, document_title = "t3", document_caption = "한", display_order = 1 } });
+            Assert.Contains(@"\cf1\u-10916?\par", Export(favourites));
+        }
+
+        [Fact]
+        public void FavouriteListClearedFilterAppliesAgainInOrder()
+        {
+            var list = Host(new Codex365FavoriteListBox());
+            list.FillGrid(new List<Codex365FavoriteListBoxItemViewModel> {
+                new() { favorite_id = 3, document_title = "t3", document_caption = "Tax law", display_order = 2 },
+                new() { favorite_id = 4, document_title = "t4", document_caption = "Labour code", display_order = 1 } });
+            Assert.True(list.Filtering("law"));
+            Assert.False(list.Filtering(""));
+            Assert.Equal(4, list.ActiveRow.favorite_id);
+            Assert.True(list.Filtering("law"));
+            Assert.Single(list.Items);
+        }
+
+        [Fact]
+        public void FavouriteAndFolderListsMoveTheFirstOfTwoRowsBelowTheSecond()
+        {
+            var list = Host(new Codex365FavoriteListBox());
+            list.FillGrid(new List<Codex365FavoriteListBoxItemViewModel> {
+                new() { favorite_id = 3, document_title = "t3", document_caption = "a", display_order = 1 },
+                new() { favorite_id = 4, document_title = "t4", document_caption = "b", display_order = 2 } });
+            Assert.True(list.CalcualteNewDisplayOrderDown(0) > 2);
+
+            var folders = Host(new Codex365FavoriteFolderList());
+            folders.FillGrid(new List<Codex365FavoriteFoldersListBoxItemViewModel> {
+                new() { folder_id = 1, folder_name = "a", display_order = 1 },
+                new() { folder_id = 5, folder_name = "b", display_order = 2 } });
+            Assert.True(folders.CalcualteNewDisplayOrderDown(0) > 2);
+        }
+
+        [Fact]
         public void AddressBarButtonClickCarriesItsId()
         {
             var bar = Host(new CodexAddressBar());
@@ -129,6 +189,34 @@ namespace Codex365.Tests
             }
             picker.Close();
             main.Close();
+        }
+
+        [Fact]
+        public void DatePickerArrowTooltipsNameTheirMonths()
+        {
+            var picker = new CodexDateTimePicker(new DateTime(2020, 3, 7), CodexDateTimeLanaguage.Georgian);
+            var tips = Child<ToolTip>(picker, "toolTip1");
+            Assert.Equal("შემდეგი თვე", tips.GetToolTip(Child<Button>(picker, "Button_Right")));
+            Assert.Equal("წინა თვე", tips.GetToolTip(Child<Button>(picker, "Button_Left")));
+        }
+
+        [Fact]
+        public void TabCloseButtonClosesAfterAPartialRepaint()
+        {
+            var tab = Host(new CodexTabButton { CloseButtonVisible = true, Height = 34 });
+            int closed = 0;
+            tab.OnCloseButtonClicked += (s, e) => closed++;
+            using (var bmp = new System.Drawing.Bitmap(tab.Width, tab.Height))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+                typeof(CodexTabButton).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tab, new object[] { new PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, 60, tab.Height)) });
+            var move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
+            move.Invoke(tab, new object[] { new MouseEventArgs(MouseButtons.None, 0, 40, 12, 0) });
+            tab.PerformClick();
+            Assert.Equal(0, closed);
+            move.Invoke(tab, new object[] { new MouseEventArgs(MouseButtons.None, 0, tab.Width - 18, 12, 0) });
+            tab.PerformClick();
+            Assert.Equal(1, closed);
         }
 
         [Fact]

@@ -94,6 +94,13 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void KeywordWithAmpersandReachesTheServerWhole()
+        {
+            var search = new Codex365DocumentSearchModel { Words = new SelectionStringPickerModel { SelectedItems = { "R&D + tax" } } };
+            Assert.Equal("R&D + tax", System.Web.HttpUtility.ParseQueryString(search.ToQueryString(), System.Text.Encoding.UTF8)["Words.SelectedItems"]);
+        }
+
+        [Fact]
         public async Task IcgSearchKeepsUndatedDocumentsOnlyWhenAsked()
         {
             var search = new Codex365DocumentSearchModel { BeginDate = new DateTime(1900, 1, 1), EndDate = new DateTime(2000, 1, 1),

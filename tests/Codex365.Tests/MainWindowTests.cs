@@ -178,6 +178,18 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void DocumentOpenedAfterBack_IsTheCurrentOne()
+        {
+            var nav = new VELROVIK.Codex.Codex365.DocumentNavigation.AppNavigation();
+            nav.newdoc(7);
+            nav.adddoc(9);
+            nav.back();
+            nav.adddoc(11);
+            Assert.Equal(11, ((VELROVIK.Codex.Codex365.DocumentNavigation.AppNavigation.DocumentNavigationItem)nav.Docs[nav.DocumentPosition]).index);
+            Assert.False(nav.forward());
+        }
+
+        [Fact]
         public void ClosingTheAppTab_AfterTwoAppPages_ReturnsToTheCollection()
         {
             MainWindowHarness.OnUiThread(() =>

@@ -53,5 +53,21 @@ namespace Codex365.Tests
             }
             finally { File.Delete(path); }
         }
+
+        [Fact]
+        public void JsonStoreDeleteThroughANewRepository_KeepsTheOthers()
+        {
+            string path = Path.Combine(Path.GetTempPath(), $"codex-rem-{Guid.NewGuid():N}.json");
+            try
+            {
+                var repository = new NotificationJsonRepository(path);
+                repository.Add(new VELROVIK.Codex.CodexR4.Notifications.CodexInternalNotification { Caption = "a" });
+                repository.Add(new VELROVIK.Codex.CodexR4.Notifications.CodexInternalNotification { Caption = "b" });
+
+                new NotificationJsonRepository(path).Delete(repository.GetAll()[0]);
+                Assert.Equal("b", Assert.Single(new NotificationJsonRepository(path).GetAll()).Caption);
+            }
+            finally { File.Delete(path); }
+        }
     }
 }

@@ -169,6 +169,28 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void Stores_UnderAFolderWithAnApostrophe_KeepHistoryAndFavourites()
+        {
+            string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string dir = Path.Combine(Path.GetTempPath(), "codex365-o'neil-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
+            try
+            {
+                CodexHistoryManager.instance.CreateEmptyStorageIfNotExists();
+                CodexHistoryManager.instance.WeriteEvent(2, 101, 1, 0, 0, 0, "law");
+                Assert.Equal(101, CodexHistoryManager.instance.GetRangeMonth(DateTime.Today, DateTime.Today).Single().document_id);
+                CodexFavoritesManager.instance.CreateEmptyStorageIfNotExists();
+                CodexFavoritesManager.instance.AddNewFolder("კანონები");
+                Assert.Contains(CodexFavoritesManager.instance.GetFolders(), f => f.folder_name == "კანონები");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void ADaySelected_IsDeletedWhole()
         {
             WithForm(form =>

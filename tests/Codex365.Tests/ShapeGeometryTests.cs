@@ -54,6 +54,17 @@ namespace Codex365.Tests
             Assert.Equal(-308, Math.Round(d.CalculateGraphicsPathsOffset(s, new InternalSize(1440, 1440, false))[0]));
         }
 
+        [Theory]
+        // the ribbon's outline path comes after its unstroked fill, and its fold curves bulge past their end points
+        [InlineData(ShapeType.EllipseRibbon2, 0)]
+        // each Bezier of a rotated circle starts where the one before it ended
+        [InlineData(ShapeType.Ellipse, 30)]
+        public void OutlineOffsetsOfCurvedShapesTakeInHalfTheOutline(ShapeType type, int angle)
+        {
+            var (d, s) = Drawing(type, angle);
+            Assert.Equal(new double[] { -10, -10, 10, 10 }, d.CalculateGraphicsPathsOffset(s, new InternalSize(1440, 1440, false)).Select(v => Math.Round(v)));
+        }
+
         [Fact]
         public void ExportSvgHasOnePathPerShapePath()
         {

@@ -115,6 +115,22 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void CodifiedCGLDocument_PaintsTheCodifiedStatus()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                MainWindowHarness.Field<Button>(form, "codexTabButton_CGL").PerformClick();
+                var viewer = Viewer(form, "F_CGL_DOC");
+                Open(() => form.CGLListBoxDocumentClickAsync(201), viewer, "მუხლი 1.");
+                Assert.Equal(1, viewer.GetCurrentAddressBarStatusCode()); // 201 is codified
+                MainWindowHarness.Field<Button>(form, "codexTabButton_Codex").PerformClick();
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void HistoryVersion_OpensItsOwnText()
         {
             MainWindowHarness.OnUiThread(() =>
