@@ -15,7 +15,7 @@ using Xunit;
 namespace Codex365.Tests
 {
     /// <summary>
-    /// The main window as Main builds it behind the licence check: the set-up of Program.2.cs
+    /// The main window as Main builds it behind the licence check: the set-up of Program.cs
     /// before Form1 (directory configuration, policy, splash, service callers, UI settings), then
     /// new Form1(false), against the data-service stand-in (DataServiceFixture) or a free port
     /// where nothing listens.
