@@ -9,7 +9,7 @@ namespace Codex365.Tests
     public class NotificationStoreTests
     {
         [Fact]
-        public void FirstCommitRepositoryTestPasses() => NotificationRepositoryTest.QuickTest();
+        public void NotificationRepositoryQuickTestPasses() => NotificationRepositoryTest.QuickTest();
 
         [Fact]
         public void SqliteStoreKeepsAReminderForADocument()
