@@ -70,7 +70,7 @@ namespace VELROVIK.Codex.Codex365
     /// </summary>
     public class AppType
     {
-        public const int Cddx = CodexApplicationEnum.APP_CODEX;
+        public const int Codex = CodexApplicationEnum.APP_CODEX;
         public const int CodificatedGeorgianLaw = CodexApplicationEnum.APP_CGL;
     }
 

@@ -717,10 +717,10 @@ namespace VELROVIK.Codex.Codex365
                 {
                     // The history event takes the title of the document just loaded, so it must
                     // follow CodexOpenDocumentDataAsync.
-                    CodexHistoryManager.instance.WeriteEvent(AppType.Cddx, id, (int)EventHistoryActionType.Open, -1, -1, 1, AppStateManagement.app.state.Codex.CurrentDocument.DocumentTitle);
-                    Telemetry.CodexTelemetryRecorder.instance.WeriteEvent(AppType.Cddx, id, (int)EventHistoryActionType.Open, -1, -1, 1);
+                    CodexHistoryManager.instance.WeriteEvent(AppType.Codex, id, (int)EventHistoryActionType.Open, -1, -1, 1, AppStateManagement.app.state.Codex.CurrentDocument.DocumentTitle);
+                    Telemetry.CodexTelemetryRecorder.instance.WeriteEvent(AppType.Codex, id, (int)EventHistoryActionType.Open, -1, -1, 1);
                 }
-                int pagepreareresult = await PrepareMainDocumentLoad_TXMode(AppType.Cddx);
+                int pagepreareresult = await PrepareMainDocumentLoad_TXMode(AppType.Codex);
 
                 if (pagepreareresult == 0)
                 {
@@ -780,7 +780,7 @@ namespace VELROVIK.Codex.Codex365
                 // Page 2 is shown before the prepare step here, whereas CodexDocumentCall shows it
                 // only after a 0 result.
                 Show_Page(2, 2, "");
-                int pagepreareresult = await PrepareMainDocumentLoad_TXMode(AppType.Cddx);
+                int pagepreareresult = await PrepareMainDocumentLoad_TXMode(AppType.Codex);
 
                 if (pagepreareresult == 0)
                 {
@@ -831,7 +831,7 @@ namespace VELROVIK.Codex.Codex365
             {
                 await DocumentPorcessing.CodexOpenHistoryDocumentDataAsync(e._LinkTo);
 
-                int pagepreareresult = await PrepareHistoryDocumentLoad_TXMode(AppType.Cddx);
+                int pagepreareresult = await PrepareHistoryDocumentLoad_TXMode(AppType.Codex);
 
                 if (pagepreareresult == 0)
                 {
