@@ -845,10 +845,6 @@ namespace VELROVIK.Codex.CodexListBox
             // this check if user really selected somethign
             if (Save_file_dialog.ShowDialog() == DialogResult.OK)
             {
-                // get extension of the selected file
-                //
-                string aaa = System.IO.Path.GetExtension(Save_file_dialog.FileName);
-
                 // get path to selected file
                 //
                 string path_selected = System.IO.Path.GetDirectoryName(Save_file_dialog.FileName);

@@ -111,26 +111,26 @@ namespace SvgFilters
         this.shaderType = ShaderType.Specular;
 
       string
-        se3 = element.GetAttribute("surfaceScale"),
-        se4 = element.GetAttribute("specularConstant"),
-        se5 = element.GetAttribute("specularExponent"),
-        se6 = element.GetAttribute("kernelUnitLength"),
-        se7 = element.GetAttribute("lighting-color"),
-        se8 = element.GetAttribute("diffuseConstant");
+        surfaceScaleText = element.GetAttribute("surfaceScale"),
+        specularConstantText = element.GetAttribute("specularConstant"),
+        specularExponentText = element.GetAttribute("specularExponent"),
+        kernelUnitLengthText = element.GetAttribute("kernelUnitLength"),
+        lightingColorText = element.GetAttribute("lighting-color"),
+        diffuseConstantText = element.GetAttribute("diffuseConstant");
 
       // Missing attributes fall back to 1 for the scale, constant and exponent, and to white for
       // the light colour.
-      surfaceScale = (!string.IsNullOrEmpty(se3)) ? FilterUtilities.ParseFloat(se3) : 1;
-      specularConstant = (!string.IsNullOrEmpty(se4)) ? FilterUtilities.ParseFloat(se4) : 1;
-      specularExponent = (!string.IsNullOrEmpty(se5)) ? FilterUtilities.ParseFloat(se5) : 1;
-      diffuseConstant = (!string.IsNullOrEmpty(se8)) ? FilterUtilities.ParseFloat(se8) : 1;
-      lightingColor = (!string.IsNullOrEmpty(se7)) ? FilterUtilities.ParseColor(se7).Value : Color.White;
+      surfaceScale = (!string.IsNullOrEmpty(surfaceScaleText)) ? FilterUtilities.ParseFloat(surfaceScaleText) : 1;
+      specularConstant = (!string.IsNullOrEmpty(specularConstantText)) ? FilterUtilities.ParseFloat(specularConstantText) : 1;
+      specularExponent = (!string.IsNullOrEmpty(specularExponentText)) ? FilterUtilities.ParseFloat(specularExponentText) : 1;
+      diffuseConstant = (!string.IsNullOrEmpty(diffuseConstantText)) ? FilterUtilities.ParseFloat(diffuseConstantText) : 1;
+      lightingColor = (!string.IsNullOrEmpty(lightingColorText)) ? FilterUtilities.ParseColor(lightingColorText).Value : Color.White;
 
       #region element handling
-      if (!string.IsNullOrEmpty(se6))
+      if (!string.IsNullOrEmpty(kernelUnitLengthText))
       {
         float[] rfl =
-          FilterUtilities.ConvertSVGToFloats(0, se6);
+          FilterUtilities.ConvertSVGToFloats(0, kernelUnitLengthText);
         kernelUnitLength[0] = rfl[0];
         // A single number applies to both axes. Two numbers give separate x and y step lengths.
         if (rfl.Length == 1)
@@ -568,11 +568,11 @@ namespace SvgFilters
         System.Xml.XmlElement e, System.Drawing.Color lightingColor)
       {
         string
-          see8 = e.GetAttribute("azimuth"),
-          see9 = e.GetAttribute("elevation");
+          azimuthText = e.GetAttribute("azimuth"),
+          elevationText = e.GetAttribute("elevation");
 
-        this.m_dAzimuth = (!string.IsNullOrEmpty(see8)) ? FilterUtilities.ParseFloat(see8) : 0;
-        this.m_dElevation = (!string.IsNullOrEmpty(see9)) ? FilterUtilities.ParseFloat(see9) : 0;
+        this.m_dAzimuth = (!string.IsNullOrEmpty(azimuthText)) ? FilterUtilities.ParseFloat(azimuthText) : 0;
+        this.m_dElevation = (!string.IsNullOrEmpty(elevationText)) ? FilterUtilities.ParseFloat(elevationText) : 0;
 
         // Azimuth and elevation are given in degrees. For example, 0 and 0 give (1,0,0), pointing
         // along +x, and elevation 90 gives (0,0,1), straight down onto the surface.
@@ -624,13 +624,13 @@ namespace SvgFilters
         System.Xml.XmlElement e, System.Drawing.Color lightingColor)
       {
         string
-          see0 = e.GetAttribute("x"),
-          see1 = e.GetAttribute("y"),
-          see2 = e.GetAttribute("z");
+          xText = e.GetAttribute("x"),
+          yText = e.GetAttribute("y"),
+          zText = e.GetAttribute("z");
 
-        this.m_fWrkLx = (!string.IsNullOrEmpty(see0)) ? FilterUtilities.ParseFloat(see0) : 0;
-        this.m_fWrkLy = (!string.IsNullOrEmpty(see1)) ? FilterUtilities.ParseFloat(see1) : 0;
-        this.m_fWrkLz = (!string.IsNullOrEmpty(see2)) ? FilterUtilities.ParseFloat(see2) : 0;
+        this.m_fWrkLx = (!string.IsNullOrEmpty(xText)) ? FilterUtilities.ParseFloat(xText) : 0;
+        this.m_fWrkLy = (!string.IsNullOrEmpty(yText)) ? FilterUtilities.ParseFloat(yText) : 0;
+        this.m_fWrkLz = (!string.IsNullOrEmpty(zText)) ? FilterUtilities.ParseFloat(zText) : 0;
 
         // parse light color
         this.m_fLr = lightingColor.R / 255.0f;
@@ -716,28 +716,28 @@ namespace SvgFilters
         this.m_nWrkLightingColor = lightingColor;
 
         string
-          see0 = e.GetAttribute("x"),
-          see1 = e.GetAttribute("y"),
-          see2 = e.GetAttribute("z"),
-          see3 = e.GetAttribute("pointsAtX"),
-          see4 = e.GetAttribute("pointsAtY"),
-          see5 = e.GetAttribute("pointsAtZ"),
-          see6 = e.GetAttribute("specularExponent"),
-          see7 = e.GetAttribute("limitingConeAngle");
+          xText = e.GetAttribute("x"),
+          yText = e.GetAttribute("y"),
+          zText = e.GetAttribute("z"),
+          pointsAtXText = e.GetAttribute("pointsAtX"),
+          pointsAtYText = e.GetAttribute("pointsAtY"),
+          pointsAtZText = e.GetAttribute("pointsAtZ"),
+          specularExponentText = e.GetAttribute("specularExponent"),
+          limitingConeAngleText = e.GetAttribute("limitingConeAngle");
 
-        this.m_fX = (!string.IsNullOrEmpty(see0)) ? FilterUtilities.ParseFloat(see0) : 0;
-        this.m_fY = (!string.IsNullOrEmpty(see1)) ? FilterUtilities.ParseFloat(see1) : 0;
-        this.m_fZ = (!string.IsNullOrEmpty(see2)) ? FilterUtilities.ParseFloat(see2) : 0;
-        this.m_fPointsAtX = (!string.IsNullOrEmpty(see3)) ? FilterUtilities.ParseFloat(see3) : 0;
-        this.m_fPointsAtY = (!string.IsNullOrEmpty(see4)) ? FilterUtilities.ParseFloat(see4) : 0;
-        this.m_fPointsAtZ = (!string.IsNullOrEmpty(see5)) ? FilterUtilities.ParseFloat(see5) : 0;
-        this.m_fSExponent = (!string.IsNullOrEmpty(see6)) ? FilterUtilities.ParseFloat(see6) : 1;
+        this.m_fX = (!string.IsNullOrEmpty(xText)) ? FilterUtilities.ParseFloat(xText) : 0;
+        this.m_fY = (!string.IsNullOrEmpty(yText)) ? FilterUtilities.ParseFloat(yText) : 0;
+        this.m_fZ = (!string.IsNullOrEmpty(zText)) ? FilterUtilities.ParseFloat(zText) : 0;
+        this.m_fPointsAtX = (!string.IsNullOrEmpty(pointsAtXText)) ? FilterUtilities.ParseFloat(pointsAtXText) : 0;
+        this.m_fPointsAtY = (!string.IsNullOrEmpty(pointsAtYText)) ? FilterUtilities.ParseFloat(pointsAtYText) : 0;
+        this.m_fPointsAtZ = (!string.IsNullOrEmpty(pointsAtZText)) ? FilterUtilities.ParseFloat(pointsAtZText) : 0;
+        this.m_fSExponent = (!string.IsNullOrEmpty(specularExponentText)) ? FilterUtilities.ParseFloat(specularExponentText) : 1;
 
         // Specifies a limiting cone which restricts the region 
         // where the light is projected
         this.m_fCutOff =
-          (!string.IsNullOrEmpty(see7)) ?
-            new float?(FilterUtilities.ParseFloat(see7)) : null;
+          (!string.IsNullOrEmpty(limitingConeAngleText)) ?
+            new float?(FilterUtilities.ParseFloat(limitingConeAngleText)) : null;
 
         // create the light vector
         this.m_fLvX = this.m_fPointsAtX - this.m_fX;

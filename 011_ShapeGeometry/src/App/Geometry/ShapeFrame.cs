@@ -235,56 +235,56 @@ namespace App.Geometry
             double lw = rotate ? height : width;
             double lh = rotate ? width : height;
 
-            double lll = (TargetShape.Angle % 180);
+            double angleMod180 = (TargetShape.Angle % 180);
 
             // This equals height times the absolute cotangent of the angle. With height 100 at 45
             // degrees it is 100, and at 30 degrees it is about 173.
-            double llso = Math.Sqrt(Math.Pow(height / Math.Sin((lll * Math.PI) / 180), 2) - Math.Pow(height, 2));
+            double heightCotangent = Math.Sqrt(Math.Pow(height / Math.Sin((angleMod180 * Math.PI) / 180), 2) - Math.Pow(height, 2));
 
             // Below 45 or above 135 degrees (modulo 180) the limit comes from the side that fits
             // first. Between 45 and 135 degrees the comparisons reverse, and cosine or the angle
             // less 90 is used instead.
-            if ((lll < 45) || ((lll > 135) && (lll < 180)))
+            if ((angleMod180 < 45) || ((angleMod180 > 135) && (angleMod180 < 180)))
             {
-                if (llso < width)
+                if (heightCotangent < width)
                 {
                     if (!rotate)
-                        lw = llso;
+                        lw = heightCotangent;
                     else
-                        lh = llso;
+                        lh = heightCotangent;
                 }
                 else
                 {
-                    double lohss = Math.Sqrt(Math.Pow(width / Math.Sin((lll * Math.PI) / 180), 2) - Math.Pow(width, 2));
+                    double widthCotangent = Math.Sqrt(Math.Pow(width / Math.Sin((angleMod180 * Math.PI) / 180), 2) - Math.Pow(width, 2));
 
-                    if (lohss < height)
+                    if (widthCotangent < height)
                     {
                         if (!rotate)
-                            lh = lohss;
+                            lh = widthCotangent;
                         else
-                            lw = lohss;
+                            lw = widthCotangent;
                     }
                 }
             }
             else
             {
-                if (llso > width)
+                if (heightCotangent > width)
                 {
                     if (rotate)
-                        lw = Math.Sqrt(Math.Pow(width / Math.Sin((((lll - 90) * Math.PI) / 180)), 2) - Math.Pow(width, 2));
+                        lw = Math.Sqrt(Math.Pow(width / Math.Sin((((angleMod180 - 90) * Math.PI) / 180)), 2) - Math.Pow(width, 2));
                     else
-                        lh = Math.Sqrt(Math.Pow(width / Math.Cos((lll * Math.PI) / 180), 2) - Math.Pow(width, 2));
+                        lh = Math.Sqrt(Math.Pow(width / Math.Cos((angleMod180 * Math.PI) / 180), 2) - Math.Pow(width, 2));
                 }
                 else
                 {
-                    double lohss = Math.Sqrt(Math.Pow(width / Math.Sin((lll * Math.PI) / 180), 2) - Math.Pow(width, 2));
+                    double widthCotangent = Math.Sqrt(Math.Pow(width / Math.Sin((angleMod180 * Math.PI) / 180), 2) - Math.Pow(width, 2));
 
-                    if (lohss > height)
+                    if (widthCotangent > height)
                     {
                         if (rotate)
-                            lh = Math.Sqrt(Math.Pow(height / Math.Sin((((lll - 90) * Math.PI) / 180)), 2) - Math.Pow(height, 2));
+                            lh = Math.Sqrt(Math.Pow(height / Math.Sin((((angleMod180 - 90) * Math.PI) / 180)), 2) - Math.Pow(height, 2));
                         else
-                            lw = Math.Sqrt(Math.Pow(height / Math.Cos((lll * Math.PI) / 180), 2) - Math.Pow(height, 2));
+                            lw = Math.Sqrt(Math.Pow(height / Math.Cos((angleMod180 * Math.PI) / 180), 2) - Math.Pow(height, 2));
                     }
                 }
             }
@@ -301,16 +301,16 @@ namespace App.Geometry
             var Sw2= Math.Sqrt(Math.Pow(ssecang, 2) - Math.Pow(hprimehalf, 2));
 
             double Sw = Sw2 + wprimehalf;
-            double llll = lw - Sw;
+            double widthLeft = lw - Sw;
             // This simplifies to (90 - 2*den) degrees. With den 30, psi is 30 degrees, and with
             // den 45 it becomes 0, which makes the division below unusable. The 45 degree
             // multiples are handled earlier for that reason.
             double psi = (90 - (180 - (90 - den) * 2)) * Math.PI / 180;
-            double Sh_2 = llll / Math.Sin(psi);
+            double Sh_2 = widthLeft / Math.Sin(psi);
 
-            var sssss = ssecang - (Math.Sin(den_rad) * Sh_2);
+            var componentHalfHeight = ssecang - (Math.Sin(den_rad) * Sh_2);
 
-            double componenth = (sssss * 2);
+            double componenth = (componentHalfHeight * 2);
             double componentw = (Math.Cos(den_rad) * Sh_2) * 2;
 
             // The result keeps the center of the input rectangle. Only width and height change,

@@ -27,11 +27,11 @@ namespace Codex.Codex365.CodexDocumetPackage
             //Encrypt package
             CDPKeys cdpkeys = new CDPKeys();
             CodexCDPEncryption ce = new CodexCDPEncryption();
-            string encz = Path.ChangeExtension(SourceZipFile, ".encpcat");
-            if (File.Exists(encz)) File.Delete(encz);
+            string encryptedFile = Path.ChangeExtension(SourceZipFile, ".encpcat");
+            if (File.Exists(encryptedFile)) File.Delete(encryptedFile);
             byte offset = 9;
-            int res = ce.IDEAEncryptRaw(SourceZipFile, encz, cdpkeys.GetCDPKey((int)application, (int)CDPContentType.Attachemets), ref offset);
-            FileInfo encinfo = new FileInfo(encz);
+            int res = ce.IDEAEncryptRaw(SourceZipFile, encryptedFile, cdpkeys.GetCDPKey((int)application, (int)CDPContentType.Attachemets), ref offset);
+            FileInfo encinfo = new FileInfo(encryptedFile);
 
             if (res != 0)
                 throw new Exception("Codex Encryption Exception");
@@ -54,7 +54,7 @@ namespace Codex.Codex365.CodexDocumetPackage
                 Source.Close();
             }
             //Write Output
-            string[] SourceFiles = new string[] { headerfile, encz };
+            string[] SourceFiles = new string[] { headerfile, encryptedFile };
             string pkg = Path.ChangeExtension(SourceZipFile, ".cdcat");
             using (Stream target = File.Create(pkg))
             {
@@ -70,7 +70,7 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             //finalize
             if (File.Exists(headerfile)) File.Delete(headerfile);
-            if (File.Exists(encz)) File.Delete(encz);
+            if (File.Exists(encryptedFile)) File.Delete(encryptedFile);
             File.Copy(pkg, CodexAttachemetsPackageFile, true);
 
             return 0;
@@ -85,23 +85,23 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             CodexDocumentPackageHeder header = this.GetHeader(CodexAttachemetsPackageFile);
 
-            string encz = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(CodexAttachemetsPackageFile), "enc"));
-            this.ExtractEncryptedBody(CodexAttachemetsPackageFile, encz);
+            string encryptedFile = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(CodexAttachemetsPackageFile), "enc"));
+            this.ExtractEncryptedBody(CodexAttachemetsPackageFile, encryptedFile);
 
             try
             {
-            FileInfo encinfo = new FileInfo(encz);
+            FileInfo encinfo = new FileInfo(encryptedFile);
             if (encinfo.Length != header.EncryptedPackageSize)
                 throw new Exception("Broken File Codex Document Package " + Path.GetFileName(CodexAttachemetsPackageFile));
 
 
             CodexCDPEncryption ce = new CodexCDPEncryption();
             CDPKeys cdPKeys = new CDPKeys();
-            ce.IDEADecryptRaw(encz, ExtractedCodexAttachemetsFile, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
+            ce.IDEADecryptRaw(encryptedFile, ExtractedCodexAttachemetsFile, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
             }
             finally
             {
-                CodexFile.DeleteIfExists(encz);
+                CodexFile.DeleteIfExists(encryptedFile);
             }
         }
     }

@@ -64,11 +64,11 @@ namespace Codex.Codex365.CodexDocumetPackage
             //Encrypt package
             CDPKeys cdpkeys = new CDPKeys();
             CodexCDPEncryption ce = new CodexCDPEncryption();
-            string encz = Path.ChangeExtension(z, ".encpe");
-            if (File.Exists(encz)) File.Delete(encz);
+            string encryptedFile = Path.ChangeExtension(z, ".encpe");
+            if (File.Exists(encryptedFile)) File.Delete(encryptedFile);
             byte offset = 9;
-            int res = ce.IDEAEncryptRaw(z, encz, cdpkeys.GetCDPKey((int)application, (int)cdpContentType), ref offset);
-            FileInfo encinfo = new FileInfo(encz);
+            int res = ce.IDEAEncryptRaw(z, encryptedFile, cdpkeys.GetCDPKey((int)application, (int)cdpContentType), ref offset);
+            FileInfo encinfo = new FileInfo(encryptedFile);
             if (File.Exists(z))
                 File.Delete(z);
 
@@ -93,7 +93,7 @@ namespace Codex.Codex365.CodexDocumetPackage
                 Source.Close();
             }
             //Write Output
-            string[] SourceFiles = new string[] { headerfile, encz };
+            string[] SourceFiles = new string[] { headerfile, encryptedFile };
             string pkg = Path.ChangeExtension(z, ".cdp");
             using (Stream target = File.Create(pkg))
             {
@@ -109,7 +109,7 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             //finalize
             if (File.Exists(headerfile)) File.Delete(headerfile);
-            if (File.Exists(encz)) File.Delete(encz);
+            if (File.Exists(encryptedFile)) File.Delete(encryptedFile);
             File.Copy(pkg, CodexPackagePath, true);
             if (File.Exists(pkg)) File.Delete(pkg);
 
@@ -136,46 +136,46 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             CodexDocumentPackageHeder header = this.GetHeader(CodexPackageSourceFile);
 
-            string encz = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(CodexPackageSourceFile), "enc"));
-            this.ExtractEncryptedBody(CodexPackageSourceFile, encz);
+            string encryptedFile = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(CodexPackageSourceFile), "enc"));
+            this.ExtractEncryptedBody(CodexPackageSourceFile, encryptedFile);
 
-            FileInfo encinfo = new FileInfo(encz);
+            FileInfo encinfo = new FileInfo(encryptedFile);
             if (encinfo.Length != header.EncryptedPackageSize)
             {
-                File.Delete(encz);
+                File.Delete(encryptedFile);
                 throw new Exception("Broken File Codex Document Package " + Path.GetFileName(CodexPackageSourceFile));
             }
 
 
             //UnEncrypt
             CodexCDPEncryption ce = new CodexCDPEncryption();
-            string encupz = Path.ChangeExtension(encz, ".zip");
-            if (File.Exists(encupz)) File.Delete(encupz);
+            string decryptedZip = Path.ChangeExtension(encryptedFile, ".zip");
+            if (File.Exists(decryptedZip)) File.Delete(decryptedZip);
 
             CDPKeys cdPKeys = new CDPKeys();
-            ce.IDEADecryptRaw(encz, encupz, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
-            if (File.Exists(encz)) File.Delete(encz) ;
+            ce.IDEADecryptRaw(encryptedFile, decryptedZip, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
+            if (File.Exists(encryptedFile)) File.Delete(encryptedFile) ;
             //Unzip
             string documentname = Path.Combine(ExtractPath, this.GetFileName(header.Content));
             if (File.Exists(documentname))
                 File.Delete(documentname);
-            CodexZip.UnZip(encupz, this.GetFileName(header.Content), documentname);
+            CodexZip.UnZip(decryptedZip, this.GetFileName(header.Content), documentname);
             //check key
             if (pCheckHash)
             {
-                CodexZip.UnZip(encupz, "document.sha256" , Path.Combine(_TemporaryDir,  "document.sha256"));
+                CodexZip.UnZip(decryptedZip, "document.sha256" , Path.Combine(_TemporaryDir,  "document.sha256"));
                 string hash = File.ReadAllText( Path.Combine(_TemporaryDir, "document.sha256"));
                 File.Delete(Path.Combine(_TemporaryDir, "document.sha256"));
                 if (hash.Trim() != CalculateSHA512(documentname))
                 {
-                    if (File.Exists(encupz))
+                    if (File.Exists(decryptedZip))
                     {
-                        File.Delete(encupz);
+                        File.Delete(decryptedZip);
                     }
                     throw new Exception("Document in Codex Document Package Corrupted " + Path.GetFileName(CodexPackageSourceFile));
                 }
             }
-            if (File.Exists(encupz)) File.Delete(encupz);
+            if (File.Exists(decryptedZip)) File.Delete(decryptedZip);
         }
         public void ExtractPackageWithSpecificName(string? codexPackageSourceFile, string? extractedDocumentFileName, bool pCheckHash = false)
         {
@@ -186,47 +186,47 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             CodexDocumentPackageHeder header = this.GetHeader(codexPackageSourceFile);
 
-            string encz = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(codexPackageSourceFile), "enc"));
-            this.ExtractEncryptedBody(codexPackageSourceFile, encz);
+            string encryptedFile = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(codexPackageSourceFile), "enc"));
+            this.ExtractEncryptedBody(codexPackageSourceFile, encryptedFile);
 
-            FileInfo encinfo = new FileInfo(encz);
+            FileInfo encinfo = new FileInfo(encryptedFile);
             if (encinfo.Length != header.EncryptedPackageSize)
             {
-                File.Delete(encz);
+                File.Delete(encryptedFile);
                 throw new Exception("Broken File Codex Document Package " + Path.GetFileName(codexPackageSourceFile));
             }
 
 
             //UnEncrypt
             CodexCDPEncryption ce = new CodexCDPEncryption();
-            string encupz = Path.ChangeExtension(encz, ".zip");
-            if (File.Exists(encupz)) File.Delete(encupz);
+            string decryptedZip = Path.ChangeExtension(encryptedFile, ".zip");
+            if (File.Exists(decryptedZip)) File.Delete(decryptedZip);
 
             CDPKeys cdPKeys = new CDPKeys();
-            ce.IDEADecryptRaw(encz, encupz, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
-            if (File.Exists(encz)) File.Delete(encz);
+            ce.IDEADecryptRaw(encryptedFile, decryptedZip, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
+            if (File.Exists(encryptedFile)) File.Delete(encryptedFile);
             // Unzip
             string documentname = extractedDocumentFileName;
             if (File.Exists(documentname))
                 File.Delete(documentname);
-            CodexZip.UnZip(encupz, this.GetFileName(header.Content), documentname);
+            CodexZip.UnZip(decryptedZip, this.GetFileName(header.Content), documentname);
             //check key
             if (pCheckHash)
             {
                 string hashz = extractedDocumentFileName + ".document.sha256";
-                CodexZip.UnZip(encupz, "document.sha256", Path.Combine(_TemporaryDir, hashz));
+                CodexZip.UnZip(decryptedZip, "document.sha256", Path.Combine(_TemporaryDir, hashz));
                 string hash = File.ReadAllText(Path.Combine(_TemporaryDir, hashz));
                 File.Delete(Path.Combine(_TemporaryDir, hashz));
                 if (hash.Trim() != CalculateSHA512(documentname))
                 {
-                    if (File.Exists(encupz))
+                    if (File.Exists(decryptedZip))
                     {
-                        File.Delete(encupz);
+                        File.Delete(decryptedZip);
                     }
                     throw new Exception("Document in Codex Document Package Corrupted " + Path.GetFileName(codexPackageSourceFile));
                 }
             }
-            if (File.Exists(encupz)) File.Delete(encupz);
+            if (File.Exists(decryptedZip)) File.Delete(decryptedZip);
         }
 
         protected string GettempFilename()
@@ -247,46 +247,46 @@ namespace Codex.Codex365.CodexDocumetPackage
 
             CodexDocumentPackageHeder header = this.GetHeader(CodexPackageSourceFile);
 
-            string encz = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(CodexPackageSourceFile), "enc"));
-            this.ExtractEncryptedBody(CodexPackageSourceFile, encz);
+            string encryptedFile = Path.Combine(_TemporaryDir, Path.ChangeExtension(Path.GetFileName(CodexPackageSourceFile), "enc"));
+            this.ExtractEncryptedBody(CodexPackageSourceFile, encryptedFile);
 
-            FileInfo encinfo = new FileInfo(encz);
+            FileInfo encinfo = new FileInfo(encryptedFile);
             if (encinfo.Length != header.EncryptedPackageSize)
             {
-                File.Delete(encz);
+                File.Delete(encryptedFile);
                 throw new Exception("Broken File Codex Document Package " + Path.GetFileName(CodexPackageSourceFile));
             }
 
 
             //UnEncrypt
             CodexCDPEncryption ce = new CodexCDPEncryption();
-            string encupz = Path.ChangeExtension(encz, ".zip");
-            if (File.Exists(encupz)) File.Delete(encupz);
+            string decryptedZip = Path.ChangeExtension(encryptedFile, ".zip");
+            if (File.Exists(decryptedZip)) File.Delete(decryptedZip);
 
             CDPKeys cdPKeys = new CDPKeys();
-            ce.IDEADecryptRaw(encz, encupz, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
-            if (File.Exists(encz)) File.Delete(encz);
+            ce.IDEADecryptRaw(encryptedFile, decryptedZip, cdPKeys.GetCDPKey(header.App, header.Content), header.Offset);
+            if (File.Exists(encryptedFile)) File.Delete(encryptedFile);
             // Unzip
             string documentname = ExtractFilename;
             if (File.Exists(documentname))
                 File.Delete(documentname);
-            CodexZip.UnZip(encupz, this.GetFileName(header.Content), documentname);
+            CodexZip.UnZip(decryptedZip, this.GetFileName(header.Content), documentname);
             //check key
             if (pCheckHash)
             {
-                CodexZip.UnZip(encupz, "document.sha256", Path.Combine(this._TemporaryDir, "document.sha256"));
+                CodexZip.UnZip(decryptedZip, "document.sha256", Path.Combine(this._TemporaryDir, "document.sha256"));
                 string hash = File.ReadAllText(Path.Combine(this._TemporaryDir, "document.sha256"));
                 File.Delete(Path.Combine(_TemporaryDir, "document.sha256"));
                 if (hash.Trim() != CalculateSHA512(documentname))
                 {
-                    if (File.Exists(encupz))
+                    if (File.Exists(decryptedZip))
                     {
-                        File.Delete(encupz);
+                        File.Delete(decryptedZip);
                     }
                     throw new Exception("Document in Codex Document Package Corrupted " + Path.GetFileName(CodexPackageSourceFile));
                 }
             }
-            if (File.Exists(encupz)) File.Delete(encupz);
+            if (File.Exists(decryptedZip)) File.Delete(decryptedZip);
         }
 
         protected string CalculateSHA512(string filename)

@@ -595,7 +595,7 @@ namespace VELROVIK.Codex.Codex365
         {
             string param = "-singledocumentmode" + " " + app.ToString() + " " + documentid.ToString() + " ";
 
-            string srp = Path.Combine(DirectoryConfiguration.Instance.CodexCurrentDirectory, "codex365.exe");
+            string exePath = Path.Combine(DirectoryConfiguration.Instance.CodexCurrentDirectory, "codex365.exe");
 
             ProcessStartInfo start = new ProcessStartInfo(
                   "codex365.exe", param);
@@ -605,7 +605,7 @@ namespace VELROVIK.Codex.Codex365
             start.WorkingDirectory = DirectoryConfiguration.Instance.CodexCurrentDirectory;
             // FileName and Arguments replace the values given to the constructor, so the full path
             // from the program directory is what runs.
-            start.FileName = srp;
+            start.FileName = exePath;
             start.Arguments = param;
 
             // Disposing the Process object releases only the local handle; the started instance

@@ -184,12 +184,12 @@ namespace VELROVIK.Codex.Codex365
                     // was never prepared always takes this branch.
                     if (!File.Exists(doc.RTFFile))
                     {
-                        var zpart = CodexZip.UnZip(CodexClientDocument.DecryptCDS(doc.FullDocumentModel.CodexCDS, application), CodexClientDocument.GetMainDocZipFileName(application));
+                        var rtfBytes = CodexZip.UnZip(CodexClientDocument.DecryptCDS(doc.FullDocumentModel.CodexCDS, application), CodexClientDocument.GetMainDocZipFileName(application));
 
                         // Example: with temp name X, the bytes go to X.RTF, and doc.RTFFile is
                         // replaced by that path only after the write succeeds, so a failed write
                         // leaves the old value for the catch to report as NotLoaded.
-                        File.WriteAllBytes(ntempFile + ".RTF", zpart);
+                        File.WriteAllBytes(ntempFile + ".RTF", rtfBytes);
                         doc.RTFFile = ntempFile + ".RTF";
                     }
                     if (!File.Exists(doc.PlainTextFile))
@@ -226,9 +226,9 @@ namespace VELROVIK.Codex.Codex365
                     var ntempFile = CodexClientDocument.GetTempFileName(CodexAppHelper.GetApplicationNameString(application), doc.ActiveHistoryDocument.DocumentHistoryId);
                     var ntempFile_CDS = ntempFile + ".h.CDS";
                     {
-                        var zpartt = CodexZip.UnZip(CodexClientDocument.DecryptCDS(doc.ActiveHistoryDocument.CDSBody, application), CodexClientDocument.GetMainDocZipFileName(application));
+                        var historyRtfBytes = CodexZip.UnZip(CodexClientDocument.DecryptCDS(doc.ActiveHistoryDocument.CDSBody, application), CodexClientDocument.GetMainDocZipFileName(application));
 
-                        File.WriteAllBytes(ntempFile + ".h.RTF", zpartt);
+                        File.WriteAllBytes(ntempFile + ".h.RTF", historyRtfBytes);
                         doc.ActiveHistoryDocument.RTFFile = ntempFile + ".h.RTF";
                     }
                     // Unlike the RTF above, the plain-text copy is reused when its stored path

@@ -595,27 +595,27 @@ namespace VELROVIK.Codex.Codex365
         private void ICON_Info_Click(object sender, EventArgs e)
         {
             DateTime dt = CodexStaticDataConfiguration.Instance.content.ArchiveState;
-            string mou = "";
+            string fromMonthName = "";
             // DateTime.Month is always between 1 and 12, so a Georgian month name is always chosen
-            // and mou is never left empty.
+            // and fromMonthName is never left empty.
             switch (dt.Month)
             {
-                case 1: mou = "იანვრიდან"; break;
-                case 2: mou = "თებერვლიდან"; break;
-                case 3: mou = "მარტიდან"; break;
-                case 4: mou = "აპრილიდან"; break;
-                case 5: mou = "მაისიდან"; break;
-                case 6: mou = "ივნისიდან"; break;
-                case 7: mou = "ივლისიდან"; break;
-                case 8: mou = "აგვისტოდან"; break;
-                case 9: mou = "სექტემბრიდან"; break;
-                case 10: mou = "ოქტომბრიდან"; break;
-                case 11: mou = "ნოემბრიდან"; break;
-                case 12: mou = "დეკემბრიდან"; break;
+                case 1: fromMonthName = "იანვრიდან"; break;
+                case 2: fromMonthName = "თებერვლიდან"; break;
+                case 3: fromMonthName = "მარტიდან"; break;
+                case 4: fromMonthName = "აპრილიდან"; break;
+                case 5: fromMonthName = "მაისიდან"; break;
+                case 6: fromMonthName = "ივნისიდან"; break;
+                case 7: fromMonthName = "ივლისიდან"; break;
+                case 8: fromMonthName = "აგვისტოდან"; break;
+                case 9: fromMonthName = "სექტემბრიდან"; break;
+                case 10: fromMonthName = "ოქტომბრიდან"; break;
+                case 11: fromMonthName = "ნოემბრიდან"; break;
+                case 12: fromMonthName = "დეკემბრიდან"; break;
             }
 
             // The message is built as year, then day, then month name.
-            System.Windows.Forms.MessageBox.Show("არქივში დოკუმენტები ინახება " + dt.Year.ToString() + " წლის " + dt.Day.ToString() + " " + mou);
+            System.Windows.Forms.MessageBox.Show("არქივში დოკუმენტები ინახება " + dt.Year.ToString() + " წლის " + dt.Day.ToString() + " " + fromMonthName);
 
 
         }

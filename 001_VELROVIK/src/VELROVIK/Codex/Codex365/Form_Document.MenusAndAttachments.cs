@@ -785,8 +785,8 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
         // base form.
         if (keyData==(Keys.Control|Keys.Shift|Keys.F)) {
 
-            var gofond = new TXSearchAndNavigation(MainFormRef,obteZo,"UNICODE",TXSearchAndNavigation.CodexFondGoDialogMode.FindInText);
-            gofond.ShowDialog();
+            var findDialog = new TXSearchAndNavigation(MainFormRef,obteZo,"UNICODE",TXSearchAndNavigation.CodexFondGoDialogMode.FindInText);
+            findDialog.ShowDialog();
             return true;
         }
         if (keyData==(Keys.Control|Keys.F)) {

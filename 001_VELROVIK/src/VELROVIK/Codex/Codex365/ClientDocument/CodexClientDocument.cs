@@ -66,8 +66,8 @@ namespace VELROVIK.Codex.Codex365.ClientDocument
             if (application == 0)
                 privatekey = "CDS_KEY_LAWANALYSIS_PLACEHOLDER";
 
-            var ark = new CodexCryptoIDEAEncryption();
-            var data_out = ark.IDEADecrypt(data, privatekey);
+            var idea = new CodexCryptoIDEAEncryption();
+            var data_out = idea.IDEADecrypt(data, privatekey);
 
             return data_out;
         }

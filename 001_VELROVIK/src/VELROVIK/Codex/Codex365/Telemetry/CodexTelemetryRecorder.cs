@@ -71,16 +71,16 @@ namespace VELROVIK.Codex.Codex365.Telemetry
         {
 
             // "%AppData%/SysaRia/"
-            string gmrt = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SysaRia");
+            string appDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SysaRia");
 
-            if (!Directory.Exists(gmrt))
+            if (!Directory.Exists(appDataFolder))
             {
-                Directory.CreateDirectory(gmrt);
+                Directory.CreateDirectory(appDataFolder);
             }
 
             // "%AppData%/SysaRia/Codex365"
 
-            var c365 = Path.Combine(gmrt, "Codex365");
+            var c365 = Path.Combine(appDataFolder, "Codex365");
 
             if (!Directory.Exists(c365))
             {
