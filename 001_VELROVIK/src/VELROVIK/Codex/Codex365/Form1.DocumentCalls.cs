@@ -10,9 +10,11 @@
  */
 using Codex.Codex365.Caller;
 using Codex.Codex365.DataAccess;
+using Codex.Global.Enumerations;
 using VELROVIK.Codex.Codex365.CodexHelpers;
 using VELROVIK.Codex.Codex365.CodexTelemetry;
 using VELROVIK.Codex.Codex365.Configurations.Serials;
+using VELROVIK.Codex.Codex365.DocumentNavigation;
 using VELROVIK.Codex.Codex365.DocumentViewer;
 using VELROVIK.Codex.Codex365.Telemetry;
 using VELROVIK.Windows.Forms;
@@ -79,7 +81,7 @@ namespace VELROVIK.Codex.Codex365
 
                 // Runs on both the success and the error-code branch, but not when an exception
                 // was caught.
-                AppCGLNav.NavigationPosition = 2;
+                AppCGLNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
 
             }
             catch (Exception ex)
@@ -113,7 +115,7 @@ namespace VELROVIK.Codex.Codex365
             await CGLDocumentCall(Id);
             // Set again after the awaited call so the position is 2 even if that call ended in its
             // own exception handler.
-            AppCGLNav.NavigationPosition = 2;
+            AppCGLNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
             AppCGLNav.newdoc(Id);
 
         }
@@ -136,7 +138,7 @@ namespace VELROVIK.Codex.Codex365
         {
 
             await CGLDocumentCall(Id);
-            AppCGLNav.NavigationPosition = 2;
+            AppCGLNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
 
             if (append == true)
             {
@@ -268,7 +270,7 @@ namespace VELROVIK.Codex.Codex365
                     Show_Page(0, -1, "დოკუმენტის ჩატვირთვა Error# " + result.ToString());
                 }
 
-                AppICGNav.NavigationPosition = 2;
+                AppICGNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
 
             }
             catch (HttpRequestException exh)
@@ -343,7 +345,7 @@ namespace VELROVIK.Codex.Codex365
                     Show_Page(0, -1, "დოკუმენტის ჩატვირთვა Error# " + result.ToString());
                 }
 
-                AppICGNav.NavigationPosition = 2;
+                AppICGNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
             }
             catch (HttpRequestException exh)
             {
@@ -384,7 +386,7 @@ namespace VELROVIK.Codex.Codex365
         public async Task ICGListBoxDocumentClickAsync(int Id)
         {
             await ICGDocumentCall(Id);
-            AppICGNav.NavigationPosition = 2;
+            AppICGNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
             AppICGNav.newdoc(Id);
         }
 
@@ -400,7 +402,7 @@ namespace VELROVIK.Codex.Codex365
         {
 
             await ICGDocumentCall(Id);
-            AppICGNav.NavigationPosition = 2;
+            AppICGNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
 
             if (append == true)
             {
@@ -831,7 +833,7 @@ namespace VELROVIK.Codex.Codex365
         /// </summary>
         public void CallCodexListNavigation()
         {
-            this.AppCodexNav.NavigationPosition = 1;
+            this.AppCodexNav.NavigationPosition = NavigationPosition.NAV_LIST;
             this.AppCodexNav.IsList = true;
             this.Show_Page(2, 1);
             this.F_Codex_List.FillData(AppStateManagement.app.state.Codex.SearchResut, AppStateManagement.app.state.Codex.VisitedDocuments, 2, AppStateManagement.app.state.Codex.SearchParameters.Search);
@@ -842,7 +844,7 @@ namespace VELROVIK.Codex.Codex365
         /// </summary>
         public void CallCGLListNavigation()
         {
-            this.AppCGLNav.NavigationPosition = 1;
+            this.AppCGLNav.NavigationPosition = NavigationPosition.NAV_LIST;
             this.AppCGLNav.IsList = true;
             this.Show_Page(1, 1);
             this.F_CGL_List.FillData(AppStateManagement.app.state.CGL.SearchResut, AppStateManagement.app.state.CGL.VisitedDocuments, 1, AppStateManagement.app.state.CGL.SearchParameters.Search);
@@ -853,7 +855,7 @@ namespace VELROVIK.Codex.Codex365
         /// </summary>
         public void CallICGLListNaviation()
         {
-            this.AppICGNav.NavigationPosition = 1;
+            this.AppICGNav.NavigationPosition = NavigationPosition.NAV_LIST;
             this.AppICGNav.IsList = true;
             this.Show_Page(0, 1);
             this.F_ICG_List.FillData(AppStateManagement.app.state.ICG.SearchResut, AppStateManagement.app.state.ICG.VisitedDocuments, 0, AppStateManagement.app.state.ICG.SearchParameters.Search);
@@ -966,20 +968,20 @@ namespace VELROVIK.Codex.Codex365
             this.Show_Page(2, GetCodexPageFromNav(AppCodexNav.NavigationPosition));
             // ActiveProgram changes only after the page is shown; the reload, link and history
             // routing read this value.
-            AppStateManagement.app.state.ActiveProgram = 2;
+            AppStateManagement.app.state.ActiveProgram = CodexApplicationEnum.APP_CODEX;
         }
         private void codexTabButton_CGL_Click(object sender, EventArgs e)
         {
             UpdateToolBar(sender);
             this.Show_Page(1, GetCodexPageFromNav(AppCGLNav.NavigationPosition));
-            AppStateManagement.app.state.ActiveProgram = 1;
+            AppStateManagement.app.state.ActiveProgram = CodexApplicationEnum.APP_CGL;
         }
 
         private void codexTabButton_ICG_Click(object sender, EventArgs e)
         {
             UpdateToolBar(sender);
             this.Show_Page(0, GetCodexPageFromNav(AppICGNav.NavigationPosition));
-            AppStateManagement.app.state.ActiveProgram = 0;
+            AppStateManagement.app.state.ActiveProgram = CodexApplicationEnum.APP_ICG;
         }
 
         private void OptionMenu_Click(object sender, EventArgs e)
@@ -996,10 +998,10 @@ namespace VELROVIK.Codex.Codex365
         {
 
             // Opened from another app page, the collection to return to is already saved.
-            if (AppStateManagement.app.state.ActiveProgram != 1024)
+            if (AppStateManagement.app.state.ActiveProgram != CodexApplicationEnum.APP_CODEXAPP)
                 AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
-            AppStateManagement.app.state.ActiveProgram = 1024;
-            AppStateManagement.app.state.ActiveCodexWebApp = 1;
+            AppStateManagement.app.state.ActiveProgram = CodexApplicationEnum.APP_CODEXAPP;
+            AppStateManagement.app.state.ActiveCodexWebApp = CodexWebAppEnum.CODEXAPP_ABOUT;
 
             this.codexTabButton_APP.Visible = true;
             this.codexTabButton_APP.Enabled = true;
@@ -1021,10 +1023,10 @@ namespace VELROVIK.Codex.Codex365
         {
 
             // Opened from another app page, the collection to return to is already saved.
-            if (AppStateManagement.app.state.ActiveProgram != 1024)
+            if (AppStateManagement.app.state.ActiveProgram != CodexApplicationEnum.APP_CODEXAPP)
                 AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
-            AppStateManagement.app.state.ActiveProgram = 1024;
-            AppStateManagement.app.state.ActiveCodexWebApp = 10;
+            AppStateManagement.app.state.ActiveProgram = CodexApplicationEnum.APP_CODEXAPP;
+            AppStateManagement.app.state.ActiveCodexWebApp = CodexWebAppEnum.CODEXAPP_HISTORY;
 
             this.codexTabButton_APP.Visible = true;
             this.codexTabButton_APP.Enabled = true;
@@ -1045,10 +1047,10 @@ namespace VELROVIK.Codex.Codex365
         {
 
             // Opened from another app page, the collection to return to is already saved.
-            if (AppStateManagement.app.state.ActiveProgram != 1024)
+            if (AppStateManagement.app.state.ActiveProgram != CodexApplicationEnum.APP_CODEXAPP)
                 AppStateManagement.app.state.Before_ActiveProgram = AppStateManagement.app.state.ActiveProgram;
-            AppStateManagement.app.state.ActiveProgram = 1024;
-            AppStateManagement.app.state.ActiveCodexWebApp = 20;
+            AppStateManagement.app.state.ActiveProgram = CodexApplicationEnum.APP_CODEXAPP;
+            AppStateManagement.app.state.ActiveCodexWebApp = CodexWebAppEnum.CODEXAPP_FAVORITES;
 
             this.codexTabButton_APP.Visible = true;
             this.codexTabButton_APP.Enabled = true;
@@ -1092,15 +1094,15 @@ namespace VELROVIK.Codex.Codex365
 
             // Only programs 0 to 2 are handled; any other restored value shows no page and selects
             // no tab.
-            if (AppStateManagement.app.state.ActiveProgram == 2)
+            if (AppStateManagement.app.state.ActiveProgram == CodexApplicationEnum.APP_CODEX)
             {
                 Show_Page(2, GetCodexPageFromNav(AppCodexNav.NavigationPosition));
             }
-            else if (AppStateManagement.app.state.ActiveProgram == 1)
+            else if (AppStateManagement.app.state.ActiveProgram == CodexApplicationEnum.APP_CGL)
             {
                 Show_Page(1, GetCodexPageFromNav(AppCGLNav.NavigationPosition));
             }
-            else if (AppStateManagement.app.state.ActiveProgram == 0)
+            else if (AppStateManagement.app.state.ActiveProgram == CodexApplicationEnum.APP_ICG)
             {
                 Show_Page(0, GetCodexPageFromNav(AppICGNav.NavigationPosition));
             }
@@ -1115,15 +1117,15 @@ namespace VELROVIK.Codex.Codex365
             this.codexTabButton_ICG.IsSelected = false;
             this.codexTabButton_APP.IsSelected = false;
 
-            if (AppStateManagement.app.state.ActiveProgram == 2)
+            if (AppStateManagement.app.state.ActiveProgram == CodexApplicationEnum.APP_CODEX)
             {
                 this.codexTabButton_Codex.IsSelected = true;
             }
-            else if (AppStateManagement.app.state.ActiveProgram == 1)
+            else if (AppStateManagement.app.state.ActiveProgram == CodexApplicationEnum.APP_CGL)
             {
                 this.codexTabButton_CGL.IsSelected = true;
             }
-            else if (AppStateManagement.app.state.ActiveProgram == 0)
+            else if (AppStateManagement.app.state.ActiveProgram == CodexApplicationEnum.APP_ICG)
             {
                 this.codexTabButton_ICG.IsSelected = true;
             }

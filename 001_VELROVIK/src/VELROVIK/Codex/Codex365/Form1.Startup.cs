@@ -9,6 +9,7 @@
  * document or an error. Shared state lives in AppStateManagement.app.state, chiefly ActiveProgram,
  * InternalMode and the single-document settings, and most methods branch on it.
  */
+using Codex.Global.Enumerations;
 using CodexInternalDataAccess;
 using CodexInternalDataAccess.Notification;
 using VELROVIK.Codex.Codex365;
@@ -21,6 +22,7 @@ using VELROVIK.Codex.Codex365.CodexTelemetry;
 using VELROVIK.Codex.Codex365.CommondSourceCode;
 using VELROVIK.Codex.Codex365.Configurations;
 using VELROVIK.Codex.Codex365.Document;
+using VELROVIK.Codex.Codex365.DocumentNavigation;
 using VELROVIK.Codex.Codex365.DocumentViewer;
 using VELROVIK.Codex.Codex365.Pages;
 using VELROVIK.Codex.Codex365.Properties;
@@ -410,15 +412,15 @@ namespace VELROVIK.Codex.Codex365
             int defaultapplication = Codex365UIConfiguration.Instance.usercontent.DefaultApplication;
             if (defaultapplication > 0 || defaultapplication < 4)
             {
-                if (defaultapplication == 0)
+                if (defaultapplication == CodexApplicationEnum.APP_ICG)
                 {
                     codexTabButton_ICG_Click(codexTabButton_ICG, EventArgs.Empty);
                 }
-                if (defaultapplication == 1)
+                if (defaultapplication == CodexApplicationEnum.APP_CGL)
                 {
                     codexTabButton_CGL_Click(codexTabButton_CGL, EventArgs.Empty);
                 }
-                if (defaultapplication == 2)
+                if (defaultapplication == CodexApplicationEnum.APP_CODEX)
                 {
                     codexTabButton_Codex_Click(codexTabButton_Codex, EventArgs.Empty);
                 }
@@ -477,7 +479,7 @@ namespace VELROVIK.Codex.Codex365
             codexTabButton_Codex.IsSelected = false;
             codexTabButton_CGL.IsSelected = false;
             codexTabButton_ICG.IsSelected = false;
-            if (app == 2)
+            if (app == CodexApplicationEnum.APP_CODEX)
             {
 
                 codexTabButton_Codex.IsSelected = true;
@@ -489,7 +491,7 @@ namespace VELROVIK.Codex.Codex365
                 AppStateManagement.app.state.ActiveProgram = app;
                 // Navigation state is set before the load, so it is already in place when
                 // CodexDocumentCall shows page 2.
-                AppCodexNav.NavigationPosition = 2;
+                AppCodexNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
                 AppCodexNav.BackToList = false;
 
                 // Because IsSingleDocumentMode is true here, CodexDocumentCall writes no history
@@ -500,7 +502,7 @@ namespace VELROVIK.Codex.Codex365
 
 
             }
-            else if (app == 1)
+            else if (app == CodexApplicationEnum.APP_CGL)
             {
 
                 codexTabButton_CGL.IsSelected = true;
@@ -511,14 +513,14 @@ namespace VELROVIK.Codex.Codex365
 
                 AppStateManagement.app.state.ActiveProgram = app;
                 AppStateManagement.app.state.ActiveProgram = app;
-                AppCGLNav.NavigationPosition = 2;
+                AppCGLNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
                 AppCGLNav.BackToList = false;
                 await CGLDocumentCall(AppStateManagement.app.state.SingleDocument_Id);
                 AppCGLNav.newdoc(AppStateManagement.app.state.CGL.CurrentDocument.DocumentId);
                 Show_Page(app, 2, "");
 
             }
-            else if (app == 0)
+            else if (app == CodexApplicationEnum.APP_ICG)
             {
                 codexTabButton_ICG.IsSelected = true;
                 codexTabButton_Codex.Visible = false;
@@ -529,7 +531,7 @@ namespace VELROVIK.Codex.Codex365
 
                 AppStateManagement.app.state.ActiveProgram = app;
                 AppStateManagement.app.state.ActiveProgram = app;
-                AppICGNav.NavigationPosition = 2;
+                AppICGNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
                 AppICGNav.BackToList = false;
                 await ICGDocumentCall(AppStateManagement.app.state.SingleDocument_Id);
                 AppICGNav.newdoc(AppStateManagement.app.state.ICG.CurrentDocument.DocumentId);
@@ -571,7 +573,7 @@ namespace VELROVIK.Codex.Codex365
         /// </summary>
         private void Form1_Resize(object sender, EventArgs e)
         {
-            if (VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram != -1 && VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram != 1024)
+            if (VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram != CodexApplicationEnum.APP_NONE && VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram != CodexApplicationEnum.APP_CODEXAPP)
             {
                 VELROVIK.Codex.Codex365.DocumentViewer.IDocumentViewer fa = GetActiveDocumentAppForm(VELROVIK.Codex.Codex365.AppStateManagement.app.state.ActiveProgram);
                 fa?.ZoomingDocument();
@@ -661,15 +663,15 @@ namespace VELROVIK.Codex.Codex365
                     return;
                 case 2:
                     Show_Page(2, 0, "");
-                    AppCodexNav.NavigationPosition = 0;
+                    AppCodexNav.NavigationPosition = NavigationPosition.NAV_HOME;
                     break;
                 case 1:
                     Show_Page(1, 0, "");
-                    AppCGLNav.NavigationPosition = 0;
+                    AppCGLNav.NavigationPosition = NavigationPosition.NAV_HOME;
                     break;
                 case 0:
                     Show_Page(0, 0, "");
-                    AppICGNav.NavigationPosition = 0;
+                    AppICGNav.NavigationPosition = NavigationPosition.NAV_HOME;
                     break;
             }
 
@@ -687,15 +689,15 @@ namespace VELROVIK.Codex.Codex365
                     return;
                 case 2:
                     Show_Page(2, 1, "");
-                    AppCodexNav.NavigationPosition = 1;
+                    AppCodexNav.NavigationPosition = NavigationPosition.NAV_LIST;
                     break;
                 case 1:
                     Show_Page(1, 1, "");
-                    AppCGLNav.NavigationPosition = 1;
+                    AppCGLNav.NavigationPosition = NavigationPosition.NAV_LIST;
                     break;
                 case 0:
                     Show_Page(0, 1, "");
-                    AppICGNav.NavigationPosition = 1;
+                    AppICGNav.NavigationPosition = NavigationPosition.NAV_LIST;
                     break;
             }
         }
@@ -804,7 +806,7 @@ namespace VELROVIK.Codex.Codex365
                 {
                     Show_Page(2, -1, "დოკუმენტის ჩატვირთვა Error# " + pagepreareresult);
                 }
-                AppCodexNav.NavigationPosition = 2;
+                AppCodexNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
             }
             catch (Exception ex)
             {
@@ -863,7 +865,7 @@ namespace VELROVIK.Codex.Codex365
         public async Task CodexListBoxDocumentClickAsync(int Id)
         {
             await CodexDocumentCall(Id);
-            AppCodexNav.NavigationPosition = 2;
+            AppCodexNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
             AppCodexNav.newdoc(Id);
 
         }
@@ -883,7 +885,7 @@ namespace VELROVIK.Codex.Codex365
         public async Task CodexListBoxClick2Async(int Id, bool append)
         {
             await CodexDocumentCall(Id);
-            AppCodexNav.NavigationPosition = 2;
+            AppCodexNav.NavigationPosition = NavigationPosition.NAV_DOCUMENTMAIN;
             if (append == true)
             {
 

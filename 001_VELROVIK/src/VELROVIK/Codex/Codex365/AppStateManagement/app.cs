@@ -3,6 +3,7 @@
  * holds one SingleCodexApp per program (Codex, CGL and ICG), the active and previous program
  * numbers, connection and mode flags, single-document settings and a cached local UTC offset.
  */
+using Codex.Global.Enumerations;
 using VELROVIK.Codex.Codex365.Configurations;
 
 
@@ -21,7 +22,6 @@ namespace VELROVIK.Codex.Codex365.AppStateManagement
             this.Codex = new SingleCodexApp();
             this.CGL = new SingleCodexApp();
             this.ICG = new SingleCodexApp();
-            IsSingleApplicationMode = false;
             IsSingleApplicationMode = false;
         }
 
@@ -76,8 +76,8 @@ namespace VELROVIK.Codex.Codex365.AppStateManagement
         public SingleCodexApp Codex { get; set; }
         public SingleCodexApp CGL { get; set; }
         public SingleCodexApp ICG { get; set; }
-        public int ActiveProgram = 2;
-        public int Before_ActiveProgram = 2;
+        public int ActiveProgram = CodexApplicationEnum.APP_CODEX;
+        public int Before_ActiveProgram = CodexApplicationEnum.APP_CODEX;
 
         public bool IsConnected { get; set; }
         public bool InternalMode { get; set; }
