@@ -263,7 +263,7 @@ namespace SvgFilters
 						gradient[i][k][j] = (double)(((seed = Random(seed)) % (BSize + BSize) - BSize)) / BSize;
 
 					// NORMALIZE
-					s = (double)Math.Sqrt(gradient[i][k][0] * gradient[i][k][0] + gradient[i][k][1] * gradient[i][k][1]);
+					s = Math.Sqrt(gradient[i][k][0] * gradient[i][k][0] + gradient[i][k][1] * gradient[i][k][1]);
 					gradient[i][k][0] /= s; gradient[i][k][1] /= s;
 				}
 			}
@@ -364,12 +364,12 @@ namespace SvgFilters
 				stitchData.TileBottom = (int)(tileY * baseFreqY + PerlinN + stitchData.TileHeight);
 			}
 
-			double t1 = (double)0;
+			double t1 = 0;
 			double[] x1 = new double[2]; 
 
 			x1[0] = vec[0] * baseFreqX;
 			x1[1] = vec[1] * baseFreqY;
-			double ratio = (double)1;
+			double ratio = 1;
 
 			for( int i = 0; i<numOctaves; i++) {
 				if (fractalSum)
@@ -451,8 +451,8 @@ namespace SvgFilters
 			int b11 = permutation[ j + by1 ];
 
 			// Weights from the fractional offsets: t blends along x, and sy blends along y.
-			double t = (double)s_curve( rx0 );
-			double sy = (double)s_curve( ry0 );
+			double t = s_curve( rx0 );
+			double sy = s_curve( ry0 );
 
 			double[] q = gradient[channel][b00]; 
 			double u = rx0 * q[0] + ry0 * q[1];

@@ -331,7 +331,7 @@ namespace App.Geometry
             double massS,
             double angle)
         {
-            double componentS = Math.Atan(massS / (double)massL) * 180 / Math.PI;
+            double componentS = Math.Atan(massS / massL) * 180 / Math.PI;
             double componentZ = 90 - (angle + componentS);
             double componentL = massS / Math.Cos(((componentZ) * Math.PI) / 180);
             double componentT = Math.Cos(((angle - componentS)) * Math.PI / 180) * componentL;
