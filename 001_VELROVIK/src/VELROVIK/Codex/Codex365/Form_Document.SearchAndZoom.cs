@@ -727,7 +727,8 @@ namespace VELROVIK.Codex.Codex365
         }
 
         /// <summary>
-        /// The mirror of SearchUp_Click: in direct mode it stops at the last stored hit.
+        /// The mirror of SearchUp_Click: in direct mode it stops at the last stored hit, and does
+        /// nothing after a search that found none.
         /// </summary>
         private void SearchDown_Click(object sender, EventArgs e)
         {
@@ -736,7 +737,7 @@ namespace VELROVIK.Codex.Codex365
                 ilTextListControl_list.Down_Click();
                 return;
             }
-            if (Current_Index < FindinDocResult.Count - 1)
+            if (FindinDocResult != null && Current_Index < FindinDocResult.Count - 1)
             {
                 Current_Index++;
                 SelectItem();
@@ -809,7 +810,7 @@ namespace VELROVIK.Codex.Codex365
         {
             obteZo.PageUnit = NorvoZo.MeasuringUnit.Twip;
 
-            int spase = _TXSearchLimit;
+            int spase = 65;
 
             var g = obteZo.CreateGraphics();
             var CurrentResolution = (int)(1440 / g.DpiX);
