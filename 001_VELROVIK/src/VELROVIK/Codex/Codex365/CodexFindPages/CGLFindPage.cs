@@ -219,7 +219,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 CGL_Autor_EditBox.Text = string.Empty;
-                app.state.CGL.Authors.SelectedAttributeItems.Clear();
+                app.state.CGL.Authors.SelectedAttributeItems?.Clear();
             }
 
             if (e.KeyCode == Keys.Enter)
@@ -250,7 +250,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 CGL_Type_EditBox.Text = string.Empty;
-                app.state.CGL.Types.SelectedAttributeItems.Clear();
+                app.state.CGL.Types.SelectedAttributeItems?.Clear();
             }
 
             if (e.KeyCode == Keys.Enter)
@@ -282,7 +282,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 CGL_Subject_EditBox.Text = string.Empty;
-                app.state.CGL.Subjects.SelectedAttributeItems.Clear();
+                app.state.CGL.Subjects.SelectedAttributeItems?.Clear();
             }
 
 

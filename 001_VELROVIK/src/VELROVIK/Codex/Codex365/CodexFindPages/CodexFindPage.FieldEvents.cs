@@ -389,7 +389,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 Codex_Autor_EditBox.Text = "";
-                Codex365.AppStateManagement.app.state.Codex.Authors.SelectedAttributeItems.Clear();
+                Codex365.AppStateManagement.app.state.Codex.Authors.SelectedAttributeItems?.Clear();
             }
 
             if (e.KeyCode == Keys.Enter)
@@ -433,7 +433,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 Codex_Type_EditBox.Text = "";
-                Codex365.AppStateManagement.app.state.Codex.Types.SelectedAttributeItems.Clear();
+                Codex365.AppStateManagement.app.state.Codex.Types.SelectedAttributeItems?.Clear();
             }
             if (e.KeyCode == Keys.Enter)
             {
@@ -493,7 +493,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 Codex_Subject_EditBox.Text = "";
-                Codex365.AppStateManagement.app.state.Codex.Subjects.SelectedAttributeItems.Clear();
+                Codex365.AppStateManagement.app.state.Codex.Subjects.SelectedAttributeItems?.Clear();
             }
             if (e.KeyCode == Keys.Enter)
             {
@@ -536,7 +536,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 Codex_Word_EditBox.Text = "";
-                Codex365.AppStateManagement.app.state.Codex.Words.SelectedAttributeItems.Clear();
+                Codex365.AppStateManagement.app.state.Codex.Words.SelectedAttributeItems?.Clear();
             }
             if (e.KeyCode == Keys.Enter)
             {

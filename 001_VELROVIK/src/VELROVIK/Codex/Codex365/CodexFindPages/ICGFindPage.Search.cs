@@ -337,7 +337,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 ICG_Autor_EditBox.Text = "";
-                app.state.ICG.Authors.SelectedAttributeItems.Clear();
+                app.state.ICG.Authors.SelectedAttributeItems?.Clear();
             }
 
             if (e.KeyCode == Keys.Enter)
@@ -396,7 +396,7 @@ namespace VELROVIK.Codex.Codex365.CodexFindPages
             if (e.KeyCode == Keys.Escape)
             {
                 ICG_Type_EditBox.Text = "";
-                app.state.ICG.Types.SelectedAttributeItems.Clear();
+                app.state.ICG.Types.SelectedAttributeItems?.Clear();
             }
             if (e.KeyCode == Keys.Enter)
                 ICG_Search_Button_Click(null, null);
