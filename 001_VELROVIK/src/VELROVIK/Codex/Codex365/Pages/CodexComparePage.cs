@@ -398,8 +398,8 @@ namespace VELROVIK.Codex.Codex365.Pages
                 revisedHistoryID = Revised_List[RevicedSelectedIndex];
                 RequareFetchFile = true;
             }
-            // The mirrored case produces the same id pair, so swapping sides does not change which
-            // ids are sent.
+            // The mirrored case sends the same id pair; the two prepared files change places below,
+            // so the history entry stays the original.
             if (OriginalSelectedIndex != 0 && RevicedSelectedIndex == 0)
             {
                 originalDocID = CodexAppHelper.GetCurrentDocument(app.state.ActiveProgram).DocumentId;
@@ -440,6 +440,8 @@ namespace VELROVIK.Codex.Codex365.Pages
                 // Any nonzero preparation or comparison status is turned into an exception so the
                 // single catch handles every failure.
                 if (data_cds.StatusCode != 0) { throw new Exception("არ ხერხდება ფაილების მომზადება Error code (" + data_cds.StatusCode.ToString() + ")"); }
+                if (OriginalSelectedIndex != 0 && RevicedSelectedIndex == 0)
+                    (data_cds.FirstDocumentFileName, data_cds.NewDocumentFileName) = (data_cds.NewDocumentFileName, data_cds.FirstDocumentFileName);
 
                 int statusResult = await CompareDocumentProcess(data_cds, Granularity.SelectedIndex, ShowChangesIn.SelectedIndex,
                     SourceDocuments.SelectedIndex, RevisionPanel.SelectedIndex, ChangeMode.SelectedIndex);
