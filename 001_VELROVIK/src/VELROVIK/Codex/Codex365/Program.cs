@@ -633,7 +633,7 @@ namespace VELROVIK.Codex.Codex365
                 {
                     Application.Restart();
                 }
-
+                return;
 
 
             }
@@ -643,8 +643,8 @@ namespace VELROVIK.Codex.Codex365
                 MessageBox.Show("Fattal Error");
             }
 
-            // This runs after the try/catch on every path, so the policy's WhenCrash decides
-            // between exit and restart even when the report could not be shown.
+            // Reached only when the report could not be shown: the policy's WhenCrash then decides
+            // between exit and restart.
             if (Codex365ClientRunTimePolicy.Instance.content.WhenCrash == 0)
             {
                 Application.Exit();
@@ -691,15 +691,15 @@ namespace VELROVIK.Codex.Codex365
                 {
                     Application.Restart();
                 }
-
+                return;
             }
             catch
             {
                 MessageBox.Show("Fattal Error");
             }
 
-            // As in the thread handler, the policy's WhenCrash is applied after the try/catch on
-            // every path.
+            // As in the thread handler, the policy's WhenCrash is applied only when the report
+            // could not be shown.
             if (Codex365ClientRunTimePolicy.Instance.content.WhenCrash == 0)
             {
                 Application.Exit();
