@@ -224,10 +224,10 @@ namespace VELROVIK.Codex.Codex365
             if (m.Msg == WM_NCHITTEST && WindowState == FormWindowState.Normal)
             {
                 // The screen point arrives packed in LParam, x in the low 16 bits and y in the
-                // next 16, and is converted to client coordinates before comparing with the border
-                // width.
-                int x = (int)(m.LParam.ToInt64() & 0xFFFF);
-                int y = (int)((m.LParam.ToInt64() & 0xFFFF0000) >> 16);
+                // next 16, each signed (negative on a monitor left of or above the primary one),
+                // and is converted to client coordinates before comparing with the border width.
+                int x = (short)(m.LParam.ToInt64() & 0xFFFF);
+                int y = (short)((m.LParam.ToInt64() & 0xFFFF0000) >> 16);
 
                 Point clientPoint = PointToClient(new Point(x, y));
 
