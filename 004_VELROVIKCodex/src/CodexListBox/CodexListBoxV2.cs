@@ -781,10 +781,12 @@ namespace VELROVIK.Codex.CodexListBox
 
         /// <summary>
         /// Copies the selected row into the Active_ fields before raising PreviewDocument, so
-        /// handlers see the new row. This also runs when RedrawItems selects row 0.
+        /// handlers see the new row. This also runs when RedrawItems selects row 0; clearing the
+        /// items leaves no row selected, and then nothing is copied.
         /// </summary>
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (listBox1.SelectedIndex < 0) return;
             Active_DCaption = DocumetListDataView[listBox1.SelectedIndex].Caption.ToString();
             Active_TCaption = DocumetListDataView[listBox1.SelectedIndex].TopTitle.ToString();
             Active_ID = DocumetListDataView[listBox1.SelectedIndex].Id;
