@@ -25,8 +25,7 @@ namespace App.Geometry
 		{
 			OwnerShape = shape;
 			SizeValue = SVGHelper.GetPathSize(shapeType);
-			// Computed once here; ResetPathSize later replaces SizeValue but leaves this centre
-			// unchanged.
+			// ResetPathSize recomputes it with the new size.
 			this.centerPoint = new PathPoint(SizeValue.EmuWidth / 2d, SizeValue.EmuHeight / 2d, true);
 		}
 
@@ -83,6 +82,7 @@ namespace App.Geometry
 		internal void ResetPathSize(ShapeType shapeType)
 		{
 			SizeValue = SVGHelper.GetPathSize(shapeType);
+			this.centerPoint = new PathPoint(SizeValue.EmuWidth / 2d, SizeValue.EmuHeight / 2d, true);
 		}
 
 		internal void RefreshShape()
