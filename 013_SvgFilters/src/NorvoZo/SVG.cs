@@ -224,6 +224,13 @@ namespace NorvoZo
             // Starts from the viewport size. When the SVG declares no width, no height and no
             // viewBox, that size is returned with a scale of 1 and no centering offset.
             SizeF newSize = viewPort.Size;
+            // Without a loaded document (no usable SVG root, or the metafile constructor) the
+            // viewport itself is the answer, at a scale of 1.
+            if (m_Definition == null)
+            {
+                scaleFactor = 1f;
+                return viewPort;
+            }
             // Only the viewBox size matters here; its origin is not used for layout.
             SizeF? imageSize = m_Definition.ViewBoxAttribute != null ? m_Definition.ViewBoxAttribute.Value.Size : (SizeF?)null;
             scaleFactor = 1f;
@@ -336,6 +343,10 @@ namespace NorvoZo
         /// <param name="viewPort">The view port.</param>
         public void Paint(Graphics g, RectangleF viewPort)
         {
+            // Nothing was loaded, so nothing is painted.
+            if (m_Definition == null)
+                return;
+
             // set the viewport
             m_Definition.UpdateLayout(viewPort, !FitToCanvas);
 

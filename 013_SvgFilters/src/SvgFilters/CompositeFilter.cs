@@ -177,7 +177,7 @@ namespace SvgFilters
 				byte input2A = row2[k + 3];
 
 				// A transparent input2 leaves input1's alpha as it is; otherwise the alpha is
-				// scaled by input2's, so 200 with 64 gives 50.
+				// scaled by one minus input2's, so 200 with 64 gives 149.
 				if (input2A < 255 && input1A != 0)
 				{
 					// take colors from input1
@@ -189,7 +189,7 @@ namespace SvgFilters
 					// operate on pixel GetAlpha, alpha range [0..255]
 					newRow[k + 3] = (input2A == 0)
 						? input1A
-						: (byte)(input1A * (input2A / 255f));
+						: (byte)(input1A * (1 - input2A / 255f));
 				}
 			}
 

@@ -179,8 +179,7 @@ namespace SvgFilters
 		/// </summary>
 		private void BoxBlurPass(byte[] source, ref byte[] target, int size, int left, int right, int pixelStep, int lineStep, int start, int lineStart, int count, int lineCount, bool alphaOnly)
 		{
-			// Seeds the window with up to right pixels counted from position 0 of the line, not
-			// from start.
+			// Seeds the window with up to right pixels counted from start.
 			int initialCount = Math.Min(right, count);
 			int pixelCount = 0;
 			int first = start;
@@ -198,7 +197,7 @@ namespace SvgFilters
 				int sumAlpha = 0;
 				for (int j = 0; j < initialCount; j++)
 				{
-					int index = lineOffset + j * pixelStep;
+					int index = lineOffset + (start + j) * pixelStep;
 					byte alpha = source[index + 3];
 					if (alpha != 0)
 					{

@@ -568,10 +568,13 @@ namespace SvgFilters
                 {
                     // offset holds only the last shape's value; the lighting filters receive it.
                     var drawn = DrawShape(shape, sourceGraphics, area, clipDefinitions, true, out offset);
+                    // The union's right and bottom edges, taken before the origin moves.
+                    float right = shapeBounds.X == float.MaxValue ? drawn.Right : Math.Max(drawn.Right, shapeBounds.Right);
+                    float bottom = shapeBounds.Y == float.MaxValue ? drawn.Bottom : Math.Max(drawn.Bottom, shapeBounds.Bottom);
                     shapeBounds.X = Math.Min(drawn.Left, shapeBounds.Left);
                     shapeBounds.Y = Math.Min(drawn.Top, shapeBounds.Top);
-                    shapeBounds.Width = Math.Max(drawn.Right - shapeBounds.X, shapeBounds.Width);
-                    shapeBounds.Height = Math.Max(drawn.Bottom - shapeBounds.Y, shapeBounds.Height);
+                    shapeBounds.Width = right - shapeBounds.X;
+                    shapeBounds.Height = bottom - shapeBounds.Y;
                 }
             }
 
