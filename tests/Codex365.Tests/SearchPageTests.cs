@@ -135,6 +135,29 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void EscapeInAnAuthorBox_BeforeAnyChoice_EmptiesIt()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var page = MainWindowHarness.Field<Form>(form, "F_Codex_Find");
+                MainWindowHarness.Field<CodexWinUIEditBox>(page, "Codex_Autor_EditBox").Text = "x";
+                Call(page, "Codex_Autor_EditBox_TextBoxKeyUp", null, new KeyEventArgs(Keys.Escape));
+                Assert.Equal("", MainWindowHarness.Field<CodexWinUIEditBox>(page, "Codex_Autor_EditBox").Text);
+                // the ICG page starts with an empty choice, which a reconnection to the service drops again
+                MainWindowHarness.Field<Button>(form, "codexTabButton_ICG").PerformClick();
+                var load = form.LoadDataFromServiceAsync(true);
+                MainWindowHarness.Pump(() => load.IsCompleted);
+                var icg = MainWindowHarness.Field<Form>(form, "F_ICG_Find");
+                MainWindowHarness.Field<CodexWinUIEditBox>(icg, "ICG_Autor_EditBox").Text = "x";
+                Call(icg, "ICG_Autor_EditBox_CodexWinUITextBoxKeyUp", null, new KeyEventArgs(Keys.Escape));
+                Assert.Equal("", MainWindowHarness.Field<CodexWinUIEditBox>(icg, "ICG_Autor_EditBox").Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void EnterInAPicker_ReturnsTheChosenRow()
         {
             MainWindowHarness.OnUiThread(() =>

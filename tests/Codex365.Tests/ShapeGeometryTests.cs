@@ -192,6 +192,16 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void RotatedShapeGivenANewType_TurnsAboutThatTypesCentre()
+        {
+            var (d, s) = Drawing(ShapeType.Cloud, 45);
+            s.Type = ShapeType.Rectangle;
+            var (freshDrawing, fresh) = Drawing(ShapeType.Rectangle, 45);
+            var size = new InternalSize(1440, 1440, false);
+            Assert.Equal(freshDrawing.CalculateGraphicsPathsOffset(fresh, size).Select(v => Math.Round(v)), d.CalculateGraphicsPathsOffset(s, size).Select(v => Math.Round(v)));
+        }
+
+        [Fact]
         public void FormulaFunctions()
         {
             Assert.Equal(2700000, SVGHelper.FmlaArcTan(1, 1), 3);

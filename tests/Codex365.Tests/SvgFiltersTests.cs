@@ -89,6 +89,9 @@ namespace Codex365.Tests
 
             Bitmap masked = new CompositeFilter(Element("<feComposite operator='in' in2='x'/>")).Render(Filled(Color.Red), new Bitmap(10, 10), Ten, 16);
             Assert.Equal(0, masked.GetPixel(5, 5).A);
+            // out keeps what the second input leaves uncovered: a quarter covered keeps three quarters
+            Bitmap uncovered = new CompositeFilter(Element("<feComposite operator='out' in2='x'/>")).Render(Filled(Color.Red), Filled(Color.FromArgb(64, 0, 0, 255)), Ten, 16);
+            Assert.InRange((int)uncovered.GetPixel(5, 5).A, 190, 191);
 
             var turbulence = new TurbulenceFilter(Element("<feTurbulence baseFrequency='0.05' numOctaves='2' seed='1'/>"));
             Bitmap noise = turbulence.Render(new Bitmap(10, 10), Ten, 16);
@@ -203,6 +206,37 @@ namespace Codex365.Tests
             Bitmap flood = new FloodFilter(Element("<feFlood flood-color='red' x='50%'/>")).Render(Filled(Color.Blue), Ten, 16);
             Assert.Equal(0, flood.GetPixel(2, 5).A);
             Assert.Equal(255, flood.GetPixel(7, 5).A);
+        }
+
+        [Fact]
+        public void FilteredGroupCoversAnEarlierShapeRightOfALaterOne()
+        {
+            var svg = Load("<filter id='f'><feOffset/></filter><g filter='url(#f)'><rect x='60' y='60' width='30' height='30' fill='red'/>" +
+                "<rect x='10' y='10' width='20' height='20' fill='blue'/></g>", "width='100' height='100'");
+            Bitmap bitmap = Paint(svg, 100, 100);
+            Assert.Equal(Color.FromArgb(255, 255, 0, 0), bitmap.GetPixel(85, 85));
+            Assert.Equal(Color.FromArgb(255, 0, 0, 255), bitmap.GetPixel(15, 15));
+        }
+
+        [Fact]
+        public void BlurAwayFromTheOriginTakesNothingLeftOfItsArea()
+        {
+            var image = new Bitmap(60, 40);
+            using (var g = Graphics.FromImage(image))
+            {
+                g.FillRectangle(Brushes.Blue, 0, 0, 4, 40);
+                g.FillRectangle(Brushes.Red, 30, 10, 20, 20);
+            }
+            Bitmap blurred = new GaussianBlurFilter(Element("<feGaussianBlur stdDeviation='2'/>")).Apply(image, 1, new RectangleF(30, 10, 20, 20), false);
+            Assert.Equal(Color.FromArgb(255, 255, 0, 0), blurred.GetPixel(38, 18));
+        }
+
+        [Fact]
+        public void StreamWithoutAnSvgRoot_PaintsNothingAndKeepsTheViewport()
+        {
+            var html = new NorvoZo.SVG(new MemoryStream(Encoding.UTF8.GetBytes("<html/>")));
+            Assert.Equal(new RectangleF(0, 0, 30, 20), html.GetBounds(new RectangleF(0, 0, 30, 20)));
+            Assert.Equal(0, Paint(html, 30, 20).GetPixel(5, 5).A);
         }
 
         [Fact]

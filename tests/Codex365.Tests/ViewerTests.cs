@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -85,6 +86,88 @@ namespace Codex365.Tests
                 form.ForceExit = true;
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void SearchOverTheListLimit_ThenOneWithoutHits_LeavesTheDownButtonHarmless()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "viewer-hits-" + Guid.NewGuid().ToString("N") + ".rtf");
+            File.WriteAllText(file, @"{\rtf1\ansi " + string.Concat(Enumerable.Repeat("The tax is paid. ", 120)) + "}");
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                viewer.OpenRTFDocument(file);
+                var box = MainWindowHarness.Field<TextBox>(viewer, "CodexTextIn");
+                var find = typeof(Form_Document).GetMethod("FindClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                box.Text = "tax"; // more hits than the list shows: the buttons step through them
+                find.Invoke(viewer, null);
+                box.Text = "levy";
+                find.Invoke(viewer, null);
+                Assert.Equal("არ მოიძებნა", MainWindowHarness.Field<Label>(viewer, "SearchResultLabel").Text);
+                typeof(Form_Document).GetMethod("SearchDown_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                Assert.Equal("არ მოიძებნა", MainWindowHarness.Field<Label>(viewer, "SearchResultLabel").Text);
+                form.ForceExit = true;
+                form.Close();
+            });
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void FitToWidth_LeavesTheFitMargin()
+        {
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                typeof(Form_Document).GetMethod("ZoomPageWithHeight_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer, new object[] { null, EventArgs.Empty });
+                double pageWidth = viewer.obteZo.Sections.GetItem().Format.PageSize.Width / (int)(1440 / viewer.obteZo.CreateGraphics().DpiX);
+                Assert.Equal((int)(100.0 * viewer.obteZo.Width / (pageWidth + 65)), viewer.obteZo.ZoomFactor); // the page and a 65 pixel margin fill the width
+                form.ForceExit = true;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void CompareHistoryAsOriginal_ShowsItsTextRemoved()
+        {
+            // the desktop's opener, which the page hands the comparison to, is replaced by one that notes the file
+            string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "compare-" + Guid.NewGuid().ToString("N"))).FullName;
+            string opened = Path.Combine(bin, "opened");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                MainWindowHarness.OnUiThread(() =>
+                {
+                    var form = MainWindowHarness.Open(_uri);
+                    var viewer = Viewer(form, "F_Codex_DOC");
+                    Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2.");
+                    form.CallComparationDialog();
+                    var page = MainWindowHarness.Field<Form>(form, "F_CDX_ComparePage");
+                    MainWindowHarness.Field<VELROVIK.Codex.Windows.Forms.CodexWinUIDrowDown>(page, "OriginalComboBox").SelectedIndex = 1; // the history version
+                    page.GetType().GetMethod("Codex_Search_Button_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                    MainWindowHarness.Pump(() => File.Exists(opened));
+                    using (var result = new RichTextBox())
+                    {
+                        result.LoadFile(File.ReadAllText(opened).Trim());
+                        result.Select(result.Text.IndexOf("2025 წლის რედაქცია"), 5);
+                        Assert.True(result.SelectionFont.Strikeout);
+                        result.Select(result.Text.IndexOf("Article 2."), 5);
+                        Assert.True(result.SelectionFont.Underline);
+                    }
+                    form.ForceExit = true;
+                    form.Close();
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(bin, true);
+            }
         }
 
         [Fact]
