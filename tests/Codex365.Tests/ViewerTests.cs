@@ -198,6 +198,35 @@ namespace Codex365.Tests
         }
 
         [Fact]
+        public void AttachmentsWithoutAListing_AreListedFromTheirZip_AndSavedWithoutAQuestionMark()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "viewer-attach-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            // a package whose ZIP holds one file named with a "?" and no attachementsv1.json listing
+            string zip = Path.Combine(dir, "plain.zip"), package = Path.Combine(dir, "plain.cdpcat");
+            File.WriteAllBytes(zip, CodexZip.Zip(Encoding.UTF8.GetBytes("annex"), "a?.txt"));
+            new Codex.Codex365.CodexDocumetPackage.CodexAttachementPackage().CreateAttachementPackage(zip, package, Codex.Codex365.CodexDocumetPackage.CDPApplication.Codex);
+            MainWindowHarness.OnUiThread(() =>
+            {
+                var form = MainWindowHarness.Open(_uri);
+                var viewer = Viewer(form, "F_Codex_DOC");
+                Open(() => form.CodexListBoxDocumentClickAsync(101), viewer, "Article 2."); // listed: danarti-1.txt
+                VELROVIK.Codex.Codex365.AppStateManagement.app.state.Codex.CurrentDocument.FullDocumentModel.CodexAttachmentsLinks = File.ReadAllBytes(package);
+                viewer.LoadAttachmentData();
+                Assert.Equal("a?.txt", viewer._AttachmentViewModel.GridView.Single().FileName);
+                for (int i = 1; i <= 2; i++)
+                {
+                    Answer(SaveAs(Path.Combine(dir, i + ".txt"), 3), Press("OK"));
+                    viewer.SaveDocument();
+                }
+                Assert.Equal("annex", File.ReadAllText(Path.Combine(dir, "1a_.txt"))); // the second save's name clashed
+                form.ForceExit = true;
+                form.Close();
+            });
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void CodifiedCGLDocument_PaintsTheCodifiedStatus()
         {
             MainWindowHarness.OnUiThread(() =>

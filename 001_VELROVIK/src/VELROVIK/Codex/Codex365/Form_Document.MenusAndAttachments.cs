@@ -448,8 +448,7 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
 
     private void LoadAttachementJson(string zipfilename) {
         // The listing is read from the "attachementsv1.json" entry when the ZIP has it. An empty
-        // entry makes the view model build the list from the ZIP's own contents, and a missing
-        // entry leaves the list as it was.
+        // or missing entry makes the view model build the list from the ZIP's own contents.
         string jsonfilename = _AttachmentViewModel.ZipFileName+".json";
         if (CodexZip.IsEntryExists(_AttachmentViewModel.ZipFileName,"attachementsv1.json",true))
         {
@@ -459,6 +458,8 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
             } else {
                 _AttachmentViewModel.FillFromZipData(_AttachmentViewModel.ZipFileName);
             }
+        } else {
+            _AttachmentViewModel.FillFromZipData(_AttachmentViewModel.ZipFileName);
         }
       
     }
@@ -698,13 +699,13 @@ public partial class Form_Document:System.Windows.Forms.Form, IDocumentViewer {
     }
 
     private static string GetAttachmentLocalName(string filename) {
-        // A null name becomes empty, and a name made only of dots or spaces, such as "..", gets a
-        // GUID, so a usable file name always comes out.
+        // A null name becomes empty, a name made only of dots or spaces, such as "..", gets a
+        // GUID, and a "?" becomes "_", so a usable file name always comes out.
         string name = Path.GetFileName(filename ?? "");
         if (string.IsNullOrWhiteSpace(name)||name.Trim('.',' ').Length==0) {
             name=Guid.NewGuid().ToString();
         }
-        return name;
+        return name.Replace("?","_");
     }
 
 
