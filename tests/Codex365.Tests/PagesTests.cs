@@ -128,6 +128,10 @@ namespace Codex365.Tests
                 });
                 Assert.Empty(MainWindowHarness.Field<List<Codex365FavoriteListBoxItemViewModel>>(documents, "DocumetListDataView"));
                 Assert.Equal(101, CodexFavoritesManager.instance.GetDocumentByFolder(0).Single().document_id);
+
+                // moved up, the folder goes above the root folder, whose order is 0
+                Call(page, "MenuItemFolderMoveUp_Click");
+                Assert.Equal("კანონები", MainWindowHarness.Field<List<Codex365FavoriteFoldersListBoxItemViewModel>>(folderList, "FolderListDataView")[0].folder_name);
             });
         }
 

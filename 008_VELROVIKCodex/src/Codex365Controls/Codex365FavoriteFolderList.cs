@@ -427,8 +427,9 @@ namespace VELROVIK.Codex.Codex365Controls
         /// Returns the display_order that moves the row at position one place up: the midpoint of
         /// the two rows above it, so it sorts between them. Example with orders 0, 1, 2, 3:
         /// position 3 gives (2 + 1) / 2 = 1.5, which sorts after 1 and before 2. Position 0 keeps
-        /// the first row's order and position 1 gets half of it. With two rows, the result is
-        /// always half the first order. At least one row is needed.
+        /// the first row's order and position 1 gets that order minus 1, so it sorts first even
+        /// when the first order is 0. With two rows, the result is always the first order minus 1.
+        /// At least one row is needed.
         /// </summary>
         public float CalcualteNewDisplayOrderUp(int position)
         {
@@ -439,7 +440,7 @@ namespace VELROVIK.Codex.Codex365Controls
             }
             else if (this.FolderListDataView.Count == 2) // თუ ორი ჩანაწერია
             {
-                return this.FolderListDataView[0].display_order / 2;
+                return this.FolderListDataView[0].display_order - 1;
             }
             else
             {
@@ -449,7 +450,7 @@ namespace VELROVIK.Codex.Codex365Controls
                 }
                 else if (position == 1)
                 {
-                    return this.FolderListDataView[0].display_order / 2;
+                    return this.FolderListDataView[0].display_order - 1;
                 }
                 else
                     return (this.FolderListDataView[position - 1].display_order + this.FolderListDataView[position - 2].display_order) / 2;
