@@ -98,6 +98,7 @@ namespace Codex365.Tests
         {
             var search = new Codex365DocumentSearchModel { Words = new SelectionStringPickerModel { SelectedItems = { "R&D + tax" } } };
             Assert.Equal("R&D + tax", System.Web.HttpUtility.ParseQueryString(search.ToQueryString(), System.Text.Encoding.UTF8)["Words.SelectedItems"]);
+            Assert.Equal("?Encoding=2&", new Codex365DocumentSearchModel { Encoding = 2 }.ToQueryString());
         }
 
         [Fact]

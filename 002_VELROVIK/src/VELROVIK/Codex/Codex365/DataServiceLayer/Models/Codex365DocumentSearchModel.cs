@@ -155,6 +155,11 @@ namespace VELROVIK.Codex.Codex365.DataServiceLayer.Models
                 sb.Append(string.Format("Language={0}&", Language.Value));
             }
 
+            if (Encoding.HasValue)
+            {
+                sb.Append(string.Format("Encoding={0}&", Encoding.Value));
+            }
+
             if (WithUnknowDates.HasValue)
             {
                 sb.Append(string.Format("withUnknowDates={0}&", WithUnknowDates.Value));
