@@ -171,6 +171,9 @@ namespace Codex365.Tests
             Color turned = new ColorMatrixPrimitive(Element("<feColorMatrix type='hueRotate' values='360'/>")).Apply(Filled(Color.Red), Ten, 16).GetPixel(5, 5);
             Assert.InRange((int)turned.R, 253, 255);
             Assert.InRange((int)turned.G + turned.B, 0, 2);
+            Color quarter = new ColorMatrixPrimitive(Element("<feColorMatrix type='hueRotate' values='90'/>")).Apply(Filled(Color.Red), Ten, 16).GetPixel(5, 5);
+            Assert.Equal((0, 0), ((int)quarter.R, (int)quarter.B));
+            Assert.InRange((int)quarter.G, 89, 92);
         }
 
         [Fact]
@@ -196,6 +199,8 @@ namespace Codex365.Tests
             Assert.Equal(Color.FromArgb(255, 255, 0, 0), new GaussianBlurFilter(Element("<feGaussianBlur stdDeviation='0'/>")).Apply(Filled(Color.Red), 1, Ten, false).GetPixel(5, 5));
             Color biased = new ConvolveMatrixPrimitive(Element("<feConvolveMatrix order='1' kernelMatrix='1' bias='0.5' preserveAlpha='true'/>")).Apply(Filled(Color.Black), Ten, 16).GetPixel(5, 5);
             Assert.InRange((int)biased.R, 127, 128);
+            Color unordered = new ConvolveMatrixPrimitive(Element("<feConvolveMatrix kernelMatrix='0 0 0 0 1 0 0 0 0' bias='0.5' preserveAlpha='true'/>")).Apply(Filled(Color.Black), Ten, 16).GetPixel(5, 5);
+            Assert.InRange((int)unordered.R, 127, 128); // no order attribute: 3 by 3
         }
 
         [Fact]

@@ -246,7 +246,7 @@ namespace SvgFilters
         {
             // The hueRotate value is in degrees; Math.Cos and Math.Sin take radians.
             hue = (float)(hue * Math.PI / 180);
-            return (float)(matriceSaturate[i][j] + Math.Cos(hue) * coeffSaturate[i][j] - Math.Sin(hue) * coeffHue[i][j]);
+            return (float)(matriceSaturate[i][j] + Math.Cos(hue) * coeffSaturate[i][j] + Math.Sin(hue) * coeffHue[i][j]);
         }
 
         private Bitmap Apply3(Bitmap bitmap, Rectangle bounds)

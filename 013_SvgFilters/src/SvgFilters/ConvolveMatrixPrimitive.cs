@@ -36,9 +36,8 @@ namespace SvgFilters
         {
             m_strName = "feConvolveMatrix";
             string strOrder = node.GetAttribute("order");
-            // A missing order gives { 0 }, which makes order 0x0; the kernel is then never built
-            // and Apply returns the input.
-            var os = string.IsNullOrEmpty(strOrder) ? new float[1] : FilterUtilities.ConvertSVGToFloats(0, strOrder);
+            // A missing order gives { 3 }, the default 3x3 kernel.
+            var os = string.IsNullOrEmpty(strOrder) ? new float[] { 3 } : FilterUtilities.ConvertSVGToFloats(0, strOrder);
             switch (os.Length)
             {
                 case 1:
