@@ -101,7 +101,7 @@ namespace VELROVIK.Codex.Windows.Forms;
         {
             get
             {
-                return this.top_selected_indicator_height;
+                return (float)Math.Round(this.top_selected_indicator_height * 96f / this.DeviceDpi);
             }
             set
             {
@@ -206,7 +206,7 @@ namespace VELROVIK.Codex.Windows.Forms;
         {
             get
             {
-                return this.icon_margin_left;
+                return (float)Math.Round(this.icon_margin_left * 96f / this.DeviceDpi);
             }
             set
             {
@@ -222,7 +222,7 @@ namespace VELROVIK.Codex.Windows.Forms;
         {
             get
             {
-                return this.icon_margin_top;
+                return (float)Math.Round(this.icon_margin_top * 96f / this.DeviceDpi);
             }
             set
             {
@@ -237,7 +237,7 @@ namespace VELROVIK.Codex.Windows.Forms;
         {
             get
             {
-                return this.text_margin_left;
+                return (float)Math.Round(this.text_margin_left * 96f / this.DeviceDpi);
             }
             set
             {
@@ -266,7 +266,7 @@ namespace VELROVIK.Codex.Windows.Forms;
         {
             get
             {
-                return this.closebuttonsize;
+                return (float)Math.Round(this.closebuttonsize * 96f / this.DeviceDpi);
             }
             set
             {
